@@ -1,0 +1,140 @@
+using System.Windows.Forms;
+using CommonUI.BaseForm;
+using System.ComponentModel;
+using System.Drawing;
+using BaseInfo.Forms;
+using FlexGUI.Helper;
+using Infragistics.Win.UltraWinGrid;
+using FlexGUI.Controls;
+using BaseInfo.DAO;
+using CommonUI.Model;
+using FlexGUI.Common;
+using BaseInfo.Service;
+using FlexGUI.Service;
+using FlexGUI.Service.Utils;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinScrollBar;
+
+namespace BaseInfo.SelectService.SelectDialog
+{
+    /// <summary>
+    /// Select dialog hosting the display-route keyword search form.
+    /// </summary>
+    public class DisplayRouteSelectDialog : SelectServiceDialog
+    {
+        private FlexPanel flexPanel1;
+        private FlexButton flexButton1;
+        private FlexPanel flexPanel2;
+        private FlexButton flexButton2;
+        private System.ComponentModel.IContainer components = null;
+        private Form frm = null;
+
+        public DisplayRouteSelectDialog()
+        {
+            frm = new BlurryQueryDisplayRoute();
+            // The width follows the hosted form plus 10 pixels, so frm must be created first.
+            this.Width = frm.Width + 10;
+            SetForm(frm);
+        }
+
+        /// <summary>
+        /// param is not read. Focus always goes to the hosted search form.
+        /// </summary>
+        public void getFocus(bool param)
+        {
+            if (frm != null)
+            {
+                (frm as BlurryQueryDisplayRoute).getFocus();
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            Infragistics.Win.UltraWinScrollBar.ScrollBarLook scrollBarLook1 = new Infragistics.Win.UltraWinScrollBar.ScrollBarLook();
+            Infragistics.Win.UltraWinScrollBar.ScrollBarLook scrollBarLook2 = new Infragistics.Win.UltraWinScrollBar.ScrollBarLook();
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+            this.flexPanel1 = new FlexGUI.Controls.FlexPanel();
+            this.flexPanel2 = new FlexGUI.Controls.FlexPanel();
+            this.flexButton1 = new FlexGUI.Controls.FlexButton();
+            this.flexButton2 = new FlexGUI.Controls.FlexButton();
+            this.flexPanel1.ClientArea.SuspendLayout();
+            this.flexPanel1.SuspendLayout();
+            this.flexPanel2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // flexPanel1
+            // 
+            this.flexPanel1.BindEvents = null;
+            this.flexPanel1.ClientArea.Controls.Add(this.flexButton2);
+            this.flexPanel1.ClientArea.Controls.Add(this.flexButton1);
+            this.flexPanel1.Location = new System.Drawing.Point(0, 347);
+            this.flexPanel1.Name = "flexPanel1";
+            scrollBarLook1.ViewStyle = Infragistics.Win.UltraWinScrollBar.ScrollBarViewStyle.Office2010;
+            this.flexPanel1.ScrollBarLook = scrollBarLook1;
+            this.flexPanel1.Size = new System.Drawing.Size(448, 45);
+            this.flexPanel1.TabIndex = 0;
+            // 
+            // flexPanel2
+            // 
+            this.flexPanel2.BindEvents = null;
+            this.flexPanel2.Location = new System.Drawing.Point(0, 0);
+            this.flexPanel2.Name = "flexPanel2";
+            scrollBarLook2.ViewStyle = Infragistics.Win.UltraWinScrollBar.ScrollBarViewStyle.Office2010;
+            this.flexPanel2.ScrollBarLook = scrollBarLook2;
+            this.flexPanel2.Size = new System.Drawing.Size(448, 349);
+            this.flexPanel2.TabIndex = 1;
+            // 
+            // flexButton1
+            // 
+            appearance1.BorderColor = System.Drawing.Color.Silver;
+            this.flexButton1.Appearance = appearance1;
+            this.flexButton1.BindEvents = null;
+            this.flexButton1.ButtonStyle = Infragistics.Win.UIElementButtonStyle.Office2010Button;
+            this.flexButton1.Location = new System.Drawing.Point(281, 11);
+            this.flexButton1.Name = "flexButton1";
+            this.flexButton1.ShowFocusRect = false;
+            this.flexButton1.Size = new System.Drawing.Size(75, 23);
+            this.flexButton1.TabIndex = 0;
+            this.flexButton1.Text = "确定";
+            this.flexButton1.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
+            // 
+            // flexButton2
+            // 
+            appearance2.BorderColor = System.Drawing.Color.Silver;
+            this.flexButton2.Appearance = appearance2;
+            this.flexButton2.BindEvents = null;
+            this.flexButton2.ButtonStyle = Infragistics.Win.UIElementButtonStyle.Office2010Button;
+            this.flexButton2.Location = new System.Drawing.Point(366, 11);
+            this.flexButton2.Name = "flexButton2";
+            this.flexButton2.ShowFocusRect = false;
+            this.flexButton2.Size = new System.Drawing.Size(75, 23);
+            this.flexButton2.TabIndex = 1;
+            this.flexButton2.Text = "取消";
+            this.flexButton2.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
+            // 
+            // DisplayRouteSelectDialog
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(447, 390);
+            this.Controls.Add(this.flexPanel2);
+            this.Controls.Add(this.flexPanel1);
+            this.Name = "DisplayRouteSelectDialog";
+            this.Text = "DisplayRouteSelectDialog";
+            this.flexPanel1.ClientArea.ResumeLayout(false);
+            this.flexPanel1.ResumeLayout(false);
+            this.flexPanel2.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}
