@@ -1,0 +1,22 @@
+#!/usr/bin/env bash
+# Builds everything and runs the tests: starts its own MariaDB (settings.env) and, without a display, Xvfb;
+# stops what it started; exits non-zero when the build or a test fails.
+set -e
+top=$(cd "$(dirname "$0")/.." && pwd)
+cd "$top"
+. ./settings.env
+export DB_PORT MONO_IOMAP=all
+dotnet build CrmClient.sln -nologo -v q
+started_x=
+cleanup() {
+  scripts/db.sh stop
+  [ -n "$started_x" ] && kill "$started_x" 2>/dev/null || true
+}
+trap cleanup EXIT
+scripts/db.sh start
+if [ -z "$DISPLAY" ]; then
+  Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 & started_x=$!
+  export DISPLAY=:97
+fi
+runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+mono "$runner" bin/tests/Tests.dll -parallel none
