@@ -12,7 +12,8 @@ namespace DBLibrary
     /// The data service behind every DAO: a MariaDB database reached at the address that the
     /// login form or a franchiser's IP gives (host or host:port). User, password and database
     /// name come from the program's config (appSettings DbUser, DbPassword, DbName).
-    /// A T-SQL "exec [dbo.]Name args" runs as "CALL Name(args)"; other statements run as they are.
+    /// A T-SQL "exec [dbo.]Name args" runs as "CALL Name(args)", and so does "Name args", which
+    /// T-SQL takes as a procedure call when it opens the batch; other statements run as they are.
     /// </summary>
     public static class DatabaseHelper
     {
@@ -100,7 +101,7 @@ namespace DBLibrary
             return conn;
         }
 
-        private static readonly Regex execPattern = new Regex(@"^\s*exec(?:ute)?\s+((?:\[?\w+\]?\.)?\[?\w+\]?)(.*?)[\s;]*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex execPattern = new Regex(@"^\s*(?:exec(?:ute)?\s+|(?!(?:select|insert|update|delete|call|create|drop|alter|set|with|show|truncate|replace|begin|declare|use|grant|if)\b))((?:\[?\w+\]?\.)?\[?\w+\]?)(.*?)[\s;]*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private static readonly Regex argPattern = new Regex(@"\G\s*(?:@(\w+)\s*=\s*)?(N?'(?:[^']|'')*'|[^,]*?)\s*(?:,|$)", RegexOptions.Singleline);
 
         private static MySqlCommand BuildCommand(MySqlConnection conn, string sql)

@@ -33,6 +33,12 @@ namespace Tests
         }
 
         [Fact]
+        public void ProcedureNameWithoutExecIsCalledToo()
+        {
+            Assert.Equal("y", DatabaseHelper.ExecuteScalar("T_Echo 'y',2;"));
+        }
+
+        [Fact]
         public void ScalarOfGetdateIsTheServerTime()
         {
             var now = Convert.ToDateTime(DatabaseHelper.ExecuteScalar("select getdate();"));
