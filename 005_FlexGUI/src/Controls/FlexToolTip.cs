@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using FlexGUI.Interface;
 using FlexGUI.Common;
 using System.Drawing.Design;
-using FlexGUI.Controls.Design;
-using FlexGUI.Design;
 
 namespace FlexGUI.Controls
 {

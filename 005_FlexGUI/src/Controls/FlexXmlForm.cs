@@ -1,7 +1,6 @@
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using FlexGUI.Common;
-using FlexGUI.Core;
 using FlexGUI.Helper;
 using Infragistics.Win.UltraWinScrollBar;
 

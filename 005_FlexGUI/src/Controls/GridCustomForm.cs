@@ -13,6 +13,7 @@ using FlexGUI.Common;
 using FlexGUI.Helper;
 using FlexGUI.Service;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 #endregion
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -16,9 +17,9 @@ using Infragistics.Win.UltraWinToolbars;
 
 namespace FlexGUI.Helper
 {
-    public class GridFormater
+    public static class GridFormater
     {
-       public static void SetGridDefaultStyle(FlexGUI.Controls.FlexDataGridView grid)
+       public static void SetGridDefaultStyle(this FlexGUI.Controls.FlexDataGridView grid)
         {
             #region //设置表格的样式
             Infragistics.Win.Appearance gridAppearance = new Infragistics.Win.Appearance();
@@ -246,7 +247,7 @@ namespace FlexGUI.Helper
             ultraGridColumn.RowLayoutColumnInfo.SpanY = 1;
           
         }
-        public static void ChangeColumnStyle(FlexGUI.Controls.FlexDataGridView grid, List<FieldMetaInfo> cols)
+        public static void ChangeColumnStyle(this FlexGUI.Controls.FlexDataGridView grid, List<FieldMetaInfo> cols)
         {
             //如果表格还没Binding数据则返回
             if (grid.DisplayLayout.Bands.Count == 0)
@@ -309,7 +310,7 @@ namespace FlexGUI.Helper
             {
                 FieldMetaInfo fmi = js;
                 if (grid.DisplayLayout.Bands[0].Columns.IndexOf(fmi.ColName) < 0)
-                    return;
+                    continue;
 
                 UltraGridColumn column = grid.DisplayLayout.Bands[0].Columns[fmi.ColName];
 
@@ -636,7 +637,7 @@ namespace FlexGUI.Helper
         /// 显示筛选条件UI
         /// </summary>
         /// <param name="grid"></param>
-        public static void SetFilterUI(UltraGrid grid)
+        public static void SetFilterUI(this UltraGrid grid)
         {
             grid.DisplayLayout.Override.FilterUIType = FilterUIType.FilterRow;
             // Filtering re-evaluates on every keystroke in the filter row, and it defaults to a

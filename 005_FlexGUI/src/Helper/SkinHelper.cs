@@ -7,7 +7,6 @@ using System.IO;
 using System.ComponentModel;
 using FlexGUI.Common;
 using FlexGUI.Interface;
-using FlexGUI.Exceptions;
 
 namespace FlexGUI.Helper
 {

@@ -75,6 +75,22 @@ namespace FlexGUI.Service
             return SelectSingleItem();
         }
 
+        /// <summary>
+        /// Both arguments are ignored, so this gives the same result as the parameterless call.
+        /// </summary>
+        public object SelectSingleItem(string keyword, string kaUnitType)
+        {
+            return SelectSingleItem();
+        }
+
+        /// <summary>
+        /// All arguments are ignored, so this gives the same result as the parameterless call.
+        /// </summary>
+        public object SelectSingleItemTwo(string keyword, string word, string kaUnitType)
+        {
+            return SelectSingleItem();
+        }
+
         public List<object> SelectMultiItems()
         {
             List<object> ret;
