@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
-using FlexGUI.Forms;
 using FlexGUI.Common;
 using FlexGUI.Controls;
 using Infragistics.Win.UltraWinToolbars;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using FlexGUI.Controls;
 using FlexGUI.Helper;
-using FlexGUI.Model;
 using CommonUI.DAO;
 using CommonUI.Properties;
 using FlexGUI.Service;

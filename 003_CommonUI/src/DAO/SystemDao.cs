@@ -100,6 +100,15 @@ namespace CommonUI.DAO
         #region --> 检查缓存是否过期  CheckCacheValidity
 
         /// <summary>
+        /// 检查缓存是否过期（CacheHelper 以实体类型调用）。T only names the cached entity; the
+        /// work is done by the non-generic form for the given cache type.
+        /// </summary>
+        public static void CheckCacheValidity<T>(EnumCacheType type)
+        {
+            CheckCacheValidity(type);
+        }
+
+        /// <summary>
         /// 检查缓存是否过期
         /// </summary>
         /// <param name="type">缓存的枚举类型</param>
@@ -580,7 +589,7 @@ namespace CommonUI.DAO
                 }
                 if (SysConvert.TryToString(row["OperateType"]).Trim() != "")
                 {
-                    info.OperateType = (CommonUI.Model.OperateType)SysConvert.TryToInt32(row["OperateType"]);
+                    info.OperateType = (CommonUI.Common.OperateType)SysConvert.TryToInt32(row["OperateType"]);
                 }
                 if (SysConvert.TryToString(row["TargetType"]).Trim() != "")
                 {

@@ -8,28 +8,56 @@ namespace CommonUI.Model
         /// <summary>
         /// This numbering is separate from BillType. For example, 进货入库 is 6 here but 4 in BillType,
         /// so the two enums must not be cast into each other.
+        /// The English and second Chinese names are other names the callers use for the member just
+        /// above them and share its value, so ToString() of such a value may give any of its names.
+        /// Values from 21 on are bill types the first set did not have.
         /// </summary>
         调拨单=0,
+        Allot = 调拨单,
+        EnumReceiptTypeWareHouseAllot = 调拨单,
         商品调价=1,
+        EnumReceiptTypePriceAdjust = 商品调价,
         盘点单=2,
+        盘点 = 盘点单,
+        EnumReceiptTypeHouseInventory = 盘点单,
         报溢入库=3,
+        StoreageSpillEdit = 报溢入库,
         调拨入库=4,
         盘点入库=5,
         进货入库=6,
+        EnumReceiptTypePurchaseStock = 进货入库,
         销售退货=7,
+        StoragerIn = 销售退货,
         到货确认单 = 8,
         报损出库=9,
+        StockLose = 报损出库,
         调拨出库=10,
         盘点出库=11,
         销售出库=12,
+        SellBill = 销售出库,
+        Sale = 销售出库,
         采购退货=13,
+        EnumReceiptTypePurchaseReturn = 采购退货,
         销售订单=14,
+        订单管理 = 销售订单,
         进货订单=15,
         订单发货=16,
+        SendOrder = 订单发货,
+        AogAffirm = 订单发货,
         商品=17,
+        Commodity = 商品,
+        Goods = 商品,
         收货确认=18,
+        收货确认单 = 收货确认,
+        Bill_SmSellAffirm = 收货确认,
         查看退货=19,
         库存调拨申请单 = 20,
+        经销商冻结单 = 21,
+        Service_RetailFBlockBillInfo = 经销商冻结单,
+        EnumReceiptTypeConsignmentPickBill = 22,
+        EnumReceiptTypeReqPick = 23,
+        EnumReceiptTypeInnerPickBill = 24,
+        EnumReceiptTypeWasteReceipt = 25,
     }
 
     /// <summary>
@@ -42,14 +70,22 @@ namespace CommonUI.Model
         /// with the next free number.
         /// </summary>
         销售订单查询=0,
+        RRPlaningSearch = 销售订单查询,
         销售订单明细查询=1,
         调拨单查询=2,
+        AllotBillSearch = 调拨单查询,
         盘点单查询=3,
+        CountBillSearch = 盘点单查询,
         进货到货单查询=4,
+        AOGAffirmSearch = 进货到货单查询,
         进货订单查询=5,
+        StockReceiptSearch = 进货订单查询,
         订单发货单查询=6,
+        SellDeliverSearch = 订单发货单查询,
         收货确认单查询=7,
+        SellAffirmSearch = 收货确认单查询,
         出入库单查询=8,
+        WareHouseBillSearch = 出入库单查询,
     }
     /// <summary>
     /// 数据缓存类型
