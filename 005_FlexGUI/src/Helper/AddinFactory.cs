@@ -12,11 +12,11 @@ namespace FlexGUI.Helper
     public static class AddinFactory
     {
         /// <summary>
-        /// The name is a short class name ("UserSelectService") or a full one. Returns default(T)
-        /// when no public class of that name that is a T is found; the constructor's exceptions
-        /// reach the caller.
+        /// The name is a short class name ("UserSelectService") or a full one; args go to the
+        /// constructor that takes them. Returns default(T) when no public class of that name that
+        /// is a T is found; the constructor's exceptions reach the caller.
         /// </summary>
-        public static T TryCreateAddin<T>(string typeName)
+        public static T TryCreateAddin<T>(string typeName, params object[] args)
         {
             Type type = FindType<T>(AppDomain.CurrentDomain.GetAssemblies(), typeName);
             string pluginDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugin");
@@ -24,7 +24,7 @@ namespace FlexGUI.Helper
             {
                 type = FindType<T>(Directory.GetFiles(pluginDir, "*.dll").Select(f => Assembly.LoadFrom(f)), typeName);
             }
-            return type == null ? default(T) : (T)Activator.CreateInstance(type);
+            return type == null ? default(T) : (T)Activator.CreateInstance(type, args);
         }
 
         static Type FindType<T>(System.Collections.Generic.IEnumerable<Assembly> assemblies, string typeName)

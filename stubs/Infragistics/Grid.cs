@@ -1,0 +1,1012 @@
+// Stand-in for the Infragistics NetAdvantage controls: the data grid (Infragistics.Win.UltraWinGrid).
+// UltraGrid hosts a DataGridView docked Fill; bands and columns come from the bound list's item
+// properties, rows and cells wrap the DataGridView's rows and read/write through the properties.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinScrollBar;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum ColumnStyle { Default, Edit, EditButton, CheckBox, TriStateCheckBox, DropDown, DropDownList, DropDownValidate, Button, DropDownCalendar, Date, DateWithoutDropDown, DateWithSpin, DateTime, DateTimeWithoutDropDown, DateTimeWithSpin, Color, Currency, CurrencyNonNegative, CurrencyPositive, Double, DoubleNonNegative, DoublePositive, DoubleWithSpin, Email, Font, Image, ImageWithShadow, Integer, IntegerNonNegative, IntegerPositive, IntegerWithSpin, Time, TimeWithSpin, TimeZone, URL, FormattedText }
+    public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
+    public enum AllowAddNew { Default, No, Yes, TemplateOnBottom, TemplateOnTop, TemplateOnTopWithTabRepeat, FixedAddRowOnTop, FixedAddRowOnBottom, FixedAddRowEx }
+    public enum RowSelectorHeaderStyle { Default, None, SeparateElement, ExtendFirstColumn, ColumnChooserButton, ColumnChooserButtonFixedSize }
+    public enum RowSelectorNumberStyle { Default, None, RowIndex, VisibleIndex, ListIndex }
+    public enum HeaderClickAction { Default, Select, SortSingle, SortMulti, ExternalSortSingle, ExternalSortMulti }
+    public enum HeaderStyle { Default, Standard, WindowsXPCommand, XPThemed, WindowsVista }
+    public enum RowConnectorStyle { Default, None, Dotted, Dashed, Solid, Inset, Raised }
+    public enum EmptyRowStyle { AlignWithDataRows, PrefixWithEmptyCell, HideRowSelector, ExtendFirstCell, ExtendRowSelector }
+    public enum AutoFitStyle { None, ResizeAllColumns, ExtendLastColumn }
+    public enum AllowMultiCellOperation { None = 0, Copy = 1, CopyWithHeaders = 2, Cut = 4, Delete = 8, Paste = 16, Undo = 32, Redo = 64, Reserved = 128, All = 255, Default = 256 }
+    public enum SupportDataErrorInfo { Default, None, RowsOnly, CellsOnly, CellsAndRows }
+    public enum LabelPosition { Default, None, Top, Bottom, Left, Right, LabelOnly, RowLayoutDefault }
+    public enum FixedHeaderIndicator { Default, Button, None, InSwapDropDown }
+    public enum SummaryType { Average, Count, Formula, Maximum, Minimum, Sum, Custom }
+    public enum SummaryPosition { Left, Right, Center, UseSummaryPositionColumn }
+    [Flags] public enum SummaryDisplayAreas { None = 0, Top = 1, TopFixed = 2, Bottom = 4, BottomFixed = 8, InGroupByRows = 16, GroupByRowsFooter = 32, HideDataRowFooters = 64, RootRowsFootersOnly = 128, Default = 256 }
+    public enum FilterUIType { Default, HeaderIcons, FilterRow }
+    public enum FilterEvaluationTrigger { Default, OnCellValueChange, OnLeaveCell, OnLeaveRow, OnEnterKey, OnEnterKeyOrLeaveCell, OnEnterKeyOrLeaveRow }
+    public enum FilterOperatorLocation { Default, WithOperand, AboveOperand, Hidden }
+    public enum FilterOperatorDefaultValue { Default, Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, Like, NotLike, Match, DoesNotMatch, StartsWith, DoesNotStartWith, EndsWith, DoesNotEndWith, Contains, DoesNotContain }
+    public enum FilterClearButtonLocation { Default, Hidden, Row, Cell, RowAndCell }
+    public enum PerformAutoSizeType { None, VisibleRows, AllRowsInBand }
+    public enum PosChanged { Moved, Swapped, Sized, HiddenStateChanged }
+    public enum UltraGridAction { FirstRowInGrid, LastRowInGrid, NextRow, PrevRow, AboveCell, BelowCell, NextCell, PrevCell, FirstCellInRow, LastCellInRow, EnterEditMode, ExitEditMode, CommitRow, DeleteRows, ToggleCheckbox, ActivateCell, Copy, Cut, Paste, DataAreaCopy, Undo, Redo }
+    [Flags] public enum UltraGridState { None = 0, Cell = 1, Row = 2, InEdit = 4, CellFirst = 8, CellLast = 16, RowFirst = 32, RowLast = 64, HasEdit = 128, IsCheckbox = 256, IsDroppedDown = 512, AddRow = 1024 }
+
+    public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
+    public class InitializeLayoutEventArgs : EventArgs
+    {
+        public InitializeLayoutEventArgs(UltraGridLayout layout) { Layout = layout; }
+        public UltraGridLayout Layout { get; }
+    }
+    public delegate void InitializeRowEventHandler(object sender, InitializeRowEventArgs e);
+    public class InitializeRowEventArgs : EventArgs
+    {
+        public InitializeRowEventArgs(UltraGridRow row, bool reInitialize) { Row = row; ReInitialize = reInitialize; }
+        public UltraGridRow Row { get; }
+        public bool ReInitialize { get; }
+    }
+    public delegate void CellEventHandler(object sender, CellEventArgs e);
+    public class CellEventArgs : EventArgs
+    {
+        public CellEventArgs(UltraGridCell cell) { Cell = cell; }
+        public UltraGridCell Cell { get; }
+    }
+    public delegate void CellDataErrorEventHandler(object sender, CellDataErrorEventArgs e);
+    public class CellDataErrorEventArgs : EventArgs
+    {
+        public bool RestoreOriginalValue { get; set; }
+        public bool RaiseErrorEvent { get; set; } = true;
+        public bool StayInEditMode { get; set; } = true;
+    }
+    public delegate void AfterColPosChangedEventHandler(object sender, AfterColPosChangedEventArgs e);
+    public class AfterColPosChangedEventArgs : EventArgs
+    {
+        public AfterColPosChangedEventArgs(PosChanged posChanged, ColumnHeader[] headers) { PosChanged = posChanged; ColumnHeaders = headers; }
+        public PosChanged PosChanged { get; }
+        public ColumnHeader[] ColumnHeaders { get; }
+    }
+    public delegate void BeforeColumnChooserDisplayedEventHandler(object sender, BeforeColumnChooserDisplayedEventArgs e);
+    public class BeforeColumnChooserDisplayedEventArgs : CancelEventArgs { }
+
+    public class GridKeyActionMapping
+    {
+        public GridKeyActionMapping(Keys keyCode, UltraGridAction actionCode, UltraGridState stateDisallowed, UltraGridState stateRequired, SpecialKeys specialKeysDisallowed, SpecialKeys specialKeysRequired)
+        {
+            KeyCode = keyCode; ActionCode = actionCode; StateDisallowed = stateDisallowed; StateRequired = stateRequired;
+            SpecialKeysDisallowed = specialKeysDisallowed; SpecialKeysRequired = specialKeysRequired;
+        }
+        public Keys KeyCode { get; set; }
+        public UltraGridAction ActionCode { get; set; }
+        public UltraGridState StateDisallowed { get; set; }
+        public UltraGridState StateRequired { get; set; }
+        public SpecialKeys SpecialKeysDisallowed { get; set; }
+        public SpecialKeys SpecialKeysRequired { get; set; }
+    }
+    public class GridKeyActionMappings : List<GridKeyActionMapping> { }
+
+    // Settings shared by the layout and each band. Those that change behaviour tell the grid.
+    public class UltraGridOverride
+    {
+        readonly Action changed;
+        DefaultableBoolean allowUpdate, allowDelete, rowSelectors;
+        AllowAddNew allowAddNew;
+        HeaderClickAction headerClickAction;
+        RowSelectorHeaderStyle rowSelectorHeaderStyle;
+        int rowSelectorWidth;
+        internal UltraGridOverride(Action changed) { this.changed = changed; }
+        public DefaultableBoolean AllowUpdate { get { return allowUpdate; } set { allowUpdate = value; changed?.Invoke(); } }
+        public DefaultableBoolean AllowDelete { get { return allowDelete; } set { allowDelete = value; changed?.Invoke(); } }
+        public AllowAddNew AllowAddNew { get { return allowAddNew; } set { allowAddNew = value; changed?.Invoke(); } }
+        public DefaultableBoolean RowSelectors { get { return rowSelectors; } set { rowSelectors = value; changed?.Invoke(); } }
+        public int RowSelectorWidth { get { return rowSelectorWidth; } set { rowSelectorWidth = value; changed?.Invoke(); } }
+        public RowSelectorHeaderStyle RowSelectorHeaderStyle { get { return rowSelectorHeaderStyle; } set { rowSelectorHeaderStyle = value; changed?.Invoke(); } }
+        public HeaderClickAction HeaderClickAction { get { return headerClickAction; } set { headerClickAction = value; changed?.Invoke(); } }
+        public UIElementBorderStyle BorderStyleCell { get; set; }
+        public int CellPadding { get; set; }
+        public RowSelectorNumberStyle RowSelectorNumberStyle { get; set; }
+        public HeaderStyle HeaderStyle { get; set; }
+        public AllowMultiCellOperation AllowMultiCellOperations { get; set; }
+        public string TemplateAddRowPrompt { get; set; }
+        public SupportDataErrorInfo SupportDataErrorInfo { get; set; }
+        public FilterUIType FilterUIType { get; set; }
+        public FilterEvaluationTrigger FilterEvaluationTrigger { get; set; }
+        public FilterOperatorLocation FilterOperatorLocation { get; set; }
+        public FilterOperatorDefaultValue FilterOperatorDefaultValue { get; set; }
+        public FilterClearButtonLocation FilterClearButtonLocation { get; set; }
+        public Appearance CardAreaAppearance { get; set; } = new Appearance();
+        public Appearance HeaderAppearance { get; set; } = new Appearance();
+        public Appearance RowAppearance { get; set; } = new Appearance();
+        public Appearance RowAlternateAppearance { get; set; } = new Appearance();
+        public Appearance SelectedRowAppearance { get; set; } = new Appearance();
+        public Appearance RowSelectorAppearance { get; set; } = new Appearance();
+        public Appearance SummaryFooterAppearance { get; set; } = new Appearance();
+        public Appearance DataErrorCellAppearance { get; set; } = new Appearance();
+        public Appearance DataErrorRowAppearance { get; set; } = new Appearance();
+        public Appearance DataErrorRowSelectorAppearance { get; set; } = new Appearance();
+        public Appearance FilterRowAppearance { get; set; } = new Appearance();
+    }
+
+    public class EmptyRowSettings
+    {
+        public bool ShowEmptyRows { get; set; }
+        public EmptyRowStyle Style { get; set; }
+    }
+
+    public class UltraGridLayout
+    {
+        internal UltraGridLayout(UltraGridBase grid)
+        {
+            Grid = grid;
+            Override = new UltraGridOverride(grid.ApplySettings);
+            Bands = new BandsCollection();
+        }
+        public UltraGridBase Grid { get; }
+        public BandsCollection Bands { get; }
+        public UltraGridOverride Override { get; }
+        public Appearance Appearance { get; set; } = new Appearance();
+        public DefaultableBoolean CaptionVisible { get; set; }
+        public RowConnectorStyle RowConnectorStyle { get; set; }
+        public EmptyRowSettings EmptyRowSettings { get; } = new EmptyRowSettings();
+        public ScrollBarLook ScrollBarLook { get; set; } = new ScrollBarLook();
+        public bool UseFixedHeaders { get; set; }
+        public AutoFitStyle AutoFitStyle { get; set; }
+    }
+
+    public class BandsCollection : KeyedItems<UltraGridBand>
+    {
+        internal BandsCollection() : base(b => b.Key) { }
+    }
+
+    public class UltraGridBand
+    {
+        bool colHeadersVisible = true;
+        internal readonly PropertyDescriptor[] Accessors;
+        internal UltraGridBand(UltraGridLayout layout, string key, int index, UltraGridBand parent, PropertyDescriptor[] accessors)
+        {
+            Layout = layout; Key = key; Index = index; ParentBand = parent; Accessors = accessors;
+            Columns = new ColumnsCollection();
+            Override = new UltraGridOverride(layout.Grid.ApplySettings);
+        }
+        public UltraGridLayout Layout { get; }
+        public string Key { get; }
+        public int Index { get; }
+        public UltraGridBand ParentBand { get; }
+        public ColumnsCollection Columns { get; }
+        public SummarySettingsCollection Summaries { get; } = new SummarySettingsCollection();
+        public UltraGridOverride Override { get; }
+        public bool Hidden { get; set; }
+        public bool ColHeadersVisible { get { return colHeadersVisible; } set { colHeadersVisible = value; Layout.Grid.ApplySettings(); } }
+    }
+
+    public class ColumnsCollection : KeyedItems<UltraGridColumn>
+    {
+        internal ColumnsCollection() : base(c => c.Key) { }
+    }
+
+    public class SummarySettings
+    {
+        public string Key { get; set; }
+        public SummaryType SummaryType { get; set; }
+        public UltraGridColumn SourceColumn { get; set; }
+        public SummaryPosition SummaryPosition { get; set; }
+        public SummaryDisplayAreas SummaryDisplayArea { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
+        public string DisplayFormat { get; set; }
+    }
+
+    public class SummarySettingsCollection : KeyedItems<SummarySettings>
+    {
+        internal SummarySettingsCollection() : base(s => s.Key) { }
+        public SummarySettings Add(SummaryType type, UltraGridColumn column, SummaryPosition position)
+        {
+            return Add(new SummarySettings { SummaryType = type, SourceColumn = column, SummaryPosition = position, Key = column == null ? null : column.Key + "_" + type });
+        }
+    }
+
+    public class RowLayoutColumnInfo
+    {
+        public int OriginX { get; set; }
+        public int OriginY { get; set; }
+        public int SpanX { get; set; }
+        public int SpanY { get; set; }
+        public LabelPosition LabelPosition { get; set; }
+        public Size PreferredLabelSize { get; set; }
+        public Size PreferredCellSize { get; set; }
+    }
+
+    public class ColumnHeader
+    {
+        string caption;
+        int visiblePosition;
+        internal ColumnHeader(UltraGridColumn column, string caption) { Column = column; this.caption = caption; }
+        public UltraGridColumn Column { get; }
+        public string Caption
+        {
+            get { return caption; }
+            set { caption = value; var vc = Column.ViewColumn; if (vc != null) vc.HeaderText = value; }
+        }
+        // The view keeps its columns in display order, so the position is the view column's index.
+        public int VisiblePosition
+        {
+            get { var vc = Column.ViewColumn; return vc != null && vc.DataGridView != null ? vc.Index : visiblePosition; }
+            set
+            {
+                visiblePosition = value;
+                var vc = Column.ViewColumn;
+                var grid = vc == null ? null : vc.DataGridView;
+                if (grid == null) return;
+                int to = Math.Max(0, Math.Min(value, grid.Columns.Count - 1));
+                if (vc.Index == to) return;
+                Column.Quietly(() =>
+                {
+                    grid.Columns.Remove(vc);
+                    grid.Columns.Insert(to, vc);
+                    UltraGrid.SyncDisplayIndex(grid);
+                });
+            }
+        }
+        public FixedHeaderIndicator FixedHeaderIndicator { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
+    }
+
+    public class UltraGridColumn
+    {
+        ColumnStyle style;
+        Activation cellActivation;
+        string format;
+        int width = 100;
+        bool hidden;
+        internal DataGridViewColumn ViewColumn;
+        internal readonly PropertyDescriptor Descriptor;
+
+        internal UltraGridColumn(UltraGridBand band, PropertyDescriptor descriptor, int index)
+        {
+            Band = band; Descriptor = descriptor; Index = index;
+            Key = descriptor.Name;
+            Header = new ColumnHeader(this, string.IsNullOrEmpty(descriptor.DisplayName) ? descriptor.Name : descriptor.DisplayName);
+        }
+        public UltraGridBand Band { get; }
+        public string Key { get; }
+        public int Index { get; }
+        public ColumnHeader Header { get; }
+        public Type DataType { get { return Descriptor.PropertyType; } }
+        public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
+        public Appearance CellAppearance { get; set; } = new Appearance();
+        public DefaultableBoolean AllowRowFiltering { get; set; }
+        public FilterOperatorDefaultValue FilterOperatorDefaultValue { get; set; }
+        public object MinValue { get; set; }
+        public object MaxValue { get; set; }
+        public IProvidesEmbeddableEditor EditorComponent { get; set; }
+
+        UltraGrid Grid { get { return Band.Layout.Grid as UltraGrid; } }
+        internal void Quietly(Action a) { var g = Grid; if (g != null) g.Quietly(a); else a(); }
+
+        public int Width
+        {
+            get { return ViewColumn != null ? ViewColumn.Width : width; }
+            set { width = value; if (ViewColumn != null) Quietly(() => ViewColumn.Width = Math.Max(ViewColumn.MinimumWidth, value)); }
+        }
+        public bool Hidden
+        {
+            get { return ViewColumn != null ? !ViewColumn.Visible : hidden; }
+            set { hidden = value; if (ViewColumn != null) Quietly(() => ViewColumn.Visible = !value); }
+        }
+        public string Format
+        {
+            get { return format; }
+            set { format = value; if (ViewColumn != null) ViewColumn.DefaultCellStyle.Format = value; }
+        }
+        public Activation CellActivation
+        {
+            get { return cellActivation; }
+            set { cellActivation = value; if (ViewColumn != null) ViewColumn.ReadOnly = value != Activation.AllowEdit || Descriptor.IsReadOnly; }
+        }
+        public ColumnStyle Style
+        {
+            get { return style; }
+            set { style = value; Grid?.ReplaceViewColumn(this); }
+        }
+        public EmbeddableEditorBase Editor
+        {
+            get
+            {
+                if (EditorComponent != null) return EditorComponent.Editor;
+                var t = Nullable.GetUnderlyingType(DataType) ?? DataType;
+                switch (style)
+                {
+                    case ColumnStyle.DropDown: case ColumnStyle.DropDownList: case ColumnStyle.DropDownValidate: return new EditorWithCombo();
+                    case ColumnStyle.CheckBox: case ColumnStyle.TriStateCheckBox: return new CheckEditor();
+                    case ColumnStyle.Date: case ColumnStyle.DateTime: case ColumnStyle.DropDownCalendar: case ColumnStyle.DateWithoutDropDown:
+                    case ColumnStyle.DateWithSpin: case ColumnStyle.DateTimeWithoutDropDown: case ColumnStyle.DateTimeWithSpin: return new DateTimeEditor();
+                    case ColumnStyle.Default:
+                        if (t == typeof(DateTime)) return new DateTimeEditor();
+                        if (t == typeof(bool)) return new CheckEditor();
+                        break;
+                }
+                return new EditorWithText();
+            }
+        }
+
+        public void PerformAutoResize() { PerformAutoResize(PerformAutoSizeType.VisibleRows); }
+        public void PerformAutoResize(PerformAutoSizeType type)
+        {
+            var vc = ViewColumn;
+            if (vc == null || vc.DataGridView == null || type == PerformAutoSizeType.None) return;
+            Quietly(() => vc.DataGridView.AutoResizeColumn(vc.Index, type == PerformAutoSizeType.AllRowsInBand ? DataGridViewAutoSizeColumnMode.AllCells : DataGridViewAutoSizeColumnMode.DisplayedCells));
+            width = vc.Width;
+        }
+
+        internal DataGridViewColumn CreateViewColumn()
+        {
+            var t = Nullable.GetUnderlyingType(DataType) ?? DataType;
+            DataGridViewColumn vc;
+            if (style == ColumnStyle.Button) vc = new DataGridViewButtonColumn();
+            else if (style == ColumnStyle.CheckBox || style == ColumnStyle.TriStateCheckBox || (style == ColumnStyle.Default && t == typeof(bool)))
+                vc = new DataGridViewCheckBoxColumn { ThreeState = style == ColumnStyle.TriStateCheckBox };
+            else if (style == ColumnStyle.Image || (style == ColumnStyle.Default && typeof(Image).IsAssignableFrom(t))) vc = new DataGridViewImageColumn();
+            else vc = new DataGridViewTextBoxColumn();
+            vc.Name = Key;
+            vc.DataPropertyName = Key;
+            vc.HeaderText = Header.Caption;
+            vc.Width = Math.Max(vc.MinimumWidth, width);
+            vc.Visible = !hidden;
+            vc.DefaultCellStyle.Format = format;
+            vc.ReadOnly = cellActivation != Activation.AllowEdit || Descriptor.IsReadOnly;
+            return vc;
+        }
+
+        internal string FormatValue(object value)
+        {
+            if (value == null || value is DBNull) return "";
+            var f = value as IFormattable;
+            return f != null && !string.IsNullOrEmpty(format) ? UltraGrid.Format(f, format) : value.ToString();
+        }
+    }
+
+    public class RowsCollection : IEnumerable<UltraGridRow>
+    {
+        readonly Func<int> count;
+        readonly Func<int, UltraGridRow> at;
+        internal RowsCollection(Func<int> count, Func<int, UltraGridRow> at) { this.count = count; this.at = at; }
+        public int Count { get { return count(); } }
+        public UltraGridRow this[int index]
+        {
+            get { if (index < 0 || index >= count()) throw new ArgumentOutOfRangeException("index"); return at(index); }
+        }
+        public IEnumerator<UltraGridRow> GetEnumerator() { int n = count(); for (int i = 0; i < n; i++) yield return at(i); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public class UltraGridRow
+    {
+        readonly object listObject;
+        readonly int listIndex;
+        bool hidden, selected;
+        CellsCollection cells;
+        internal readonly DataGridViewRow ViewRow;
+        internal UltraGridRow(UltraGridBase grid, UltraGridBand band, DataGridViewRow viewRow, object listObject, int listIndex)
+        {
+            Grid = grid; Band = band; ViewRow = viewRow; this.listObject = listObject; this.listIndex = listIndex;
+        }
+        internal UltraGridBase Grid { get; }
+        // False once the view has dropped this row (after a rebind).
+        internal bool InView { get { return ViewRow != null && ViewRow.DataGridView != null && ViewRow.Index >= 0; } }
+        public UltraGridBand Band { get; }
+        public int Index { get { return ViewRow != null ? ViewRow.Index : listIndex; } }
+        public object ListObject { get { return InView ? ViewRow.DataBoundItem : listObject; } }
+        public CellsCollection Cells { get { return cells ?? (cells = new CellsCollection(this)); } }
+        public bool Hidden
+        {
+            get { return ViewRow != null ? !ViewRow.Visible : hidden; }
+            set { hidden = value; if (InView) ((UltraGrid)Grid).SetRowHidden(ViewRow, value); }
+        }
+        public bool Selected
+        {
+            get { return ViewRow != null ? ViewRow.Selected : selected; }
+            set { selected = value; if (InView) ViewRow.Selected = value; }
+        }
+        public void Activate() { (Grid as UltraGrid)?.Activate(this, null); }
+    }
+
+    public class CellsCollection : IEnumerable<UltraGridCell>
+    {
+        readonly UltraGridRow row;
+        readonly Dictionary<UltraGridColumn, UltraGridCell> cells = new Dictionary<UltraGridColumn, UltraGridCell>();
+        internal CellsCollection(UltraGridRow row) { this.row = row; }
+        public int Count { get { return row.Band.Columns.Count; } }
+        public UltraGridCell this[int index] { get { return this[row.Band.Columns[index]]; } }
+        public UltraGridCell this[string key] { get { return this[row.Band.Columns[key]]; } }
+        public UltraGridCell this[UltraGridColumn column]
+        {
+            get
+            {
+                UltraGridCell c;
+                if (!cells.TryGetValue(column, out c)) cells[column] = c = new UltraGridCell(row, column);
+                return c;
+            }
+        }
+        public IEnumerator<UltraGridCell> GetEnumerator() { foreach (var c in row.Band.Columns) yield return this[c]; }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public class UltraGridCell
+    {
+        internal object Original;
+        internal bool HasOriginal;
+        internal UltraGridCell(UltraGridRow row, UltraGridColumn column) { Row = row; Column = column; }
+        public UltraGridRow Row { get; }
+        public UltraGridColumn Column { get; }
+        internal DataGridViewCell ViewCell
+        {
+            get
+            {
+                var vr = Row.ViewRow; var vc = Column.ViewColumn;
+                return vr != null && vc != null && vc.DataGridView == vr.DataGridView && vr.Index >= 0 ? vr.Cells[vc.Index] : null;
+            }
+        }
+        public object Value
+        {
+            get
+            {
+                var o = Row.ListObject;
+                if (o != null) return Column.Descriptor.GetValue(o);
+                var vc = ViewCell;
+                return vc == null ? null : vc.Value;
+            }
+            set { Row.Grid.SetCellValue(this, value); }
+        }
+        public object OriginalValue { get { return HasOriginal ? Original : Value; } }
+        public string Text
+        {
+            get
+            {
+                var vc = ViewCell;
+                if (vc == null) return Column.FormatValue(Value);
+                var f = vc.IsInEditMode ? vc.EditedFormattedValue : vc.FormattedValue;
+                return f == null ? "" : f.ToString();
+            }
+        }
+        public void Activate() { (Row.Grid as UltraGrid)?.Activate(Row, this); }
+    }
+
+    // What UltraGrid and UltraCombo share: the data source, the layout built from it, its rows.
+    public abstract class UltraGridBase : Control, ISupportInitialize
+    {
+        object dataSource;
+        string dataMember = "";
+        protected bool Initializing;
+        protected bool BindPending;
+
+        protected UltraGridBase() { DisplayLayout = new UltraGridLayout(this); }
+
+        public UltraGridLayout DisplayLayout { get; }
+        public abstract RowsCollection Rows { get; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public string StyleSetName { get; set; }
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; Bind(); }
+        }
+        public string DataMember
+        {
+            get { return dataMember; }
+            set { dataMember = value ?? ""; if (dataSource != null) Bind(); }
+        }
+        public void SetDataBinding(object dataSource, string dataMember) { this.dataMember = dataMember ?? ""; DataSource = dataSource; }
+        public virtual void DataBind() { Bind(); }
+
+        public void BeginInit() { Initializing = true; }
+        public void EndInit() { Initializing = false; if (BindPending) Bind(); }
+
+        protected abstract void Bind();
+        internal virtual void ApplySettings() { }
+
+        internal virtual void SetCellValue(UltraGridCell cell, object value)
+        {
+            var o = cell.Row.ListObject;
+            var pd = cell.Column.Descriptor;
+            if (o == null || pd.IsReadOnly) return;
+            pd.SetValue(o, ConvertValue(value, pd.PropertyType, o is System.Data.DataRowView));
+        }
+
+        static object ConvertValue(object value, Type type, bool dbNull)
+        {
+            if (value == null || value is DBNull) return dbNull ? (object)DBNull.Value : null;
+            if (type.IsInstanceOfType(value)) return value;
+            var t = Nullable.GetUnderlyingType(type) ?? type;
+            if (value is string && ((string)value).Length == 0 && t != typeof(string)) return dbNull ? (object)DBNull.Value : null;
+            if (value is IConvertible && typeof(IConvertible).IsAssignableFrom(t) && !t.IsEnum) return Convert.ChangeType(value, t, CultureInfo.CurrentCulture);
+            var conv = TypeDescriptor.GetConverter(t);
+            return conv.CanConvertFrom(value.GetType()) ? conv.ConvertFrom(value) : value;
+        }
+
+        // Builds band 0 from the list's item properties and a child band for each list-valued property.
+        protected void BuildBands()
+        {
+            DisplayLayout.Bands.ClearSilently();
+            if (dataSource == null) return;
+            var cm = (BindingContext ?? new BindingContext())[dataSource, dataMember] as CurrencyManager;
+            if (cm != null) AddBand(cm, null, new PropertyDescriptor[0], dataMember);
+        }
+
+        void AddBand(CurrencyManager cm, UltraGridBand parent, PropertyDescriptor[] accessors, string key)
+        {
+            if (accessors.Length > 3) return;
+            var band = new UltraGridBand(DisplayLayout, key, DisplayLayout.Bands.Count, parent, accessors);
+            DisplayLayout.Bands.AddSilently(band);
+            var children = new List<PropertyDescriptor>();
+            foreach (PropertyDescriptor pd in ItemProperties(cm, accessors))
+            {
+                if (IsChildList(pd)) children.Add(pd);
+                else band.Columns.AddSilently(new UltraGridColumn(band, pd, band.Columns.Count));
+            }
+            foreach (var pd in children)
+            {
+                var next = new PropertyDescriptor[accessors.Length + 1];
+                accessors.CopyTo(next, 0);
+                next[accessors.Length] = pd;
+                AddBand(cm, band, next, pd.Name);
+            }
+        }
+
+        static PropertyDescriptorCollection ItemProperties(CurrencyManager cm, PropertyDescriptor[] accessors)
+        {
+            var typed = cm.List as ITypedList;
+            if (typed != null) return typed.GetItemProperties(accessors.Length == 0 ? null : accessors);
+            if (accessors.Length == 0) return cm.GetItemProperties();
+            return TypeDescriptor.GetProperties(ItemType(accessors[accessors.Length - 1].PropertyType));
+        }
+
+        static Type ItemType(Type listType)
+        {
+            if (listType.IsArray) return listType.GetElementType();
+            foreach (var p in listType.GetProperties())
+                if (p.GetIndexParameters().Length == 1 && p.GetIndexParameters()[0].ParameterType == typeof(int) && p.PropertyType != typeof(object)) return p.PropertyType;
+            return typeof(object);
+        }
+
+        static bool IsChildList(PropertyDescriptor pd)
+        {
+            var t = pd.PropertyType;
+            return t != typeof(string) && t != typeof(byte[]) && (typeof(IList).IsAssignableFrom(t) || typeof(IListSource).IsAssignableFrom(t));
+        }
+
+        internal static DefaultableBoolean Resolve(UltraGridBand band, Func<UltraGridOverride, DefaultableBoolean> get, UltraGridLayout layout)
+        {
+            var v = band == null ? DefaultableBoolean.Default : get(band.Override);
+            return v != DefaultableBoolean.Default ? v : get(layout.Override);
+        }
+    }
+
+    public class UltraGrid : UltraGridBase
+    {
+        readonly DataGridView view;
+        readonly Dictionary<DataGridViewRow, UltraGridRow> rowCache = new Dictionary<DataGridViewRow, UltraGridRow>();
+        readonly HashSet<object> hiddenItems = new HashSet<object>();
+        readonly RowsCollection rows;
+        int quiet;
+        bool posChangePending, updating, changeRaised, rehiding;
+        Control editingControl;
+        BindingContext ownContext;
+
+        public UltraGrid()
+        {
+            view = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                AutoGenerateColumns = false,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                AllowUserToOrderColumns = false,
+                BackgroundColor = SystemColors.Window,
+                BorderStyle = BorderStyle.None,
+            };
+            Controls.Add(view);
+            rows = new RowsCollection(ViewRowCount, i => Wrap(view.Rows[i]));
+            view.CellBeginEdit += (s, e) => { var c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) { c.Original = c.Value; c.HasOriginal = true; } };
+            view.EditingControlShowing += (s, e) => { DetachEditingControl(); editingControl = e.Control; editingControl.TextChanged += EditingTextChanged; };
+            view.CellEndEdit += (s, e) => DetachEditingControl();
+            view.CurrentCellDirtyStateChanged += (s, e) =>
+            {
+                if (!view.IsCurrentCellDirty || !(view.CurrentCell is DataGridViewCheckBoxCell)) return;
+                RaiseCellChange();
+                view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            };
+            view.CellValueChanged += (s, e) =>
+            {
+                // Handlers that commit (UpdateData) make the view store the value again: ignore that.
+                if (quiet > 0 || updating) return;
+                var c = CellAt(e.RowIndex, e.ColumnIndex);
+                if (c == null) return;
+                updating = true;
+                try
+                {
+                    // Mono toggles a check box without a dirty-state notice: report the change here.
+                    if (!changeRaised && view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) OnCellChange(new CellEventArgs(c));
+                    OnAfterCellUpdate(new CellEventArgs(c));
+                }
+                finally { updating = false; changeRaised = false; }
+                c.HasOriginal = false;
+            };
+            view.CellContentClick += (s, e) =>
+            {
+                if (e.ColumnIndex < 0 || !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;
+                var c = CellAt(e.RowIndex, e.ColumnIndex);
+                if (c != null) OnClickCellButton(new CellEventArgs(c));
+            };
+            view.DataError += ViewDataError;
+            view.CellFormatting += (s, e) =>
+            {
+                var f = e.Value as IFormattable;
+                if (f == null || string.IsNullOrEmpty(e.CellStyle.Format)) return;
+                e.Value = Format(f, e.CellStyle.Format);
+                e.FormattingApplied = true;
+            };
+            view.ColumnWidthChanged += (s, e) => ColumnPositionChanged(PosChanged.Sized, e.Column);
+            view.DataBindingComplete += (s, e) =>
+            {
+                // The view may re-create its rows (e.g. on a new binding context): rows hidden stay hidden.
+                rowCache.Clear();
+                if (hiddenItems.Count == 0 || rehiding) return;
+                rehiding = true;
+                try
+                {
+                    for (int i = 0; i < ViewRowCount(); i++)
+                        if (hiddenItems.Contains(ItemKey(view.Rows[i].DataBoundItem))) SetRowHidden(view.Rows[i], true);
+                }
+                finally { rehiding = false; }
+            };
+            view.MouseClick += (s, e) =>
+            {
+                OnMouseClick(e);
+                if (view.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.TopLeftHeader
+                    && DisplayLayout.Override.RowSelectorHeaderStyle == RowSelectorHeaderStyle.ColumnChooserButton)
+                    OnBeforeColumnChooserDisplayed(new BeforeColumnChooserDisplayedEventArgs());
+            };
+            view.KeyDown += (s, e) => OnKeyDown(e);
+            view.KeyUp += (s, e) => OnKeyUp(e);
+            view.KeyPress += (s, e) => OnKeyPress(e);
+            view.Click += (s, e) => OnClick(e);
+            view.DoubleClick += (s, e) => OnDoubleClick(e);
+            view.MouseDown += (s, e) => OnMouseDown(e);
+            view.MouseUp += (s, e) => OnMouseUp(e);
+        }
+
+        public event InitializeLayoutEventHandler InitializeLayout;
+        public event InitializeRowEventHandler InitializeRow;
+        public event CellEventHandler CellChange;
+        public event CellEventHandler AfterCellUpdate;
+        public event CellEventHandler ClickCellButton;
+        public event CellDataErrorEventHandler CellDataError;
+        public event AfterColPosChangedEventHandler AfterColPosChanged;
+        public event BeforeColumnChooserDisplayedEventHandler BeforeColumnChooserDisplayed;
+
+        protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e) { InitializeLayout?.Invoke(this, e); }
+        protected virtual void OnInitializeRow(InitializeRowEventArgs e) { InitializeRow?.Invoke(this, e); }
+        protected virtual void OnCellChange(CellEventArgs e) { CellChange?.Invoke(this, e); }
+        protected virtual void OnAfterCellUpdate(CellEventArgs e) { AfterCellUpdate?.Invoke(this, e); }
+        protected virtual void OnClickCellButton(CellEventArgs e) { ClickCellButton?.Invoke(this, e); }
+        protected virtual void OnCellDataError(CellDataErrorEventArgs e) { CellDataError?.Invoke(this, e); }
+        protected virtual void OnAfterColPosChanged(AfterColPosChangedEventArgs e) { AfterColPosChanged?.Invoke(this, e); }
+        protected virtual void OnBeforeColumnChooserDisplayed(BeforeColumnChooserDisplayedEventArgs e) { BeforeColumnChooserDisplayed?.Invoke(this, e); }
+
+        public GridKeyActionMappings KeyActionMappings { get; } = new GridKeyActionMappings();
+        public override RowsCollection Rows { get { return rows; } }
+
+        // A grid not yet on a form still binds, through a context of its own.
+        public override BindingContext BindingContext
+        {
+            get { return base.BindingContext ?? (ownContext ?? (ownContext = new BindingContext())); }
+            set { base.BindingContext = value; }
+        }
+
+        public UltraGridRow ActiveRow
+        {
+            get { var r = view.CurrentRow; return r == null || r.IsNewRow ? null : Wrap(r); }
+            set { if (value != null) Activate(value, null); }
+        }
+        public UltraGridCell ActiveCell
+        {
+            get { var c = view.CurrentCell; return c == null ? null : CellAt(c.RowIndex, c.ColumnIndex); }
+            set { if (value != null) Activate(value.Row, value); }
+        }
+
+        public override void DataBind()
+        {
+            if (DataSource == null || view.DataSource == null) { Bind(); return; }
+            var cm = view.BindingContext == null ? null : view.BindingContext[DataSource, DataMember] as CurrencyManager;
+            if (cm != null) cm.Refresh();
+            rowCache.Clear();
+            foreach (var r in Rows) OnInitializeRow(new InitializeRowEventArgs(r, true));
+        }
+
+        // Commits pending changes to the data source; a cell being typed into stays in edit.
+        public void UpdateData()
+        {
+            if (view.IsCurrentCellInEditMode && view.EditingControl == null) view.EndEdit();
+            var ctx = view.BindingContext;
+            if (DataSource != null && ctx != null) (ctx[DataSource, DataMember] as CurrencyManager)?.EndCurrentEdit();
+        }
+
+        public bool PerformAction(UltraGridAction action)
+        {
+            var cur = view.CurrentCell;
+            switch (action)
+            {
+                case UltraGridAction.DataAreaCopy:
+                case UltraGridAction.Copy:
+                    if (view.GetCellCount(DataGridViewElementStates.Selected) == 0) return false;
+                    var data = view.GetClipboardContent();
+                    if (data == null) return false;
+                    Clipboard.SetDataObject(data);
+                    return true;
+                case UltraGridAction.EnterEditMode: return view.BeginEdit(true);
+                case UltraGridAction.ExitEditMode: return view.EndEdit();
+                case UltraGridAction.CommitRow: UpdateData(); return true;
+                case UltraGridAction.NextRow: case UltraGridAction.BelowCell: return MoveTo(cur == null ? 0 : cur.RowIndex + 1, +1);
+                case UltraGridAction.PrevRow: case UltraGridAction.AboveCell: return MoveTo(cur == null ? 0 : cur.RowIndex - 1, -1);
+                case UltraGridAction.FirstRowInGrid: return MoveTo(0, +1);
+                case UltraGridAction.LastRowInGrid: return MoveTo(ViewRowCount() - 1, -1);
+            }
+            return false;
+        }
+
+        bool MoveTo(int rowIndex, int step)
+        {
+            int col = view.CurrentCell != null ? view.CurrentCell.ColumnIndex : FirstVisibleColumn();
+            for (int i = rowIndex; i >= 0 && i < ViewRowCount(); i += step)
+            {
+                if (!view.Rows[i].Visible || col < 0) continue;
+                view.CurrentCell = view.Rows[i].Cells[col];
+                return true;
+            }
+            return false;
+        }
+
+        int FirstVisibleColumn()
+        {
+            var c = view.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return c == null ? -1 : c.Index;
+        }
+
+        int ViewRowCount() { return view.Rows.Count - (view.AllowUserToAddRows && view.Rows.Count > 0 && view.Rows[view.Rows.Count - 1].IsNewRow ? 1 : 0); }
+
+        UltraGridRow Wrap(DataGridViewRow vr)
+        {
+            UltraGridRow r;
+            if (!rowCache.TryGetValue(vr, out r))
+                rowCache[vr] = r = new UltraGridRow(this, DisplayLayout.Bands[0], vr, vr.DataBoundItem, vr.Index);
+            return r;
+        }
+
+        UltraGridCell CellAt(int rowIndex, int columnIndex)
+        {
+            if (rowIndex < 0 || columnIndex < 0 || rowIndex >= view.Rows.Count || DisplayLayout.Bands.Count == 0) return null;
+            var vr = view.Rows[rowIndex];
+            if (vr.IsNewRow) return null;
+            var vc = view.Columns[columnIndex];
+            foreach (var col in DisplayLayout.Bands[0].Columns)
+                if (col.ViewColumn == vc) return Wrap(vr).Cells[col];
+            return null;
+        }
+
+        internal void Quietly(Action a) { quiet++; try { a(); } finally { quiet--; } }
+
+        // Display order = column order (Mono's DisplayIndex bookkeeping can't be trusted otherwise);
+        // assigning in ascending order keeps it consistent.
+        internal static void SyncDisplayIndex(DataGridView grid)
+        {
+            for (int i = 0; i < grid.Columns.Count; i++)
+                if (grid.Columns[i].DisplayIndex != i) grid.Columns[i].DisplayIndex = i;
+        }
+
+        // A format the value's type can't take (e.g. "mm:ss" on a TimeSpan) shows the plain value.
+        internal static string Format(IFormattable value, string format)
+        {
+            try { return value.ToString(format, CultureInfo.CurrentCulture); }
+            catch (FormatException) { return value.ToString(); }
+        }
+
+        protected override void Bind()
+        {
+            if (Initializing) { BindPending = true; return; }
+            BindPending = false;
+            Quietly(() =>
+            {
+                view.DataSource = null;
+                view.Columns.Clear();
+                rowCache.Clear();
+                hiddenItems.Clear();
+                BuildBands();
+                if (DisplayLayout.Bands.Count == 0) return;
+                foreach (var col in DisplayLayout.Bands[0].Columns)
+                {
+                    col.ViewColumn = col.CreateViewColumn();
+                    view.Columns.Add(col.ViewColumn);
+                }
+                ApplySettings();
+                view.DataMember = DataMember;
+                view.DataSource = DataSource;
+            });
+            if (DisplayLayout.Bands.Count == 0) return;
+            OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout));
+            foreach (var r in Rows) OnInitializeRow(new InitializeRowEventArgs(r, false));
+        }
+
+        internal override void ApplySettings()
+        {
+            var layout = DisplayLayout;
+            var b0 = layout.Bands.Count > 0 ? layout.Bands[0] : null;
+            var o = layout.Override;
+            view.ReadOnly = Resolve(b0, x => x.AllowUpdate, layout) == DefaultableBoolean.False;
+            view.AllowUserToDeleteRows = Resolve(b0, x => x.AllowDelete, layout) == DefaultableBoolean.True;
+            var addNew = b0 != null && b0.Override.AllowAddNew != AllowAddNew.Default ? b0.Override.AllowAddNew : o.AllowAddNew;
+            view.AllowUserToAddRows = addNew != AllowAddNew.Default && addNew != AllowAddNew.No;
+            view.RowHeadersVisible = Resolve(b0, x => x.RowSelectors, layout) != DefaultableBoolean.False;
+            if (o.RowSelectorWidth > 0) view.RowHeadersWidth = Math.Max(4, o.RowSelectorWidth);
+            view.ColumnHeadersVisible = b0 == null || b0.ColHeadersVisible;
+            view.TopLeftHeaderCell.Value = o.RowSelectorHeaderStyle == RowSelectorHeaderStyle.ColumnChooserButton ? "…" : null;
+            var sortable = o.HeaderClickAction != HeaderClickAction.Select;
+            foreach (DataGridViewColumn vc in view.Columns)
+                if (!(vc is DataGridViewButtonColumn)) vc.SortMode = sortable ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+        }
+
+        internal void ReplaceViewColumn(UltraGridColumn col)
+        {
+            var old = col.ViewColumn;
+            if (old == null || old.DataGridView != view) return;
+            Quietly(() =>
+            {
+                int index = old.Index, width = old.Width;
+                bool visible = old.Visible;
+                var vc = col.CreateViewColumn();
+                vc.Width = width;
+                vc.Visible = visible;
+                view.Columns.RemoveAt(index);
+                view.Columns.Insert(index, vc);
+                SyncDisplayIndex(view);
+                col.ViewColumn = vc;
+                ApplySettings();
+            });
+        }
+
+        static object ItemKey(object item) { var drv = item as System.Data.DataRowView; return drv != null ? drv.Row : item; }
+
+        internal void SetRowHidden(DataGridViewRow vr, bool hidden)
+        {
+            var key = ItemKey(vr.DataBoundItem);
+            if (key != null) { if (hidden) hiddenItems.Add(key); else hiddenItems.Remove(key); }
+            if (vr.Visible != hidden) return;
+            try { vr.Visible = !hidden; }
+            catch (InvalidOperationException)
+            {
+                // The row under the currency manager's position can't be hidden while bound.
+                var cm = (CurrencyManager)view.BindingContext[DataSource, DataMember];
+                view.CurrentCell = null;
+                cm.SuspendBinding();
+                vr.Visible = !hidden;
+                cm.ResumeBinding();
+            }
+        }
+
+        internal void Activate(UltraGridRow row, UltraGridCell cell)
+        {
+            var vr = row.ViewRow;
+            if (!row.InView || vr.DataGridView != view || !vr.Visible) return;
+            DataGridViewCell target = cell == null ? null : cell.ViewCell;
+            if (target == null || !target.Visible)
+            {
+                int c = view.CurrentCell != null && view.Columns[view.CurrentCell.ColumnIndex].Visible ? view.CurrentCell.ColumnIndex : FirstVisibleColumn();
+                if (c < 0) return;
+                target = vr.Cells[c];
+            }
+            try { view.CurrentCell = target; } catch (InvalidOperationException) { }
+        }
+
+        internal override void SetCellValue(UltraGridCell cell, object value)
+        {
+            base.SetCellValue(cell, value);
+            var vr = cell.Row.ViewRow;
+            if (vr != null && vr.DataGridView == view && vr.Index >= 0) view.InvalidateRow(vr.Index);
+            OnAfterCellUpdate(new CellEventArgs(cell));
+        }
+
+        void EditingTextChanged(object sender, EventArgs e) { RaiseCellChange(); }
+
+        void RaiseCellChange()
+        {
+            var c = view.CurrentCell;
+            var cell = c == null ? null : CellAt(c.RowIndex, c.ColumnIndex);
+            if (cell == null) return;
+            changeRaised = true;
+            OnCellChange(new CellEventArgs(cell));
+        }
+
+        void DetachEditingControl()
+        {
+            if (editingControl != null) editingControl.TextChanged -= EditingTextChanged;
+            editingControl = null;
+        }
+
+        void ViewDataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+            var a = new CellDataErrorEventArgs();
+            OnCellDataError(a);
+            if (a.RestoreOriginalValue) { e.Cancel = false; Quietly(() => view.CancelEdit()); }
+            else e.Cancel = a.StayInEditMode;
+            bool userEdit = (e.Context & (DataGridViewDataErrorContexts.Commit | DataGridViewDataErrorContexts.Parsing)) != 0;
+            if (a.RaiseErrorEvent && userEdit && e.Exception != null)
+                MessageBox.Show(FindForm(), e.Exception.Message, "Data Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        void ColumnPositionChanged(PosChanged kind, DataGridViewColumn vc)
+        {
+            if (quiet > 0 || posChangePending || !IsHandleCreated) return;
+            posChangePending = true;
+            BeginInvoke((Action)(() =>
+            {
+                posChangePending = false;
+                var headers = new List<ColumnHeader>();
+                if (DisplayLayout.Bands.Count > 0)
+                    foreach (var col in DisplayLayout.Bands[0].Columns)
+                        if (col.ViewColumn == vc) headers.Add(col.Header);
+                OnAfterColPosChanged(new AfterColPosChangedEventArgs(kind, headers.ToArray()));
+            }));
+        }
+    }
+
+    // A drop-down list over a bound data source (ComboBox inside), with the grid's rows and layout.
+    public class UltraCombo : UltraGridBase
+    {
+        readonly ComboBox combo = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
+        readonly RowsCollection rows;
+        IList list;
+        string displayMember = "", valueMember = "";
+
+        public UltraCombo()
+        {
+            Controls.Add(combo);
+            Height = combo.PreferredHeight;
+            rows = new RowsCollection(() => list == null ? 0 : list.Count,
+                i => new UltraGridRow(this, DisplayLayout.Bands[0], null, list[i], i));
+            combo.SelectedIndexChanged += (s, e) => { OnTextChanged(e); ValueChanged?.Invoke(this, e); };
+        }
+
+        public event EventHandler ValueChanged;
+        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
+        public override RowsCollection Rows { get { return rows; } }
+        public string DisplayMember { get { return displayMember; } set { displayMember = value ?? ""; combo.DisplayMember = displayMember; } }
+        public string ValueMember { get { return valueMember; } set { valueMember = value ?? ""; combo.ValueMember = valueMember; } }
+        public object Value
+        {
+            get { return combo.SelectedIndex < 0 ? null : string.IsNullOrEmpty(valueMember) ? combo.SelectedItem : combo.SelectedValue; }
+            set { if (value == null) combo.SelectedIndex = -1; else if (string.IsNullOrEmpty(valueMember)) combo.SelectedItem = value; else combo.SelectedValue = value; }
+        }
+        public UltraGridRow SelectedRow
+        {
+            get { return combo.SelectedIndex < 0 || list == null ? null : Rows[combo.SelectedIndex]; }
+            set { combo.SelectedIndex = value == null ? -1 : value.Index; }
+        }
+        public override string Text { get { return combo.Text; } set { combo.Text = value; } }
+
+        protected override void Bind()
+        {
+            if (Initializing) { BindPending = true; return; }
+            BindPending = false;
+            BuildBands();
+            list = DataSource == null ? null : ((BindingContext ?? new BindingContext())[DataSource, DataMember] as CurrencyManager)?.List;
+            combo.DataSource = list;
+            combo.DisplayMember = displayMember;
+            combo.ValueMember = valueMember;
+        }
+    }
+}

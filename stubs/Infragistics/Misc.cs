@@ -1,0 +1,192 @@
+// Stand-in for the Infragistics NetAdvantage controls: Infragistics.Win.Misc (panel, label, button,
+// group boxes, tile panel, validator and the plain base classes of that namespace).
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinScrollBar;
+
+namespace Infragistics.Win.Misc
+{
+    public enum GroupBoxViewStyle { Default, Office2000, Office2003, Office2007, VisualStudio2005, XP, Rounded }
+    public enum NotificationAction { Default, None, Image, MessageBox, BalloonTip, FlashControl, ZoomToControl }
+    public enum ValidationTrigger { OnValidating, OnPropertyValueChanged, OnValidationRequest, Programmatic }
+
+    public class UltraPanelClientArea : Panel { }
+
+    // A panel whose children go into ClientArea.
+    public class UltraPanel : Control
+    {
+        public UltraPanel()
+        {
+            ClientArea = new UltraPanelClientArea { Dock = DockStyle.Fill };
+            Controls.Add(ClientArea);
+        }
+        public UltraPanelClientArea ClientArea { get; }
+        public bool AutoScroll { get { return ClientArea.AutoScroll; } set { ClientArea.AutoScroll = value; } }
+        public ScrollBarLook ScrollBarLook { get; set; } = new ScrollBarLook();
+        public Appearance Appearance { get; set; } = new Appearance();
+        public UIElementBorderStyle BorderStyle { get; set; }
+    }
+
+    public class UltraLabel : Label
+    {
+        Appearance appearance;
+        public Appearance Appearance
+        {
+            get { return appearance ?? (Appearance = new Appearance()); }
+            set { appearance = value; if (value != null) { value.Changed += (s, e) => Image = value.GetImage(); Image = value.GetImage(); } }
+        }
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
+        public DefaultableBoolean UseOsThemes { get; set; }
+    }
+
+    public class UltraButton : Button
+    {
+        Appearance appearance;
+        public Appearance Appearance
+        {
+            get { return appearance ?? (Appearance = new Appearance()); }
+            set { appearance = value; if (value != null) { value.Changed += (s, e) => Image = value.GetImage(); Image = value.GetImage(); } }
+        }
+        public UIElementButtonStyle ButtonStyle { get; set; }
+        public bool ShowFocusRect { get; set; } = true;
+        public bool ShowOutline { get; set; } = true;
+        public DefaultableBoolean UseOsThemes { get; set; }
+    }
+
+    public class UltraGroupBox : GroupBox
+    {
+        public GroupBoxViewStyle ViewStyle { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
+    }
+
+    public class UltraExpandableGroupBox : Control { }
+    public class UltraSplitter : Control { }
+    public class UltraNavigationBar : Control { }
+    public class UltraFlowLayoutManager : Component { }
+
+    // A tile: a captioned frame around one control.
+    public class UltraTile : GroupBox
+    {
+        Control control;
+        public UltraTile() { }
+        public UltraTile(string caption) { Text = caption; }
+        public string Caption { get { return Text; } set { Text = value; } }
+        public Control Control
+        {
+            get { return control; }
+            set
+            {
+                if (control != null) Controls.Remove(control);
+                control = value;
+                if (value != null) { value.Dock = DockStyle.Fill; Controls.Add(value); }
+            }
+        }
+    }
+
+    public class UltraTilePanel : FlowLayoutPanel
+    {
+        public UltraTilePanel() { AutoScroll = true; Tiles = new TilesCollection(this); }
+        public TilesCollection Tiles { get; }
+    }
+
+    public class TilesCollection : KeyedItems<UltraTile>
+    {
+        readonly UltraTilePanel panel;
+        internal TilesCollection(UltraTilePanel panel) : base(t => t.Name) { this.panel = panel; }
+        protected override void OnChanged()
+        {
+            panel.SuspendLayout();
+            panel.Controls.Clear();
+            foreach (var t in this) panel.Controls.Add(t);
+            panel.ResumeLayout();
+        }
+    }
+
+    public class NotificationSettings
+    {
+        public NotificationAction Action { get; set; }
+        public string Caption { get; set; }
+        public string Text { get; set; }
+        public Image Image { get; set; }
+    }
+
+    public class ValidationSettings
+    {
+        public bool IsRequired { get; set; }
+        public NotificationSettings NotificationSettings { get; } = new NotificationSettings();
+    }
+
+    public class Validation
+    {
+        internal Validation(List<Control> invalid) { InvalidControls = invalid; }
+        public bool IsValid { get { return InvalidControls.Count == 0; } }
+        public List<Control> InvalidControls { get; }
+    }
+
+    // Keeps per-control settings; on request (or on Validating, by trigger) checks that each
+    // required control has a value, marks the empty ones with an error icon and notifies.
+    public class UltraValidator : Component
+    {
+        readonly Dictionary<Control, ValidationSettings> settings = new Dictionary<Control, ValidationSettings>();
+        ErrorProvider errors;
+        public UltraValidator() { }
+        public UltraValidator(IContainer container) { if (container != null) container.Add(this); }
+        public NotificationSettings NotificationSettings { get; } = new NotificationSettings();
+        public Appearance ErrorAppearance { get; set; } = new Appearance();
+        public ValidationTrigger ValidationTrigger { get; set; }
+
+        public ValidationSettings GetValidationSettings(Control control)
+        {
+            ValidationSettings s;
+            if (!settings.TryGetValue(control, out s))
+            {
+                settings[control] = s = new ValidationSettings();
+                control.Validating += (sender, e) => { if (ValidationTrigger == ValidationTrigger.OnValidating) Validate(control); };
+            }
+            return s;
+        }
+
+        public Validation Validate() { return Check(settings.Keys); }
+        public Validation Validate(Control control) { return Check(new[] { control }); }
+
+        Validation Check(IEnumerable<Control> controls)
+        {
+            var invalid = new List<Control>();
+            foreach (var c in new List<Control>(controls))
+            {
+                ValidationSettings s;
+                if (!settings.TryGetValue(c, out s)) continue;
+                bool bad = s.IsRequired && IsEmpty(c);
+                if (bad) invalid.Add(c);
+                if (errors == null) errors = new ErrorProvider();
+                errors.SetError(c, bad ? (s.NotificationSettings.Text ?? NotificationSettings.Text ?? "Required") : "");
+            }
+            if (invalid.Count > 0)
+            {
+                var first = invalid[0];
+                var ns = settings[first].NotificationSettings;
+                var action = ns.Action != NotificationAction.Default ? ns.Action : NotificationSettings.Action;
+                if (action == NotificationAction.MessageBox)
+                    MessageBox.Show(first.FindForm(), ns.Text ?? NotificationSettings.Text, ns.Caption ?? NotificationSettings.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (first.CanFocus) first.Focus();
+            }
+            return new Validation(invalid);
+        }
+
+        static bool IsEmpty(Control c)
+        {
+            var p = TypeDescriptor.GetProperties(c)["Value"];
+            object v = p != null ? p.GetValue(c) : c.Text;
+            return v == null || v is DBNull || v.ToString().Trim().Length == 0;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && errors != null) errors.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,132 @@
+// Stand-in for the Infragistics NetAdvantage controls: the tabbed MDI manager (Infragistics.Win.UltraWinTabbedMdi).
+// Each MDI child of MdiParent gets a tab on a strip above the MDI client (raising InitializeTab);
+// children are shown maximized, a tab click activates its child and "×" closes the active one.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinTabs;
+
+namespace Infragistics.Win.UltraWinTabbedMdi
+{
+    public enum MdiClientBorderStyle { Default, None, Solid, Inset, Raised }
+
+    public delegate void MdiTabEventHandler(object sender, MdiTabEventArgs e);
+    public class MdiTabEventArgs : EventArgs
+    {
+        public MdiTabEventArgs(MdiTab tab) { Tab = tab; }
+        public MdiTab Tab { get; }
+    }
+
+    public class MdiTab
+    {
+        internal ToolStripButton Button;
+        internal MdiTab(Form form) { Form = form; }
+        public Form Form { get; }
+        public string Key { get { return Form.Name; } }
+        public string Text { get { return Form.Text; } }
+    }
+
+    public class MdiTabSettings
+    {
+        public Appearance ActiveTabAppearance { get; set; } = new Appearance();
+        public Appearance TabAppearance { get; set; } = new Appearance();
+        public Appearance SelectedTabAppearance { get; set; } = new Appearance();
+        public Appearance HotTrackTabAppearance { get; set; } = new Appearance();
+        public TabCloseButtonLocation CloseButtonLocation { get; set; }
+    }
+
+    public class MdiTabGroupSettings
+    {
+        public TabCloseButtonLocation CloseButtonLocation { get; set; }
+        public DefaultableBoolean ShowTabListButton { get; set; }
+        public TabStyle TabStyle { get; set; }
+        public Appearance TabAreaAppearance { get; set; } = new Appearance();
+    }
+
+    public class UltraTabbedMdiManager : Component, ISupportInitialize
+    {
+        Form mdiParent;
+        ToolStrip strip;
+        ToolStripButton closeButton;
+        readonly Dictionary<Form, MdiTab> tabs = new Dictionary<Form, MdiTab>();
+
+        public UltraTabbedMdiManager() { }
+        public UltraTabbedMdiManager(IContainer container) { if (container != null) container.Add(this); }
+
+        public event MdiTabEventHandler InitializeTab;
+        protected virtual void OnInitializeTab(MdiTabEventArgs e) { InitializeTab?.Invoke(this, e); }
+
+        public MdiTabSettings TabSettings { get; } = new MdiTabSettings();
+        public MdiTabGroupSettings TabGroupSettings { get; } = new MdiTabGroupSettings();
+        public Appearance Appearance { get; set; } = new Appearance();
+        public MdiClientBorderStyle BorderStyle { get; set; }
+        public int SplitterWidth { get; set; }
+        public bool Enabled { get; set; } = true;
+        public MdiTab TabFromForm(Form form) { MdiTab t; return form != null && tabs.TryGetValue(form, out t) ? t : null; }
+
+        public Form MdiParent
+        {
+            get { return mdiParent; }
+            set
+            {
+                if (mdiParent != null) mdiParent.MdiChildActivate -= ChildActivated;
+                mdiParent = value;
+                if (value == null) return;
+                value.MdiChildActivate += ChildActivated;
+                if (strip == null)
+                {
+                    strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Visible = false };
+                    closeButton = new ToolStripButton("×") { Alignment = ToolStripItemAlignment.Right };
+                    closeButton.Click += (s, e) => { var f = mdiParent.ActiveMdiChild; if (f != null) f.Close(); };
+                    strip.Items.Add(closeButton);
+                }
+                value.Controls.Add(strip);
+                Arrange();
+            }
+        }
+
+        // The strip docks just above the MDI client, inside any toolbars.
+        void Arrange()
+        {
+            strip.BringToFront();
+            foreach (Control c in mdiParent.Controls) if (c is MdiClient) { c.BringToFront(); break; }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        void ChildActivated(object sender, EventArgs e)
+        {
+            var form = mdiParent.ActiveMdiChild;
+            if (form != null && !tabs.ContainsKey(form))
+            {
+                var tab = new MdiTab(form);
+                tab.Button = new ToolStripButton(form.Text);
+                tab.Button.Click += (s, a) => form.Activate();
+                tabs[form] = tab;
+                strip.Items.Insert(strip.Items.Count - 1, tab.Button);
+                form.TextChanged += (s, a) => tab.Button.Text = form.Text;
+                form.FormClosed += (s, a) =>
+                {
+                    tabs.Remove(form);
+                    strip.Items.Remove(tab.Button);
+                    tab.Button.Dispose();
+                    strip.Visible = tabs.Count > 0;
+                };
+                if (tabs.Count == 1) Arrange();
+                OnInitializeTab(new MdiTabEventArgs(tab));
+            }
+            if (form != null && form.WindowState != FormWindowState.Maximized && Enabled) form.WindowState = FormWindowState.Maximized;
+            closeButton.Available = TabGroupSettings.CloseButtonLocation != TabCloseButtonLocation.None;
+            strip.Visible = tabs.Count > 0;
+            foreach (var t in tabs.Values) t.Button.Checked = t.Form == form;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && mdiParent != null) mdiParent.MdiChildActivate -= ChildActivated;
+            base.Dispose(disposing);
+        }
+    }
+}
