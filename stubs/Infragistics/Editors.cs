@@ -23,20 +23,50 @@ namespace Infragistics.Win
         public override string ToString() { return DisplayText ?? ""; }
     }
 
+    // The items of a ValueList or of a combo editor (held in the ComboBox's own item list).
     public class ValueListItemsCollection : IEnumerable<ValueListItem>
     {
-        readonly ComboBox.ObjectCollection items;
-        internal ValueListItemsCollection(ComboBox.ObjectCollection items) { this.items = items; }
+        readonly IList items;
+        internal ValueListItemsCollection(IList items) { this.items = items; }
         public int Count { get { return items.Count; } }
         public ValueListItem this[int index] { get { return (ValueListItem)items[index]; } }
         public ValueListItem Add(ValueListItem item) { items.Add(item); return item; }
         public ValueListItem Add(object dataValue) { return Add(new ValueListItem(dataValue)); }
         public ValueListItem Add(object dataValue, string displayText) { return Add(new ValueListItem(dataValue, displayText)); }
+        public void AddRange(ValueListItem[] range) { foreach (var i in range) items.Add(i); }
+        // True for the item itself or for an item whose DataValue equals the value.
+        public bool Contains(object value)
+        {
+            foreach (ValueListItem i in items) if (i == value || Equals(i.DataValue, value)) return true;
+            return false;
+        }
         public void Remove(ValueListItem item) { items.Remove(item); }
         public void RemoveAt(int index) { items.RemoveAt(index); }
         public void Clear() { items.Clear(); }
         public IEnumerator<ValueListItem> GetEnumerator() { foreach (var o in items) yield return (ValueListItem)o; }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    // A list of items (data value + display text), e.g. for a grid cell's drop-down.
+    public class ValueList
+    {
+        readonly ArrayList items = new ArrayList();
+        public ValueList() { ValueListItems = new ValueListItemsCollection(items); }
+        public ValueListItemsCollection ValueListItems { get; }
+        public string Key { get; set; }
+        // Index of the first item whose display text starts with / equals the text (ignoring case), or -1.
+        public int FindString(string text)
+        {
+            for (int i = 0; i < items.Count; i++)
+                if (((ValueListItem)items[i]).ToString().StartsWith(text ?? "", StringComparison.CurrentCultureIgnoreCase)) return i;
+            return -1;
+        }
+        public int FindStringExact(string text)
+        {
+            for (int i = 0; i < items.Count; i++)
+                if (string.Equals(((ValueListItem)items[i]).ToString(), text ?? "", StringComparison.CurrentCultureIgnoreCase)) return i;
+            return -1;
+        }
     }
 }
 
@@ -71,10 +101,14 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     // Text editor: a TextBox with optional buttons docked right that raise EditorButtonClick.
+    // NullText shows (in NullTextAppearance's colour) over the empty box while it has no focus.
     public class UltraTextEditor : Control, ISupportInitialize, IProvidesEmbeddableEditor
     {
         readonly TextBox box = new TextBox { Dock = DockStyle.Fill };
         readonly List<Button> buttons = new List<Button>();
+        readonly Label nullLabel = new Label { Visible = false, AutoSize = false, TextAlign = ContentAlignment.MiddleLeft, UseMnemonic = false };
+        string nullText;
+        Appearance nullTextAppearance;
 
         public UltraTextEditor()
         {
@@ -87,6 +121,38 @@ namespace Infragistics.Win.UltraWinEditors
             box.KeyPress += (s, e) => OnKeyPress(e);
             box.Click += (s, e) => OnClick(e);
             box.DoubleClick += (s, e) => OnDoubleClick(e);
+            Controls.Add(nullLabel);
+            nullLabel.Click += (s, e) => { if (box.CanFocus) box.Focus(); };
+            box.TextChanged += (s, e) => ShowNullText();
+            box.GotFocus += (s, e) => ShowNullText();
+            box.LostFocus += (s, e) => ShowNullText();
+            box.SizeChanged += (s, e) => ShowNullText();
+            box.LocationChanged += (s, e) => ShowNullText();
+        }
+
+        public string NullText { get { return nullText; } set { nullText = value; ShowNullText(); } }
+        public Appearance NullTextAppearance
+        {
+            get { return nullTextAppearance ?? (NullTextAppearance = new Appearance()); }
+            set { nullTextAppearance = value; ShowNullText(); }
+        }
+
+        void ShowNullText()
+        {
+            bool show = !string.IsNullOrEmpty(nullText) && box.TextLength == 0 && !box.Focused && !box.Multiline;
+            if (show)
+            {
+                var fore = nullTextAppearance == null ? Color.Empty : nullTextAppearance.ForeColor;
+                nullLabel.Text = nullText;
+                nullLabel.ForeColor = fore.IsEmpty ? SystemColors.GrayText : fore;
+                nullLabel.BackColor = box.BackColor;
+                nullLabel.Font = box.Font;
+                var r = box.Bounds;
+                r.Inflate(-3, -3);
+                nullLabel.Bounds = r;
+                nullLabel.BringToFront();
+            }
+            nullLabel.Visible = show;
         }
 
         public event EditorButtonEventHandler EditorButtonClick;
@@ -111,6 +177,7 @@ namespace Infragistics.Win.UltraWinEditors
         public Appearance Appearance { get; set; } = new Appearance();
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
+        public bool UseAppStyling { get; set; } = true;
         public UIElementBorderStyle BorderStyle { get; set; }
         public EmbeddableEditorBase Editor { get { return new EditorWithText(); } }
         public void BeginInit() { }
@@ -206,6 +273,8 @@ namespace Infragistics.Win.UltraWinEditors
         }
         public bool ReadOnly { get { return !combo.Enabled; } set { combo.Enabled = !value; } }
         public void SelectAll() { if (combo.DropDownStyle != ComboBoxStyle.DropDownList) combo.SelectAll(); }
+        public int FindStringExact(string text) { return combo.FindStringExact(text); }
+        public int MaxLength { get { return combo.MaxLength; } set { combo.MaxLength = value; } }
         public AutoCompleteMode AutoCompleteMode { get; set; }
         public AutoSuggestFilterMode AutoSuggestFilterMode { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
@@ -261,6 +330,9 @@ namespace Infragistics.Win.UltraWinEditors
         public bool IsDateValid { get { return value is DateTime; } }
         public string FormatString { get { return formatString; } set { formatString = value; ShowValue(); } }
         public string MaskInput { get; set; }
+        // What an empty (null) value is called; the picker shows it blank.
+        public string NullText { get; set; }
+        public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
         public override string Text
         {
             get { return value is DateTime ? ((DateTime)value).ToString(picker.CustomFormat.Trim().Length > 0 ? picker.CustomFormat : "d", CultureInfo.CurrentCulture) : ""; }
@@ -292,8 +364,10 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class UltraCheckEditor : CheckBox, IProvidesEmbeddableEditor
+    public class UltraCheckEditor : CheckBox, IProvidesEmbeddableEditor, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public Appearance Appearance { get; set; } = new Appearance();
         public DefaultableBoolean UseOsThemes { get; set; }
         public EmbeddableEditorBase Editor { get { return new CheckEditor(); } }
@@ -351,9 +425,23 @@ namespace Infragistics.Win.UltraWinEditors
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); spin.Focus(); }
     }
 
+    // A PictureBox whose Image takes any object: an Image, or image bytes.
     public class UltraPictureBox : PictureBox
     {
+        object image;
+        public new object Image
+        {
+            get { return image; }
+            set
+            {
+                image = value;
+                var bytes = value as byte[];
+                if (bytes != null) { using (var ms = new System.IO.MemoryStream(bytes)) base.Image = new Bitmap(ms); }
+                else base.Image = value as Image;
+            }
+        }
         public Appearance Appearance { get; set; } = new Appearance();
+        public Color BorderShadowColor { get; set; }
     }
 
     public class UltraTrackBar : TrackBar { }

@@ -37,6 +37,9 @@ namespace Infragistics.Win.UltraWinGrid
     public enum PerformAutoSizeType { None, VisibleRows, AllRowsInBand }
     public enum PosChanged { Moved, Swapped, Sized, HiddenStateChanged }
     public enum UltraGridAction { FirstRowInGrid, LastRowInGrid, NextRow, PrevRow, AboveCell, BelowCell, NextCell, PrevCell, FirstCellInRow, LastCellInRow, EnterEditMode, ExitEditMode, CommitRow, DeleteRows, ToggleCheckbox, ActivateCell, Copy, Cut, Paste, DataAreaCopy, Undo, Redo }
+    public enum SelectType { Default, None, Single, Extended, SingleAutoDrag, ExtendedAutoDrag }
+    public enum CellClickAction { Default, Edit, EditAndSelectText, RowSelect, CellSelect }
+    public enum HeaderPlacement { Default, RepeatOnBreak, OncePerRowIsland, OncePerGroupedRowIsland, FixedOnTop, OnTopOnly }
     [Flags] public enum UltraGridState { None = 0, Cell = 1, Row = 2, InEdit = 4, CellFirst = 8, CellLast = 16, RowFirst = 32, RowLast = 64, HasEdit = 128, IsCheckbox = 256, IsDroppedDown = 512, AddRow = 1024 }
 
     public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
@@ -74,6 +77,38 @@ namespace Infragistics.Win.UltraWinGrid
     }
     public delegate void BeforeColumnChooserDisplayedEventHandler(object sender, BeforeColumnChooserDisplayedEventArgs e);
     public class BeforeColumnChooserDisplayedEventArgs : CancelEventArgs { }
+    public delegate void BeforeCellUpdateEventHandler(object sender, BeforeCellUpdateEventArgs e);
+    public class BeforeCellUpdateEventArgs : CancelEventArgs
+    {
+        public BeforeCellUpdateEventArgs(UltraGridCell cell, object newValue) { Cell = cell; NewValue = newValue; }
+        public UltraGridCell Cell { get; }
+        public object NewValue { get; }
+    }
+    public delegate void RowEventHandler(object sender, RowEventArgs e);
+    public class RowEventArgs : EventArgs
+    {
+        public RowEventArgs(UltraGridRow row) { Row = row; }
+        public UltraGridRow Row { get; }
+    }
+    public delegate void DoubleClickRowEventHandler(object sender, DoubleClickRowEventArgs e);
+    public class DoubleClickRowEventArgs : EventArgs
+    {
+        public DoubleClickRowEventArgs(UltraGridRow row) { Row = row; }
+        public UltraGridRow Row { get; }
+    }
+    public delegate void DoubleClickCellEventHandler(object sender, DoubleClickCellEventArgs e);
+    public class DoubleClickCellEventArgs : EventArgs
+    {
+        public DoubleClickCellEventArgs(UltraGridCell cell) { Cell = cell; }
+        public UltraGridCell Cell { get; }
+    }
+    public delegate void BeforeRowsDeletedEventHandler(object sender, BeforeRowsDeletedEventArgs e);
+    public class BeforeRowsDeletedEventArgs : CancelEventArgs
+    {
+        public BeforeRowsDeletedEventArgs(UltraGridRow[] rows, bool displayPromptMsg) { Rows = rows; DisplayPromptMsg = displayPromptMsg; }
+        public UltraGridRow[] Rows { get; }
+        public bool DisplayPromptMsg { get; set; }
+    }
 
     public class GridKeyActionMapping
     {
@@ -99,6 +134,8 @@ namespace Infragistics.Win.UltraWinGrid
         AllowAddNew allowAddNew;
         HeaderClickAction headerClickAction;
         RowSelectorHeaderStyle rowSelectorHeaderStyle;
+        SelectType selectTypeRow;
+        CellClickAction cellClickAction;
         int rowSelectorWidth;
         internal UltraGridOverride(Action changed) { this.changed = changed; }
         public DefaultableBoolean AllowUpdate { get { return allowUpdate; } set { allowUpdate = value; changed?.Invoke(); } }
@@ -108,6 +145,10 @@ namespace Infragistics.Win.UltraWinGrid
         public int RowSelectorWidth { get { return rowSelectorWidth; } set { rowSelectorWidth = value; changed?.Invoke(); } }
         public RowSelectorHeaderStyle RowSelectorHeaderStyle { get { return rowSelectorHeaderStyle; } set { rowSelectorHeaderStyle = value; changed?.Invoke(); } }
         public HeaderClickAction HeaderClickAction { get { return headerClickAction; } set { headerClickAction = value; changed?.Invoke(); } }
+        // RowSelect: a click selects the whole row and doesn't edit; Single/None: one row / no rows selectable.
+        public SelectType SelectTypeRow { get { return selectTypeRow; } set { selectTypeRow = value; changed?.Invoke(); } }
+        public CellClickAction CellClickAction { get { return cellClickAction; } set { cellClickAction = value; changed?.Invoke(); } }
+        public HeaderPlacement HeaderPlacement { get; set; }
         public UIElementBorderStyle BorderStyleCell { get; set; }
         public int CellPadding { get; set; }
         public RowSelectorNumberStyle RowSelectorNumberStyle { get; set; }
@@ -157,6 +198,9 @@ namespace Infragistics.Win.UltraWinGrid
         public ScrollBarLook ScrollBarLook { get; set; } = new ScrollBarLook();
         public bool UseFixedHeaders { get; set; }
         public AutoFitStyle AutoFitStyle { get; set; }
+        public bool ForceSerialization { get; set; }
+        // The grid's whole surface; ElementFromPoint finds the row, cell or header under a point.
+        public UIElement UIElement { get { return Grid.CreateUIElement(); } }
     }
 
     public class BandsCollection : KeyedItems<UltraGridBand>
@@ -182,6 +226,7 @@ namespace Infragistics.Win.UltraWinGrid
         public SummarySettingsCollection Summaries { get; } = new SummarySettingsCollection();
         public UltraGridOverride Override { get; }
         public bool Hidden { get; set; }
+        public bool HeaderVisible { get; set; }
         public bool ColHeadersVisible { get { return colHeadersVisible; } set { colHeadersVisible = value; Layout.Grid.ApplySettings(); } }
     }
 
@@ -380,8 +425,90 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get { if (index < 0 || index >= count()) throw new ArgumentOutOfRangeException("index"); return at(index); }
         }
+        public int VisibleRowCount { get { int n = 0; foreach (var r in this) if (!r.Hidden) n++; return n; } }
+        // Position of the row (the same row or one over the same item) in this collection, or -1.
+        public int IndexOf(UltraGridRow row)
+        {
+            if (row == null) return -1;
+            int n = count();
+            for (int i = 0; i < n; i++)
+            {
+                var r = at(i);
+                if (r == row || (r.ViewRow != null && r.ViewRow == row.ViewRow) || (r.ViewRow == null && row.ViewRow == null && r.ListObject != null && Equals(r.ListObject, row.ListObject))) return i;
+            }
+            return -1;
+        }
         public IEnumerator<UltraGridRow> GetEnumerator() { int n = count(); for (int i = 0; i < n; i++) yield return at(i); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    // The rows selected in a grid (in display order); a snapshot is taken for each read.
+    public class SelectedRowsCollection : IEnumerable<UltraGridRow>
+    {
+        readonly Func<List<UltraGridRow>> rows;
+        internal SelectedRowsCollection(Func<List<UltraGridRow>> rows) { this.rows = rows; }
+        public int Count { get { return rows().Count; } }
+        public UltraGridRow this[int index] { get { return rows()[index]; } }
+        public bool Contains(UltraGridRow row)
+        {
+            if (row == null) return false;
+            foreach (var r in rows()) if (r == row || (r.ViewRow != null && r.ViewRow == row.ViewRow)) return true;
+            return false;
+        }
+        public void Add(UltraGridRow row) { if (row != null) row.Selected = true; }
+        public void Remove(UltraGridRow row) { if (row != null) row.Selected = false; }
+        public void Clear() { foreach (var r in rows()) r.Selected = false; }
+        public IEnumerator<UltraGridRow> GetEnumerator() { return rows().GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public class UltraGridChildBand
+    {
+        internal UltraGridChildBand(UltraGridRow parent, UltraGridBand band)
+        {
+            ParentRow = parent; Band = band;
+            Rows = new RowsCollection(() => List().Count, i => new UltraGridRow(parent.Grid, band, null, List()[i], i));
+        }
+        public UltraGridRow ParentRow { get; }
+        public UltraGridBand Band { get; }
+        public RowsCollection Rows { get; }
+        // The child list: the band's last list property read on the parent row's item.
+        IList List()
+        {
+            var o = ParentRow.ListObject;
+            var pd = Band.Accessors.Length == 0 ? null : Band.Accessors[Band.Accessors.Length - 1];
+            var v = o == null || pd == null ? null : pd.GetValue(o);
+            var src = v as IListSource;
+            return (src != null ? src.GetList() : v as IList) ?? new object[0];
+        }
+    }
+
+    public class ChildBandsCollection : IEnumerable<UltraGridChildBand>
+    {
+        readonly List<UltraGridChildBand> bands = new List<UltraGridChildBand>();
+        internal ChildBandsCollection(UltraGridRow row)
+        {
+            foreach (var b in row.Band.Layout.Bands)
+                if (b.ParentBand == row.Band) bands.Add(new UltraGridChildBand(row, b));
+        }
+        public int Count { get { return bands.Count; } }
+        public UltraGridChildBand this[int index] { get { return bands[index]; } }
+        public UltraGridChildBand this[string key]
+        {
+            get
+            {
+                foreach (var b in bands) if (string.Equals(b.Band.Key, key, StringComparison.OrdinalIgnoreCase)) return b;
+                throw new ArgumentException("Key not found: " + key, "key");
+            }
+        }
+        public IEnumerator<UltraGridChildBand> GetEnumerator() { return bands.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public class Selected
+    {
+        internal Selected(Func<List<UltraGridRow>> rows) { Rows = new SelectedRowsCollection(rows); }
+        public SelectedRowsCollection Rows { get; }
     }
 
     public class UltraGridRow
@@ -390,6 +517,7 @@ namespace Infragistics.Win.UltraWinGrid
         readonly int listIndex;
         bool hidden, selected;
         CellsCollection cells;
+        ChildBandsCollection childBands;
         internal readonly DataGridViewRow ViewRow;
         internal UltraGridRow(UltraGridBase grid, UltraGridBand band, DataGridViewRow viewRow, object listObject, int listIndex)
         {
@@ -413,6 +541,32 @@ namespace Infragistics.Win.UltraWinGrid
             set { selected = value; if (InView) ViewRow.Selected = value; }
         }
         public void Activate() { (Grid as UltraGrid)?.Activate(this, null); }
+        public bool IsAddRow { get { return ViewRow != null && ViewRow.IsNewRow; } }
+        // True for the grid's active row; setting it true activates the row.
+        public bool Activated
+        {
+            get { var g = Grid as UltraGrid; return g != null && ViewRow != null && g.ActiveRow != null && g.ActiveRow.ViewRow == ViewRow; }
+            set { if (value) Activate(); }
+        }
+        // The grid doesn't filter rows itself.
+        public bool IsFilteredOut { get { return false; } }
+        public object GetCellValue(string columnKey) { return Cells[columnKey].Value; }
+        public object GetCellValue(UltraGridColumn column) { return Cells[column].Value; }
+        // Colours shown on the row's cells; kept with the row's item, so they survive the view re-creating rows.
+        public Appearance Appearance
+        {
+            get { return Grid.StateOf(this).Appearance; }
+            set { Grid.SetRowAppearance(this, value); }
+        }
+        // The rows of each child band under this row (the grid shows band 0 only).
+        public ChildBandsCollection ChildBands { get { return childBands ?? (childBands = new ChildBandsCollection(this)); } }
+        public void ExpandAll() { }
+        // Commits the row's pending edits to its item.
+        public bool Update() { return Grid.UpdateRow(this); }
+        // Removes the row's item from the bound list (after the grid's BeforeRowsDeleted and, when
+        // displayPrompt, the user's confirmation); true if it was removed.
+        public bool Delete() { return Delete(true); }
+        public bool Delete(bool displayPrompt) { return Grid.DeleteRows(new List<UltraGridRow> { this }, displayPrompt); }
     }
 
     public class CellsCollection : IEnumerable<UltraGridCell>
@@ -463,6 +617,18 @@ namespace Infragistics.Win.UltraWinGrid
             set { Row.Grid.SetCellValue(this, value); }
         }
         public object OriginalValue { get { return HasOriginal ? Original : Value; } }
+        public void SetValue(object value, bool storeInUndo) { Value = value; }
+        // The cell's own editor (e.g. a drop-down of a ValueList), else the column's.
+        public EmbeddableEditorBase Editor
+        {
+            get { EmbeddableEditorBase e; return Row.Grid.StateOf(Row).Editors.TryGetValue(Column, out e) ? e : Column.Editor; }
+            set
+            {
+                var editors = Row.Grid.StateOf(Row).Editors;
+                if (value == null) editors.Remove(Column); else editors[Column] = value;
+                Row.Grid.ApplyCellEditor(this);
+            }
+        }
         public string Text
         {
             get
@@ -509,6 +675,90 @@ namespace Infragistics.Win.UltraWinGrid
         protected abstract void Bind();
         internal virtual void ApplySettings() { }
 
+        internal class RowState
+        {
+            public Appearance Appearance;
+            public readonly Dictionary<UltraGridColumn, EmbeddableEditorBase> Editors = new Dictionary<UltraGridColumn, EmbeddableEditorBase>();
+        }
+        readonly Dictionary<object, RowState> rowStates = new Dictionary<object, RowState>();
+
+        internal static object ItemKey(object item) { var drv = item as System.Data.DataRowView; return drv != null ? drv.Row : item; }
+
+        // What the code set on a row (appearance, cell editors), kept by the row's item.
+        internal RowState StateOf(UltraGridRow row)
+        {
+            var key = ItemKey(row.ListObject) ?? row;
+            RowState s;
+            if (!rowStates.TryGetValue(key, out s))
+            {
+                rowStates[key] = s = new RowState();
+                var a = new Appearance();
+                a.Changed += (o, e) => RowChanged(row);
+                s.Appearance = a;
+            }
+            return s;
+        }
+        internal void SetRowAppearance(UltraGridRow row, Appearance value)
+        {
+            var a = value ?? new Appearance();
+            a.Changed += (o, e) => RowChanged(row);
+            StateOf(row).Appearance = a;
+            RowChanged(row);
+        }
+        internal RowState FindState(object item) { RowState s; return item != null && rowStates.TryGetValue(ItemKey(item), out s) ? s : null; }
+        internal void ClearRowStates() { rowStates.Clear(); }
+        internal virtual void RowChanged(UltraGridRow row) { }
+        internal virtual void ApplyCellEditor(UltraGridCell cell) { }
+        internal virtual bool UpdateRow(UltraGridRow row) { return true; }
+
+        // The whole client area; grids with a view answer hit-tests for rows and cells.
+        internal virtual UIElement CreateUIElement() { return new UIElement(this, null, ClientRectangle, null); }
+
+        internal virtual CurrencyManager Manager
+        {
+            get { return DataSource == null ? null : (BindingContext ?? new BindingContext())[DataSource, DataMember] as CurrencyManager; }
+        }
+
+        internal virtual void OnRowsDeleting(BeforeRowsDeletedEventArgs e) { }
+        internal virtual void OnRowsDeleted() { }
+        internal virtual void EndEditBeforeDelete(List<UltraGridRow> rows) { }
+
+        // Takes the rows' items out of the bound list, as one batch that BeforeRowsDeleted may cancel.
+        internal bool DeleteRows(List<UltraGridRow> rows, bool displayPrompt)
+        {
+            var cm = Manager;
+            var list = cm == null ? null : cm.List;
+            if (list == null || list.IsReadOnly || list.IsFixedSize) return false;
+            var items = new List<object>();
+            var targets = new List<UltraGridRow>();
+            foreach (var r in rows)
+            {
+                var o = r == null ? null : r.ListObject;
+                if (o != null && !items.Contains(o)) { items.Add(o); targets.Add(r); }
+            }
+            if (items.Count == 0) return false;
+            var e = new BeforeRowsDeletedEventArgs(targets.ToArray(), displayPrompt);
+            OnRowsDeleting(e);
+            if (e.Cancel) return false;
+            if (e.DisplayPromptMsg)
+            {
+                var text = string.Format(CultureInfo.CurrentCulture, "Delete the {0} selected row(s)?", items.Count);
+                if (MessageBox.Show(FindForm(), text, "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return false;
+            }
+            EndEditBeforeDelete(targets);
+            bool removed = false;
+            foreach (var o in items)
+            {
+                int i = list.IndexOf(o);
+                if (i < 0) continue;
+                cm.RemoveAt(i);
+                removed = true;
+            }
+            if (!(list is IBindingList)) cm.Refresh();
+            if (removed) OnRowsDeleted();
+            return removed;
+        }
+
         internal virtual void SetCellValue(UltraGridCell cell, object value)
         {
             var o = cell.Row.ListObject;
@@ -517,7 +767,7 @@ namespace Infragistics.Win.UltraWinGrid
             pd.SetValue(o, ConvertValue(value, pd.PropertyType, o is System.Data.DataRowView));
         }
 
-        static object ConvertValue(object value, Type type, bool dbNull)
+        internal static object ConvertValue(object value, Type type, bool dbNull)
         {
             if (value == null || value is DBNull) return dbNull ? (object)DBNull.Value : null;
             if (type.IsInstanceOfType(value)) return value;
@@ -593,9 +843,14 @@ namespace Infragistics.Win.UltraWinGrid
         readonly HashSet<object> hiddenItems = new HashSet<object>();
         readonly RowsCollection rows;
         int quiet;
-        bool posChangePending, updating, changeRaised, rehiding;
+        bool posChangePending, updating, changeRaised, rehiding, userDeletePending;
         Control editingControl;
+        ComboBox editingCombo;
         BindingContext ownContext;
+        Selected selected;
+        UltraGridCell cancelled;
+        object cancelledValue;
+        readonly HashSet<DataGridViewRow> dirtyRows = new HashSet<DataGridViewRow>();
 
         public UltraGrid()
         {
@@ -612,16 +867,41 @@ namespace Infragistics.Win.UltraWinGrid
             Controls.Add(view);
             rows = new RowsCollection(ViewRowCount, i => Wrap(view.Rows[i]));
             view.CellBeginEdit += (s, e) => { var c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) { c.Original = c.Value; c.HasOriginal = true; } };
-            view.EditingControlShowing += (s, e) => { DetachEditingControl(); editingControl = e.Control; editingControl.TextChanged += EditingTextChanged; };
-            view.CellEndEdit += (s, e) => DetachEditingControl();
+            view.EditingControlShowing += (s, e) =>
+            {
+                DetachEditingControl();
+                editingControl = e.Control;
+                editingControl.TextChanged += EditingTextChanged;
+                editingCombo = e.Control as ComboBox;
+                if (editingCombo != null) editingCombo.SelectionChangeCommitted += EditingListSelect;
+            };
+            // A user's delete (Delete key) goes through DeleteSelectedRows, once for the whole selection.
+            view.UserDeletingRow += (s, e) =>
+            {
+                e.Cancel = true;
+                if (userDeletePending) return;
+                userDeletePending = true;
+                BeginInvoke((Action)(() =>
+                {
+                    userDeletePending = false;
+                    var rows = SelectedRows();
+                    if (rows.Count == 0 && ActiveRow != null) rows.Add(ActiveRow);
+                    DeleteRows(rows, true);
+                }));
+            };
+            view.CellEndEdit += (s, e) => { DetachEditingControl(); RestoreCancelled(); };
             view.CurrentCellDirtyStateChanged += (s, e) =>
             {
                 if (!view.IsCurrentCellDirty || !(view.CurrentCell is DataGridViewCheckBoxCell)) return;
+                var cc = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
+                if (cc != null && !AllowUpdate(cc, view.CurrentCell.EditedFormattedValue)) { Quietly(() => view.CancelEdit()); return; }
                 RaiseCellChange();
                 view.CommitEdit(DataGridViewDataErrorContexts.Commit);
             };
             view.CellValueChanged += (s, e) =>
             {
+                if (cancelled != null && cancelled.Row.ViewRow == view.Rows[e.RowIndex] && cancelled.Column.ViewColumn == view.Columns[e.ColumnIndex]) { RestoreCancelled(); return; }
+                if (quiet == 0 && e.RowIndex >= 0 && e.RowIndex < view.Rows.Count) dirtyRows.Add(view.Rows[e.RowIndex]);
                 // Handlers that commit (UpdateData) make the view store the value again: ignore that.
                 if (quiet > 0 || updating) return;
                 var c = CellAt(e.RowIndex, e.ColumnIndex);
@@ -629,8 +909,20 @@ namespace Infragistics.Win.UltraWinGrid
                 updating = true;
                 try
                 {
-                    // Mono toggles a check box without a dirty-state notice: report the change here.
-                    if (!changeRaised && view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) OnCellChange(new CellEventArgs(c));
+                    // Mono toggles a check box without a dirty-state notice: ask and report the change here.
+                    if (!changeRaised && view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+                    {
+                        if (!AllowUpdate(c, c.Value))
+                        {
+                            var old = c.HasOriginal ? c.Original : c.Value is bool ? (object)!(bool)c.Value : null;
+                            var o = c.Row.ListObject;
+                            if (old != null && o != null) Quietly(() => c.Column.Descriptor.SetValue(o, old));
+                            c.HasOriginal = false;
+                            view.InvalidateCell(e.ColumnIndex, e.RowIndex);
+                            return;
+                        }
+                        OnCellChange(new CellEventArgs(c));
+                    }
                     OnAfterCellUpdate(new CellEventArgs(c));
                 }
                 finally { updating = false; changeRaised = false; }
@@ -643,8 +935,40 @@ namespace Infragistics.Win.UltraWinGrid
                 if (c != null) OnClickCellButton(new CellEventArgs(c));
             };
             view.DataError += ViewDataError;
+            // An edited value is about to be stored: BeforeCellUpdate may cancel it (the cell keeps its value).
+            view.CellValidating += (s, e) =>
+            {
+                // (Mono doesn't mark a cell dirty for every edit: compare with what the cell shows.)
+                if (quiet > 0 || e.RowIndex < 0 || e.ColumnIndex < 0 || !view.IsCurrentCellInEditMode) return;
+                if (!view.IsCurrentCellDirty && Equals(e.FormattedValue, view[e.ColumnIndex, e.RowIndex].FormattedValue)) return;
+                var c = CellAt(e.RowIndex, e.ColumnIndex);
+                if (c == null || AllowUpdate(c, e.FormattedValue)) return;
+                // The view may store the edit anyway (Mono does): the old value goes back once it has.
+                cancelled = c;
+                cancelledValue = c.Value;
+                Quietly(() => view.CancelEdit());
+            };
+            view.RowValidated += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.RowIndex >= view.Rows.Count) return;
+                var vr = view.Rows[e.RowIndex];
+                if (dirtyRows.Remove(vr) && !vr.IsNewRow) OnAfterRowUpdate(new RowEventArgs(Wrap(vr)));
+            };
+            view.CellDoubleClick += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.RowIndex >= view.Rows.Count || view.Rows[e.RowIndex].IsNewRow || DisplayLayout.Bands.Count == 0) return;
+                var c = e.ColumnIndex >= 0 ? CellAt(e.RowIndex, e.ColumnIndex) : null;
+                if (c != null) OnDoubleClickCell(new DoubleClickCellEventArgs(c));
+                OnDoubleClickRow(new DoubleClickRowEventArgs(Wrap(view.Rows[e.RowIndex])));
+            };
             view.CellFormatting += (s, e) =>
             {
+                if (e.RowIndex >= 0 && e.RowIndex < view.Rows.Count)
+                {
+                    var st = FindState(view.Rows[e.RowIndex].DataBoundItem);
+                    if (st != null && !st.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = st.Appearance.BackColor;
+                    if (st != null && !st.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = st.Appearance.ForeColor;
+                }
                 var f = e.Value as IFormattable;
                 if (f == null || string.IsNullOrEmpty(e.CellStyle.Format)) return;
                 e.Value = Format(f, e.CellStyle.Format);
@@ -653,8 +977,11 @@ namespace Infragistics.Win.UltraWinGrid
             view.ColumnWidthChanged += (s, e) => ColumnPositionChanged(PosChanged.Sized, e.Column);
             view.DataBindingComplete += (s, e) =>
             {
-                // The view may re-create its rows (e.g. on a new binding context): rows hidden stay hidden.
+                // The view may re-create its rows (e.g. on a new binding context): rows hidden stay hidden,
+                // cells keep the editors the code gave them.
                 rowCache.Clear();
+                dirtyRows.Clear();
+                ReapplyCellEditors();
                 if (hiddenItems.Count == 0 || rehiding) return;
                 rehiding = true;
                 try
@@ -678,6 +1005,8 @@ namespace Infragistics.Win.UltraWinGrid
             view.DoubleClick += (s, e) => OnDoubleClick(e);
             view.MouseDown += (s, e) => OnMouseDown(e);
             view.MouseUp += (s, e) => OnMouseUp(e);
+            view.MouseMove += (s, e) => OnMouseMove(e);
+            view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
         }
 
         public event InitializeLayoutEventHandler InitializeLayout;
@@ -688,6 +1017,13 @@ namespace Infragistics.Win.UltraWinGrid
         public event CellDataErrorEventHandler CellDataError;
         public event AfterColPosChangedEventHandler AfterColPosChanged;
         public event BeforeColumnChooserDisplayedEventHandler BeforeColumnChooserDisplayed;
+        public event CellEventHandler CellListSelect;
+        public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
+        public event EventHandler AfterRowsDeleted;
+        public event BeforeCellUpdateEventHandler BeforeCellUpdate;
+        public event RowEventHandler AfterRowUpdate;
+        public event DoubleClickRowEventHandler DoubleClickRow;
+        public event DoubleClickCellEventHandler DoubleClickCell;
 
         protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e) { InitializeLayout?.Invoke(this, e); }
         protected virtual void OnInitializeRow(InitializeRowEventArgs e) { InitializeRow?.Invoke(this, e); }
@@ -697,6 +1033,171 @@ namespace Infragistics.Win.UltraWinGrid
         protected virtual void OnCellDataError(CellDataErrorEventArgs e) { CellDataError?.Invoke(this, e); }
         protected virtual void OnAfterColPosChanged(AfterColPosChangedEventArgs e) { AfterColPosChanged?.Invoke(this, e); }
         protected virtual void OnBeforeColumnChooserDisplayed(BeforeColumnChooserDisplayedEventArgs e) { BeforeColumnChooserDisplayed?.Invoke(this, e); }
+        protected virtual void OnCellListSelect(CellEventArgs e) { CellListSelect?.Invoke(this, e); }
+        protected virtual void OnBeforeRowsDeleted(BeforeRowsDeletedEventArgs e) { BeforeRowsDeleted?.Invoke(this, e); }
+        protected virtual void OnAfterRowsDeleted(EventArgs e) { AfterRowsDeleted?.Invoke(this, e); }
+        protected virtual void OnBeforeCellUpdate(BeforeCellUpdateEventArgs e) { BeforeCellUpdate?.Invoke(this, e); }
+        protected virtual void OnAfterRowUpdate(RowEventArgs e) { AfterRowUpdate?.Invoke(this, e); }
+        protected virtual void OnDoubleClickRow(DoubleClickRowEventArgs e) { DoubleClickRow?.Invoke(this, e); }
+        protected virtual void OnDoubleClickCell(DoubleClickCellEventArgs e) { DoubleClickCell?.Invoke(this, e); }
+        internal override void OnRowsDeleting(BeforeRowsDeletedEventArgs e) { OnBeforeRowsDeleted(e); }
+
+        void RestoreCancelled()
+        {
+            var c = cancelled;
+            cancelled = null;
+            if (c == null) return;
+            var o = c.Row.ListObject;
+            if (o == null || Equals(c.Value, cancelledValue)) return;
+            Quietly(() => c.Column.Descriptor.SetValue(o, cancelledValue));
+            var vc = c.ViewCell;
+            if (vc != null) view.InvalidateCell(vc);
+        }
+
+        // Raises BeforeCellUpdate with the value (converted to the column's type where it can be); false if cancelled.
+        bool AllowUpdate(UltraGridCell cell, object value)
+        {
+            object v = value;
+            try { v = ConvertValue(value, cell.Column.DataType, cell.Row.ListObject is System.Data.DataRowView); }
+            catch (Exception) { }
+            var a = new BeforeCellUpdateEventArgs(cell, v);
+            OnBeforeCellUpdate(a);
+            return !a.Cancel;
+        }
+
+        internal override void RowChanged(UltraGridRow row)
+        {
+            var vr = row.ViewRow;
+            if (vr != null && vr.DataGridView == view && vr.Index >= 0) view.InvalidateRow(vr.Index);
+        }
+
+        internal override bool UpdateRow(UltraGridRow row)
+        {
+            var vr = row.ViewRow;
+            if (vr == null || vr.DataGridView != view) return true;
+            if (view.CurrentRow == vr) UpdateData();
+            if (dirtyRows.Remove(vr)) OnAfterRowUpdate(new RowEventArgs(row));
+            return true;
+        }
+
+        // Shows a cell's own editor: a drop-down cell listing its ValueList, or the column's kind of cell.
+        internal override void ApplyCellEditor(UltraGridCell cell)
+        {
+            var vr = cell.Row.ViewRow;
+            var vc = cell.Column.ViewColumn;
+            if (vr == null || vc == null || vr.DataGridView != view || vc.DataGridView != view || vr.Index < 0) return;
+            EmbeddableEditorBase editor = null;
+            var st = FindState(vr.DataBoundItem);
+            if (st != null) st.Editors.TryGetValue(cell.Column, out editor);
+            var combo = editor as EditorWithCombo;
+            DataGridViewCell target;
+            if (combo != null && combo.ValueList != null)
+            {
+                var pd = cell.Column.Descriptor;
+                var entries = new List<KeyValuePair<object, string>>();
+                foreach (var item in combo.ValueList.ValueListItems)
+                {
+                    object v;
+                    try { v = ConvertValue(item.DataValue, pd.PropertyType, vr.DataBoundItem is System.Data.DataRowView); }
+                    catch (Exception) { v = item.DataValue; }
+                    entries.Add(new KeyValuePair<object, string>(v, item.DisplayText));
+                }
+                target = new DataGridViewComboBoxCell { DataSource = entries, ValueMember = "Key", DisplayMember = "Value", DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton };
+            }
+            else if (vr.Cells[vc.Index] is DataGridViewComboBoxCell && vc.CellTemplate != null) target = (DataGridViewCell)vc.CellTemplate.Clone();
+            else return;
+            if (view.CurrentCell != null && view.CurrentCell.RowIndex == vr.Index && view.CurrentCell.ColumnIndex == vc.Index && view.IsCurrentCellInEditMode) view.EndEdit();
+            Quietly(() =>
+            {
+                try { vr.Cells[vc.Index] = target; }
+                catch (InvalidOperationException) { }
+            });
+        }
+
+        void ReapplyCellEditors()
+        {
+            if (DisplayLayout.Bands.Count == 0) return;
+            for (int i = 0; i < ViewRowCount(); i++)
+            {
+                var st = FindState(view.Rows[i].DataBoundItem);
+                if (st == null || st.Editors.Count == 0) continue;
+                var row = Wrap(view.Rows[i]);
+                foreach (var col in new List<UltraGridColumn>(st.Editors.Keys)) ApplyCellEditor(row.Cells[col]);
+            }
+        }
+        internal override void OnRowsDeleted() { OnAfterRowsDeleted(EventArgs.Empty); }
+
+        public Selected Selected { get { return selected ?? (selected = new Selected(SelectedRows)); } }
+
+        // Rows selected in the view, in display order.
+        List<UltraGridRow> SelectedRows()
+        {
+            var list = new List<UltraGridRow>();
+            if (DisplayLayout.Bands.Count == 0) return list;
+            for (int i = 0; i < ViewRowCount(); i++)
+            {
+                var vr = view.Rows[i];
+                if (vr.Selected && !vr.IsNewRow) list.Add(Wrap(vr));
+            }
+            return list;
+        }
+
+        // Deletes the selected rows' items from the bound list; true if any were removed.
+        public bool DeleteSelectedRows() { return DeleteSelectedRows(true); }
+        public bool DeleteSelectedRows(bool displayPrompt) { return DeleteRows(SelectedRows(), displayPrompt); }
+
+        internal override CurrencyManager Manager
+        {
+            get { return DataSource == null || view.BindingContext == null ? null : view.BindingContext[DataSource, DataMember] as CurrencyManager; }
+        }
+
+        // A pending edit on a row that goes is dropped; one elsewhere is committed first.
+        internal override void EndEditBeforeDelete(List<UltraGridRow> rows)
+        {
+            var cur = view.CurrentRow;
+            bool current = false;
+            foreach (var r in rows) if (cur != null && r.ViewRow == cur) current = true;
+            if (current)
+            {
+                if (view.IsCurrentCellInEditMode) Quietly(() => view.CancelEdit());
+                var cm = Manager;
+                if (cm != null) cm.CancelCurrentEdit();
+            }
+            else UpdateData();
+        }
+
+        internal override UIElement CreateUIElement()
+        {
+            UIElement root = null;
+            root = new UIElement(this, null, ClientRectangle, p => HitTest(root, p));
+            return root;
+        }
+
+        // The element under a point of the grid: a cell (inside its row), a row selector's row, or a column header.
+        UIElement HitTest(UIElement root, Point p)
+        {
+            if (DisplayLayout.Bands.Count == 0) return null;
+            var at = view.Location;
+            var hit = view.HitTest(p.X - at.X, p.Y - at.Y);
+            Func<Rectangle, Rectangle> offset = r => { r.Offset(at); return r; };
+            if (hit.RowIndex >= 0 && hit.RowIndex < view.Rows.Count && !view.Rows[hit.RowIndex].IsNewRow
+                && (hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader))
+            {
+                var row = Wrap(view.Rows[hit.RowIndex]);
+                var rowElement = new UIElement(this, root, offset(view.GetRowDisplayRectangle(hit.RowIndex, false)), null, row);
+                var cell = hit.Type == DataGridViewHitTestType.Cell ? CellAt(hit.RowIndex, hit.ColumnIndex) : null;
+                if (cell == null) return rowElement;
+                return new UIElement(this, rowElement, offset(view.GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false)), null, cell, cell.Column);
+            }
+            if (hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex >= 0)
+            {
+                var vc = view.Columns[hit.ColumnIndex];
+                foreach (var col in DisplayLayout.Bands[0].Columns)
+                    if (col.ViewColumn == vc)
+                        return new UIElement(this, root, offset(view.GetCellDisplayRectangle(hit.ColumnIndex, -1, false)), null, col.Header, col);
+            }
+            return null;
+        }
 
         public GridKeyActionMappings KeyActionMappings { get; } = new GridKeyActionMappings();
         public override RowsCollection Rows { get { return rows; } }
@@ -824,6 +1325,8 @@ namespace Infragistics.Win.UltraWinGrid
                 view.DataSource = null;
                 view.Columns.Clear();
                 rowCache.Clear();
+                dirtyRows.Clear();
+                ClearRowStates();
                 hiddenItems.Clear();
                 BuildBands();
                 if (DisplayLayout.Bands.Count == 0) return;
@@ -854,6 +1357,11 @@ namespace Infragistics.Win.UltraWinGrid
             if (o.RowSelectorWidth > 0) view.RowHeadersWidth = Math.Max(4, o.RowSelectorWidth);
             view.ColumnHeadersVisible = b0 == null || b0.ColHeadersVisible;
             view.TopLeftHeaderCell.Value = o.RowSelectorHeaderStyle == RowSelectorHeaderStyle.ColumnChooserButton ? "…" : null;
+            var click = b0 != null && b0.Override.CellClickAction != CellClickAction.Default ? b0.Override.CellClickAction : o.CellClickAction;
+            var selectRows = b0 != null && b0.Override.SelectTypeRow != SelectType.Default ? b0.Override.SelectTypeRow : o.SelectTypeRow;
+            view.SelectionMode = click == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
+            view.EditMode = click == CellClickAction.RowSelect ? DataGridViewEditMode.EditProgrammatically : DataGridViewEditMode.EditOnKeystrokeOrF2;
+            view.MultiSelect = selectRows != SelectType.Single && selectRows != SelectType.SingleAutoDrag && selectRows != SelectType.None;
             var sortable = o.HeaderClickAction != HeaderClickAction.Select;
             foreach (DataGridViewColumn vc in view.Columns)
                 if (!(vc is DataGridViewButtonColumn)) vc.SortMode = sortable ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
@@ -878,7 +1386,6 @@ namespace Infragistics.Win.UltraWinGrid
             });
         }
 
-        static object ItemKey(object item) { var drv = item as System.Data.DataRowView; return drv != null ? drv.Row : item; }
 
         internal void SetRowHidden(DataGridViewRow vr, bool hidden)
         {
@@ -913,6 +1420,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal override void SetCellValue(UltraGridCell cell, object value)
         {
+            if (!AllowUpdate(cell, value)) return;
             base.SetCellValue(cell, value);
             var vr = cell.Row.ViewRow;
             if (vr != null && vr.DataGridView == view && vr.Index >= 0) view.InvalidateRow(vr.Index);
@@ -930,10 +1438,19 @@ namespace Infragistics.Win.UltraWinGrid
             OnCellChange(new CellEventArgs(cell));
         }
 
+        void EditingListSelect(object sender, EventArgs e)
+        {
+            var c = view.CurrentCell;
+            var cell = c == null ? null : CellAt(c.RowIndex, c.ColumnIndex);
+            if (cell != null) OnCellListSelect(new CellEventArgs(cell));
+        }
+
         void DetachEditingControl()
         {
             if (editingControl != null) editingControl.TextChanged -= EditingTextChanged;
+            if (editingCombo != null) editingCombo.SelectionChangeCommitted -= EditingListSelect;
             editingControl = null;
+            editingCombo = null;
         }
 
         void ViewDataError(object sender, DataGridViewDataErrorEventArgs e)

@@ -12,6 +12,7 @@ namespace Infragistics.Win.Misc
     public enum GroupBoxViewStyle { Default, Office2000, Office2003, Office2007, VisualStudio2005, XP, Rounded }
     public enum NotificationAction { Default, None, Image, MessageBox, BalloonTip, FlashControl, ZoomToControl }
     public enum ValidationTrigger { OnValidating, OnPropertyValueChanged, OnValidationRequest, Programmatic }
+    public enum TileOrientation { Default, Horizontal, Vertical }
 
     public class UltraPanelClientArea : Panel { }
 
@@ -40,6 +41,8 @@ namespace Infragistics.Win.Misc
         }
         public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
         public DefaultableBoolean UseOsThemes { get; set; }
+        public bool WrapText { get; set; } = true;
+        public Color ImageTransparentColor { get; set; }
     }
 
     public class UltraButton : Button
@@ -54,10 +57,14 @@ namespace Infragistics.Win.Misc
         public bool ShowFocusRect { get; set; } = true;
         public bool ShowOutline { get; set; } = true;
         public DefaultableBoolean UseOsThemes { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public Size ImageSize { get; set; }
     }
 
-    public class UltraGroupBox : GroupBox
+    public class UltraGroupBox : GroupBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public GroupBoxViewStyle ViewStyle { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
     }
@@ -71,9 +78,12 @@ namespace Infragistics.Win.Misc
     public class UltraTile : GroupBox
     {
         Control control;
+        Point position;
         public UltraTile() { }
         public UltraTile(string caption) { Text = caption; }
         public string Caption { get { return Text; } set { Text = value; } }
+        // Column and row of the tile in the panel's NormalModeDimensions grid.
+        public Point PositionInNormalMode { get { return position; } set { position = value; Parent?.PerformLayout(); } }
         public Control Control
         {
             get { return control; }
@@ -86,10 +96,60 @@ namespace Infragistics.Win.Misc
         }
     }
 
-    public class UltraTilePanel : FlowLayoutPanel
+    public class TileSettings
     {
-        public UltraTilePanel() { AutoScroll = true; Tiles = new TilesCollection(this); }
+        public Appearance Appearance { get; set; } = new Appearance();
+        public Appearance HeaderAppearance { get; set; } = new Appearance();
+        public int HeaderExtent { get; set; }
+        public DefaultableBoolean ShowStateChangeButton { get; set; }
+        public DefaultableBoolean ShowTileShadow { get; set; }
+    }
+
+    // Lays its tiles out in a grid of NormalModeDimensions (columns x rows), each at its
+    // PositionInNormalMode (a taken or outside cell moves it to the next free one); without
+    // dimensions the grid is as square as the tile count allows.
+    public class UltraTilePanel : Panel, ISupportInitialize
+    {
+        const int Gap = 4;
+        Size dimensions;
+        public UltraTilePanel() { Tiles = new TilesCollection(this); AutoScroll = true; }
         public TilesCollection Tiles { get; }
+        public Size NormalModeDimensions { get { return dimensions; } set { dimensions = value; PerformLayout(); } }
+        public TileOrientation LargeTileOrientation { get; set; }
+        public TileSettings TileSettings { get; } = new TileSettings();
+        public Appearance Appearance { get; set; } = new Appearance();
+        public void BeginInit() { }
+        public void EndInit() { PerformLayout(); }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int n = Tiles == null ? 0 : Tiles.Count;
+            if (n == 0) return;
+            int cols = dimensions.Width, rows = dimensions.Height;
+            if (cols <= 0 || rows <= 0)
+            {
+                cols = (int)Math.Ceiling(Math.Sqrt(n));
+                rows = (n + cols - 1) / cols;
+            }
+            while (cols * rows < n) rows++;
+            var taken = new bool[cols, rows];
+            var place = new Dictionary<UltraTile, Point>();
+            var rest = new List<UltraTile>();
+            foreach (var t in Tiles)
+            {
+                var p = t.PositionInNormalMode;
+                if (p.X >= 0 && p.Y >= 0 && p.X < cols && p.Y < rows && !taken[p.X, p.Y]) { taken[p.X, p.Y] = true; place[t] = p; }
+                else rest.Add(t);
+            }
+            foreach (var t in rest)
+                for (int i = 0; i < cols * rows; i++)
+                    if (!taken[i % cols, i / cols]) { taken[i % cols, i / cols] = true; place[t] = new Point(i % cols, i / cols); break; }
+            var area = DisplayRectangle;
+            int w = Math.Max(1, (area.Width - Gap * (cols + 1)) / cols), h = Math.Max(1, (area.Height - Gap * (rows + 1)) / rows);
+            foreach (var kv in place)
+                kv.Key.SetBounds(area.X + Gap + kv.Value.X * (w + Gap), area.Y + Gap + kv.Value.Y * (h + Gap), w, h);
+        }
     }
 
     public class TilesCollection : KeyedItems<UltraTile>

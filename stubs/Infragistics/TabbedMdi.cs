@@ -10,6 +10,9 @@ using Infragistics.Win.UltraWinTabs;
 namespace Infragistics.Win.UltraWinTabbedMdi
 {
     public enum MdiClientBorderStyle { Default, None, Solid, Inset, Raised }
+    public enum MdiTabDragStyle { Default, None, WithinGroup, WithinAndAcrossGroups }
+    public enum MdiTabCloseAction { Default, Close, Hide, None }
+    public enum ViewStyle { Default, Standard, Office2003, VisualStudio2005, Office2007, Office2010, VisualStudio2008 }
 
     public delegate void MdiTabEventHandler(object sender, MdiTabEventArgs e);
     public class MdiTabEventArgs : EventArgs
@@ -34,6 +37,13 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         public Appearance SelectedTabAppearance { get; set; } = new Appearance();
         public Appearance HotTrackTabAppearance { get; set; } = new Appearance();
         public TabCloseButtonLocation CloseButtonLocation { get; set; }
+        public DefaultableBoolean AllowClose { get; set; }
+        public MdiTabDragStyle AllowDrag { get; set; }
+        public TabCloseButtonAlignment CloseButtonAlignment { get; set; }
+        public TabCloseButtonVisibility CloseButtonVisibility { get; set; }
+        public DefaultableBoolean DisplayFormIcon { get; set; }
+        // Close closes the tab's form, Hide hides it, None keeps it.
+        public MdiTabCloseAction TabCloseAction { get; set; }
     }
 
     public class MdiTabGroupSettings
@@ -63,6 +73,8 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         public MdiClientBorderStyle BorderStyle { get; set; }
         public int SplitterWidth { get; set; }
         public bool Enabled { get; set; } = true;
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public ViewStyle ViewStyle { get; set; }
         public MdiTab TabFromForm(Form form) { MdiTab t; return form != null && tabs.TryGetValue(form, out t) ? t : null; }
 
         public Form MdiParent
@@ -78,7 +90,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                 {
                     strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Visible = false };
                     closeButton = new ToolStripButton("×") { Alignment = ToolStripItemAlignment.Right };
-                    closeButton.Click += (s, e) => { var f = mdiParent.ActiveMdiChild; if (f != null) f.Close(); };
+                    closeButton.Click += (s, e) => CloseTab(mdiParent.ActiveMdiChild);
                     strip.Items.Add(closeButton);
                 }
                 value.Controls.Add(strip);
@@ -91,6 +103,13 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         {
             strip.BringToFront();
             foreach (Control c in mdiParent.Controls) if (c is MdiClient) { c.BringToFront(); break; }
+        }
+
+        void CloseTab(Form f)
+        {
+            if (f == null) return;
+            if (TabSettings.TabCloseAction == MdiTabCloseAction.Hide) f.Hide();
+            else if (TabSettings.TabCloseAction != MdiTabCloseAction.None) f.Close();
         }
 
         public void BeginInit() { }
@@ -118,7 +137,8 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                 OnInitializeTab(new MdiTabEventArgs(tab));
             }
             if (form != null && form.WindowState != FormWindowState.Maximized && Enabled) form.WindowState = FormWindowState.Maximized;
-            closeButton.Available = TabGroupSettings.CloseButtonLocation != TabCloseButtonLocation.None;
+            closeButton.Available = TabGroupSettings.CloseButtonLocation != TabCloseButtonLocation.None && TabSettings.AllowClose != DefaultableBoolean.False
+                && TabSettings.CloseButtonVisibility != TabCloseButtonVisibility.Never;
             strip.Visible = tabs.Count > 0;
             foreach (var t in tabs.Values) t.Button.Checked = t.Form == form;
         }

@@ -1,20 +1,34 @@
 // Stand-in for the Infragistics NetAdvantage controls: the tab control (Infragistics.Win.UltraWinTabControl)
-// and the shared tab enums (Infragistics.Win.UltraWinTabs). Tabs show as buttons on a strip; the
-// selected tab's page control fills the rest.
+// and the shared tab enums (Infragistics.Win.UltraWinTabs). Tabs show as buttons on a strip (at the
+// side TabOrientation names; none in the Wizard style); the selected tab's page control fills the rest.
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinTabs;
 
 namespace Infragistics.Win.UltraWinTabs
 {
     public enum TabCloseButtonLocation { Default, None, Tab, HeaderArea }
+    public enum TabCloseButtonAlignment { Default, BeforeContent, AfterContent }
+    public enum TabCloseButtonVisibility { Default, Always, Never, WhenSelected, WhenHotTracked, WhenSelectedOrHotTracked }
+    public enum TabOrientation { Default, TopLeft, TopRight, BottomLeft, BottomRight, LeftTop, LeftBottom, RightTop, RightBottom }
+    public enum TabLayoutStyle { Default, SingleRowAutoSize, SingleRowFixed, SingleRowSizeToFit, SingleRowCompressed, SingleRowTabsPerRow, MultiRowAutoSize, MultiRowFixed, MultiRowSizeToFit, MultiRowTabsPerRow }
     public enum TabStyle { Default, Flat, PropertyPage, StateButtons, Excel, VisualStudio, VisualStudio2005, Office2003, Office2007Ribbon, Office2010Ribbon, Wizard }
 }
 
 namespace Infragistics.Win.UltraWinTabControl
 {
     public enum ViewStyle { Default, Standard, Office2003, VisualStudio2005, Office2007, Office2010 }
+    public enum UltraTabControlStyle { Default, Flat, PropertyPage, StateButtons, Excel, VisualStudio, VisualStudio2005, Office2003, Office2007Ribbon, NotePage, NotePageFlat, Wizard }
+
+    public delegate void ActiveTabChangedEventHandler(object sender, ActiveTabChangedEventArgs e);
+    public class ActiveTabChangedEventArgs : EventArgs
+    {
+        public ActiveTabChangedEventArgs(UltraTab tab, UltraTab previous) { Tab = tab; PreviousActiveTab = previous; }
+        public UltraTab Tab { get; }
+        public UltraTab PreviousActiveTab { get; }
+    }
 
     public delegate void SelectedTabChangedEventHandler(object sender, SelectedTabChangedEventArgs e);
     public class SelectedTabChangedEventArgs : EventArgs
@@ -45,6 +59,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public bool Visible { get { return visible; } set { visible = value; if (Owner != null) Owner.RefreshStrip(); } }
         public UltraTabPageControl TabPage { get { return page; } set { page = value; if (value != null) value.Tab = this; } }
         public int Index { get { return Owner == null ? -1 : Owner.Tabs.IndexOf(this); } }
+        public Appearance Appearance { get; set; } = new Appearance();
         public bool Selected { get { return Owner != null && Owner.SelectedTab == this; } }
     }
 
@@ -68,6 +83,8 @@ namespace Infragistics.Win.UltraWinTabControl
         readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
         UltraTab selected;
         bool initializing;
+        UltraTabControlStyle style;
+        TabOrientation orientation;
 
         public UltraTabControl()
         {
@@ -76,6 +93,8 @@ namespace Infragistics.Win.UltraWinTabControl
         }
 
         public event SelectedTabChangedEventHandler SelectedTabChanged;
+        public event ActiveTabChangedEventHandler ActiveTabChanged;
+        protected virtual void OnActiveTabChanged(ActiveTabChangedEventArgs e) { ActiveTabChanged?.Invoke(this, e); }
         protected virtual void OnSelectedTabChanged(SelectedTabChangedEventArgs e) { SelectedTabChanged?.Invoke(this, e); }
 
         public UltraTabsCollection Tabs { get; }
@@ -83,6 +102,23 @@ namespace Infragistics.Win.UltraWinTabControl
         public ViewStyle ViewStyle { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
         public DefaultableBoolean UseOsThemes { get; set; }
+        public bool AllowTabClosing { get; set; }
+        public DefaultableBoolean ShowPartialTabs { get; set; }
+        public DefaultableBoolean ShowTabListButton { get; set; }
+        public TabLayoutStyle TabLayoutStyle { get; set; }
+        // A wizard shows no tabs: the code moves between its pages.
+        public UltraTabControlStyle Style { get { return style; } set { style = value; strip.Visible = value != UltraTabControlStyle.Wizard; } }
+        public TabOrientation TabOrientation
+        {
+            get { return orientation; }
+            set
+            {
+                orientation = value;
+                var name = value.ToString();
+                strip.Dock = name.StartsWith("Left") ? DockStyle.Left : name.StartsWith("Right") ? DockStyle.Right : name.StartsWith("Bottom") ? DockStyle.Bottom : DockStyle.Top;
+                strip.LayoutStyle = strip.Dock == DockStyle.Left || strip.Dock == DockStyle.Right ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.HorizontalStackWithOverflow;
+            }
+        }
         public UltraTab ActiveTab { get { return selected; } set { SelectedTab = value; } }
         public UltraTab SelectedTab
         {
@@ -94,6 +130,7 @@ namespace Infragistics.Win.UltraWinTabControl
                 selected = value;
                 ShowSelected();
                 OnSelectedTabChanged(new SelectedTabChangedEventArgs(value, previous));
+                OnActiveTabChanged(new ActiveTabChangedEventArgs(value, previous));
             }
         }
 

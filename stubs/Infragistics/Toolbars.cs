@@ -14,7 +14,7 @@ namespace Infragistics.Win.UltraWinToolbars
     public enum MenuAnimationStyle { Default, None, Random, Unfold, Slide, Fade, System }
     public enum RibbonToolSize { Default, ImageOnly, Normal, Large }
     [Flags] public enum RuntimeCustomizationOptions { None = 0, AllowCustomizeDialog = 1, AllowAltClickToolDragging = 2, AllowToolbarCustomization = 4, AllowImageEditing = 8, Default = 255 }
-    public enum ToolbarStyle { Default, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007, Office2010, WindowsVista, ScenicRibbon }
+    public enum ToolbarStyle { Default, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007, Office2010, WindowsVista, ScenicRibbon, Windows7 }
     public enum DockedPosition { Top, Bottom, Left, Right }
     public enum PopupStyle { Default, Menu, Toolbar }
     public enum ToolDisplayStyle { Default, DefaultForToolType, ImageOnlyOnToolbars, ImageAndText, TextOnlyAlways, TextOnlyInMenus }
@@ -89,6 +89,8 @@ namespace Infragistics.Win.UltraWinToolbars
             get { var m = ToolbarsManager; return m == null ? null : m.Tools.Find(Key); }
         }
         public SharedProps SharedProps { get { var r = Root; return r != null ? r.SharedPropsInternal : SharedPropsInternal; } }
+        // The caption shown: the shared caption, else the key.
+        public string CaptionResolved { get { var c = SharedProps.Caption; return string.IsNullOrEmpty(c) ? Key : c; } }
         internal virtual ToolBase NewInstance() { return (ToolBase)Activator.CreateInstance(GetType(), Key); }
     }
 
@@ -152,6 +154,7 @@ namespace Infragistics.Win.UltraWinToolbars
     public class MenuSettings
     {
         public PopupStyle PopupStyle { get; set; }
+        public bool ForceSerialization { get; set; }
     }
 
     public class UltraToolbar : IToolOwner
@@ -256,7 +259,7 @@ namespace Infragistics.Win.UltraWinToolbars
     public class UltraToolbarsManager : Component, ISupportInitialize, IToolOwner
     {
         Control container;
-        bool initializing, rebuildQueued;
+        bool initializing, rebuildQueued, visible = true;
         readonly List<ToolStrip> strips = new List<ToolStrip>();
         readonly List<Action> unbind = new List<Action>();
         internal readonly List<UltraToolbarsDockArea> DockAreas = new List<UltraToolbarsDockArea>();
@@ -291,6 +294,12 @@ namespace Infragistics.Win.UltraWinToolbars
         public bool ShowQuickCustomizeButton { get; set; }
         public bool ShowShortcutsInToolTips { get; set; }
         public ToolbarStyle Style { get; set; }
+        // False hides every toolbar (and the menu bar) of the manager.
+        public bool Visible
+        {
+            get { return visible; }
+            set { visible = value; foreach (var s in strips) s.Visible = value; foreach (var a in DockAreas) a.PerformLayout(); }
+        }
 
         public event ToolClickEventHandler ToolClick;
         protected virtual void OnToolClick(ToolClickEventArgs e) { ToolClick?.Invoke(this, e); }
@@ -324,7 +333,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     if (a.DockedPosition == DockedPosition.Top && a.Parent == container) { host = a; break; }
                 if (Ribbon.Visible)
                     foreach (var tab in Ribbon.NonInheritedRibbonTabs)
-                        if (tab.Visible) built.Add(BuildRibbonTab(tab, built.Count == 0));
+                        if (tab.Visible) { var rs = BuildRibbonTab(tab, built.Count == 0); rs.Visible = visible; built.Add(rs); }
                 foreach (var tb in Toolbars)
                 {
                     if (!tb.Visible) continue;
@@ -333,6 +342,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     strip.Text = tb.Text;
                     AddItems(strip.Items, tb.Tools, tb.IsMainMenuBar, strip, null, false);
                     if (strip.Items.Count == 0 && !tb.IsMainMenuBar) { strip.Dispose(); continue; }
+                    strip.Visible = visible;
                     built.Add(strip);
                 }
                 // Docking places the last-added control outermost, so add bottom-up.
@@ -462,7 +472,8 @@ namespace Infragistics.Win.UltraWinToolbars
             base.OnLayout(e);
             bool vertical = position == DockedPosition.Top || position == DockedPosition.Bottom;
             int size = 0;
-            foreach (Control c in Controls) size += vertical ? c.Height : c.Width;
+            bool hidden = manager != null && !manager.Visible;
+            foreach (Control c in Controls) if (!(hidden && c is ToolStrip)) size += vertical ? c.Height : c.Width;
             if (vertical && Height != size) Height = size;
             if (!vertical && Width != size) Width = size;
         }

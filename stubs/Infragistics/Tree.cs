@@ -1,14 +1,17 @@
 // Stand-in for the Infragistics NetAdvantage controls: the tree (Infragistics.Win.UltraWinTree), a
-// TreeView docked inside the control; each UltraTreeNode owns the TreeNode that shows it.
+// TreeView docked inside the control; each UltraTreeNode owns the TreeNode that shows it. Check
+// states (incl. Indeterminate, shown unchecked) change through BeforeCheck/AfterCheck.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinScrollBar;
 
 namespace Infragistics.Win.UltraWinTree
 {
-    public enum UltraTreeDisplayStyle { Default, Standard, WindowsVista }
+    public enum UltraTreeDisplayStyle { Default, Standard, WindowsVista, AllNodesWithLines }
     public enum NodeStyle { Default, Standard, CheckBox, CheckBoxTriState, OptionButton, Synchronized }
 
     public delegate void AfterNodeSelectEventHandler(object sender, SelectEventArgs e);
@@ -23,13 +26,24 @@ namespace Infragistics.Win.UltraWinTree
         public NodeEventArgs(UltraTreeNode node) { TreeNode = node; }
         public UltraTreeNode TreeNode { get; }
     }
+    public delegate void BeforeCheckEventHandler(object sender, BeforeCheckEventArgs e);
+    public class BeforeCheckEventArgs : CancelEventArgs
+    {
+        public BeforeCheckEventArgs(UltraTreeNode node, CheckState newValue) { TreeNode = node; NewValue = newValue; }
+        public UltraTreeNode TreeNode { get; }
+        public CheckState NewValue { get; }
+    }
 
     public class Override
     {
-        readonly Action changed;
+        internal Action Changed;
         NodeStyle nodeStyle;
-        internal Override(Action changed) { this.changed = changed; }
-        public NodeStyle NodeStyle { get { return nodeStyle; } set { nodeStyle = value; if (changed != null) changed(); } }
+        public Override() { }
+        internal Override(Action changed) { Changed = changed; }
+        public NodeStyle NodeStyle { get { return nodeStyle; } set { nodeStyle = value; if (Changed != null) Changed(); } }
+        // Whether the user may edit node text (a node's setting over the tree's).
+        public DefaultableBoolean LabelEdit { get; set; }
+        public Appearance NodeAppearance { get; set; } = new Appearance();
     }
 
     public class UltraTreeNode
@@ -56,6 +70,22 @@ namespace Infragistics.Win.UltraWinTree
         public int Level { get { return Node.Level; } }
         public string FullPath { get { return Node.FullPath; } }
         public bool HasNodes { get { return Node.Nodes.Count > 0; } }
+        // The next node in display order whose parents are all expanded (null after the last).
+        public UltraTreeNode NextVisibleNode
+        {
+            get
+            {
+                if (Node.Nodes.Count > 0 && Node.IsExpanded) return (UltraTreeNode)Node.Nodes[0].Tag;
+                for (var n = Node; n != null; n = n.Parent)
+                {
+                    var siblings = n.Parent != null ? n.Parent.Nodes : n.TreeView != null ? n.TreeView.Nodes : null;
+                    if (siblings == null) return null;
+                    int i = n.Index;
+                    if (i >= 0 && i + 1 < siblings.Count) return (UltraTreeNode)siblings[i + 1].Tag;
+                }
+                return null;
+            }
+        }
         public bool Expanded
         {
             get { return Node.IsExpanded; }
@@ -66,12 +96,29 @@ namespace Infragistics.Win.UltraWinTree
             get { return Node.TreeView != null && Node.TreeView.SelectedNode == Node; }
             set { if (Node.TreeView != null) Node.TreeView.SelectedNode = value ? Node : null; }
         }
+        // Setting it raises the tree's BeforeCheck (which may cancel) and AfterCheck.
         public CheckState CheckedState
         {
-            get { return checkedState == CheckState.Indeterminate ? checkedState : Node.Checked ? CheckState.Checked : CheckState.Unchecked; }
-            set { checkedState = value; Node.Checked = value == CheckState.Checked; }
+            get { return checkedState; }
+            set
+            {
+                if (value == checkedState) return;
+                var tree = Control;
+                if (tree != null && !tree.RaiseBeforeCheck(this, value)) return;
+                checkedState = value;
+                if (tree != null) tree.ShowChecked(this); else Node.Checked = value == CheckState.Checked;
+                if (tree != null) tree.RaiseAfterCheck(this);
+            }
         }
         public void ExpandAll() { Node.ExpandAll(); }
+        // Starts editing the node's text (AfterLabelEdit follows), where label editing is allowed.
+        public void BeginEdit()
+        {
+            var tree = Control;
+            if (tree == null || !tree.CanEditLabel(this)) return;
+            tree.View.LabelEdit = true;
+            Node.BeginEdit();
+        }
         public void Remove() { Node.Remove(); }
         public void BringIntoView() { Node.EnsureVisible(); }
         public override string ToString() { return Text; }
@@ -110,24 +157,48 @@ namespace Infragistics.Win.UltraWinTree
     public class SelectedNodesCollection : IEnumerable<UltraTreeNode>
     {
         readonly List<UltraTreeNode> nodes = new List<UltraTreeNode>();
-        internal SelectedNodesCollection(UltraTreeNode node) { if (node != null) nodes.Add(node); }
+        readonly UltraTree tree;
+        internal SelectedNodesCollection(UltraTree tree, UltraTreeNode node) { this.tree = tree; if (node != null) nodes.Add(node); }
+        public void Clear() { nodes.Clear(); if (tree != null) tree.View.SelectedNode = null; }
         public int Count { get { return nodes.Count; } }
         public UltraTreeNode this[int index] { get { return nodes[index]; } }
         public IEnumerator<UltraTreeNode> GetEnumerator() { return nodes.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return nodes.GetEnumerator(); }
     }
 
-    public class UltraTree : Control
+    public class UltraTree : Control, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         internal readonly TreeView View = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
+        Override treeOverride;
+        int showing;
 
         public UltraTree()
         {
             Controls.Add(View);
             Nodes = new TreeNodesCollection(null, this);
-            Override = new Override(() => View.CheckBoxes = Override.NodeStyle == NodeStyle.CheckBox || Override.NodeStyle == NodeStyle.CheckBoxTriState);
+            Override = new Override();
             View.AfterSelect += (s, e) => OnAfterSelect(new SelectEventArgs(SelectedNodes));
-            View.AfterCheck += (s, e) => OnAfterCheck(new NodeEventArgs((UltraTreeNode)e.Node.Tag));
+            View.LabelEdit = true;
+            View.BeforeLabelEdit += (s, e) => { if (!CanEditLabel((UltraTreeNode)e.Node.Tag)) e.CancelEdit = true; };
+            // The node holds the new text when AfterLabelEdit is raised.
+            View.AfterLabelEdit += (s, e) =>
+            {
+                if (e.Label != null) e.Node.Text = e.Label;
+                OnAfterLabelEdit(new NodeEventArgs((UltraTreeNode)e.Node.Tag));
+            };
+            // A click on a check box goes through the node's CheckedState: Unchecked -> Checked ->
+            // (tri-state) Indeterminate -> Unchecked.
+            View.BeforeCheck += (s, e) =>
+            {
+                if (showing > 0) return;
+                e.Cancel = true;
+                var node = (UltraTreeNode)e.Node.Tag;
+                var cur = node.CheckedState;
+                node.CheckedState = cur == CheckState.Unchecked ? CheckState.Checked
+                    : cur == CheckState.Checked && treeOverride.NodeStyle == NodeStyle.CheckBoxTriState ? CheckState.Indeterminate : CheckState.Unchecked;
+            };
             View.KeyDown += (s, e) => OnKeyDown(e);
             View.Click += (s, e) => OnClick(e);
             View.DoubleClick += (s, e) => OnDoubleClick(e);
@@ -137,17 +208,68 @@ namespace Infragistics.Win.UltraWinTree
 
         public event AfterNodeSelectEventHandler AfterSelect;
         public event AfterNodeChangedEventHandler AfterCheck;
+        public event BeforeCheckEventHandler BeforeCheck;
+        public event AfterNodeChangedEventHandler AfterLabelEdit;
+        protected virtual void OnAfterLabelEdit(NodeEventArgs e) { AfterLabelEdit?.Invoke(this, e); }
+        internal bool CanEditLabel(UltraTreeNode node)
+        {
+            var v = node.Override.LabelEdit != DefaultableBoolean.Default ? node.Override.LabelEdit : treeOverride.LabelEdit;
+            return v == DefaultableBoolean.True;
+        }
+        protected virtual void OnBeforeCheck(BeforeCheckEventArgs e) { BeforeCheck?.Invoke(this, e); }
+
+        internal bool RaiseBeforeCheck(UltraTreeNode node, CheckState value)
+        {
+            var e = new BeforeCheckEventArgs(node, value);
+            OnBeforeCheck(e);
+            return !e.Cancel;
+        }
+        internal void RaiseAfterCheck(UltraTreeNode node) { OnAfterCheck(new NodeEventArgs(node)); }
+        internal void ShowChecked(UltraTreeNode node)
+        {
+            showing++;
+            try { node.Node.Checked = node.CheckedState == CheckState.Checked; }
+            finally { showing--; }
+        }
         protected virtual void OnAfterSelect(SelectEventArgs e) { AfterSelect?.Invoke(this, e); }
         protected virtual void OnAfterCheck(NodeEventArgs e) { AfterCheck?.Invoke(this, e); }
 
         public TreeNodesCollection Nodes { get; }
-        public Override Override { get; }
+        public Override Override
+        {
+            get { return treeOverride; }
+            set
+            {
+                if (treeOverride != null) treeOverride.Changed = null;
+                treeOverride = value ?? new Override();
+                treeOverride.Changed = () => View.CheckBoxes = treeOverride.NodeStyle == NodeStyle.CheckBox || treeOverride.NodeStyle == NodeStyle.CheckBoxTriState;
+                treeOverride.Changed();
+            }
+        }
+        public bool HideSelection { get { return View.HideSelection; } set { View.HideSelection = value; } }
+        public System.Drawing.Color ImageTransparentColor { get; set; }
+        public System.Drawing.Color NodeConnectorColor { get { return View.LineColor; } set { View.LineColor = value; } }
+        // The first node shown at the top of the tree's area.
+        public UltraTreeNode TopNode
+        {
+            get
+            {
+                var n = View.TopNode ?? (View.Nodes.Count > 0 ? View.Nodes[0] : null);
+                return n == null ? null : (UltraTreeNode)n.Tag;
+            }
+        }
+        public UltraTreeNode GetNodeFromPoint(Point point) { return GetNodeFromPoint(point.X, point.Y); }
+        public UltraTreeNode GetNodeFromPoint(int x, int y)
+        {
+            var n = View.GetNodeAt(x - View.Left, y - View.Top);
+            return n == null ? null : (UltraTreeNode)n.Tag;
+        }
         public UltraTreeNode ActiveNode
         {
             get { return View.SelectedNode == null ? null : (UltraTreeNode)View.SelectedNode.Tag; }
             set { View.SelectedNode = value == null ? null : value.Node; }
         }
-        public SelectedNodesCollection SelectedNodes { get { return new SelectedNodesCollection(ActiveNode); } }
+        public SelectedNodesCollection SelectedNodes { get { return new SelectedNodesCollection(this, ActiveNode); } }
         public UltraTreeDisplayStyle DisplayStyle { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
         public ScrollBarLook ScrollBarLook { get; set; } = new ScrollBarLook();

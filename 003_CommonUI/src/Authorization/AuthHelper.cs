@@ -14,14 +14,14 @@ namespace CommonUI.Authorization
         /// equals FuctionKey exactly. This overload uses the passed user, not the static
         /// currentUser.
         /// </summary>
-        public static bool JudgeAuth(UserInfo currentUser, string FuctionKey)
+        public static bool JudgeAuth(CommonInterface.IUserInfo currentUser, string FuctionKey)
         {
             if (currentUser.IsAdministrator)
             {
                 return true;
             }
             //从内存中获得该权限
-            return currentUser.MenuPopedomList.Exists(i => i.GUID == FuctionKey);
+            return ((UserInfo)currentUser).MenuPopedomList.Exists(i => i.GUID == FuctionKey);
         }
 
         /// <summary>

@@ -22,5 +22,10 @@ namespace CommonUI.Properties
         internal static Bitmap 最后一张 { get { return new Bitmap(16, 16); } }
         internal static Bitmap 查询 { get { return new Bitmap(16, 16); } }
         internal static Bitmap 第一张 { get { return new Bitmap(16, 16); } }
+        internal static Bitmap 编辑 { get { return new Bitmap(16, 16); } }
+        internal static Bitmap 全选 { get { return new Bitmap(16, 16); } }
+        internal static Bitmap 全不选 { get { return new Bitmap(16, 16); } }
+        internal static Bitmap 月结 { get { return new Bitmap(16, 16); } }
+        internal static Bitmap 月结取消 { get { return new Bitmap(16, 16); } }
     }
 }

@@ -1,0 +1,62 @@
+using System;
+using System.Windows.Forms;
+using CommonUI.Authorization;
+using CommonUI.Common;
+using CommonUI.DAO;
+using CommonUI.Model;
+using Xunit;
+
+namespace Tests
+{
+    public class CommonUITests
+    {
+        [Auth(FunctionKey = "FORM-KEY", FunctionSummary = "测试窗体")]
+        public class GuardedForm : Form { }
+
+        [Fact]
+        public void BillDateIsTooLateBeyondSixMonthsOfTheServerDate()
+        {
+            Assert.True(PublicDAO.CompareBillDateToSvcDate(new DateTime(2022, 1, 1), new DateTime(2024, 1, 1)));
+            Assert.True(PublicDAO.CompareBillDateToSvcDate(new DateTime(2023, 1, 1), new DateTime(2023, 9, 1)));
+            Assert.False(PublicDAO.CompareBillDateToSvcDate(new DateTime(2023, 9, 30), new DateTime(2024, 2, 1)));
+            // exactly six months: the day of the month decides
+            Assert.True(PublicDAO.CompareBillDateToSvcDate(new DateTime(2023, 8, 5), new DateTime(2024, 2, 10)));
+            Assert.False(PublicDAO.CompareBillDateToSvcDate(new DateTime(2023, 8, 10), new DateTime(2024, 2, 10)));
+        }
+
+        [Fact]
+        public void RightsAreGrantedToAdministratorsAndHoldersOfTheKey()
+        {
+            var user = new UserInfo();
+            user.MenuPopedomList.Add(new MenuPopedomInfo { GUID = "FORM-KEY" });
+            Assert.True(AuthHelper.JudgeAuth(user, "FORM-KEY"));
+            Assert.False(AuthHelper.JudgeAuth(user, "OTHER-KEY"));
+            Assert.True(AuthHelper.JudgeAuth(new UserInfo { IsAdministrator = true }, "OTHER-KEY"));
+
+            AuthHelper.currentUser = user;
+            Assert.True(AuthHelper.JudgeFormAuth<GuardedForm>());
+            AuthHelper.currentUser = new UserInfo();
+            Assert.False(AuthHelper.JudgeFormAuth<GuardedForm>());
+            Assert.False(AuthHelper.JudgeFormAuth<Form>());
+        }
+
+        [Fact]
+        public void ClassNodeIsStoredReadBackAndGuardedAgainstStaleEdits()
+        {
+            Db.Connect();
+            AuthHelper.currentUser = new UserInfo { ObjectID = 1, FranchiserID = 1, AccountID = 1 };
+            long id = Structure.StructureAdd(new StructureInfo { ObjectName = "饮料", StructureID = StructureType.Commodity });
+            Assert.True(id > 0);
+
+            StructureInfo node = Structure.GetStructureByObjectID(id);
+            Assert.Equal("饮料", node.ObjectName);
+
+            node.ObjectName = "冷饮";
+            Structure.StructureEdit(node);
+            Assert.Equal("冷饮", Structure.GetStructureByObjectID(id).ObjectName);
+            node.ObjectName = "热饮";
+            node.ModifyDate = node.ModifyDate.AddMinutes(-1); // someone else saved it since
+            Assert.Equal("-2", Structure.StructureEdit(node));
+        }
+    }
+}
