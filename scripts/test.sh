@@ -13,10 +13,11 @@ cleanup() {
   [ -n "$started_x" ] && kill "$started_x" 2>/dev/null || true
 }
 trap cleanup EXIT
-scripts/db.sh start
+scripts/db.sh start --fresh
 if [ -z "$DISPLAY" ]; then
   Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 & started_x=$!
   export DISPLAY=:97
+  for i in $(seq 50); do [ -e /tmp/.X11-unix/X97 ] && break; sleep 0.1; done
 fi
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 mono "$runner" bin/tests/Tests.dll -parallel none

@@ -510,7 +510,7 @@ namespace CrmClient
                 DatabaseHelper.initial(CrmClient.Classes.CApplication.userOption.DbServiceUrl);
             }
             int count = 0;
-            string SetUpUrl = UserInfoDAO.GetSetUpUrl(ref count);
+            string SetUpUrl = PublicDAO.GetSetUpUrl(ref count);
             Uri setUpUri;
             // The link is opened only for an absolute http or https address, and only when count
             // is not zero.

@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using FlexGUI;
 using FlexGUI.Common;
-using CommonLibrary.Public;
 using CrmClient.Classes;
 using CommonUI.Helper;
 using Infragistics.Win.UltraWinToolbars;

@@ -248,10 +248,10 @@ namespace SystemInfo
         /// <returns>图片网址</returns>
         private static string GetActiveImageServer()
         {
-            int eServerPort;
+            int eServerPort = 0;
             // The port is discarded. The returned string is used directly as a URL prefix, so it
             // must include the scheme and end with a separator.
-            string photoServerIP = CommonUI.DAO.PublicDAO.GetPhotoServerIp(out eServerPort);
+            string photoServerIP = CommonUI.DAO.PublicDAO.GetPhotoServerIp(ref eServerPort);
             return photoServerIP;
         }
 

@@ -207,6 +207,7 @@ namespace Infragistics.Win.UltraWinEditors
                 Controls.Add(button);
             }
             box.BringToFront();
+            ShowNullText();
         }
     }
 

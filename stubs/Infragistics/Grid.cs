@@ -1065,11 +1065,8 @@ namespace Infragistics.Win.UltraWinGrid
             return !a.Cancel;
         }
 
-        internal override void RowChanged(UltraGridRow row)
-        {
-            var vr = row.ViewRow;
-            if (vr != null && vr.DataGridView == view && vr.Index >= 0) view.InvalidateRow(vr.Index);
-        }
+        // (The row object may be an older wrapper of the item: repaint the view.)
+        internal override void RowChanged(UltraGridRow row) { view.Invalidate(); }
 
         internal override bool UpdateRow(UltraGridRow row)
         {

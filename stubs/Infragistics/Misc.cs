@@ -14,17 +14,55 @@ namespace Infragistics.Win.Misc
     public enum ValidationTrigger { OnValidating, OnPropertyValueChanged, OnValidationRequest, Programmatic }
     public enum TileOrientation { Default, Horizontal, Vertical }
 
-    public class UltraPanelClientArea : Panel { }
+    // The panel sizes its client area: form scaling scales only the controls inside it.
+    public class UltraPanelClientArea : Panel
+    {
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified) { }
+    }
 
     // A panel whose children go into ClientArea.
     public class UltraPanel : Control
     {
         public UltraPanel()
         {
-            ClientArea = new UltraPanelClientArea { Dock = DockStyle.Fill };
+            ClientArea = new UltraPanelClientArea();
             Controls.Add(ClientArea);
+            // Form scaling scales the client area after the panel: it stays the panel's size.
+            ClientArea.SizeChanged += (s, e) => FitClientArea();
+            ClientArea.LocationChanged += (s, e) => FitClientArea();
         }
         public UltraPanelClientArea ClientArea { get; }
+        // The client area always covers the panel, also while layout is suspended (as in designer
+        // code, which sizes the panel after filling its client area).
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            FitClientArea();
+        }
+
+        // While the form scales the panel, the client area follows without moving its anchored
+        // controls: they are scaled themselves next.
+        bool fitting, scaling;
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            scaling = true;
+            try { base.ScaleControl(factor, specified); }
+            finally { scaling = false; }
+        }
+
+        void FitClientArea()
+        {
+            var r = new Rectangle(Point.Empty, ClientSize);
+            if (fitting || ClientArea.Bounds == r) return;
+            fitting = true;
+            if (scaling) ClientArea.SuspendLayout();
+            try { ClientArea.Bounds = r; }
+            finally
+            {
+                if (scaling) ClientArea.ResumeLayout(false);
+                fitting = false;
+            }
+        }
         public bool AutoScroll { get { return ClientArea.AutoScroll; } set { ClientArea.AutoScroll = value; } }
         public ScrollBarLook ScrollBarLook { get; set; } = new ScrollBarLook();
         public Appearance Appearance { get; set; } = new Appearance();
@@ -74,14 +112,15 @@ namespace Infragistics.Win.Misc
     public class UltraNavigationBar : Control { }
     public class UltraFlowLayoutManager : Component { }
 
-    // A tile: a captioned frame around one control.
+    // A tile: a captioned frame around one control (the caption shows as written, '&' included).
     public class UltraTile : GroupBox
     {
         Control control;
         Point position;
+        string caption;
         public UltraTile() { }
-        public UltraTile(string caption) { Text = caption; }
-        public string Caption { get { return Text; } set { Text = value; } }
+        public UltraTile(string caption) { Caption = caption; }
+        public string Caption { get { return caption; } set { caption = value; Text = value == null ? "" : value.Replace("&", "&&"); } }
         // Column and row of the tile in the panel's NormalModeDimensions grid.
         public Point PositionInNormalMode { get { return position; } set { position = value; Parent?.PerformLayout(); } }
         public Control Control

@@ -1,7 +1,8 @@
 // Stand-in for the Infragistics NetAdvantage controls: grid printing (Infragistics.Win.UltraWinGrid.
 // UltraGridPrintDocument) and the print preview dialog (Infragistics.Win.Printing). The document
 // prints the grid's visible columns and rows as a table under the header text; the dialog is the
-// Windows Forms print preview.
+// Windows Forms print preview, or (where no printer is installed, which that one needs) a window
+// showing the grid document's pages drawn on A4 images.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -33,6 +34,11 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnBeginPrint(PrintEventArgs e)
         {
             base.OnBeginPrint(e);
+            Begin();
+        }
+
+        internal void Begin()
+        {
             columns = new List<UltraGridColumn>();
             rows = new List<UltraGridRow>();
             next = 0;
@@ -45,8 +51,12 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
             base.OnPrintPage(e);
-            var g = e.Graphics;
-            var area = e.MarginBounds;
+            e.HasMorePages = PrintPage(e.Graphics, e.MarginBounds);
+        }
+
+        // Draws the next page into the area; true while rows remain.
+        internal bool PrintPage(Graphics g, Rectangle area)
+        {
             var font = Grid != null ? Grid.Font : SystemFonts.DefaultFont;
             float y = area.Top;
             using (var bold = new Font(font, FontStyle.Bold))
@@ -62,7 +72,7 @@ namespace Infragistics.Win.UltraWinGrid
                     g.DrawString(Header.TextRight ?? "", bold, Brushes.Black, band, new StringFormat(fmt) { Alignment = StringAlignment.Far });
                     y += lineHeight * 1.5f;
                 }
-                if (columns == null || columns.Count == 0) { e.HasMorePages = false; return; }
+                if (columns == null || columns.Count == 0) return false;
                 int total = 0;
                 foreach (var c in columns) total += Math.Max(1, c.Width);
                 var widths = new float[columns.Count];
@@ -75,7 +85,7 @@ namespace Infragistics.Win.UltraWinGrid
                     DrawLine(g, font, columns.ConvertAll(c => r.Cells[c].Text), widths, area.Left, y, lineHeight, fmt);
                     y += lineHeight;
                 }
-                e.HasMorePages = next < rows.Count;
+                return next < rows.Count;
             }
         }
 
@@ -106,8 +116,34 @@ namespace Infragistics.Win.Printing
         public DialogResult ShowDialog() { return ShowDialog(null); }
         public DialogResult ShowDialog(IWin32Window owner)
         {
-            using (var dialog = new PrintPreviewDialog { Document = Document, Width = 900, Height = 700 })
-                return dialog.ShowDialog(owner);
+            if (PrinterSettings.InstalledPrinters.Count > 0)
+                using (var dialog = new PrintPreviewDialog { Document = Document, Width = 900, Height = 700 })
+                    return dialog.ShowDialog(owner);
+            var grid = Document as Infragistics.Win.UltraWinGrid.UltraGridPrintDocument;
+            if (grid == null)
+            {
+                MessageBox.Show(owner, "No printer is installed.", "Print Preview", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return DialogResult.Cancel;
+            }
+            using (var form = new Form { Text = "Print Preview", Width = 900, Height = 700, StartPosition = FormStartPosition.CenterParent })
+            {
+                var pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = SystemColors.AppWorkspace };
+                form.Controls.Add(pages);
+                grid.Begin();
+                bool more = true;
+                for (int n = 0; more && n < 500; n++)
+                {
+                    var page = new Bitmap(794, 1123);
+                    using (var g = Graphics.FromImage(page))
+                    {
+                        g.Clear(Color.White);
+                        more = grid.PrintPage(g, new Rectangle(48, 48, 794 - 96, 1123 - 96));
+                    }
+                    pages.Controls.Add(new PictureBox { Image = page, Size = page.Size, Margin = new Padding(12) });
+                }
+                form.FormClosed += (s, e) => { foreach (Control c in pages.Controls) ((PictureBox)c).Image.Dispose(); };
+                return form.ShowDialog(owner);
+            }
         }
     }
 }

@@ -68,5 +68,9 @@ namespace System.Management
         {
             get { return values[propertyName]; }
         }
+
+        public void Dispose()
+        {
+        }
     }
 }

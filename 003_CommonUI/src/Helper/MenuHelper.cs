@@ -66,8 +66,7 @@ namespace CommonUI.Helper
             tool.SharedProps.Caption = caption;
             tool.SharedProps.AppearancesSmall.Appearance.Image = image;
             toolbarsManager.Tools.Add(tool);
-            parent.Tools.Add(tool);
-            tool.InstanceProps.IsFirstInGroup = isFirstInGroup;
+            parent.Tools.Add(tool).InstanceProps.IsFirstInGroup = isFirstInGroup;
             if (isPopupMenu)
                 return tool;
 
