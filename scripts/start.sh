@@ -22,3 +22,5 @@ if [ -z "$DISPLAY" ]; then
   for i in $(seq 50); do [ -e /tmp/.X11-unix/X98 ] && break; sleep 0.1; done
 fi
 cd bin && mono CrmClient.exe
+# 更换用户 and a password change restart the program as a new process: wait for it too.
+while pgrep -f "$top/bin/CrmClient.exe" >/dev/null; do sleep 1; done

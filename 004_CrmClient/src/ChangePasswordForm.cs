@@ -19,6 +19,8 @@ namespace CrmClient
 
         public ChangePasswordForm()
         {
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(325, 220);
             this.txtOldPass = AddPasswordRow("原密码", 70);
             this.txtNewPass = AddPasswordRow("新密码", 100);

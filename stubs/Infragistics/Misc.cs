@@ -112,7 +112,7 @@ namespace Infragistics.Win.Misc
     public class UltraNavigationBar : Control { }
     public class UltraFlowLayoutManager : Component { }
 
-    // A tile: a captioned frame around one control (the caption shows as written, '&' included).
+    // A tile: a captioned frame around one control; the caption is formatted text, so entities such as &gt; show as the character.
     public class UltraTile : GroupBox
     {
         Control control;
@@ -120,7 +120,7 @@ namespace Infragistics.Win.Misc
         string caption;
         public UltraTile() { }
         public UltraTile(string caption) { Caption = caption; }
-        public string Caption { get { return caption; } set { caption = value; Text = value == null ? "" : value.Replace("&", "&&"); } }
+        public string Caption { get { return caption; } set { caption = value; Text = value == null ? "" : System.Net.WebUtility.HtmlDecode(value).Replace("&", "&&"); } }
         // Column and row of the tile in the panel's NormalModeDimensions grid.
         public Point PositionInNormalMode { get { return position; } set { position = value; Parent?.PerformLayout(); } }
         public Control Control

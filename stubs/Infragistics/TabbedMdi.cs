@@ -1,6 +1,7 @@
 // Stand-in for the Infragistics NetAdvantage controls: the tabbed MDI manager (Infragistics.Win.UltraWinTabbedMdi).
 // Each MDI child of MdiParent gets a tab on a strip above the MDI client (raising InitializeTab);
-// children are shown maximized, a tab click activates its child and "×" closes the active one.
+// a tab click activates its child and "×" closes the active one. The children keep the size the
+// program gives them (the main window docks them to fill the MDI client).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -136,7 +137,6 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                 if (tabs.Count == 1) Arrange();
                 OnInitializeTab(new MdiTabEventArgs(tab));
             }
-            if (form != null && form.WindowState != FormWindowState.Maximized && Enabled) form.WindowState = FormWindowState.Maximized;
             closeButton.Available = TabGroupSettings.CloseButtonLocation != TabCloseButtonLocation.None && TabSettings.AllowClose != DefaultableBoolean.False
                 && TabSettings.CloseButtonVisibility != TabCloseButtonVisibility.Never;
             strip.Visible = tabs.Count > 0;

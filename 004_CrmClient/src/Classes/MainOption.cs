@@ -14,6 +14,7 @@ namespace CrmClient.Classes
             DbServiceUrl = ConfigurationManager.AppSettings["DbServiceUrl"];
             HistoryUsers = new List<string>();
             FuntionHistorys = new List<FuntionHistory>();
+            LastLoginDateTime = FlexGUI.Common.Consts.NullDate;
         }
 
         /// <summary>数据服务地址 (host[:port])</summary>
@@ -24,6 +25,7 @@ namespace CrmClient.Classes
 
         public string StyleFile { get; set; }
 
+        /// <summary>上次登录时间；从未登录过为Consts.NullDate</summary>
         public DateTime LastLoginDateTime { get; set; }
 
         /// <summary>各功能菜单的使用次数</summary>

@@ -33,6 +33,15 @@ namespace FlexGUI.Controls
             FlexGUI.Helper.SkinHelper.SetDefaultStyle(this);
         }
 
+        /// <summary>
+        /// Under Mono a form can't be lower than its frame: a smaller height (such as the 0 a
+        /// sliding balloon starts from) turns into a huge one. So the height stops at the frame.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, width, Math.Max(height, Height - ClientSize.Height), specified);
+        }
+
         protected void BuildRequiredValidator()
         {
             requiredValidator = new FlexValidator();
