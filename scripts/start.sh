@@ -9,7 +9,7 @@ export MONO_IOMAP=all
 [ -f bin/CrmClient.exe ] || dotnet build CrmClient.sln -nologo -v q
 started_db= started_x=
 cleanup() {
-  [ -n "$started_db" ] && scripts/db.sh stop
+  [ -n "$started_db" ] && "$top/scripts/db.sh" stop
   [ -n "$started_x" ] && kill "$started_x" 2>/dev/null || true
 }
 trap cleanup EXIT
