@@ -1,7 +1,9 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using CommonUI.Authorization;
 using CommonUI.Common;
+using CommonUI.Controls;
 using CommonUI.DAO;
 using CommonUI.Model;
 using Xunit;
@@ -57,6 +59,19 @@ namespace Tests
             node.ObjectName = "热饮";
             node.ModifyDate = node.ModifyDate.AddMinutes(-1); // someone else saved it since
             Assert.Equal("-2", Structure.StructureEdit(node));
+        }
+
+        [Fact]
+        public void RelatedBillLinkShowsTheBillTypesOwnName()
+        {
+            var t = new DataTable();
+            t.Columns.Add("ObjectID", typeof(long));
+            t.Columns.Add("BillCode");
+            t.Columns.Add("BillType");
+            DataRow row = t.Rows.Add(7L, " XS001 ", "销售出库");
+            var link = new RefBillLinkLabel("出入库单", row);
+            Assert.Equal("【销售出库】XS001", link.Text);
+            Assert.Equal(EnumReceiptType.销售出库, link.ShowBillType);
         }
     }
 }

@@ -462,7 +462,7 @@ namespace Report.Forms
             // gives 3 00:00:00 through 5 23:59:59.
             par.EndDate = new DateTime(dEndDate.Year, dEndDate.Month, dEndDate.Day, 23, 59, 59);
 
-            par.Status = CommonUI.Common.BillStatusType.Audited;         
+            par.Status = CommonUI.Common.BillStatusType.已审核;         
 
             System.Windows.Forms.Form f = new SaleManage.SaleDetailSearch(par);
             ReportModule._context.ShowMdiWindowEx(f);
@@ -514,7 +514,7 @@ namespace Report.Forms
             par.BeginDate = new DateTime(dBeginDate.Year, dBeginDate.Month, dBeginDate.Day, 0, 0, 0);
             par.EndDate = new DateTime(dEndDate.Year, dEndDate.Month, dEndDate.Day, 23, 59, 59);
 
-            par.Status = CommonUI.Common.BillStatusType.Audited;
+            par.Status = CommonUI.Common.BillStatusType.已审核;
 
             System.Windows.Forms.Form f = new SaleManage.SaleDetailSearch(par);
             ReportModule._context.ShowMdiWindowEx(f);

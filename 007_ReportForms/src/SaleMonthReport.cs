@@ -125,7 +125,7 @@ namespace Report.Forms
                 param.EndDate = new DateTime(SysConvert.TryToInt32(this.NudYear.Value), SysConvert.TryToInt32(this.NudMonth.Value)+1, 1).AddDays(-1);
             }
             // Only effective orders are searched.
-            param.Status = BillStatusType.Effective;
+            param.Status = BillStatusType.已审核;
             Form queryForm = new SaleManage.SaleDetailSearch(param);
 
             ReportModule._context.ShowMdiWindowEx(queryForm);
@@ -181,7 +181,7 @@ namespace Report.Forms
             {
                 param.EndDate = new DateTime(SysConvert.TryToInt32(this.NudYear.Value), SysConvert.TryToInt32(this.NudMonth.Value) + 1, 1).AddDays(-1);
             }
-            param.Status = BillStatusType.Effective;
+            param.Status = BillStatusType.已审核;
             Form queryForm = new SaleManage.SaleDetailSearch(param);
 
             ReportModule._context.ShowMdiWindowEx(queryForm);                        

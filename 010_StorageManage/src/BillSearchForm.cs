@@ -48,7 +48,7 @@ namespace StorageManage
         /// <summary>
         /// 双击事件类型：null：无事件，1：查看单据，2：选择数据
         /// </summary>
-        private QueryDoubleClickType DoubleClickType = QueryDoubleClickType.ShowBill;
+        private QueryDoubleClickType DoubleClickType = QueryDoubleClickType.OpenReceipt;
 
         /// <summary>
         /// 显示
@@ -176,7 +176,7 @@ namespace StorageManage
                 // column shown.
                 this.grid.DisplayLayout.Bands[0].Columns["Warehouse$CName"].Hidden = param.WarehouseID != 0;
                 // The type column is shown only when all bill types are queried.
-                this.grid.DisplayLayout.Bands[0].Columns["BillType"].Hidden = param.BillType != BillType.All;
+                this.grid.DisplayLayout.Bands[0].Columns["BillType"].Hidden = param.BillType != BillType.全部;
             }
             catch
             {
@@ -196,13 +196,13 @@ namespace StorageManage
             CommonUI.Model.WareHouseBillInfo param = new CommonUI.Model.WareHouseBillInfo();
             param.BillCode = this.TxtBillNo.Text.Trim();
             // No selection means all bill types.
-            param.BillType = CobBillType.SelectedItem != null ? (BillType)CobBillType.SelectedItem.DataValue : BillType.All;//all
+            param.BillType = CobBillType.SelectedItem != null ? (BillType)CobBillType.SelectedItem.DataValue : BillType.全部;//all
             param.QueryStartDate = DtpStartTime.DateTime;
             param.QueryEndDate = DtpEndTime.DateTime;
             // No selection gives 0, which means no warehouse filter.
             param.WarehouseID = CobStorage.SelectedItem != null ? (CobStorage.SelectedItem.ListObject as CommonUI.Model.WareHouseInfo).ObjectID : 0;
             // No selection means all statuses.
-            param.BillStatus = cboBillStatus.SelectedItem != null ? (BillStatusType)cboBillStatus.SelectedItem.DataValue : BillStatusType.All;//all
+            param.BillStatus = cboBillStatus.SelectedItem != null ? (BillStatusType)cboBillStatus.SelectedItem.DataValue : BillStatusType.全部;//all
             // The counterparty is passed by name only.
             param.Contact = new ContactUnitInfo() { UName = SysConvert.TryToString(RqTxtCompany.Text) };
             param.Principal = SysConvert.TryToString(RqTxtHander.Text);
@@ -236,7 +236,7 @@ namespace StorageManage
                 return;
             // The select dialog sets NULL so a double-click does not open the bill. Picking then
             // goes through DoubleClickGridRow instead.
-            if (DoubleClickType == QueryDoubleClickType.NULL)
+            if (DoubleClickType == QueryDoubleClickType.None)
                 return;
             // Opens the active row, which is the double-clicked one, not e.Row.
             CommonUI.Helper.BillShowHelper.ShowBill((CommonUI.Model.EnumReceiptType)Enum.Parse(typeof(CommonUI.Model.EnumReceiptType), ((grid.ActiveRow.ListObject as WareHouseBillInfo).BillType).ToString()),
@@ -279,7 +279,7 @@ namespace StorageManage
             {
                 // Only reached under a non-default title, where rows hold detail objects.
                 WareHouseBillDetailInfo billDetail = row.ListObject as WareHouseBillDetailInfo;
-                if ((int)billDetail.ParentWareHouseBill.BillType == (int)EnumReceiptType.Sale)
+                if ((int)billDetail.ParentWareHouseBill.BillType == (int)EnumReceiptType.销售出库)
                 {
                     contextMenuSale.Show(grid, point);
                 }
@@ -298,7 +298,7 @@ namespace StorageManage
         /// </summary>
         public void SetForSelectDialog(BillType type)
         {
-            this.DoubleClickType = QueryDoubleClickType.NULL;
+            this.DoubleClickType = QueryDoubleClickType.None;
             this.billType = type;
             CobBillType.Value = type;
             CobBillType.Enabled = false;
@@ -397,7 +397,7 @@ namespace StorageManage
                     // other title means detail rows checked through their parent bill.
                     foreach (UltraGridRow row in grid.Rows)
                     {
-                        if ((row.ListObject as CommonUI.Model.WareHouseBillInfo).BillStatus == BillStatusType.Audited)
+                        if ((row.ListObject as CommonUI.Model.WareHouseBillInfo).BillStatus == BillStatusType.已审核)
                         {
                             row.Appearance.BackColor = Color.FromArgb(200, 238, 200);
 
@@ -408,7 +408,7 @@ namespace StorageManage
                 {
                     foreach (UltraGridRow row in grid.Rows)
                     {
-                        if ((row.ListObject as CommonUI.Model.WareHouseBillDetailInfo).ParentWareHouseBill.BillStatus == BillStatusType.Audited)
+                        if ((row.ListObject as CommonUI.Model.WareHouseBillDetailInfo).ParentWareHouseBill.BillStatus == BillStatusType.已审核)
                         {
                             row.Appearance.BackColor = Color.FromArgb(200, 238, 200);
 

@@ -159,7 +159,7 @@ namespace StorageManage
                 long logID = SystemDao.SaveOperateLog( new OperateLogInfo()
                                 {
                                     UserID = AuthHelper.currentUser.ObjectID,
-                                    TargetType = OperateTargetType.库存月结,
+                                    TargetType = OperateTargetType.月结,
                                     TargetID = 0,
                                     TargetCode = "",
                                     OperateType = OperateType.月结

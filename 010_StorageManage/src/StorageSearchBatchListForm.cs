@@ -18,7 +18,7 @@ namespace StorageManage
         private List<WareHouseInventoryInfo> storlist = new List<WareHouseInventoryInfo>();
         private WareHouseInventoryInfo param = new WareHouseInventoryInfo();
         private WareHouseInventoryInfo SearchParm = new WareHouseInventoryInfo();
-        private CommonUI.Common.QueryDoubleClickType DoubleClickType = CommonUI.Common.QueryDoubleClickType.查看;
+        private CommonUI.Common.QueryDoubleClickType DoubleClickType = CommonUI.Common.QueryDoubleClickType.OpenReceipt;
         EventHandler ce;
         public StorageSearchBatchListForm()
         {
@@ -283,7 +283,7 @@ namespace StorageManage
         }
         public void SetForSelectDialog(long WareHouseID)
         {
-            DoubleClickType = CommonUI.Common.QueryDoubleClickType.选择;
+            DoubleClickType = CommonUI.Common.QueryDoubleClickType.BindReceipt;
             SetQueryConditon(WareHouseID);
             Query();
             // Query already binds the data, but the column hiding below needs the bound band.

@@ -311,19 +311,19 @@ namespace StorageManage
                     break;
                 case BillType.库存盘点:
                 case BillType.初始化库存:
-                    BillShowHelper.ShowBill(EnumReceiptType.EnumReceiptTypeHouseInventory, billid);
+                    BillShowHelper.ShowBill(EnumReceiptType.盘点单, billid);
                     break;
                 case BillType.库存调价:
-                    BillShowHelper.ShowBill(EnumReceiptType.EnumReceiptTypePriceAdjust, billid);
+                    BillShowHelper.ShowBill(EnumReceiptType.商品调价, billid);
                     break;
-                case BillType.采购入库:
-                    BillShowHelper.ShowBill(EnumReceiptType.EnumReceiptTypePurchaseStock, billid);
+                case BillType.进货入库:
+                    BillShowHelper.ShowBill(EnumReceiptType.进货入库, billid);
                     break;
                 case BillType.采购退货:
-                    BillShowHelper.ShowBill(EnumReceiptType.EnumReceiptTypePurchaseReturn, billid);
+                    BillShowHelper.ShowBill(EnumReceiptType.采购退货, billid);
                     break;
                 case BillType.仓库调拨:
-                    BillShowHelper.ShowBill(EnumReceiptType.EnumReceiptTypeWareHouseAllot, billid);
+                    BillShowHelper.ShowBill(EnumReceiptType.调拨单, billid);
                     break;
                 case BillType.报损报溢:
                     BillShowHelper.ShowBill(EnumReceiptType.EnumReceiptTypeWasteReceipt, billid);
@@ -357,19 +357,19 @@ namespace StorageManage
                     break;
                 case BillType.库存盘点:
                 case BillType.初始化库存:
-                    BillShowHelper.ShowBill(EnumReceiptType.EnumReceiptTypeHouseInventory, billid);
+                    BillShowHelper.ShowBill(EnumReceiptType.盘点单, billid);
                     break;
                 case BillType.库存调价:
-                    BillShowHelper.ShowBill(EnumReceiptType.EnumReceiptTypePriceAdjust, billid);
+                    BillShowHelper.ShowBill(EnumReceiptType.商品调价, billid);
                     break;
-                case BillType.采购入库:
-                    BillShowHelper.ShowBill(EnumReceiptType.EnumReceiptTypePurchaseStock, billid);
+                case BillType.进货入库:
+                    BillShowHelper.ShowBill(EnumReceiptType.进货入库, billid);
                     break;
                 case BillType.采购退货:
-                    BillShowHelper.ShowBill(EnumReceiptType.EnumReceiptTypePurchaseReturn, billid);
+                    BillShowHelper.ShowBill(EnumReceiptType.采购退货, billid);
                     break;
                 case BillType.仓库调拨:
-                    BillShowHelper.ShowBill(EnumReceiptType.EnumReceiptTypeWareHouseAllot, billid);
+                    BillShowHelper.ShowBill(EnumReceiptType.调拨单, billid);
                     break;
                 case BillType.报损报溢:
                     BillShowHelper.ShowBill(EnumReceiptType.EnumReceiptTypeWasteReceipt, billid);

@@ -356,7 +356,7 @@ namespace SystemInfo
             long rsl = SystemDao.SaveOperateLog(new OperateLogInfo
             {
                 UserID = AuthHelper.currentUser.ObjectID,
-                TargetType = CommonUI.Common.OperateTargetType.参数,
+                TargetType = CommonUI.Common.OperateTargetType.系统设置,
                 TargetID = 0,
                 TargetCode = "",
                 OperateType = CommonUI.Common.OperateType.修改

@@ -538,7 +538,7 @@ namespace BaseInfo.Forms
                 CommonUI.Model.StructureInfo dParent = (CommonUI.Model.StructureInfo)publicnote.Tag;
 
                 CommonUI.Model.StructureInfo dStructure = new CommonUI.Model.StructureInfo();
-                dStructure.StructureID = CommonUI.Common.StructureType.往来单位;
+                dStructure.StructureID = CommonUI.Common.StructureType.Contact;
                 if (e.TreeNode.Text.Trim() == "")
                 {
                     FlexGUI.Service.MessageService.ShowWarningOK("输入的分类节点不能为空！");
@@ -599,10 +599,10 @@ namespace BaseInfo.Forms
                     //增加分类日志
                     CommonUI.Model.OperateLogInfo logInfo = new CommonUI.Model.OperateLogInfo();
                     logInfo.UserID = CommonUI.Authorization.AuthHelper.currentUser.ObjectID;
-                    logInfo.TargetType = CommonUI.Common.OperateTargetType.往来单位分类信息;
+                    logInfo.TargetType = CommonUI.Common.OperateTargetType.分类节点;
                     logInfo.TargetID = aaa;
                     logInfo.TargetCode = "";
-                    logInfo.OperateType = CommonUI.Common.OperateType.增;
+                    logInfo.OperateType = CommonUI.Common.OperateType.增加;
                     long i = CommonUI.DAO.SystemDao.SaveOperateLog(logInfo);
                 }
             }
@@ -689,10 +689,10 @@ namespace BaseInfo.Forms
                         //编辑单位分类日志
                         CommonUI.Model.OperateLogInfo logInfo = new CommonUI.Model.OperateLogInfo();
                         logInfo.UserID = CommonUI.Authorization.AuthHelper.currentUser.ObjectID;
-                        logInfo.TargetType = CommonUI.Common.OperateTargetType.往来单位分类信息;
+                        logInfo.TargetType = CommonUI.Common.OperateTargetType.分类节点;
                         logInfo.TargetID = dBefore.ObjectID;
                         logInfo.TargetCode = "";
-                        logInfo.OperateType = CommonUI.Common.OperateType.改;
+                        logInfo.OperateType = CommonUI.Common.OperateType.修改;
                         long i = CommonUI.DAO.SystemDao.SaveOperateLog(logInfo);
                     }
                 }
@@ -706,7 +706,7 @@ namespace BaseInfo.Forms
 
         private void Trvdatabind()
         {
-            strlist = CommonUI.DAO.Structure.GetAllStructure((long)CommonUI.Common.StructureType.往来单位);
+            strlist = CommonUI.DAO.Structure.GetAllStructure((long)CommonUI.Common.StructureType.Contact);
 
             foreach (CommonUI.Model.StructureInfo info in strlist)
             {
@@ -908,10 +908,10 @@ namespace BaseInfo.Forms
                 //增加分类日志
                 CommonUI.Model.OperateLogInfo logInfo = new CommonUI.Model.OperateLogInfo();
                 logInfo.UserID = CommonUI.Authorization.AuthHelper.currentUser.ObjectID;
-                logInfo.TargetType = CommonUI.Common.OperateTargetType.往来单位分类信息;
+                logInfo.TargetType = CommonUI.Common.OperateTargetType.分类节点;
                 logInfo.TargetID = dStructure.ObjectID;
                 logInfo.TargetCode = "";
-                logInfo.OperateType = CommonUI.Common.OperateType.删;
+                logInfo.OperateType = CommonUI.Common.OperateType.删除;
                 long i = CommonUI.DAO.SystemDao.SaveOperateLog(logInfo);
             }
         }
@@ -1345,7 +1345,7 @@ namespace BaseInfo.Forms
                     logInfo.TargetType = CommonUI.Common.OperateTargetType.往来单位;
                     logInfo.TargetID = objId;
                     logInfo.TargetCode = "";
-                    logInfo.OperateType = CommonUI.Common.OperateType.删;
+                    logInfo.OperateType = CommonUI.Common.OperateType.删除;
                     long i = CommonUI.DAO.SystemDao.SaveOperateLog(logInfo);
                 }
 

@@ -881,7 +881,7 @@ namespace BaseInfo.Forms
                 case "增  加":
                     // Adding or copying goods needs a numbering rule for goods codes to exist
                     // first.
-                    if (!GetSerialNoDao.IsExistNO(EnumReceiptType.Commodity))
+                    if (!GetSerialNoDao.IsExistNO(EnumReceiptType.商品))
                     {
                         MessageService.ShowWarningOK("商品编码规则未设定，无法增加商品！");
                         return;
@@ -915,7 +915,7 @@ namespace BaseInfo.Forms
                     }
                     break;
                 case "复制新增":
-                    if (!GetSerialNoDao.IsExistNO(EnumReceiptType.Commodity))
+                    if (!GetSerialNoDao.IsExistNO(EnumReceiptType.商品))
                     {
                         MessageService.ShowWarningOK("商品编码规则未设定，无法增加商品！");
                         return;
@@ -1024,7 +1024,7 @@ namespace BaseInfo.Forms
                     }
                     break;
                 case "miCopyAddGood":
-                    if (!GetSerialNoDao.IsExistNO(EnumReceiptType.Commodity))
+                    if (!GetSerialNoDao.IsExistNO(EnumReceiptType.商品))
                     {
                         MessageService.ShowWarningOK("商品编码规则未设定，无法增加商品！");
                         return;
@@ -1381,10 +1381,10 @@ namespace BaseInfo.Forms
                     SystemDao.SaveOperateLog(new OperateLogInfo
                     {
                         UserID = AuthHelper.currentUser.ObjectID,
-                        TargetType = OperateTargetType.Commodity,
+                        TargetType = OperateTargetType.商品,
                         TargetID = selectedItems[i].ObjectID,
                         TargetCode = selectedItems[i].CommodityCode,
-                        OperateType = OperateType.Delete
+                        OperateType = OperateType.删除
                     });
                 }
                 MessageService.ShowWarningOK("删除成功！");

@@ -200,8 +200,7 @@ namespace CommonUI.BaseForm
         }
 
         /// <summary>
-        /// One item per enum member that has a Description, in declaration order. The other names
-        /// of a value (aliases without a Description) get no item of their own.
+        /// One item per enum member that has a Description, in declaration order.
         /// </summary>
         private static void BindingEnum(FlexComboBox combobox, Type enumType)
         {

@@ -10,33 +10,19 @@ namespace CommonUI.Common
         /// <summary>
         /// The members have no explicit values, so their position sets the number (全部 = 0, 增加 = 1,
         /// and so on). Inserting or reordering members shifts every value after that point.
-        /// The names without a Description are other names for the member above them; a member
-        /// after such a name still gets the next number, because it counts on from that value.
         /// </summary>
         [Description("全部")]
         全部,
         [Description("增加")]
         增加,
-        New = 增加,
-        add = 增加,
-        增 = 增加,
-        添加 = 增加,
         [Description("修改")]
         修改,
-        Edit = 修改,
-        modify = 修改,
-        改 = 修改,
-        编辑 = 修改,
         [Description("删除")]
         删除,
-        Delete = 删除,
-        删 = 删除,
         [Description("初始化")]
         初始化,
         [Description("审核")]
         审核,
-        Audit = 审核,
-        Check = 审核,
         [Description("撤销审核")]
         撤销审核,
         [Description("更改")]
@@ -60,10 +46,8 @@ namespace CommonUI.Common
         全部,
         [Description("商品")]
         商品,
-        Commodity = 商品,
         [Description("往来单位")]
         往来单位,
-        ContactUnit = 往来单位,
         [Description("仓库")]
         仓库,
         [Description("进货订单")]
@@ -78,7 +62,6 @@ namespace CommonUI.Common
         销售订单,
         [Description("订单发货单")]
         订单发货单,
-        DeliverBill = 订单发货单,
         [Description("收货确认单")]
         收货确认单,
         [Description("销售退货单")]
@@ -101,21 +84,16 @@ namespace CommonUI.Common
         数据权限,
         [Description("系统设置")]
         系统设置,
-        参数 = 系统设置,
         [Description("单据编码")]
         单据编码,
         [Description("数据字典")]
         数据字典,
         [Description("分类节点")]
         分类节点,
-        往来单位分类信息 = 分类节点,
         [Description("月结")]
         月结,
-        MonthlyBeCancel = 月结,
-        库存月结 = 月结,
         [Description("仓库初始化")]
         仓库初始化,
-        WareHouseInitia = 仓库初始化,
         [Description("车销调拨单")]
         车销调拨单,
         [Description("地理信息")]
@@ -124,7 +102,6 @@ namespace CommonUI.Common
         商品单位转换信息,
         [Description("控制规则定义")]
         控制规则定义,
-        控制规则设置 = 控制规则定义,
         [Description("经销商调拨入库单")]
         经销商调拨入库单,
         [Description("经销商调拨出库单")]
@@ -143,25 +120,16 @@ namespace CommonUI.Common
         /// </summary>
         [Description("全部")]
         全部 = 0,
-        All = 全部,
         [Description("报溢入库")]
         报溢入库 = 1,
-        StockSpill = 报溢入库,
-        YingInBill = 报溢入库,
         [Description("调拨入库")]
         调拨入库 = 2,
-        StorageIn_Move = 调拨入库,
         [Description("盘点入库")]
         盘点入库 = 3,
-        盘点入库单 = 盘点入库,
         [Description("进货入库")]
         进货入库 = 4,
-        StockInBill = 进货入库,
-        采购入库 = 进货入库,
         [Description("销售退货")]
         销售退货 = 5,
-        SellReturn = 销售退货,
-        RInBill = 销售退货,
 
         /// <summary>
         /// Outbound kinds mirror the inbound list above by negation. A new kind should keep this
@@ -169,19 +137,14 @@ namespace CommonUI.Common
         /// </summary>
         [Description("报损出库")]
         报损出库 = -1,
-        LossOutBill = 报损出库,
         [Description("调拨出库")]
         调拨出库 = -2,
-        StorageOut_Move = 调拨出库,
         [Description("盘点出库")]
         盘点出库 = -3,
-        盘点出库单 = 盘点出库,
         [Description("销售出库")]
         销售出库 = -4,
-        SellBill = 销售出库,
         [Description("采购退货")]
         采购退货 = -5,
-        PReturnBill = 采购退货,
 
         /// <summary>
         /// Kinds the first set did not have. Stock in is positive and stock out negative as above;
@@ -217,11 +180,7 @@ namespace CommonUI.Common
         /// negative number.
         /// </summary>
         入库单 = 1,
-        In = 入库单,
-        InBill = 入库单,
         出库单 = 2,
-        OutBill = 出库单,
-        Outbill = 出库单,
     }
 
     /// <summary>
@@ -244,10 +203,8 @@ namespace CommonUI.Common
     {
         调拨单 = 1,
         盘点单 = 2,
-        countingbill = 盘点单,
         出入库单 = 3,
         订单发货 = 4,
-        Deliver = 订单发货,
         进货到货单 = 5,
         收货确认 = 6,
         经销商调拨入库单 = 7
@@ -260,28 +217,14 @@ namespace CommonUI.Common
     {
         [Description("全部")]
         全部 = 0,
-        All = 全部,
         [Description("编辑")]
         编辑 = 1,
-        New = 编辑,
-        NoAudit = 编辑,
-        brandnew = 编辑,
-        保存 = 编辑,
-        OriginalBill = 编辑,
-        TempBill = 编辑,
         [Description("已审核")]
         已审核 = 2,
-        Audited = 已审核,
-        AuditBill = 已审核,
-        审核 = 已审核,
-        Commit = 已审核,
-        Effective = 已审核,
-        toapprove = 已审核,
         [Description("已回调")]
         已回调 = 3,
         [Description("已取消")]
         已取消 = 4,
-        取消 = 已取消,
         [Description("已作废")]
         已作废 = 5,
         [Description("已提报")]
@@ -311,7 +254,6 @@ namespace CommonUI.Common
     {
         Commodity = 0,
         Contact = 1,
-        往来单位 = Contact
     }
 
     /// <summary>
@@ -351,16 +293,12 @@ namespace CommonUI.Common
     {
         [Description("仓库")]
         仓库 = 0,
-        WareHouse = 仓库,
         [Description("供应商")]
         供应商 = 1,
-        Supplier = 供应商,
         [Description("客户")]
         客户 = 2,
-        Client = 客户,
         [Description("商品")]
         商品 = 3,
-        Commodity = 商品
     }
 
     /// <summary>
@@ -384,7 +322,6 @@ namespace CommonUI.Common
         单据预读方式 = 1,
         [Description("单据编码方式")]
         单据编码方式 = 2,
-        采购入库单与采购订单编号规则 = 单据编码方式,
         [Description("月结时间")]
         月结时间 = 3,
         [Description("是否允许离线查询操作")]
@@ -396,7 +333,6 @@ namespace CommonUI.Common
         是否报警 = 6,
         [Description("商品编码方式")]
         商品编码方式 = 7,
-        cgEncodeRuleMode = 商品编码方式,
         [Description("报警间隔时间")]
         报警间隔时间 = 8,
         [Description("盘点单过滤条件")]
@@ -435,28 +371,11 @@ namespace CommonUI.Common
     public enum QueryDoubleClickType
     {
         BindReceipt = 0,
-        SelectClose = BindReceipt,
-        SelectByIsSelectedProperty = BindReceipt,
-        选为参照 = BindReceipt,
-        选择 = BindReceipt,
         OpenReceipt = 1,
-        ViewBill = OpenReceipt,
-        Open = OpenReceipt,
-        ShowBill = OpenReceipt,
-        OpenDocument = OpenReceipt,
-        DetailInfo = OpenReceipt,
-        Edit = OpenReceipt,
-        查看单据 = OpenReceipt,
-        查看 = OpenReceipt,
-        双击打开窗体 = OpenReceipt,
         /// <summary>
         /// A double-click does nothing.
         /// </summary>
         None = 2,
-        无 = None,
-        NULL = None,
-        Forbidden = None,
-        NotAllowed = None,
     }
 
     /// <summary>

@@ -287,7 +287,7 @@ namespace Purchase.Forms
         {
             // This opens the bill of the active row. The right-click handler sets that row before
             // the menu is shown.
-            CommonUI.Helper.BillShowHelper.ShowBill(CommonUI.Model.EnumReceiptType.Service_RetailFBlockBillInfo, (grid.ActiveRow.ListObject as FranchiserBlockInfo).BillID);
+            CommonUI.Helper.BillShowHelper.ShowBill(CommonUI.Model.EnumReceiptType.经销商冻结单, (grid.ActiveRow.ListObject as FranchiserBlockInfo).BillID);
         }
 
         private void 解冻_Click(object sender, EventArgs e)
@@ -392,14 +392,14 @@ namespace Purchase.Forms
         }
 
         //双击单据行查看单据
-        private QueryDoubleClickType DoubleClickType = QueryDoubleClickType.ViewBill;
+        private QueryDoubleClickType DoubleClickType = QueryDoubleClickType.OpenReceipt;
         private void grid_DoubleClickRow(object sender, DoubleClickRowEventArgs e)
         {
             // Rows without a bound object, such as group rows, are ignored. DoubleClickType None
             // turns the double-click action off.
             if (e.Row.ListObject == null || DoubleClickType == QueryDoubleClickType.None)
                 return;
-            CommonUI.Helper.BillShowHelper.ShowBill(CommonUI.Model.EnumReceiptType.Service_RetailFBlockBillInfo, (grid.ActiveRow.ListObject as FranchiserBlockInfo).BillID);
+            CommonUI.Helper.BillShowHelper.ShowBill(CommonUI.Model.EnumReceiptType.经销商冻结单, (grid.ActiveRow.ListObject as FranchiserBlockInfo).BillID);
         }
 
         #endregion

@@ -181,7 +181,7 @@ namespace SaleManage.Forms
                 CommodityShapeList.ValueListItems.Add(ddd.DisplayName);
             }
             SellOrder.Principal = SaleManageModule._context.CurrentUserName;
-            SellOrder.BillStatus = BillStatusType.保存;
+            SellOrder.BillStatus = BillStatusType.编辑;
             this.BindItem = SellOrder;
             GridFormater.SetGridDefaultStyle(grid);
 
@@ -292,7 +292,7 @@ namespace SaleManage.Forms
 
             // Audited or cancelled orders keep the code column as a plain edit style. Any other
             // state gets a per-row unit dropdown built below.
-            if (SellOrder.BillStatus == BillStatusType.审核 || SellOrder.BillStatus == BillStatusType.取消)
+            if (SellOrder.BillStatus == BillStatusType.已审核 || SellOrder.BillStatus == BillStatusType.已取消)
             {
                 this.grid.DisplayLayout.Bands[0].Columns["Commodity$CommodityCode"].Style = ColumnStyle.Edit;
             }
@@ -340,7 +340,7 @@ namespace SaleManage.Forms
         private void GetBillCode()
         {
             //判断系统参数维护中的单据编 码方式是手动编码  还是8位流水号编码
-            SystemOptionType s = SystemOptionType.采购入库单与采购订单编号规则;
+            SystemOptionType s = SystemOptionType.单据编码方式;
             SystemParmInfo system = CommonUI.DAO.SystemParmDAO.GetSystemParmByType(s);
             // "0" selects serial-number coding, where the code is taken from the server and cannot
             // be typed. Any other value leaves the code box as configured.
@@ -350,7 +350,7 @@ namespace SaleManage.Forms
                 Cursor.Current = Cursors.WaitCursor;
                 try
                 {
-                    SellOrder.BillCode = CommonUI.DAO.GetSerialNoDao.GetNoOccupySerialNO(EnumReceiptType.订单管理);
+                    SellOrder.BillCode = CommonUI.DAO.GetSerialNoDao.GetNoOccupySerialNO(EnumReceiptType.销售订单);
                 }
                 catch
                 {

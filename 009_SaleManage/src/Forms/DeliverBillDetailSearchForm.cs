@@ -178,7 +178,7 @@ namespace SaleManage.Forms
         private void 查看单据ToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
             long id = (this.grid.ActiveRow.ListObject as SaleManage.Model.DeliverBillDetailInfo).DeliverBill.ObjectID;
-            BillShowHelper.ShowBill(EnumReceiptType.AogAffirm, id);
+            BillShowHelper.ShowBill(EnumReceiptType.订单发货, id);
         }
 
  
@@ -230,7 +230,7 @@ namespace SaleManage.Forms
         private void 查看单据ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             long id = (this.grid.ActiveRow.ListObject as SaleManage.Model.DeliverBillDetailInfo).DeliverBillID;
-            BillShowHelper.ShowBill(EnumReceiptType.AogAffirm, id);
+            BillShowHelper.ShowBill(EnumReceiptType.订单发货, id);
         }
 
         /// <summary>
@@ -297,7 +297,7 @@ namespace SaleManage.Forms
                 return;
 
             long id = (this.grid.ActiveRow.ListObject as SaleManage.Model.DeliverBillDetailInfo).DeliverBill.ObjectID;
-            BillShowHelper.ShowBill(EnumReceiptType.AogAffirm, id);
+            BillShowHelper.ShowBill(EnumReceiptType.订单发货, id);
         }
 
         private System.ComponentModel.IContainer components = null;

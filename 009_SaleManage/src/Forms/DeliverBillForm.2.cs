@@ -32,7 +32,7 @@ namespace SaleManage.Forms
         {
             // Only a bill still awaiting audit is processed. For any other status this handler
             // does nothing, so no message appears and no log is written.
-            if (DeliverBill.BillStatus == BillStatusType.NoAudit)
+            if (DeliverBill.BillStatus == BillStatusType.编辑)
             {
                 // Every exit below, including a rethrown exception, passes through the nested
                 // finally blocks that reset the cursor and close this progress bar.
@@ -375,10 +375,10 @@ namespace SaleManage.Forms
                             // entry follows separately after the finally blocks.
                             var OperateLogInfo = new OperateLogInfo();
                             OperateLogInfo.UserID = AuthHelper.currentUser.ObjectID;
-                            OperateLogInfo.TargetType = CommonUI.Common.OperateTargetType.DeliverBill;
+                            OperateLogInfo.TargetType = CommonUI.Common.OperateTargetType.订单发货单;
                             OperateLogInfo.TargetID = DeliverBill.ObjectID;
                             OperateLogInfo.TargetCode = DeliverBill.BillCode;
-                            OperateLogInfo.OperateType = OperateType.Edit;
+                            OperateLogInfo.OperateType = OperateType.修改;
                             long LogResult = SystemDao.SaveOperateLog(OperateLogInfo);
                             CurrentBillIndex = CurrentBillIndex;
                         }
@@ -539,10 +539,10 @@ namespace SaleManage.Forms
                                     // The creation log entry for the new bill.
                                     var OperateLogInfo = new OperateLogInfo();
                                     OperateLogInfo.UserID = AuthHelper.currentUser.ObjectID;
-                                    OperateLogInfo.TargetType = CommonUI.Common.OperateTargetType.DeliverBill;
+                                    OperateLogInfo.TargetType = CommonUI.Common.OperateTargetType.订单发货单;
                                     OperateLogInfo.TargetID = deliverLongID;
                                     OperateLogInfo.TargetCode = DeliverBill.BillCode;
-                                    OperateLogInfo.OperateType = OperateType.New;
+                                    OperateLogInfo.OperateType = OperateType.增加;
                                     long LogResult = SystemDao.SaveOperateLog(OperateLogInfo);
                                 }
                             }
@@ -584,10 +584,10 @@ namespace SaleManage.Forms
                 MessageService.ShowWarningOK("审核成功！");
                 var OperateLogInfo1 = new OperateLogInfo();
                 OperateLogInfo1.UserID = AuthHelper.currentUser.ObjectID;
-                OperateLogInfo1.TargetType = CommonUI.Common.OperateTargetType.DeliverBill;
+                OperateLogInfo1.TargetType = CommonUI.Common.OperateTargetType.订单发货单;
                 OperateLogInfo1.TargetID = DeliverBill.ObjectID;
                 OperateLogInfo1.TargetCode = DeliverBill.BillCode;
-                OperateLogInfo1.OperateType = OperateType.Audit;
+                OperateLogInfo1.OperateType = OperateType.审核;
                 long LogResult1 = SystemDao.SaveOperateLog(OperateLogInfo1);
             }
         }

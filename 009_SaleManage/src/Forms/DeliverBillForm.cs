@@ -130,7 +130,7 @@ namespace SaleManage.Forms
                 RqtBusinessMan.Tag = DeliverBill.BusinessMan;
              
                 // Bills that are still New drop the cached inventory so that stock is reloaded.
-                if(DeliverBill.BillStatus == BillStatusType.New)
+                if(DeliverBill.BillStatus == BillStatusType.编辑)
                 {
                     cacheInventory = null;
                 }
@@ -172,10 +172,10 @@ namespace SaleManage.Forms
           
                 // The same SetEnable(true) call is used for committed bills and for users with
                 // neither audit nor edit right.
-                if (DeliverBill.BillStatus == BillStatusType.Commit)
+                if (DeliverBill.BillStatus == BillStatusType.已审核)
                 {
                     //单据已提交
-                    LoadRefBill(CommonUI.Common.BillRelateType.Deliver, CurrentBillObjectID, this.flowLayoutPanel1);
+                    LoadRefBill(CommonUI.Common.BillRelateType.订单发货, CurrentBillObjectID, this.flowLayoutPanel1);
                     btnCommitEnabled = false;
                     btnDelEnabled = false;
                     btnSaveEnabled = false;
@@ -206,13 +206,13 @@ namespace SaleManage.Forms
             grid.DisplayLayout.Bands[0].Columns["ShelfLife"].Hidden = true;
             grid.DisplayLayout.Bands[0].Columns["ShelfLifeUnit"].Hidden = true;
 
-            if (DeliverBill.BillStatus == BillStatusType.Commit)
+            if (DeliverBill.BillStatus == BillStatusType.已审核)
             {
                 grid.DisplayLayout.Bands[0].Columns["BillCode"].Style = ColumnStyle.TextBox;
             }
             foreach (UltraGridRow row in grid.Rows)
             {
-                if (DeliverBill.BillStatus == BillStatusType.New)
+                if (DeliverBill.BillStatus == BillStatusType.编辑)
                 {
                     // Only New bills get a per-row warehouse editor built from the commodity,
                     // unit, fact amount and current warehouse.
@@ -277,7 +277,7 @@ namespace SaleManage.Forms
                 row.Cells["Invalidate"].Hidden = true;
                 row.Cells["ShelfLife"].Hidden = true;
                 row.Cells["ShelfLifeUnit"].Hidden = true;
-                if (DeliverBill.BillStatus == BillStatusType.New)
+                if (DeliverBill.BillStatus == BillStatusType.编辑)
                 {
                     DeliverBillDetailInfo info = row.ListObject as DeliverBillDetailInfo;
                     // Ought is what is still owed on the order line, and remain is clamped at
@@ -397,7 +397,7 @@ namespace SaleManage.Forms
             // Key value 13 is Enter. The lookup is offered only while the bill is still New.
             if (e.KeyValue == 13 && grid.ActiveCell != null)
             {
-                if (grid.ActiveCell.Column.Key == "BillCode"&&DeliverBill.BillStatus==BillStatusType.New)
+                if (grid.ActiveCell.Column.Key == "BillCode"&&DeliverBill.BillStatus==BillStatusType.编辑)
                 {
                         string code = grid.ActiveRow.Cells["BillCode"].Text;
                         ListselectService = new SellOrderSelectService();

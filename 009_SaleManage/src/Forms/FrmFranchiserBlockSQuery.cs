@@ -37,7 +37,7 @@ namespace SaleManage.Forms
         private ServiceSelectForm Bfrm = null;        //营业部
         private ServiceSelectForm Sfrm = null;         //服务处
 
-        QueryDoubleClickType DoubleClickType = QueryDoubleClickType.查看单据;
+        QueryDoubleClickType DoubleClickType = QueryDoubleClickType.OpenReceipt;
 
         public FrmFranchiserBlockSQuery()
         {
@@ -373,7 +373,7 @@ namespace SaleManage.Forms
             // Rows without a bound object, such as headers, are ignored, and double-click does
             // nothing when the double-click type is 无. The bill opened is the active row's, which
             // the double-click sets.
-            if (e.Row.ListObject == null || DoubleClickType == QueryDoubleClickType.无)
+            if (e.Row.ListObject == null || DoubleClickType == QueryDoubleClickType.None)
                 return;
 
             BillShowHelper.ShowBill(EnumReceiptType.经销商冻结单, (grid.ActiveRow.ListObject as FranchiserBlockSInfo).BillID);

@@ -175,7 +175,7 @@ namespace SaleManage.Forms
         {
             // ActiveRow was set by the right-click handler before this menu opened.
             long id = (grid.ActiveRow.ListObject as SaleManage.Model.SellAffirmBillDetailInfo).SellAffirmBill.ObjectID;
-            CommonUI.Helper.BillShowHelper.ShowBill(CommonUI.Model.EnumReceiptType.Bill_SmSellAffirm, id);
+            CommonUI.Helper.BillShowHelper.ShowBill(CommonUI.Model.EnumReceiptType.收货确认, id);
         }
 
         private void grid_DoubleClickRow(object sender, DoubleClickRowEventArgs e)
@@ -183,7 +183,7 @@ namespace SaleManage.Forms
             if (e.Row.ListObject == null)
                 return;
             long id = (grid.ActiveRow.ListObject as SaleManage.Model.SellAffirmBillDetailInfo).SellAffirmBill.ObjectID;
-            CommonUI.Helper.BillShowHelper.ShowBill(CommonUI.Model.EnumReceiptType.Bill_SmSellAffirm, id);
+            CommonUI.Helper.BillShowHelper.ShowBill(CommonUI.Model.EnumReceiptType.收货确认, id);
         }
 
         void HideColumn()

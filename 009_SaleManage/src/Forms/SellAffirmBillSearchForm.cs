@@ -32,7 +32,7 @@ namespace SaleManage.Forms
     {
         private List<SellAffirmBillInfo> lst = new List<SellAffirmBillInfo>();
         private List<FieldMetaInfo> fields = new List<FieldMetaInfo>();
-        QueryDoubleClickType DoubleClickType = QueryDoubleClickType.Open;
+        QueryDoubleClickType DoubleClickType = QueryDoubleClickType.OpenReceipt;
 
         #region 构造
         public SellAffirmBillSearchForm()
@@ -178,20 +178,20 @@ namespace SaleManage.Forms
         private void 查看单据ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             long id = ((grid.ActiveRow.ListObject) as SellAffirmBillInfo).ObjectID;
-            BillShowHelper.ShowBill(CommonUI.Model.EnumReceiptType.收货确认单, id);
+            BillShowHelper.ShowBill(CommonUI.Model.EnumReceiptType.收货确认, id);
         }
 
         private void grid_DoubleClickRow(object sender, DoubleClickRowEventArgs e)
         {
             // In select-dialog mode the double-click is left to DoubleClickGridRow, so no bill is
             // opened here.
-            if (e.Row.ListObject == null || DoubleClickType == QueryDoubleClickType.Forbidden)
+            if (e.Row.ListObject == null || DoubleClickType == QueryDoubleClickType.None)
                 return;
 
             // This reads ActiveRow, not e.Row. The two agree when a double-click activates the
             // row, which grid_MouseDoubleClick also ensures.
             long id = ((grid.ActiveRow.ListObject) as SellAffirmBillInfo).ObjectID;
-            BillShowHelper.ShowBill(CommonUI.Model.EnumReceiptType.收货确认单, id);
+            BillShowHelper.ShowBill(CommonUI.Model.EnumReceiptType.收货确认, id);
         }
 
         private void grid_MouseDown(object sender, MouseEventArgs e)
@@ -278,7 +278,7 @@ namespace SaleManage.Forms
         {
             // This is the dialog mode: opening bills is disabled and the toolbar hidden, so a
             // double-click can only pick a row.
-            DoubleClickType = QueryDoubleClickType.Forbidden;
+            DoubleClickType = QueryDoubleClickType.None;
             ultraToolbarsManager1.Visible = false;
             // This keeps the time of day, unlike the midnight-based default, and GetParams later
             // truncates it to a date anyway.

@@ -36,7 +36,7 @@ namespace SaleManage.Forms
                 this.BillName = "销售出库单";
                 this.StorageName = "发货仓库：";
                 this.Reason = " 发货原因：";
-                this.billType = CommonUI.Common.BillType.SellBill;
+                this.billType = CommonUI.Common.BillType.销售出库;
                 this.showbillname = "销售出库单";
             }
             else
@@ -44,7 +44,7 @@ namespace SaleManage.Forms
                 this.BillName = "销售出库单";
                 this.StorageName = "发货仓库：";
                 this.Reason = "发货原因：";
-                this.billType = CommonUI.Common.BillType.SellBill;
+                this.billType = CommonUI.Common.BillType.销售出库;
                 this.showbillname = "销售出库单";
             }
 
@@ -113,10 +113,10 @@ namespace SaleManage.Forms
             this.BillName = "销售出库单";
             this.StorageName = "出货仓库：";
             this.Reason = "出货原因：";
-            this.billType = CommonUI.Common.BillType.SellBill;
-            this.receiptType = CommonUI.Model.EnumReceiptType.SellBill;
+            this.billType = CommonUI.Common.BillType.销售出库;
+            this.receiptType = CommonUI.Model.EnumReceiptType.销售出库;
             this.Xml = "SaleBill.xml";
-            this.inOut = CommonUI.Common.BillInOutType.OutBill;
+            this.inOut = CommonUI.Common.BillInOutType.出库单;
             this.CompanySelect = "客户";
             this.PwareHouseName="出货仓库";
             this.PbillName="销售出库单";

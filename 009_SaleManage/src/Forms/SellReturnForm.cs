@@ -107,10 +107,10 @@ namespace SaleManage.Forms
             this.StorageName = "接收仓库：";
             this.Reason = "退货原因：";
             // As a return, this bill is a stock-in, so goods flow into the receiving warehouse.
-            this.billType = BillType.SellReturn;
-            this.receiptType = EnumReceiptType.StoragerIn;
+            this.billType = BillType.销售退货;
+            this.receiptType = EnumReceiptType.销售退货;
             this.Xml = "SaleReturn.xml";
-            this.inOut = BillInOutType.In;
+            this.inOut = BillInOutType.入库单;
             this.CompanySelect = "客户";
             this.PwareHouseName = "接收仓库";
             this.PbillName = "销售退货单";

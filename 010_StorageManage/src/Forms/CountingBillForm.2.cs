@@ -181,7 +181,7 @@ namespace StorageManage.Forms
                 StatusBarService.CloseStatusProcessBarAndResetText();
             }
             CountingBill.Principal = StorageManageModule._context.CurrentUserName;
-            CountingBill.BillStatus = BillStatusType.brandnew;
+            CountingBill.BillStatus = BillStatusType.编辑;
             List<WareHouseInfo> list = new List<WareHouseInfo>();
             StatusBarService.ShowStatusProcessBar("正在获取仓库信息...");//此操作耗时较长，需要界面提示信息
             Cursor.Current = Cursors.WaitCursor;
@@ -346,7 +346,7 @@ namespace StorageManage.Forms
                 throw;
             }
             CountingBill.Principal = StorageManageModule._context.CurrentUserName;
-            CountingBill.BillStatus = BillStatusType.brandnew;
+            CountingBill.BillStatus = BillStatusType.编辑;
             List<WareHouseInfo> list = new List<WareHouseInfo>();
             try
             {
@@ -553,9 +553,9 @@ namespace StorageManage.Forms
             SetEnable(false);
             // Approved bills show their related bills and disable commit, delete, save and the
             // report buttons. Add stays enabled.
-            if (CountingBill.BillStatus == BillStatusType.toapprove)
+            if (CountingBill.BillStatus == BillStatusType.已审核)
             {
-                LoadRefBill(BillRelateType.countingbill, CurrentBillObjectID, flowLayoutPanel1);
+                LoadRefBill(BillRelateType.盘点单, CurrentBillObjectID, flowLayoutPanel1);
                 btnCommitEnabled = false;
                 btnDelEnabled = false;
                 btnSaveEnabled = false;
@@ -613,7 +613,7 @@ namespace StorageManage.Forms
                     r.Cells["ProfitAmount"].Appearance.ForeColor = Color.Red;
                     r.Cells["ProfitMoney"].Appearance.ForeColor = Color.Red;//新加入：盈亏金额
                 }
-                if (CountingBill.BillStatus == BillStatusType.brandnew)
+                if (CountingBill.BillStatus == BillStatusType.编辑)
                 {
                     // Book stock is refreshed only for new bills with count type index 1
                     // (dynamic), only for rows without a batch number, and only while storageflag
@@ -715,7 +715,7 @@ namespace StorageManage.Forms
             XMLFlag = 0;
             XMLflx = 0;
             //单据已生效且无明细数据时或（已生效）盘点方式为静态已库房盘点单参数为准
-            if (!(CountingBill.BillStatus == BillStatusType.toapprove))
+            if (!(CountingBill.BillStatus == BillStatusType.已审核))
             {
                 // Reading BatchFlag assumes the selected item holds a WareHouseInfo. For
                 // warehouses with BatchFlag 0, a dynamic count type is locked and any other type

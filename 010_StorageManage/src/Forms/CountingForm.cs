@@ -54,7 +54,7 @@ namespace StorageManage.Forms
                 BillName = "盘点出库单";
                 StorageName = "盘点仓库：";
                 Reason = "原  因：";
-                this.billType = CommonUI.Common.BillType.盘点出库单;
+                this.billType = CommonUI.Common.BillType.盘点出库;
                 showbillname = "盘点出库单";
             }
             else
@@ -62,7 +62,7 @@ namespace StorageManage.Forms
                 BillName = "盘点入库单";
                 StorageName = "盘点仓库：";
                 Reason = "原  因：";
-                this.billType = BillType.盘点入库单;
+                this.billType = BillType.盘点入库;
                 showbillname = "盘点入库单";
             }
             // Runs after the bill type and captions are set, so the form is made read-only once it
@@ -130,7 +130,7 @@ namespace StorageManage.Forms
         /// </summary>
         protected override void SomeConfig()
         {
-            receiptType = EnumReceiptType.盘点;
+            receiptType = EnumReceiptType.盘点单;
             // The grid column layout is read from this file name, so it must match the fields the
             // grid binds to.
             Xml = "Counting.xml";

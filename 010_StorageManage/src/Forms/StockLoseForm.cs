@@ -88,10 +88,10 @@ namespace StorageManage.Forms
 
             //设置各种单价
             this.billType = BillType.None;
-            this.receiptType = EnumReceiptType.StockLose;
+            this.receiptType = EnumReceiptType.报损出库;
             this.Xml = "GridStockLose.xml";
             // A write-off is booked as an outbound bill.
-            this.inOut = BillInOutType.Outbill;
+            this.inOut = BillInOutType.出库单;
 
             this.PwareHouseName = "报损仓库";
             this.PbillName = "库房报损单";

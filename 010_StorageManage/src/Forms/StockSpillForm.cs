@@ -120,10 +120,10 @@ namespace StorageManage.Forms
             base.BillName = "库房报溢单";
             base.StorageName = "接收仓库：";
             base.Reason = "报溢原因：";
-            base.billType = BillType.StockSpill;
-            this.receiptType = EnumReceiptType.StoreageSpillEdit;
+            base.billType = BillType.报溢入库;
+            this.receiptType = EnumReceiptType.报溢入库;
             Xml = "GridStockSpill.xml";
-            inOut = BillInOutType.InBill;
+            inOut = BillInOutType.入库单;
             PwareHouseName = "接收仓库";
             PbillName = "库房报溢单";
             // Copies this form's permission results onto the base, which hides them with members

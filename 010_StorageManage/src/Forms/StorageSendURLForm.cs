@@ -35,7 +35,7 @@ namespace StorageManage.Forms
                 base.BillName = "调拨出库单";
                 base.StorageName = "调出仓库：";
                 base.Reason = "调拨原因：";
-                base.billType = BillType.StorageOut_Move;
+                base.billType = BillType.调拨出库;
                 this.showbillname = "调拨出库单";
             }
             else
@@ -43,7 +43,7 @@ namespace StorageManage.Forms
                 base.BillName = "调拨入库单";
                 base.StorageName = "调入仓库：";
                 base.Reason = "调拨原因：";
-                base.billType = BillType.StorageIn_Move;
+                base.billType = BillType.调拨入库;
                 this.showbillname = "调拨入库单";
             }
             // Locks the fields first, then EnableSet turns off every button, so the slip can only
@@ -70,7 +70,7 @@ namespace StorageManage.Forms
 
         protected override void SomeConfig()
         {
-            base.receiptType = EnumReceiptType.Allot;
+            base.receiptType = EnumReceiptType.调拨单;
             base.Xml = "StorageSendURL.xml";
         }
 

@@ -89,7 +89,7 @@ namespace StorageManage.Forms
                 {
                     OperateLogInfo operateLogInfo = new OperateLogInfo();
                     operateLogInfo.UserID = AuthHelper.currentUser.ObjectID;
-                    operateLogInfo.TargetType = OperateTargetType.MonthlyBeCancel;
+                    operateLogInfo.TargetType = OperateTargetType.月结;
                     operateLogInfo.TargetID = 0;
                     operateLogInfo.TargetCode = "";
                     operateLogInfo.OperateType = OperateType.Cancel;
@@ -97,10 +97,10 @@ namespace StorageManage.Forms
 
                     OperateLogInfo operateLogInfoo = new OperateLogInfo();
                     operateLogInfoo.UserID = AuthHelper.currentUser.ObjectID;
-                    operateLogInfoo.TargetType = OperateTargetType.WareHouseInitia;
+                    operateLogInfoo.TargetType = OperateTargetType.仓库初始化;
                     operateLogInfoo.TargetID = 0;
                     operateLogInfoo.TargetCode = "";
-                    operateLogInfoo.OperateType = OperateType.Check;
+                    operateLogInfoo.OperateType = OperateType.审核;
                     long intROL1 = SystemDao.SaveOperateLog(operateLogInfoo);
 
 

@@ -284,7 +284,7 @@ namespace SystemInfo.Forms
                             // that entry's own ObjectID. If several entries match, the last one
                             // wins. Items with no entry stay unchecked but are still listed, so
                             // the grid shows the full catalogue.
-                            if (item.PopedomType == AuthorityType.WareHouse && obj.ObjectID == item.ID)//仓库
+                            if (item.PopedomType == AuthorityType.仓库 && obj.ObjectID == item.ID)//仓库
                             {
                                 obj.DataAuthID = item.ObjectID;
                                 obj.Check = true;
@@ -301,7 +301,7 @@ namespace SystemInfo.Forms
                     {
                         foreach (DataPopedomInfo item in user.User_Re_DataAuthorityList)
                         {
-                            if (item.PopedomType == AuthorityType.Supplier && obj.ObjectID == item.ID)//供应商
+                            if (item.PopedomType == AuthorityType.供应商 && obj.ObjectID == item.ID)//供应商
                             {
                                 obj.DataAuthID = item.ObjectID;
                                 obj.Check = true;
@@ -318,7 +318,7 @@ namespace SystemInfo.Forms
                     {
                         foreach (DataPopedomInfo item in user.User_Re_DataAuthorityList)
                         {
-                            if (item.PopedomType == AuthorityType.Client && obj.ObjectID == item.ID)//客户
+                            if (item.PopedomType == AuthorityType.客户 && obj.ObjectID == item.ID)//客户
                             {
                                 obj.DataAuthID = item.ObjectID;
                                 obj.Check = true;
@@ -335,7 +335,7 @@ namespace SystemInfo.Forms
                     {
                         foreach (DataPopedomInfo item in user.User_Re_DataAuthorityList)
                         {
-                            if (item.PopedomType == AuthorityType.Commodity && obj.ObjectID == item.ID)//商品
+                            if (item.PopedomType == AuthorityType.商品 && obj.ObjectID == item.ID)//商品
                             {
                                 obj.DataAuthID = item.ObjectID;
                                 obj.Check = true;

@@ -23,7 +23,7 @@ namespace SystemInfo.Forms
             string linkstr = LkOrderCode.Text;  
             
             // The order ID kept in Tag, not the shown code, picks which send-order document opens.
-            BillShowHelper.ShowBill(EnumReceiptType.SendOrder, FlexGUI.Common.SysConvert.TryToInt64(LkOrderCode.Tag));
+            BillShowHelper.ShowBill(EnumReceiptType.订单发货, FlexGUI.Common.SysConvert.TryToInt64(LkOrderCode.Tag));
         }
     }
 }

@@ -128,9 +128,9 @@ namespace SystemInfo.Forms
                     param.Pricipal.Name = AuthHelper.currentUser.Name;
                     // The transfer bill's parameters store the status as an int, so the enum is
                     // cast here. The other bill types take the enum directly.
-                    param.BillStatus = (int)BillStatusType.OriginalBill;
+                    param.BillStatus = (int)BillStatusType.编辑;
 
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.AllotBillSearch, param);
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.调拨单查询, param);
                     //展示调拨单
 
                     break;
@@ -140,8 +140,8 @@ namespace SystemInfo.Forms
                     pamans.EndDateTime = PublicDAO.GetSvcTime().Date;
                     pamans.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamans.PrincipalName = AuthHelper.currentUser.Name;
-                    pamans.BillStatus = BillStatusType.OriginalBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.CountBillSearch, pamans);
+                    pamans.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.盘点单查询, pamans);
                     break;
                 case "进货到货单":
                     AOGAffirmSearchParams pamans2 = new AOGAffirmSearchParams();
@@ -149,8 +149,8 @@ namespace SystemInfo.Forms
                     pamans2.EndDateTime = PublicDAO.GetSvcTime().Date;
                     pamans2.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamans2.PrincipalName = AuthHelper.currentUser.Name;
-                    pamans2.BillStatus = BillStatusType.OriginalBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.AOGAffirmSearch, pamans2);
+                    pamans2.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.进货到货单查询, pamans2);
                     break;
                 // Sales orders open the RRPlaningSearch screen, and the creator goes into
                 // MakeReceiptPerson instead of a principal field.
@@ -160,8 +160,8 @@ namespace SystemInfo.Forms
                     pamans3.EndDate = PublicDAO.GetSvcTime().Date;
                     pamans3.MakeReceiptPerson.ObjectID = AuthHelper.currentUser.ObjectID;
                     pamans3.MakeReceiptPerson.Name =AuthHelper.currentUser.Name;
-                    pamans3.Status = BillStatusType.OriginalBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.RRPlaningSearch, pamans3);
+                    pamans3.Status = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.销售订单查询, pamans3);
                     break;
                 // Purchase orders open StockReceiptSearch, and the creator's id and name go into
                 // two separate fields.
@@ -171,8 +171,8 @@ namespace SystemInfo.Forms
                     pamans4.EndDate = PublicDAO.GetSvcTime().Date;
                     pamans4.MakeReceiptID =AuthHelper.currentUser.ObjectID;
                     pamans4.MakeReceiptPerson = AuthHelper.currentUser.Name;
-                    pamans4.Status = BillStatusType.OriginalBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.StockReceiptSearch, pamans4);
+                    pamans4.Status = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.进货订单查询, pamans4);
                     break;
                 case "订单发货单":
                     DeliverBillSearchParams pamans5 = new DeliverBillSearchParams();
@@ -180,8 +180,8 @@ namespace SystemInfo.Forms
                     pamans5.EndDateTime = PublicDAO.GetSvcTime().Date;
                     pamans5.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamans5.PrincipalName = AuthHelper.currentUser.Name;
-                    pamans5.BillStatus = BillStatusType.OriginalBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.SellDeliverSearch, pamans5);
+                    pamans5.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.订单发货单查询, pamans5);
                     break;
                 case "收货确认单":
                     SellAffirmBillSearchParams pamans6 = new SellAffirmBillSearchParams();
@@ -189,8 +189,8 @@ namespace SystemInfo.Forms
                     pamans6.EndDateTime = PublicDAO.GetSvcTime().Date;
                     pamans6.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamans6.PrincipalName = AuthHelper.currentUser.Name;
-                    pamans6.BillStatus = BillStatusType.OriginalBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.SellAffirmSearch, pamans6);
+                    pamans6.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.收货确认单查询, pamans6);
                     break;
                 #endregion
                 #region  单据生成的对象
@@ -203,9 +203,9 @@ namespace SystemInfo.Forms
                     pamer.QueryEndDate = PublicDAO.GetSvcTime().Date;
                     pamer.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer.Principal = AuthHelper.currentUser.Name;
-                    pamer.BillType = BillType.YingInBill;
-                    pamer.BillStatus = BillStatusType.OriginalBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer);
+                    pamer.BillType = BillType.报溢入库;
+                    pamer.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer);
                     break;
                 case "进货入库单":
                     WareHouseBillInfo pamer2 = new WareHouseBillInfo();
@@ -213,9 +213,9 @@ namespace SystemInfo.Forms
                     pamer2.QueryEndDate = PublicDAO.GetSvcTime().Date;
                     pamer2.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer2.Principal = AuthHelper.currentUser.Name;
-                    pamer2.BillType = BillType.StockInBill;
-                    pamer2.BillStatus = BillStatusType.OriginalBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer2);
+                    pamer2.BillType = BillType.进货入库;
+                    pamer2.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer2);
                     break;
                 case "销售退货单":
                     WareHouseBillInfo pamer3 = new WareHouseBillInfo();
@@ -223,9 +223,9 @@ namespace SystemInfo.Forms
                     pamer3.QueryEndDate = PublicDAO.GetSvcTime().Date;
                     pamer3.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer3.Principal = AuthHelper.currentUser.Name;
-                    pamer3.BillType = BillType.RInBill;
-                    pamer3.BillStatus = BillStatusType.OriginalBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer3);
+                    pamer3.BillType = BillType.销售退货;
+                    pamer3.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer3);
                     break;
                 case "报损出库单":
                     WareHouseBillInfo pamer4 = new WareHouseBillInfo();
@@ -233,9 +233,9 @@ namespace SystemInfo.Forms
                     pamer4.QueryEndDate = PublicDAO.GetSvcTime().Date;
                     pamer4.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer4.Principal =AuthHelper.currentUser.Name;
-                    pamer4.BillType = BillType.LossOutBill;
-                    pamer4.BillStatus = BillStatusType.OriginalBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer4);
+                    pamer4.BillType = BillType.报损出库;
+                    pamer4.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer4);
                     break;
                 case "采购退货单":
                     WareHouseBillInfo pamer5 = new WareHouseBillInfo();
@@ -243,9 +243,9 @@ namespace SystemInfo.Forms
                     pamer5.QueryEndDate = PublicDAO.GetSvcTime().Date;
                     pamer5.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer5.Principal = AuthHelper.currentUser.Name;
-                    pamer5.BillType = BillType.PReturnBill;
-                    pamer5.BillStatus = BillStatusType.OriginalBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer5);
+                    pamer5.BillType = BillType.采购退货;
+                    pamer5.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer5);
                     break;
                 #endregion
                 // A name with no case here, including the designer's placeholder, does nothing at
@@ -274,9 +274,9 @@ namespace SystemInfo.Forms
                     param.Pricipal.ObjectID = AuthHelper.currentUser.ObjectID;
                     param.Pricipal.Name = AuthHelper.currentUser.Name;
                     // The int cast is needed for the transfer bill's parameters here too.
-                    param.BillStatus = (int)BillStatusType.AuditBill;
+                    param.BillStatus = (int)BillStatusType.已审核;
 
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.AllotBillSearch, param);
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.调拨单查询, param);
                     //展示调拨单
 
                     break;
@@ -286,8 +286,8 @@ namespace SystemInfo.Forms
                     pamans.EndDateTime = PublicDAO.GetSvcTime().Date;
                     pamans.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamans.PrincipalName = AuthHelper.currentUser.Name;
-                    pamans.BillStatus = BillStatusType.AuditBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.CountBillSearch, pamans);
+                    pamans.BillStatus = BillStatusType.已审核;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.盘点单查询, pamans);
                     break;
                 case "进货到货单":
                     AOGAffirmSearchParams pamans2 = new AOGAffirmSearchParams();
@@ -295,8 +295,8 @@ namespace SystemInfo.Forms
                     pamans2.EndDateTime = PublicDAO.GetSvcTime().Date;
                     pamans2.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamans2.PrincipalName = AuthHelper.currentUser.Name;
-                    pamans2.BillStatus = BillStatusType.AuditBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.AOGAffirmSearch, pamans2);
+                    pamans2.BillStatus = BillStatusType.已审核;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.进货到货单查询, pamans2);
                     break;
                 case "销售订单":
                     SellOrderSearchParams pamans3 = new SellOrderSearchParams();
@@ -304,8 +304,8 @@ namespace SystemInfo.Forms
                     pamans3.EndDate =  PublicDAO.GetSvcTime().Date;
                     pamans3.MakeReceiptPerson.ObjectID = AuthHelper.currentUser.ObjectID;
                     pamans3.MakeReceiptPerson.Name = AuthHelper.currentUser.Name;
-                    pamans3.Status = BillStatusType.AuditBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.RRPlaningSearch, pamans3);
+                    pamans3.Status = BillStatusType.已审核;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.销售订单查询, pamans3);
                     break;
                 case "进货订单":
                     StockOrderParams pamans4 = new StockOrderParams();
@@ -313,8 +313,8 @@ namespace SystemInfo.Forms
                     pamans4.EndDate =  PublicDAO.GetSvcTime().Date;
                     pamans4.MakeReceiptID = AuthHelper.currentUser.ObjectID;
                     pamans4.MakeReceiptPerson = AuthHelper.currentUser.Name;
-                    pamans4.Status = BillStatusType.AuditBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.StockReceiptSearch, pamans4);
+                    pamans4.Status = BillStatusType.已审核;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.进货订单查询, pamans4);
                     break;
                 case "订单发货单":
                     DeliverBillSearchParams pamans5 = new DeliverBillSearchParams();
@@ -322,8 +322,8 @@ namespace SystemInfo.Forms
                     pamans5.EndDateTime = PublicDAO.GetSvcTime().Date;
                     pamans5.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamans5.PrincipalName =AuthHelper.currentUser.Name;
-                    pamans5.BillStatus = BillStatusType.AuditBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.SellDeliverSearch, pamans5);
+                    pamans5.BillStatus = BillStatusType.已审核;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.订单发货单查询, pamans5);
                     break;
                 case "收货确认单":
                     SellAffirmBillSearchParams pamans6 = new SellAffirmBillSearchParams();
@@ -331,8 +331,8 @@ namespace SystemInfo.Forms
                     pamans6.EndDateTime = PublicDAO.GetSvcTime().Date;
                     pamans6.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamans6.PrincipalName =AuthHelper.currentUser.Name;
-                    pamans6.BillStatus = BillStatusType.AuditBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.SellAffirmSearch, pamans6);
+                    pamans6.BillStatus = BillStatusType.已审核;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.收货确认单查询, pamans6);
                     break;
                 // The warehouse bill cases again differ only in BillType, with the audited status.
                 case "报溢入库单":
@@ -341,9 +341,9 @@ namespace SystemInfo.Forms
                     pamer.QueryEndDate =PublicDAO.GetSvcTime().Date;
                     pamer.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer.Principal = AuthHelper.currentUser.Name;
-                    pamer.BillType = BillType.YingInBill;
-                    pamer.BillStatus = BillStatusType.AuditBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer);
+                    pamer.BillType = BillType.报溢入库;
+                    pamer.BillStatus = BillStatusType.已审核;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer);
                     break;
                 case "进货入库单":
                     WareHouseBillInfo pamer2 = new WareHouseBillInfo();
@@ -351,9 +351,9 @@ namespace SystemInfo.Forms
                     pamer2.QueryEndDate = PublicDAO.GetSvcTime().Date;
                     pamer2.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer2.Principal = AuthHelper.currentUser.Name;
-                    pamer2.BillType = BillType.StockInBill;
-                    pamer2.BillStatus = BillStatusType.AuditBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer2);
+                    pamer2.BillType = BillType.进货入库;
+                    pamer2.BillStatus = BillStatusType.已审核;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer2);
                     break;
                 case "销售退货单":
                     WareHouseBillInfo pamer3 = new WareHouseBillInfo();
@@ -361,9 +361,9 @@ namespace SystemInfo.Forms
                     pamer3.QueryEndDate = PublicDAO.GetSvcTime().Date;
                     pamer3.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer3.Principal = AuthHelper.currentUser.Name;
-                    pamer3.BillType = BillType.RInBill;
-                    pamer3.BillStatus = BillStatusType.AuditBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer3);
+                    pamer3.BillType = BillType.销售退货;
+                    pamer3.BillStatus = BillStatusType.已审核;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer3);
                     break;
                 case "报损出库单":
                     WareHouseBillInfo pamer4 = new WareHouseBillInfo();
@@ -371,9 +371,9 @@ namespace SystemInfo.Forms
                     pamer4.QueryEndDate = PublicDAO.GetSvcTime().Date;
                     pamer4.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer4.Principal = AuthHelper.currentUser.Name;
-                    pamer4.BillType = BillType.LossOutBill;
-                    pamer4.BillStatus = BillStatusType.AuditBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer4);
+                    pamer4.BillType = BillType.报损出库;
+                    pamer4.BillStatus = BillStatusType.已审核;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer4);
                     break;
                 case "采购退货单":
                     WareHouseBillInfo pamer5 = new WareHouseBillInfo();
@@ -381,9 +381,9 @@ namespace SystemInfo.Forms
                     pamer5.QueryEndDate = PublicDAO.GetSvcTime().Date;
                     pamer5.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer5.Principal =AuthHelper.currentUser.Name;
-                    pamer5.BillType = BillType.PReturnBill;
-                    pamer5.BillStatus = BillStatusType.AuditBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer5);
+                    pamer5.BillType = BillType.采购退货;
+                    pamer5.BillStatus = BillStatusType.已审核;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer5);
                     break;
                 default:
                     break;
@@ -415,9 +415,9 @@ namespace SystemInfo.Forms
                     param.Pricipal.Name = AuthHelper.currentUser.Name;
                     // Unaudited bills are looked up as TempBill, not OriginalBill, so the three
                     // labels map to three different statuses.
-                    param.BillStatus = (int)BillStatusType.TempBill;
+                    param.BillStatus = (int)BillStatusType.编辑;
 
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.AllotBillSearch, param);
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.调拨单查询, param);
                     //展示调拨单
 
                     break;
@@ -427,8 +427,8 @@ namespace SystemInfo.Forms
                     pamans.EndDateTime = new DateTime(1753, 1, 1);
                     pamans.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamans.PrincipalName = AuthHelper.currentUser.Name;
-                    pamans.BillStatus = BillStatusType.TempBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.CountBillSearch, pamans);
+                    pamans.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.盘点单查询, pamans);
                     break;
                 case "进货到货单":
                     AOGAffirmSearchParams pamans2 = new AOGAffirmSearchParams();
@@ -436,8 +436,8 @@ namespace SystemInfo.Forms
                     pamans2.EndDateTime = new DateTime(1753, 1, 1);
                     pamans2.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamans2.PrincipalName = AuthHelper.currentUser.Name;
-                    pamans2.BillStatus = BillStatusType.TempBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.AOGAffirmSearch, pamans2);
+                    pamans2.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.进货到货单查询, pamans2);
                     break;
                 case "销售订单":
                     SellOrderSearchParams pamans3 = new SellOrderSearchParams();
@@ -445,8 +445,8 @@ namespace SystemInfo.Forms
                     pamans3.EndDate = new DateTime(1753, 1, 1);
                     pamans3.MakeReceiptPerson.ObjectID = AuthHelper.currentUser.ObjectID;
                     pamans3.MakeReceiptPerson.Name = AuthHelper.currentUser.Name;
-                    pamans3.Status = BillStatusType.TempBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.RRPlaningSearch, pamans3);
+                    pamans3.Status = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.销售订单查询, pamans3);
                     break;
                 case "进货订单":
                     StockOrderParams pamans4 = new StockOrderParams();
@@ -454,8 +454,8 @@ namespace SystemInfo.Forms
                     pamans4.EndDate = new DateTime(1753, 1, 1);
                     pamans4.MakeReceiptID = AuthHelper.currentUser.ObjectID;
                     pamans4.MakeReceiptPerson = AuthHelper.currentUser.Name;
-                    pamans4.Status = BillStatusType.TempBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.StockReceiptSearch, pamans4);
+                    pamans4.Status = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.进货订单查询, pamans4);
                     break;
                 case "订单发货单":
                     DeliverBillSearchParams pamans5 = new DeliverBillSearchParams();
@@ -463,8 +463,8 @@ namespace SystemInfo.Forms
                     pamans5.EndDateTime = new DateTime(1753, 1, 1);
                     pamans5.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamans5.PrincipalName = AuthHelper.currentUser.Name;
-                    pamans5.BillStatus = BillStatusType.TempBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.SellDeliverSearch, pamans5);
+                    pamans5.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.订单发货单查询, pamans5);
                     break;
                 case "收货确认单":
                     SellAffirmBillSearchParams pamans6 = new SellAffirmBillSearchParams();
@@ -472,8 +472,8 @@ namespace SystemInfo.Forms
                     pamans6.EndDateTime = new DateTime(1753, 1, 1);
                     pamans6.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamans6.PrincipalName = AuthHelper.currentUser.Name;
-                    pamans6.BillStatus = BillStatusType.TempBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.SellAffirmSearch, pamans6);
+                    pamans6.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.收货确认单查询, pamans6);
                     break;
                 // The warehouse bill cases again differ only in BillType, with the TempBill status
                 // and the fixed date bounds.
@@ -483,9 +483,9 @@ namespace SystemInfo.Forms
                     pamer.QueryEndDate = new DateTime(1753, 1, 1);
                     pamer.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer.Principal = AuthHelper.currentUser.Name;
-                    pamer.BillType = BillType.YingInBill;
-                    pamer.BillStatus = BillStatusType.TempBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer);
+                    pamer.BillType = BillType.报溢入库;
+                    pamer.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer);
                     break;
                 case "进货入库单":
                     WareHouseBillInfo pamer2 = new WareHouseBillInfo();
@@ -493,9 +493,9 @@ namespace SystemInfo.Forms
                     pamer2.QueryEndDate = new DateTime(1753, 1, 1);
                     pamer2.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer2.Principal = AuthHelper.currentUser.Name;
-                    pamer2.BillType = BillType.StockInBill;
-                    pamer2.BillStatus = BillStatusType.TempBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer2);
+                    pamer2.BillType = BillType.进货入库;
+                    pamer2.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer2);
                     break;
                 case "销售退货单":
                     WareHouseBillInfo pamer3 = new WareHouseBillInfo();
@@ -503,9 +503,9 @@ namespace SystemInfo.Forms
                     pamer3.QueryEndDate = new DateTime(1753, 1, 1);
                     pamer3.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer3.Principal = AuthHelper.currentUser.Name;
-                    pamer3.BillType = BillType.RInBill;
-                    pamer3.BillStatus = BillStatusType.TempBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer3);
+                    pamer3.BillType = BillType.销售退货;
+                    pamer3.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer3);
                     break;
                 case "报损出库单":
                     WareHouseBillInfo pamer4 = new WareHouseBillInfo();
@@ -513,9 +513,9 @@ namespace SystemInfo.Forms
                     pamer4.QueryEndDate = new DateTime(1753, 1, 1);
                     pamer4.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer4.Principal = AuthHelper.currentUser.Name;
-                    pamer4.BillType = BillType.LossOutBill;
-                    pamer4.BillStatus = BillStatusType.TempBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer4);
+                    pamer4.BillType = BillType.报损出库;
+                    pamer4.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer4);
                     break;
                 case "采购退货单":
                     WareHouseBillInfo pamer5 = new WareHouseBillInfo();
@@ -523,9 +523,9 @@ namespace SystemInfo.Forms
                     pamer5.QueryEndDate = new DateTime(1753, 1, 1);
                     pamer5.PrincipalID = AuthHelper.currentUser.ObjectID;
                     pamer5.Principal = AuthHelper.currentUser.Name;
-                    pamer5.BillType = BillType.PReturnBill;
-                    pamer5.BillStatus = BillStatusType.TempBill;
-                    BillShowHelper.ShowBillSearch(EnumBillSearch.WareHouseBillSearch, pamer5);
+                    pamer5.BillType = BillType.采购退货;
+                    pamer5.BillStatus = BillStatusType.编辑;
+                    BillShowHelper.ShowBillSearch(EnumBillSearch.出入库单查询, pamer5);
                     break;
                 default:
                     break;

@@ -23,7 +23,7 @@ namespace SystemInfo.Forms
 
         List<CommonUI.Model.PortInfo> lst = new List<PortInfo>();
         List<FieldMetaInfo> fields = null;
-        QueryDoubleClickType DoubleClickType = QueryDoubleClickType.DetailInfo;
+        QueryDoubleClickType DoubleClickType = QueryDoubleClickType.OpenReceipt;
         #endregion
 
         #region 构造方法
@@ -104,7 +104,7 @@ namespace SystemInfo.Forms
 
         private void grid_DoubleClickRow(object sender, DoubleClickRowEventArgs e)
         {
-            if (e.Row.ListObject == null || DoubleClickType == QueryDoubleClickType.NotAllowed) return; 
+            if (e.Row.ListObject == null || DoubleClickType == QueryDoubleClickType.None) return; 
 
             mainForm form = new mainForm();
             form.SetPortInfo(grid.ActiveRow.ListObject as CommonUI.Model.PortInfo);

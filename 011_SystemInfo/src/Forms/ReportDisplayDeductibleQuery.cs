@@ -346,7 +346,7 @@ namespace SystemInfo.Forms
         #region 初始化
         List<FieldMetaInfo> fields = null;
         List<SystemInfo.Model.DisplayPolicyInfo> lst = new List<SystemInfo.Model.DisplayPolicyInfo>();
-        QueryDoubleClickType DoubleClickType = QueryDoubleClickType.Edit;
+        QueryDoubleClickType DoubleClickType = QueryDoubleClickType.OpenReceipt;
         /// <summary>
         /// 构造函数
         /// </summary>
@@ -425,7 +425,7 @@ namespace SystemInfo.Forms
         /// </summary>
         public void SetForSelectDialog(string keyword)
         {
-            DoubleClickType = QueryDoubleClickType.SelectClose;
+            DoubleClickType = QueryDoubleClickType.BindReceipt;
             flexTextBox1.Text = keyword;
             ultraToolbarsManager1.Visible = false;
             DtpInTime1.Value = CommonUI.DAO.PublicDAO.GetSvcTime().AddMonths(-1);

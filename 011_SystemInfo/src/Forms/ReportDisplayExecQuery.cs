@@ -67,7 +67,7 @@ namespace SystemInfo.Forms
         /// </summary>
         public void SetForSelectDialog(string keyword)
         {
-            DoubleClickType = CommonUI.Common.QueryDoubleClickType.选为参照;
+            DoubleClickType = CommonUI.Common.QueryDoubleClickType.BindReceipt;
             ultraToolbarsManager1.Visible = false;
             DtpInTime1.Value = CommonUI.DAO.PublicDAO.GetSvcTime().AddMonths(-1);
             FlexGUI.Service.StatusBarService.ShowStatusProcessBar("正在查询数据...");

@@ -206,7 +206,7 @@ namespace SystemInfo.Forms
         private FlexGUI.Controls.FlexLabel flexLabel14;
         private FlexGUI.Controls.FlexButton flexButton1;
 
-        private CommonUI.Common.QueryDoubleClickType DoubleClickType = CommonUI.Common.QueryDoubleClickType.双击打开窗体;//查询窗体双击行操作：加载到对象选择器很参照窗体（默认）
+        private CommonUI.Common.QueryDoubleClickType DoubleClickType = CommonUI.Common.QueryDoubleClickType.OpenReceipt;//查询窗体双击行操作：加载到对象选择器很参照窗体（默认）
 
 
     }

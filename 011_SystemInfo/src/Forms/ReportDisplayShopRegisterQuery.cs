@@ -24,7 +24,7 @@ namespace SystemInfo.Forms
     {
         #region 初始化
         List<FlexGUI.Common.FieldMetaInfo> fields = null;
-        QueryDoubleClickType DoubleClickType = QueryDoubleClickType.OpenDocument;
+        QueryDoubleClickType DoubleClickType = QueryDoubleClickType.OpenReceipt;
         public ReportDisplayShopRegisterQuery()
         {
             InitializeComponent();
@@ -94,7 +94,7 @@ namespace SystemInfo.Forms
         {
             // In picker mode a double-click hands the row back through DoubleClickGridRow instead
             // of opening a document.
-            DoubleClickType = QueryDoubleClickType.SelectByIsSelectedProperty;
+            DoubleClickType = QueryDoubleClickType.BindReceipt;
 
             this.ultraToolbarsManager1.Visible = false;
             DtpInTime1.Value = PublicDAO.GetSvcTime().AddMonths(-1);

@@ -206,7 +206,7 @@ namespace SystemInfo.Forms
             OperateLogInfo logInfo = new OperateLogInfo();
             // The current user is cast to DataCurrency to get the ObjectID recorded in the log.
             logInfo.UserID = ((DataCurrency)AuthHelper.currentUser).ObjectID;
-            logInfo.TargetType = OperateTargetType.控制规则设置;
+            logInfo.TargetType = OperateTargetType.控制规则定义;
             logInfo.TargetID = -1;
             logInfo.TargetCode = string.Empty;
             logInfo.OperateType = OperateType.修改;

@@ -1296,10 +1296,10 @@ namespace BaseInfo.Forms.SubForms
                     UserInfoDAO.GetDataPopedomList(AuthHelper.currentUser);
                     CommonUI.Model.OperateLogInfo newOperateLog = new CommonUI.Model.OperateLogInfo();
                     newOperateLog.UserID = AuthHelper.currentUser.ObjectID;
-                    newOperateLog.TargetType = OperateTargetType.ContactUnit;
+                    newOperateLog.TargetType = OperateTargetType.往来单位;
                     newOperateLog.TargetID = (this.BindItem as ContactUnitInfo).ObjectID;
                     newOperateLog.TargetCode = "";
-                    newOperateLog.OperateType = OperateType.modify;
+                    newOperateLog.OperateType = OperateType.修改;
                     long op=(SystemDao.SaveOperateLog(newOperateLog));
                    
                     
@@ -1311,12 +1311,12 @@ namespace BaseInfo.Forms.SubForms
                     UserInfoDAO.GetDataPopedomList(AuthHelper.currentUser);
                     CommonUI.Model.OperateLogInfo newOperateLog = new CommonUI.Model.OperateLogInfo();
                     newOperateLog.UserID = AuthHelper.currentUser.ObjectID;
-                    newOperateLog.TargetType = OperateTargetType.ContactUnit;
+                    newOperateLog.TargetType = OperateTargetType.往来单位;
                     // For an added record the log target is the new ID returned by the data layer,
                     // because the bound item's ObjectID may still be zero at this point.
                     newOperateLog.TargetID = SysConvert.TryToInt64(result);
                     newOperateLog.TargetCode = "";
-                    newOperateLog.OperateType = OperateType.add;
+                    newOperateLog.OperateType = OperateType.增加;
                     long op = (SystemDao.SaveOperateLog(newOperateLog));
                     this.DialogResult = DialogResult.OK;
                 }

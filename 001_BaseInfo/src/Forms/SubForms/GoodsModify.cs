@@ -301,10 +301,10 @@ namespace BaseInfo.Forms.SubForms
                     #region 添加操作日志
                     OperateLogInfo logInfo = new OperateLogInfo();
                     logInfo.UserID = AuthHelper.currentUser.ObjectID;
-                    logInfo.TargetType = OperateTargetType.Commodity;
+                    logInfo.TargetType = OperateTargetType.商品;
                     logInfo.TargetID = this.result;
                     logInfo.TargetCode = ((CommodityInfo)BindItem).CommodityCode;
-                    logInfo.OperateType = OperateType.添加;
+                    logInfo.OperateType = OperateType.增加;
                     SystemDao.SaveOperateLog(logInfo);
                     #endregion
 
@@ -341,10 +341,10 @@ namespace BaseInfo.Forms.SubForms
                     #region 添加操作日志
                     OperateLogInfo logInfo = new OperateLogInfo();
                     logInfo.UserID = AuthHelper.currentUser.ObjectID;
-                    logInfo.TargetType = OperateTargetType.Commodity;
+                    logInfo.TargetType = OperateTargetType.商品;
                     logInfo.TargetID = ((CommodityInfo)BindItem).ObjectID;
                     logInfo.TargetCode = ((CommodityInfo)BindItem).CommodityCode;
-                    logInfo.OperateType = OperateType.编辑;
+                    logInfo.OperateType = OperateType.修改;
                     SystemDao.SaveOperateLog(logInfo);
                     #endregion
                     DialogResult = DialogResult.OK;
@@ -408,7 +408,7 @@ namespace BaseInfo.Forms.SubForms
         private string GetEncodeType()
         {
             string value;
-            SystemOptionType type = SystemOptionType.cgEncodeRuleMode;
+            SystemOptionType type = SystemOptionType.商品编码方式;
             SystemParmInfo sysparm = SystemParmDAO.GetSystemParmByType(type);
             // An installed value of "0" means the option was not set, so the default value is
             // used. A result of "0" means codes are generated automatically; any other value means
@@ -430,7 +430,7 @@ namespace BaseInfo.Forms.SubForms
             string value = GetEncodeType();
             if (value == "0")
             {
-                ((CommodityInfo)BindItem).CommodityCode = GetSerialNoDao.GetNoOccupySerialNO(EnumReceiptType.Goods);
+                ((CommodityInfo)BindItem).CommodityCode = GetSerialNoDao.GetNoOccupySerialNO(EnumReceiptType.商品);
                 this.TxtCommodityCode.ReadOnly = true;
             }
             else
@@ -446,7 +446,7 @@ namespace BaseInfo.Forms.SubForms
             string value = GetEncodeType();
             if (value == "0")
             {
-                ((CommodityInfo)BindItem).CommodityCode = GetSerialNoDao.GetOccupySerialNO(EnumReceiptType.Goods);
+                ((CommodityInfo)BindItem).CommodityCode = GetSerialNoDao.GetOccupySerialNO(EnumReceiptType.商品);
                 this.TxtCommodityCode.ReadOnly = true;
             }
             else
