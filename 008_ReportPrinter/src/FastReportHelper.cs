@@ -7,7 +7,6 @@ using FlexGUI;
 using System.ComponentModel;
 using FastReport.Data;
 using CommonUI.DAO;
-using FastReport.Data.ConnectionEditors;
 using System.Xml;
 
 
@@ -421,10 +420,9 @@ namespace ReportPrinter
 
             report.Prepare();
 
-            // The Excel export runs on the prepared report. The fileName argument is never passed
-            // to it, so where the file goes is left to the export object's own defaults.
+            // The Excel export runs on the prepared report and writes fileName.
             FastReport.Export.OoXML.Excel2007Export export = new FastReport.Export.OoXML.Excel2007Export();
-            export.Export(report);
+            export.Export(report, fileName);
 
             report.Dispose();
 
