@@ -431,9 +431,10 @@ DELIMITER ;
 
 -- ---------------------------------------------------------------- seed rows
 
--- The franchiser: its users' data service is this same database. Empty Version = no update.
+-- The franchiser: its users' data service is this same database. Empty Version = no update; its
+-- updates come from the update service stand-in (scripts/update-server.sh).
 INSERT INTO Franchiser (ObjectID, FranchiserName, IP, UpgradeWebURL, Version, Prerequisite, ParentID)
-VALUES (1, '演示经销商', '127.0.0.1:@@DB_PORT@@', '', '', 0, 0);
+VALUES (1, '演示经销商', '127.0.0.1:@@DB_PORT@@', 'http://127.0.0.1:@@UPDATE_PORT@@/Update.asmx;1.0.0.0;CrmClient;CRM客户端', '', 0, 0);
 
 -- The administrator: admin / admin, active, no MAC bound yet (the first login binds it).
 INSERT INTO UserInfo (ObjectID, CreateUserID, ModifyUserID, UserName, PassWord, UserProv, UserCity, UserType,

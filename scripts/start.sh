@@ -10,17 +10,20 @@ export MONO_IOMAP=all
 started_db= started_x=
 cleanup() {
   [ -n "$started_db" ] && "$top/scripts/db.sh" stop
+  "$top/scripts/update-server.sh" stop
   [ -n "$started_x" ] && kill "$started_x" 2>/dev/null || true
 }
 trap cleanup EXIT
 if ! { [ -f bin/mariadb/pid ] && kill -0 "$(cat bin/mariadb/pid)" 2>/dev/null; }; then
   scripts/db.sh start; started_db=1
 fi
+scripts/update-server.sh start
 if [ -z "$DISPLAY" ]; then
   Xvfb :98 -screen 0 1280x1024x24 >/dev/null 2>&1 & started_x=$!
   export DISPLAY=:98
   for i in $(seq 50); do [ -e /tmp/.X11-unix/X98 ] && break; sleep 0.1; done
 fi
-cd bin && mono CrmClient.exe
-# 更换用户 and a password change restart the program as a new process: wait for it too.
-while pgrep -f "$top/bin/CrmClient.exe" >/dev/null; do sleep 1; done
+cd bin && mono CrmClient.exe || true
+# 更换用户 and a password change restart the program as a new process, an update through the updater
+# (WebUpdateClient.exe, which ends the program and starts it anew): wait for them too.
+while pgrep -f "$top/bin[/\\](CrmClient|WebUpdateClient)\.exe" >/dev/null; do sleep 1; done

@@ -5,15 +5,17 @@ set -e
 top=$(cd "$(dirname "$0")/.." && pwd)
 cd "$top"
 . ./settings.env
-export DB_PORT MONO_IOMAP=all
+export DB_PORT UPDATE_PORT MONO_IOMAP=all
 dotnet build CrmClient.sln -nologo -v q
 started_x=
 cleanup() {
   scripts/db.sh stop
+  scripts/update-server.sh stop
   [ -n "$started_x" ] && kill "$started_x" 2>/dev/null || true
 }
 trap cleanup EXIT
 scripts/db.sh start --fresh
+scripts/update-server.sh start
 if [ -z "$DISPLAY" ]; then
   Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 & started_x=$!
   export DISPLAY=:97
