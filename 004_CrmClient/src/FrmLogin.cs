@@ -125,7 +125,8 @@ namespace CrmClient
                     FlexGUI.Service.MessageService.ShowWarningOK("当前程序有更新版本，点击确定开始更新，请耐心等待...\r\n"+
                         "(升级完成后程序将自动重启)"+
                         "\r\n当前版本："+ FlexGUI.FlexGUIGlobal.Instance.CurrentVersion + "，更新版本："+ info.Franchiser.Version);
-                string fileName = System.Windows.Forms.Application.StartupPath + "\\WebUpdateClient.exe";
+                // A program started with a backslash in its path gets the wrong base folder under Mono.
+                string fileName = Path.Combine(System.Windows.Forms.Application.StartupPath, "WebUpdateClient.exe");
                 // If the updater executable is missing, nothing happens on this path. The form
                 // stays disabled and no error text is shown.
                 if (System.IO.File.Exists(fileName))

@@ -164,10 +164,15 @@ namespace WebUpdateClient
                 }
                 // 通知所有的主程序进程
                 bool isExistsCurrentProcess = false;
-                Process[] exitstedProcess = Process.GetProcessesByName(m_appName);
+                Process[] exitstedProcess = GetProcessesByName(m_appName);
                 foreach (Process p in exitstedProcess)
                 {
-                    SendMessage(p.MainWindowHandle, 0x0d05, 0, new IntPtr(0));
+                    // Without a window handle for message 3333 (Mono has none, nor User32) the process is asked to end:
+                    // Mono's CloseMainWindow sends it SIGTERM.
+                    if (p.MainWindowHandle != IntPtr.Zero)
+                        SendMessage(p.MainWindowHandle, 0x0d05, 0, new IntPtr(0));
+                    else
+                        p.CloseMainWindow();
                     isExistsCurrentProcess = true;
                 }
 
@@ -203,7 +208,8 @@ namespace WebUpdateClient
                 if (isExistsCurrentProcess)
                 {
                     outputDelegate("正在重启主程序....");
-                    Process.Start(AppPath + "\\" + m_appName + ".exe");
+                    // A program started with a backslash in its path gets the wrong base folder under Mono.
+                    Process.Start(Path.Combine(AppPath, m_appName + ".exe"));
                 }
 
                 outputDelegate("程序更新完毕!");
@@ -242,6 +248,28 @@ namespace WebUpdateClient
                 }
             }
             return _number;
+        }
+
+        /// <summary>
+        /// The processes named appName. Mono gives every program it runs its own name (mono-sgen), so the
+        /// processes that have this folder's appName.exe loaded (/proc/<id>/maps) count too.
+        /// </summary>
+        private Process[] GetProcessesByName(string appName)
+        {
+            List<Process> found = new List<Process>(Process.GetProcessesByName(appName));
+            string program = " " + Path.GetFullPath(Path.Combine(StartupPath, appName + ".exe")) + "\n";
+            foreach (Process p in Process.GetProcesses())
+            {
+                try
+                {
+                    if (!found.Exists(f => f.Id == p.Id) && File.ReadAllText("/proc/" + p.Id + "/maps").Contains(program))
+                        found.Add(p);
+                }
+                catch (Exception)
+                {
+                }
+            }
+            return found.ToArray();
         }
 
         private bool IsWithinUpdateFolders(string filepath)
