@@ -1003,7 +1003,8 @@ namespace Infragistics.Win.UltraWinGrid
             view.KeyPress += (s, e) => OnKeyPress(e);
             view.Click += (s, e) => OnClick(e);
             view.DoubleClick += (s, e) => OnDoubleClick(e);
-            view.MouseDown += (s, e) => OnMouseDown(e);
+            // A right click selects the cell under it first; the grid's code sees the press after that.
+            view.MouseDown += (s, e) => { if (e.Button == MouseButtons.Right) BeginInvoke((Action)(() => OnMouseDown(e))); else OnMouseDown(e); };
             view.MouseUp += (s, e) => OnMouseUp(e);
             view.MouseMove += (s, e) => OnMouseMove(e);
             view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);

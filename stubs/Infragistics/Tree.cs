@@ -173,13 +173,15 @@ namespace Infragistics.Win.UltraWinTree
         internal readonly TreeView View = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
         Override treeOverride;
         int showing;
+        TreeNode lastSelected;
 
         public UltraTree()
         {
             Controls.Add(View);
             Nodes = new TreeNodesCollection(null, this);
             Override = new Override();
-            View.AfterSelect += (s, e) => OnAfterSelect(new SelectEventArgs(SelectedNodes));
+            // Raised when the selection moves to another node, once (a press selects before the view does).
+            View.AfterSelect += (s, e) => { if (e.Node != lastSelected) { lastSelected = e.Node; OnAfterSelect(new SelectEventArgs(SelectedNodes)); } };
             View.LabelEdit = true;
             View.BeforeLabelEdit += (s, e) => { if (!CanEditLabel((UltraTreeNode)e.Node.Tag)) e.CancelEdit = true; };
             // The node holds the new text when AfterLabelEdit is raised.
@@ -202,8 +204,15 @@ namespace Infragistics.Win.UltraWinTree
             View.KeyDown += (s, e) => OnKeyDown(e);
             View.Click += (s, e) => OnClick(e);
             View.DoubleClick += (s, e) => OnDoubleClick(e);
-            View.MouseDown += (s, e) => OnMouseDown(e);
+            // A left press selects its node before the tree's code sees the press, as the real tree does.
+            View.MouseDown += (s, e) =>
+            {
+                var n = e.Button == MouseButtons.Left ? View.GetNodeAt(e.X, e.Y) : null;
+                if (n != null) View.SelectedNode = n;
+                OnMouseDown(e);
+            };
             View.MouseUp += (s, e) => OnMouseUp(e);
+            View.MouseClick += (s, e) => OnMouseClick(e);
         }
 
         public event AfterNodeSelectEventHandler AfterSelect;
