@@ -118,6 +118,9 @@ namespace CommonUI.DAO
             if (result > 0)
             {
                 CacheHelper.ResetCacheTime(EnumCacheType.StructureInfo);
+                // The caller keeps the node it added, with its ObjectID and ModifyDate, for renaming it next.
+                info.ObjectID = result;
+                info.ModifyDate = GetStructureByObjectID(result).ModifyDate;
             }
             return result;
         }
