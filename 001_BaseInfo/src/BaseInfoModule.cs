@@ -1,7 +1,5 @@
 using CommonInterface;
 using System.Windows.Forms;
-using FlexGUI.ChannelFacade;
-using CommonUI.ChannelFacade;
 using DBLibrary;
 using FlexGUI.Common;
 using Infragistics.Win.UltraWinToolbars;

@@ -3,14 +3,13 @@ using System.Windows.Forms;
 using CommonUI.BaseForm;
 using CommonUI.Model;
 using FlexGUI.Common;
-using CommonUI.Runtime;
 using FlexGUI.Service;
+using FlexGUI.Controls;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using CommonUI.DAO;
 using System.Collections.Generic;
 using CommonUI.Authorization;
-using CommonLibrary.Util;
 using FlexGUI.Interface;
 using FlexGUI.Helper;
 

@@ -708,7 +708,8 @@ namespace BaseInfo.Forms
         {
             strlist = CommonUI.DAO.Structure.GetAllStructure((long)CommonUI.Common.StructureType.Contact);
 
-            foreach (CommonUI.Model.StructureInfo info in strlist)
+            // ShowNotes sorts strlist, so the roots are looked for in a copy of it.
+            foreach (CommonUI.Model.StructureInfo info in strlist.ToArray())
             {
                 if (info.PObjectID == -1)
                 {

@@ -992,6 +992,8 @@ namespace BaseInfo.Forms
                         dgvGoods.Selected.Rows.Clear();
                         dgvGoods.Rows[row.Index].Selected = true;
                     }
+                    if (flexToolbarsManager1.Visible)
+                        contextMenuStrip2.Show(dgvGoods, point);
                 }
             }
         }
@@ -1147,6 +1149,8 @@ namespace BaseInfo.Forms
                 flexTreeView2.ActiveNode = node;
                 PublicNode = node;
                 NodePreText = node.Text;
+                if (EditRight && flexToolbarsManager1.Visible)
+                    contextMenuStrip1.Show(Control.MousePosition.X, Control.MousePosition.Y);
             }
         }
 
@@ -1161,6 +1165,7 @@ namespace BaseInfo.Forms
                     UltraTreeNode newNode = new UltraTreeNode();
                     newNode.Text = "新建分类";
                     PublicNode.Nodes.Add(newNode);
+                    newNode.Override.LabelEdit = DefaultableBoolean.True;
                     newNode.BeginEdit();
                     break;
                 case "修改分类":
@@ -1170,6 +1175,7 @@ namespace BaseInfo.Forms
                     }
                     else
                     {
+                        PublicNode.Override.LabelEdit = DefaultableBoolean.True;
                         PublicNode.BeginEdit();
                     }
                     break;
@@ -1470,6 +1476,7 @@ namespace BaseInfo.Forms
             if (node.Parent != null && node.Parent.Text == "商品")
             {
                 brand = node.Text.Trim();
+                list = BaseInfo.DAO.Commodity.GetCommodityByBrandSort(brand, sort, AuthHelper.currentUser.ObjectID, AuthHelper.currentUser);
             }
             else if (node.Text == "商品")
             {

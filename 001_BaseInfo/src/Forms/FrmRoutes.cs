@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using FlexGUI.Controls;
 using FlexGUI.Common;
 using CommonUI.Model;
-using BaseInfo.Service;
 using FlexGUI.Helper;
 using FlexGUI.Interface;
 using FlexGUI.Service;

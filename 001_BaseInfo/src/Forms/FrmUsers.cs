@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using FlexGUI.Common;
 using FlexGUI.Controls;
-using BaseInfoBIZ;
 using CommonUI.BaseForm;
 using CommonUI.Model;
 using CommonUI.DAO;
@@ -14,10 +13,8 @@ using FlexGUI.Service;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using FlexGUI.Helper;
-using BaseInfo.Controls;
 using FlexGUI.Interface;
 using CommonInterface;
-using CommonUI.Service;
 using Infragistics.Win.UltraWinTabControl;
 
 namespace BaseInfo.Forms

@@ -34,5 +34,30 @@ namespace BaseInfo.SelectService
             // Keyword selection always returns null here.
             return null;
         }
+
+        public object SelectSingleItem(string keyword, string kaUnitType)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public object SelectSingleItemTwo(string keyword, string word)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public object SelectSingleItemTwo(string keyword, string word, string kaUnitType)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public System.Collections.Generic.List<object> SelectMultiItems()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public System.Collections.Generic.List<object> SelectMultiItems(string keyword)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

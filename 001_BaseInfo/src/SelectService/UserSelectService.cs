@@ -1,8 +1,5 @@
 using FlexGUI.Interface;
-using  CommonUI.Service ;
-using CommonUI.Service.SelectDialog;
 using System.Windows.Forms;
-using CommonUI.Forms;
 using CommonUI.Model;
 using CommonUI;
 using BaseInfo.Forms;
@@ -112,6 +109,30 @@ namespace BaseInfo.SelectService
                 return null;
         }
 
+        public object SelectSingleItem(string keyword, string kaUnitType)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public object SelectSingleItemTwo(string keyword, string word)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public object SelectSingleItemTwo(string keyword, string word, string kaUnitType)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public System.Collections.Generic.List<object> SelectMultiItems()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public System.Collections.Generic.List<object> SelectMultiItems(string keyword)
+        {
+            throw new System.NotImplementedException();
+        }
         #endregion
     }
 }

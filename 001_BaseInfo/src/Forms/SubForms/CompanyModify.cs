@@ -5,17 +5,13 @@ using System.Windows.Forms;
 using FlexGUI.Common;
 using FlexGUI.Controls;
 using CommonUI.Common;
-using CommonUI.Control;
 using CommonUI.Model;
-using CommonUI.SubForms;
 using CommonUI.Authorization;
 using System.Text.RegularExpressions;
 using FlexGUI.Interface;
 using FlexGUI.Helper;
 using CommonUI.DAO;
 using BaseInfo.DAO;
-using BaseInfo.Controller;
-using BaseInfo.Forms.SubForms.SelectForms;
 using FlexGUI.Service;
 
 namespace BaseInfo.Forms.SubForms

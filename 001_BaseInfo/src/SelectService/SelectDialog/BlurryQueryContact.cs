@@ -9,7 +9,6 @@ using FlexGUI.Interface;
 using FlexGUI.Common;
 using FlexGUI.Helper;
 using Infragistics.Win.UltraWinGrid;
-using CommonUI.ChannelFacade;
 using FlexGUI.Service;
 using CommonUI.Authorization;
 using DBLibrary;

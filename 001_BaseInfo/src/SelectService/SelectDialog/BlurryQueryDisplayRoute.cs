@@ -9,6 +9,7 @@ using CommonUI.Model;
 using FlexGUI.Helper;
 using FlexGUI.Interface;
 using FlexGUI.Service;
+using FlexGUI.Common;
 using FlexGUI.Controls;
 using Infragistics.Win.UltraWinGrid;
 

@@ -12,9 +12,7 @@ using FlexGUI.Service;
 using FlexGUI.Interface;
 using FlexGUI.Helper;
 using System.Data.SqlClient;
-using FlexGUI.Common.Argument;
 using FlexGUI.Service;
-using FlexGUI.Filter;
 using CommonUI.Model;
 namespace BaseInfo.SelectService.SelectDialog
 {
@@ -45,7 +43,7 @@ namespace BaseInfo.SelectService.SelectDialog
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager    resources = ( new System.ComponentModel.ComponentResourceManager(typeof( BlurryQueryYYB))  );
+            System.ComponentModel.ComponentResourceManager    resources = ( new System.ComponentModel.ComponentResourceManager(typeof( BlurryQueryFranchiser))  );
             this.yybGrid                                              = ( new FlexDataGridView()                                         );
             ((System.ComponentModel.ISupportInitialize)( this.yybGrid)).BeginInit();
             this.SuspendLayout();
@@ -76,7 +74,7 @@ namespace BaseInfo.SelectService.SelectDialog
         private System.ComponentModel.IContainer components = null;
         //界面列
         private List<FieldMetaInfo> fields = null;
-        private List<Organize> list=new List<Organize>();
+        protected List<Organize> list=new List<Organize>();
 
         public BlurryQueryFranchiser()
         {
@@ -114,7 +112,7 @@ namespace BaseInfo.SelectService.SelectDialog
                 return list.Count;
         }
 
-        private void DataBinding()
+        protected void DataBinding()
         {
             // A null list leaves the current data source unchanged.
             if (list == null) return ;

@@ -11,7 +11,6 @@ using FlexGUI.Common;
 using FlexGUI.Service;
 using Infragistics.Win.UltraWinGrid;
 using System.Drawing;
-using FlexGUI.Service.Utils;
 using CommonUI.Authorization;
 
 namespace BaseInfo.SelectService.SelectDialog

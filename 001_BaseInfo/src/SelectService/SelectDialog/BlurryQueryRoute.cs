@@ -10,7 +10,6 @@ using CommonUI.Model;
 using FlexGUI.Common;
 using FlexGUI.Helper;
 using Infragistics.Win.UltraWinGrid;
-using CommonUI.ChannelFacade;
 using FlexGUI.Service;
 using CommonUI.Helper;
 

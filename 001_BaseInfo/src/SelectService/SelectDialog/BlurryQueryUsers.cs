@@ -70,7 +70,7 @@ namespace BaseInfo.SelectService.SelectDialog
             DataBinding();
         }
         private System.Collections.Generic.List<FlexGUI.Common.FieldMetaInfo> fields = null;
-        System.Collections.Generic.List<CommonUI.Model.UserInfo> list = new System.Collections.Generic.List<CommonUI.Model.UserInfo>();
+        protected System.Collections.Generic.List<CommonUI.Model.UserInfo> list = new System.Collections.Generic.List<CommonUI.Model.UserInfo>();
         /// <summary>
         /// Replaces the list with the keyword matches and preselects the first row, so SelectItem
         /// has a value at once when anything matched. If the lookup returns null, DataBinding
@@ -91,7 +91,7 @@ namespace BaseInfo.SelectService.SelectDialog
         /// <summary>
         /// 数据源绑定.
         /// </summary>
-        private void DataBinding()
+        protected void DataBinding()
         {
             if (list == null)
                 return;

@@ -9,9 +9,7 @@ using FlexGUI.Controls;
 using BaseInfo.DAO;
 using CommonUI.Model;
 using FlexGUI.Common;
-using BaseInfo.Service;
 using FlexGUI.Service;
-using FlexGUI.Service.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinScrollBar;
 

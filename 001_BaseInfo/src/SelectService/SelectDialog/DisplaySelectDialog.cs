@@ -6,9 +6,7 @@ using FlexGUI.Interface;
 using FlexGUI.Controls;
 using FlexGUI.Service;
 using FlexGUI.Helper;
-using FlexGUI.Common.RulesEvent;
 using FlexGUI.Common;
-using FlexGUI.Common.SearchControl;
 using BaseInfo.SelectService.SelectDialog;
 using CommonUI.BaseForm;
 

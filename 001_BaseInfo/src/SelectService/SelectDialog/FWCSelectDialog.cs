@@ -1,7 +1,6 @@
 using CommonUI.BaseForm;
 using System.Windows.Forms;
 using System.ComponentModel;
-using CommonUI.ChannelFacade;
 namespace BaseInfo.SelectService.SelectDialog
 {
    public class FWCSelectDialog:SelectServiceDialog

@@ -4,7 +4,6 @@ using FlexGUI.Interface;
 using CommonUI.DAO;
 using CommonUI.Model;
 using System.Windows.Forms;
-using CommonUI.ObjectCtrl;
 using FlexGUI.Controls;
 using CommonUI.Common;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using CommonUI.BaseForm;
 using BaseInfo.Forms;
-using BaseInfo.Helper;
 
 
 namespace BaseInfo.SelectService.SelectDialog

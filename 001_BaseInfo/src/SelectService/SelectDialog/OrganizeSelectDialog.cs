@@ -3,14 +3,14 @@ using FlexGUI.Interface;
 using CommonUI.DAO;
 using CommonUI.Model;
 using System.Windows.Forms;
-using CommonUI.ObjectCtrl;
 using FlexGUI.Controls;
 using CommonUI.Common;
 
 namespace BaseInfo.SelectService.SelectDialog
 {
     /// <summary>
-    /// Hosts a BlurryQueryYYB form. The dialog is sized to the form's width plus 10 pixels.
+    /// Hosts a BlurryQueryFranchiser form, which opens with the 营业部 list. The dialog is sized to
+    /// the form's width plus 10 pixels.
     /// </summary>
     public class OrganizeSelectDialog : SelectServiceDialog
     {
@@ -22,19 +22,19 @@ namespace BaseInfo.SelectService.SelectDialog
         #region Constructor
         public OrganizeSelectDialog()
         {
-            frm = new BlurryQueryYYB();
+            frm = new BlurryQueryFranchiser();
             this.Width = frm.Width + 10;
             SetForm(frm);
         }
         #endregion
         /// <summary>
-        /// The flag is ignored, and focus always goes to the BlurryQueryYYB form.
+        /// The flag is ignored, and focus always goes to the BlurryQueryFranchiser form.
         /// </summary>
         public void getFocus(bool param)
         {
             if (frm != null)
             {
-                (frm as BlurryQueryYYB).getFocus();
+                (frm as BlurryQueryFranchiser).getFocus();
             }
         }
 

@@ -1,7 +1,6 @@
 using CommonUI.BaseForm;
 using BaseInfo.Forms;
 using System.Windows.Forms;
-using CommonUI.Service;
 
 namespace BaseInfo.SelectService.SelectDialog
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CommonUI.BaseForm;
-using CommonUI.ObjectCtrl;
 using BaseInfo.Forms;
 
 namespace BaseInfo.SelectService.SelectDialog

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using CommonInterface;
+using CommonUI.Authorization;
+using CommonUI.Common;
+using CommonUI.DAO;
+using CommonUI.Helper;
+using CommonUI.Model;
+using DBLibrary;
+using FlexGUI.Common;
+
+namespace BaseInfo.DAO
+{
+    /// <summary>
+    /// 商品品项: the lists FrmGoods and the goods pickers show (from the cached goods, as
+    /// CommodityDAO gives them), and saving and deleting goods.
+    /// </summary>
+    public class Commodity
+    {
+        private static string EscapeSql(object value)
+        {
+            return value == null ? null : value.ToString().Replace("'", "''");
+        }
+
+        /// <summary>
+        /// The input history GoodsModify offers: five lists of distinct non-empty texts, in this
+        /// order: brand, category, scale, origin, maker.
+        /// </summary>
+        public static List<object> GetHistory(List<CommodityInfo> list)
+        {
+            List<Func<CommodityInfo, string>> columns = new List<Func<CommodityInfo, string>>
+            {
+                i => i.Brand, i => i.CommoditySort, i => i.ScaleName, i => i.ProductorAddr, i => i.Enterprise
+            };
+            List<object> history = new List<object>();
+            foreach (Func<CommodityInfo, string> column in columns)
+            {
+                history.Add(list.Select(column).Where(s => !string.IsNullOrEmpty(s)).Distinct().ToList());
+            }
+            return history;
+        }
+
+        /// <summary>
+        /// The goods of a brand, or of one category of it when sort is not empty.
+        /// </summary>
+        public static List<CommodityInfo> GetCommodityByBrandSort(string brand, string sort, long UserID, IUserInfo currentUser)
+        {
+            return CommodityDAO.GetAuthCommodity(currentUser).FindAll(i => i.Brand == brand && (sort == "" || (i.CommoditySort ?? "") == sort));
+        }
+
+        /// <summary>
+        /// The goods filed under a custom class or under any class below it.
+        /// </summary>
+        public static List<CommodityInfo> GetCommodityByClassID(long ClassID, long UserID, IUserInfo currentUser)
+        {
+            List<StructureInfo> structures = Structure.GetAllStructure((long)StructureType.Commodity);
+            List<long> classids = new List<long> { ClassID };
+            for (int i = 0; i < classids.Count; i++)
+            {
+                classids.AddRange(structures.Where(s => s.PObjectID == classids[i]).Select(s => s.ObjectID));
+            }
+            return CommodityDAO.GetAuthCommodity(currentUser).FindAll(i => classids.Contains(i.ClassID));
+        }
+
+        /// <summary>
+        /// The goods whose code, name, alias or bar code holds the keyword.
+        /// </summary>
+        public static List<CommodityInfo> GetCommodityByKeywordAuth(string keyword, long UserID)
+        {
+            keyword = keyword ?? "";
+            return CommodityDAO.GetAllCommodity().FindAll(i => (i.CommodityCode ?? "").Contains(keyword) || (i.CommodityName ?? "").Contains(keyword)
+                || (i.CommodityNickName ?? "").Contains(keyword) || (i.BarCode ?? "").Contains(keyword));
+        }
+
+        /// <summary>
+        /// Deletes the goods with the given IDs ("5,8,12"): 0 when done, -3 when one of them is
+        /// imported, -1 when one of them is used in a bill; then nothing is deleted.
+        /// </summary>
+        public static long DelCommodity(string ids)
+        {
+            StringBuilder strsql = new StringBuilder();
+            strsql.AppendFormat("exec CRM_Commodity_Del '{0}'", EscapeSql(ids));
+            long result = DatabaseHelper.ExecuteScalar(strsql.ToString()).TryToInt64();
+            if (result == 0)
+            {
+                CacheHelper.ResetCacheTime(EnumCacheType.CommodityInfo);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Adds (state 0, or 2 for a copy) or edits (state 1) a goods. Add gives the new ObjectID,
+        /// or "-2" when the code is taken; edit gives the new ModifyDate, "-2" when someone else
+        /// saved it since its ModifyDate, "-1" when it is gone. The picture is not stored.
+        /// </summary>
+        public static string SaveContactUnit(CommodityInfo info, int state, Image picture, long UserID)
+        {
+            StringBuilder strsql = new StringBuilder();
+            string values = string.Format(CultureInfo.InvariantCulture,
+                "'{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}',{8},'{9}',{10},'{11}',{12},{13},'{14}','{15}',{16},{17},{18},{19},'{20}','{21}',{22},'{23}',{24}",
+                EscapeSql(info.Brand), EscapeSql(info.CommoditySort), EscapeSql(info.CommodityCode), EscapeSql(info.CommodityName),
+                EscapeSql(info.CommodityNickName), EscapeSql(info.ScaleName), EscapeSql(info.BarCode), EscapeSql(info.CommodityUOM),
+                info.Volume, EscapeSql(info.VolumeUnit), info.Weight, EscapeSql(info.WeightUnit), info.Price, info.SalePrice,
+                EscapeSql(info.Enterprise), EscapeSql(info.ProductorAddr), info.MinSafetyStock, info.MaxSafetyStock,
+                info.PurchaseLeadTime, info.ShelfLife, EscapeSql(info.ShelfLifeUnit), EscapeSql(info.Supplier), info.Conversion,
+                EscapeSql(info.Description), info.ClassID);
+            if (state == 1)
+            {
+                strsql.AppendFormat("exec CRM_Commodity_Update {0},{1},'{2}',{3}", info.ObjectID, values,
+                    info.ModifyDate.DateToString(), UserID);
+            }
+            else
+            {
+                strsql.AppendFormat("exec CRM_Commodity_ADD {0},{1},{2},{3}", values, UserID,
+                    AuthHelper.currentUser.FranchiserID, AuthHelper.currentUser.AccountID);
+            }
+            string result = DatabaseHelper.ExecuteScalar(strsql.ToString()).TryToString();
+            if (result.Length > 2 || result.TryToInt64() > 0)
+            {
+                CacheHelper.ResetCacheTime(EnumCacheType.CommodityInfo);
+            }
+            return result;
+        }
+    }
+}
