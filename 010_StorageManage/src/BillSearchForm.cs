@@ -14,7 +14,6 @@ using CommonUI.Authorization;
 using CommonUI.Common;
 using CommonUI.DAO;
 using FlexGUI.Interface;
-using Infragistics.Shared;
 using System.Drawing;
 
 namespace StorageManage
@@ -103,9 +102,8 @@ namespace StorageManage
             DtpEndTime.DateTime = param.QueryEndDate;
             RqTxtHander.Value = param.PrincipalID.ToString();
             RqTxtHander.Text = param.Principal;
-            // FindString returns -1 when param.billType matches no item text. The type text passed
-            // in must match an entry for this index to work.
-            CobBillType.SelectedItem = CobBillType.Items[CobBillType.Items.ValueList.FindString(param.billType, -1)];
+            // FindString returns -1 when param.BillType's name matches no item text.
+            CobBillType.SelectedItem = CobBillType.Items[CobBillType.Items.ValueList.FindString(param.BillType.ToString(), -1)];
             // Matches status by its string form and sets the index directly.
             cboBillStatus.SelectedIndex = cboBillStatus.Items.ValueList.FindString(param.BillStatus.ToString(),-1);
             this.BtnSearch.Visible = false;

@@ -20,6 +20,9 @@ namespace Infragistics.Win
         public object DataValue { get; set; }
         public string DisplayText { get; set; }
         public object Tag { get; set; }
+        // For an item of a data-bound combo: the bound object and its index in the data source.
+        public object ListObject { get; set; }
+        public int ListIndex { get; set; } = -1;
         public override string ToString() { return DisplayText ?? ""; }
     }
 
@@ -27,9 +30,19 @@ namespace Infragistics.Win
     public class ValueListItemsCollection : IEnumerable<ValueListItem>
     {
         readonly IList items;
-        internal ValueListItemsCollection(IList items) { this.items = items; }
+        readonly Func<object, int, ValueListItem> wrap;
+        internal ValueListItemsCollection(IList items, Func<object, int, ValueListItem> wrap = null) { this.items = items; this.wrap = wrap; }
         public int Count { get { return items.Count; } }
-        public ValueListItem this[int index] { get { return (ValueListItem)items[index]; } }
+        public ValueListItem this[int index] { get { return items[index] as ValueListItem ?? wrap(items[index], index); } }
+        // The list the items belong to: the collection stands for it.
+        public ValueListItemsCollection ValueList { get { return this; } }
+        // Index of the first item after startIndex whose display text starts with the text (ignoring case), or -1.
+        public int FindString(string text, int startIndex)
+        {
+            for (int i = startIndex + 1; i < Count; i++)
+                if (this[i].ToString().StartsWith(text ?? "", StringComparison.CurrentCultureIgnoreCase)) return i;
+            return -1;
+        }
         public ValueListItem Add(ValueListItem item) { items.Add(item); return item; }
         public ValueListItem Add(object dataValue) { return Add(new ValueListItem(dataValue)); }
         public ValueListItem Add(object dataValue, string displayText) { return Add(new ValueListItem(dataValue, displayText)); }
@@ -43,7 +56,7 @@ namespace Infragistics.Win
         public void Remove(ValueListItem item) { items.Remove(item); }
         public void RemoveAt(int index) { items.RemoveAt(index); }
         public void Clear() { items.Clear(); }
-        public IEnumerator<ValueListItem> GetEnumerator() { foreach (var o in items) yield return (ValueListItem)o; }
+        public IEnumerator<ValueListItem> GetEnumerator() { for (int i = 0; i < items.Count; i++) yield return this[i]; }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
@@ -221,7 +234,8 @@ namespace Infragistics.Win.UltraWinEditors
         {
             Controls.Add(combo);
             Size = new Size(144, combo.PreferredHeight);
-            Items = new ValueListItemsCollection(combo.Items);
+            Items = new ValueListItemsCollection(combo.Items, Wrap);
+            combo.DropDown += (s, e) => { var c = new CancelEventArgs(); BeforeDropDown?.Invoke(this, c); if (c.Cancel) combo.DroppedDown = false; };
             combo.SelectedIndexChanged += (s, e) => { SelectionChanged?.Invoke(this, e); ValueChanged?.Invoke(this, e); };
             combo.TextChanged += (s, e) => OnTextChanged(e);
             combo.KeyDown += (s, e) => OnKeyDown(e);
@@ -231,16 +245,23 @@ namespace Infragistics.Win.UltraWinEditors
 
         public event EventHandler ValueChanged;
         public event EventHandler SelectionChanged;
+        public event CancelEventHandler BeforeDropDown;
 
         public ValueListItemsCollection Items { get; }
+        // An item of the data source as a ValueListItem: its value, its text and the item itself.
+        ValueListItem Wrap(object o, int index)
+        {
+            object value = string.IsNullOrEmpty(combo.ValueMember) || o == null ? o : TypeDescriptor.GetProperties(o)[combo.ValueMember]?.GetValue(o);
+            return new ValueListItem(value, combo.GetItemText(o)) { ListObject = o, ListIndex = index };
+        }
         public object DataSource { get { return combo.DataSource; } set { combo.DataSource = value; } }
         public string DisplayMember { get { return combo.DisplayMember; } set { combo.DisplayMember = value; } }
         public string ValueMember { get { return combo.ValueMember; } set { combo.ValueMember = value; } }
         public int SelectedIndex { get { return combo.SelectedIndex; } set { combo.SelectedIndex = value; } }
         public ValueListItem SelectedItem
         {
-            get { return combo.SelectedItem as ValueListItem; }
-            set { combo.SelectedItem = value; }
+            get { return combo.DataSource != null && combo.SelectedIndex >= 0 ? Wrap(combo.SelectedItem, combo.SelectedIndex) : combo.SelectedItem as ValueListItem; }
+            set { combo.SelectedItem = value != null && value.ListObject != null ? value.ListObject : value; }
         }
         public object Value
         {

@@ -425,6 +425,8 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get { if (index < 0 || index >= count()) throw new ArgumentOutOfRangeException("index"); return at(index); }
         }
+        // The grid neither filters nor groups rows: all its rows.
+        public UltraGridRow[] GetFilteredInNonGroupByRows() { return new List<UltraGridRow>(this).ToArray(); }
         public int VisibleRowCount { get { int n = 0; foreach (var r in this) if (!r.Hidden) n++; return n; } }
         // Position of the row (the same row or one over the same item) in this collection, or -1.
         public int IndexOf(UltraGridRow row)
@@ -542,6 +544,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public void Activate() { (Grid as UltraGrid)?.Activate(this, null); }
         public bool IsAddRow { get { return ViewRow != null && ViewRow.IsNewRow; } }
+        public bool IsDataRow { get { return !IsAddRow; } }
         // True for the grid's active row; setting it true activates the row.
         public bool Activated
         {
@@ -561,6 +564,9 @@ namespace Infragistics.Win.UltraWinGrid
         // The rows of each child band under this row (the grid shows band 0 only).
         public ChildBandsCollection ChildBands { get { return childBands ?? (childBands = new ChildBandsCollection(this)); } }
         public void ExpandAll() { }
+        // The grid shows band 0 only: a row keeps its expanded state, and has no parent row.
+        public bool Expanded { get; set; }
+        public UltraGridRow ParentRow { get { return null; } }
         // Commits the row's pending edits to its item.
         public bool Update() { return Grid.UpdateRow(this); }
         // Removes the row's item from the bound list (after the grid's BeforeRowsDeleted and, when
@@ -617,6 +623,9 @@ namespace Infragistics.Win.UltraWinGrid
             set { Row.Grid.SetCellValue(this, value); }
         }
         public object OriginalValue { get { return HasOriginal ? Original : Value; } }
+        // A cell's own colours and hiding only keep their value.
+        public Appearance Appearance { get; set; } = new Appearance();
+        public bool Hidden { get; set; }
         public void SetValue(object value, bool storeInUndo) { Value = value; }
         // The cell's own editor (e.g. a drop-down of a ValueList), else the column's.
         public EmbeddableEditorBase Editor

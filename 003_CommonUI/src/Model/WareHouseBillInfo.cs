@@ -102,6 +102,17 @@ namespace CommonUI.Model
             get { return _Details; }
             set { _Details = value; }
         }
+
+        /// <summary>录单日期</summary>
+        public DateTime BillDate { get; set; } = Consts.NullDate;
+        /// <summary>第二个仓库（调拨的调入仓库），0 为无</summary>
+        public long InWarehouseID { get; set; }
+        /// <summary>原因</summary>
+        public string Reason { get; set; }
+        /// <summary>备注</summary>
+        public string Memo { get; set; }
+        /// <summary>审核时间</summary>
+        public string AuditDate { get; set; }
         #endregion
 
         #region 查询条件
@@ -212,5 +223,18 @@ namespace CommonUI.Model
             get { return _GoBadDate; }
             set { _GoBadDate = value; }
         }
+
+        public long CommodityID { get; set; }
+        public string CommodityCode { get; set; }
+        public string CommodityName { get; set; }
+        /// <summary>计量单位</summary>
+        public string CommodityUOM { get; set; }
+        /// <summary>数量</summary>
+        public decimal Amount { get; set; }
+        /// <summary>单价</summary>
+        public decimal Price { get; set; }
+        /// <summary>金额：数量乘单价</summary>
+        public decimal Money { get { return Amount * Price; } }
+        public string Memo { get; set; }
     }
 }

@@ -9,8 +9,6 @@ using CommonUI.BaseForm;
 using CommonUI.Common;
 using CommonUI.DAO;
 using CommonUI.Model;
-using CommonUI.Report;
-using CommonUI.SelectService;
 using FlexGUI.Common;
 using FlexGUI.Controls;
 using FlexGUI.Helper;
@@ -18,7 +16,6 @@ using FlexGUI.Interface;
 using FlexGUI.Service;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using ReportPrinter.Service;
 using StorageManage.DAO;
 using StorageManage.Model;
 
@@ -26,7 +23,6 @@ namespace StorageManage.Forms
 {
     public partial class CountingBillForm : BaseBillForm
     {
-        private System.ComponentModel.IContainer components = null;
         List<FieldMetaInfo>[] fields = new List<FieldMetaInfo>[2];
         /// <summary>
         /// BillDate is taken from the service time when the form is created, not from the local
@@ -170,6 +166,7 @@ namespace StorageManage.Forms
             {
                 CountTypedata = DataDictionaryDao.GetDataDictionaryByKeyWord("CountType");
                 SelectTypedata = DataDictionaryDao.GetDataDictionaryByKeyWord("SelectType");
+                FillCountCombos();
             }
             catch
             {
@@ -340,6 +337,7 @@ namespace StorageManage.Forms
             {
                 CountTypedata = DataDictionaryDao.GetDataDictionaryByKeyWord("CountType");
                 SelectTypedata = DataDictionaryDao.GetDataDictionaryByKeyWord("SelectType");
+                FillCountCombos();
             }
             catch
             {

@@ -4,12 +4,8 @@ using Infragistics.Win.UltraWinGrid;
 using FlexGUI.Controls;
 using CommonUI.Authorization;
 using CommonUI.Common;
-using CommonUI.Annotations;
 using CommonUI.Helper;
 using CommonUI.Model;
-using FlexGUI.Forms;
-using StorageManage.ServiceStorageManage;
-using CommonUI.Common.Helper;
 
 
 namespace StorageManage.Forms

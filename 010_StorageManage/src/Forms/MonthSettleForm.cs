@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using FlexGUI;
 using FlexGUI.Controls;
 using StorageManage.Model;
-using CommonUI.Client.UserCtrl;
 using FlexGUI.Service;
 using FlexGUI.Helper;
 using StorageManage.DAO;
@@ -12,8 +11,6 @@ using CommonUI.Authorization;
 using CommonUI.Model;
 using FlexGUI.Common;
 using CommonUI.DAO;
-using StorageManage.Common;
-using FlexGUI.Extension;
 
 namespace StorageManage.Forms
 {

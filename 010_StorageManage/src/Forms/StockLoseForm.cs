@@ -8,15 +8,14 @@ using System.Windows.Forms;
 using CommonUI.BaseForm;
 using CommonUI.Common;
 using CommonUI.Model;
-using CommonUI.UI;
 using FlexGUI.Controls;
 using FlexGUI.Service;
 using FlexGUI.Helper;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using CommonUI.Helper;
 using CommonUI.Authorization;
 using FlexGUI.Common;
-using CommonUI.Report;
 
 namespace StorageManage.Forms
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using FlexGUI.Helper;
 using FlexGUI.Controls;
 using Infragistics.Win.UltraWinEditors;

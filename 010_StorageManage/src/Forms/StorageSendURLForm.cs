@@ -4,7 +4,6 @@ namespace StorageManage.Forms
     using CommonUI.Common;
     using CommonUI.Model;
     using FlexGUI.Controls;
-    using FlexGUI.Forms;
     using FlexGUI.Helper;
     using Infragistics.Win.UltraWinGrid;
     using System.ComponentModel;

@@ -43,6 +43,11 @@ namespace StorageManage.Forms
         {
             // Both buttons stay disabled while the reset runs; each path that leaves the form open
             // enables them again.
+            if (WareID <= 0)
+            {
+                MessageService.ShowWarningOK("请选择初始化仓库！");
+                return;
+            }
             BtnSearch.Enabled = false;
             BtnCeacal.Enabled = false;
 

@@ -1,7 +1,6 @@
 using System;
 using FlexGUI.Interface;
 using System.Collections.Generic;
-using FlexGUI.Forms;
 using FlexGUI.Common;
 using CommonInterface;
 using StorageManage.SelectService.SelectDialog;

@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using CommonUI.Common;
+using CommonUI.DAO;
+using CommonUI.Model;
+using DBLibrary;
+using FlexGUI.Common;
+using StorageManage.Model;
+
+namespace StorageManage.DAO
+{
+    /// <summary>
+    /// 出入库单（报损、报溢、盘点、调拨、销售出库/退货 ...）、台账、调拨单和库存报警
+    /// </summary>
+    public class BillDao
+    {
+        /// <summary>
+        /// 查询出入库单。A start or end date of Consts.NullDate leaves that side open; WarehouseID 0,
+        /// BillType 全部 and BillStatus 全部 don't filter; Contact, Principal and Auditby match by part
+        /// of the name. Only the user's warehouses are searched, unless QueryShowAllBill.
+        /// </summary>
+        public static List<WareHouseBillInfo> QueryWareHouseBillInfo(WareHouseBillInfo param)
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendFormat("exec CRMpGet_WareHouseBill_Query '{0}',{1},'{2}','{3}',{4},{5},'{6}','{7}','{8}',{9},{10}",
+                DaoHelper.SqlText(param.BillCode), (int)param.BillType, SysConvert.DateToString(param.QueryStartDate),
+                SysConvert.DateToString(param.QueryEndDate), param.WarehouseID, (int)param.BillStatus,
+                DaoHelper.SqlText(param.Contact == null ? "" : param.Contact.UName), DaoHelper.SqlText(param.Principal),
+                DaoHelper.SqlText(param.Auditby), param.QueryShowAllBill ? 1 : 0, param.UserID);
+            return DaoHelper.BuildList<WareHouseBillInfo>(DatabaseHelper.GetTableNoName(sb.ToString()));
+        }
+
+        /// <summary>
+        /// 一张出入库单及其明细；null when there is none of that ID (or not of billType, when given).
+        /// </summary>
+        public static WareHouseBillInfo GetWareHouseBillByObjectID(long ObjectID, BillType? billType)
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendFormat("exec CRMpGet_WareHouseBillByOID {0},{1}", ObjectID, billType.HasValue ? ((int)billType.Value).ToString() : "null");
+            DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
+            if (ds == null || ds.Tables[0].Rows.Count == 0)
+                return null;
+            WareHouseBillInfo bill = DaoHelper.Build<WareHouseBillInfo>(ds.Tables[0].Rows[0]);
+            bill.Details = DaoHelper.BuildList<WareHouseBillDetailInfo>(ds, 1);
+            bill.Details.ForEach(d => d.ParentWareHouseBill = bill);
+            return bill;
+        }
+
+        /// <summary>
+        /// 浏览用：一种出入库单在录单日期范围内的单据ID，按日期
+        /// </summary>
+        public static List<long> GetWareHouseBillObjectID(BillType billType, DateTime begin, DateTime end, long userID)
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendFormat("exec CRMpGet_WareHouseBillObjectID {0},'{1}','{2}',{3}", (int)billType, SysConvert.DateToString(begin), SysConvert.DateToString(end), userID);
+            List<long> list = new List<long>();
+            DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
+            if (ds != null)
+                foreach (DataRow row in ds.Tables[0].Rows)
+                    list.Add(SysConvert.TryToInt64(row[0]));
+            return list;
+        }
+
+        /// <summary>
+        /// 保存出入库单（新单 ObjectID 为 0）。details: one row per line, CommodityID, BatchNumber, Amount,
+        /// Price, ProductDateTime, QualityAss, Unit, GoBadDate, Memo. Returns the bill's ID; -1 the bill
+        /// is gone, -2 it is audited already, -3 the bill code is taken.
+        /// </summary>
+        public static long WareHouseBillSave(WareHouseBillInfo bill, string details, long userID)
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendFormat("exec CRM_WareHouseBill_Save {0},'{1}',{2},'{3}',{4},{5},{6},'{7}','{8}','{9}',{10},'{11}'",
+                bill.ObjectID, DaoHelper.SqlText(bill.BillCode), (int)bill.BillType, SysConvert.DateToString(bill.BillDate),
+                bill.WarehouseID, bill.InWarehouseID, bill.Contact == null ? 0 : bill.Contact.ObjectID,
+                DaoHelper.SqlText(bill.Reason), DaoHelper.SqlText(bill.Memo), DaoHelper.SqlText(bill.Principal), userID,
+                DaoHelper.SqlText(details));
+            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(sb.ToString()));
+        }
+
+        /// <summary>
+        /// 审核出入库单：入库单加、出库单减库存（及其月份批次）。0 OK; -1 no such bill, -2 audited
+        /// already, -3 an issue exceeds the stock.
+        /// </summary>
+        public static long AuditWareHouseBill(long ObjectID, long userID)
+        {
+            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(string.Format("exec CRM_WareHouseBill_Audit {0},{1}", ObjectID, userID)));
+        }
+
+        /// <summary>删除未审核的出入库单。0 OK; -1 no such bill, -2 audited already.</summary>
+        public static long DelWareHouseBill(long ObjectID)
+        {
+            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(string.Format("exec CRM_WareHouseBill_Del {0}", ObjectID)));
+        }
+
+        /// <summary>
+        /// 月结日：系统设置“月结时间”的日子（1..28），0 为月末
+        /// </summary>
+        public static int GetMonthSettleType()
+        {
+            SystemParmInfo parm = SystemParmDAO.GetSystemParmByType(SystemOptionType.月结时间);
+            string value = string.IsNullOrEmpty(parm.InstallValue) || parm.InstallValue == "0" ? parm.DefaultValue : parm.InstallValue;
+            return SysConvert.TryToInt32(value);
+        }
+
+        /// <summary>
+        /// 库存报警：商品名称含 goodName，仓库 0 为全部（用户的仓库），showHistory 也列出已关闭的
+        /// </summary>
+        public static List<WareHouseAlarmInfo> QueryWareHouseAlarmInfo(string goodName, long WareHouseID, bool showHistory, long userID)
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendFormat("exec CRMpGet_WareHouseAlarm_Query '{0}',{1},{2},{3}", DaoHelper.SqlText(goodName), WareHouseID, showHistory ? 1 : 0, userID);
+            return DaoHelper.BuildList<WareHouseAlarmInfo>(DatabaseHelper.GetTableNoName(sb.ToString()));
+        }
+
+        /// <summary>
+        /// 台账：一个仓库里一种商品（批次为空时所有批次）在时间范围内的收发，每行带结存
+        /// </summary>
+        public static List<LedgerSearchInfo> QueryLedger(long WareHouseID, long CommodityID, string batchNumber, DateTime begin, DateTime end)
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendFormat("exec CRMpGet_WareHouseLedger {0},{1},'{2}','{3}','{4}'", WareHouseID, CommodityID, DaoHelper.SqlText(batchNumber),
+                SysConvert.DateToString(begin), SysConvert.DateToString(end));
+            return DaoHelper.BuildList<LedgerSearchInfo>(DatabaseHelper.GetTableNoName(sb.ToString()));
+        }
+
+        /// <summary>
+        /// 调拨单：单号含 billCode，录单日期范围，经手人（0 为不限），状态（0 全部），各带明细
+        /// </summary>
+        public static List<AllotBillInfo> QueryAllotBill(string billCode, DateTime begin, DateTime end, long principalID, int billStatus, long userID)
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendFormat("exec CRMpGet_AllotBill_Query '{0}','{1}','{2}',{3},{4},{5}", DaoHelper.SqlText(billCode), SysConvert.DateToString(begin),
+                SysConvert.DateToString(end), principalID, billStatus, userID);
+            DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
+            List<AllotBillInfo> bills = DaoHelper.BuildList<AllotBillInfo>(ds);
+            foreach (AllotBillDetailInfo detail in DaoHelper.BuildList<AllotBillDetailInfo>(ds, 1))
+            {
+                AllotBillInfo bill = bills.Find(b => b.ObjectID == detail.AllotBillID);
+                if (bill == null) continue;
+                detail.AllotBill = bill;
+                bill.Detail.Add(detail);
+            }
+            return bills;
+        }
+    }
+}
