@@ -24,17 +24,31 @@ namespace CommonUI.Helper
             { EnumReceiptType.盘点单, "CountingBillForm" },
             { EnumReceiptType.销售退货, "SellReturnForm" },
             { EnumReceiptType.查看退货, "CancelBillForm" },
+            { EnumReceiptType.销售出库, "SellBillForm" },
+        };
+
+        /// <summary>The in/out bills one form shows for both sides; it takes the side too (1 in, 2 out).</summary>
+        private static readonly Dictionary<EnumReceiptType, string> sideForms = new Dictionary<EnumReceiptType, string>
+        {
+            { EnumReceiptType.盘点入库, "CountingForm" },
+            { EnumReceiptType.盘点出库, "CountingForm" },
+            { EnumReceiptType.调拨入库, "StorageSendURLForm" },
+            { EnumReceiptType.调拨出库, "StorageSendURLForm" },
         };
 
         private static readonly Dictionary<EnumBillSearch, string> searchForms = new Dictionary<EnumBillSearch, string>
         {
             { EnumBillSearch.收货确认单查询, "SellAffirmBillSearchForm" },
             { EnumBillSearch.出入库单查询, "BillSearchForm" },
+            { EnumBillSearch.调拨单查询, "AllotBillSearchForm" },
         };
 
         public static void ShowBill(EnumReceiptType billType, long billId)
         {
-            Show(billForms, billType, billId);
+            if (sideForms.ContainsKey(billType))
+                Show(sideForms, billType, billId, billType.ToString().EndsWith("出库") ? 2 : 1);
+            else
+                Show(billForms, billType, billId);
         }
 
         public static void ShowBillSearch(EnumBillSearch searchType, object param)
@@ -42,10 +56,10 @@ namespace CommonUI.Helper
             Show(searchForms, searchType, param);
         }
 
-        private static void Show<TKey>(Dictionary<TKey, string> forms, TKey key, object arg)
+        private static void Show<TKey>(Dictionary<TKey, string> forms, TKey key, params object[] args)
         {
             string formName;
-            Form form = forms.TryGetValue(key, out formName) ? AddinFactory.TryCreateAddin<Form>(formName, arg) : null;
+            Form form = forms.TryGetValue(key, out formName) ? AddinFactory.TryCreateAddin<Form>(formName, args) : null;
             if (form == null)
             {
                 MessageService.ShowWarningOK("无法打开此类单据：" + key);

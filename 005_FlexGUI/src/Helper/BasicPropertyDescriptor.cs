@@ -8,13 +8,15 @@ namespace FlexGUI.Helper
 {
     /// <summary>
     /// A column described by a FieldMetaInfo: it reads and writes the item's property named
-    /// ColName or, when the item has none, the entry of that name in its ValueDict.
+    /// ColName or, when the item has none, the entry of that name in its ValueDict. A ColName such as
+    /// "Commodity$CommodityName" names the CommodityName of the item's Commodity.
     /// </summary>
     public class BasicPropertyDescriptor : PropertyDescriptor
     {
         private FieldMetaInfo field;
         private Type componentType;
         private PropertyInfo property;
+        private PropertyInfo owner;
 
         /// <summary>
         /// With the item type given, the column takes the type of the item's property.
@@ -25,6 +27,11 @@ namespace FlexGUI.Helper
             this.field = field;
             this.componentType = componentType ?? typeof(object);
             property = this.componentType.GetProperty(field.ColName);
+            string[] path = field.ColName.Split('$');
+            if (property == null && path.Length == 2 && (owner = this.componentType.GetProperty(path[0])) != null)
+                property = owner.PropertyType.GetProperty(path[1]);
+            if (property == null)
+                owner = null;
         }
 
         public override string DisplayName
@@ -49,6 +56,8 @@ namespace FlexGUI.Helper
 
         public override object GetValue(object component)
         {
+            if (owner != null)
+                component = owner.GetValue(component, null);
             PropertyInfo pi = Find(component);
             if (pi != null && pi.CanRead) return pi.GetValue(component, null);
             IDataCurrency dc = component as IDataCurrency;
@@ -59,14 +68,15 @@ namespace FlexGUI.Helper
 
         public override void SetValue(object component, object value)
         {
-            PropertyInfo pi = Find(component);
+            object target = owner != null ? owner.GetValue(component, null) : component;
+            PropertyInfo pi = Find(target);
             if (pi != null)
             {
-                if (pi.CanWrite) pi.SetValue(component, value, null);
+                if (pi.CanWrite) pi.SetValue(target, value, null);
             }
-            else if (component is IDataCurrency)
+            else if (target is IDataCurrency)
             {
-                ((IDataCurrency)component).ValueDict[field.ColName] = value;
+                ((IDataCurrency)target).ValueDict[field.ColName] = value;
             }
             OnValueChanged(component, EventArgs.Empty);
         }

@@ -45,6 +45,9 @@ namespace StorageManage.DAO
             WareHouseBillInfo bill = DaoHelper.Build<WareHouseBillInfo>(ds.Tables[0].Rows[0]);
             bill.Details = DaoHelper.BuildList<WareHouseBillDetailInfo>(ds, 1);
             bill.Details.ForEach(d => d.ParentWareHouseBill = bill);
+            object contactID;
+            if (bill.ValueDict.TryGetValue("Contact$ObjectID", out contactID) && SysConvert.TryToInt64(contactID) > 0)
+                bill.Contact = new ContactUnitInfo { ObjectID = SysConvert.TryToInt64(contactID), UName = SysConvert.TryToString(bill.ValueDict["Contact$UName"]) };
             return bill;
         }
 

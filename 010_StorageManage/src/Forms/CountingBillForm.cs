@@ -138,7 +138,7 @@ namespace StorageManage.Forms
             else
             {
                 GridFormater.SetGridEditable(grid);
-                grid.DisplayLayout.Override.AllowAddNew = CboCountCom.Text == "选择商品" ? AllowAddNew.TemplateOnBottom : AllowAddNew.No;
+                grid.DisplayLayout.Override.AllowAddNew = AllowAddNew.No;
             }
         }
 
@@ -153,12 +153,11 @@ namespace StorageManage.Forms
                 columns[key].Hidden = !quality;
         }
 
-        /// <summary>只有实盘的月份列可录入；商品编码只在“选择商品”的新行可录入</summary>
+        /// <summary>只有实盘的月份列和备注可录入</summary>
         private void SetSeeEx()
         {
             foreach (UltraGridColumn column in grid.DisplayLayout.Bands[0].Columns)
-                column.CellActivation = column.Key.StartsWith("ActualAmount") && column.Key != "ActualAmount" || column.Key == "Memo"
-                    || column.Key == "CommodityCode" && CboCountCom.Text == "选择商品" ? Activation.AllowEdit : Activation.NoEdit;
+                column.CellActivation = column.Key.StartsWith("ActualAmount") && column.Key != "ActualAmount" || column.Key == "Memo" ? Activation.AllowEdit : Activation.NoEdit;
         }
 
         /// <summary>A change of the warehouse, the type or the selection reloads the lines: asks first when there are lines.</summary>
@@ -398,6 +397,7 @@ namespace StorageManage.Forms
         private bool CheckForSave()
         {
             grid.UpdateData();
+            CountingBill.Detail.RemoveAll(d => d.CommodityID <= 0 && d.ActualAmount == 0);
             if (CountingBill.WareHouseID <= 0)
             {
                 MessageService.ShowWarningOK("请选择盘点仓库！");

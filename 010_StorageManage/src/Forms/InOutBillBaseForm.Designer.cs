@@ -88,7 +88,6 @@ namespace StorageManage.Forms
             this.TxtOperator.ReadOnly = true;
             this.TxtChecker.ReadOnly = true;
             this.TxtCheckTime.ReadOnly = true;
-            this.RqTxtCompany.Required = true;
             // 
             // splitContainer1
             // 

@@ -118,12 +118,10 @@ namespace StorageManage.Forms
         {
             InitializeComponent();
             Initial();
-            if (billType != BillType.None && billType != BillType.全部)
-            {
-                DateTime now = PublicDAO.GetSvcTime();
-                BillList = BillDao.GetWareHouseBillObjectID(billType, new DateTime(now.Year, now.Month, 1), now.Date.AddDays(1).AddSeconds(-1), StorageManageModule._context.CurrentUserID);
-            }
+            DateTime now = PublicDAO.GetSvcTime();
+            BillList = BillDao.GetWareHouseBillObjectID(billType, new DateTime(now.Year, now.Month, 1), now.Date.AddDays(1).AddSeconds(-1), StorageManageModule._context.CurrentUserID);
             NewBill();
+            SetValueForBtn();
             showbillname = BillName + "共" + BillList.Count + "张";
         }
 
@@ -140,6 +138,10 @@ namespace StorageManage.Forms
         private void Initial()
         {
             SomeConfig();
+            // A form that names its bill by the receipt type alone (billType None) stores that type.
+            BillType type;
+            if ((billType == BillType.None || billType == BillType.全部) && Enum.TryParse(receiptType.ToString(), out type))
+                billType = type;
             fields = FieldMetaService.LoadFieldsInfo(Xml ?? "");
             List<WareHouseInfo> list = WareHouseDAO.GetAuthWareHouse(StorageManageModule._context.CurrentUser);
             list.Insert(0, new WareHouseInfo { CName = "请选择..." });
@@ -209,9 +211,13 @@ namespace StorageManage.Forms
         private void Bind(WareHouseBillInfo bill)
         {
             BindItem = bill;
-            RqTxtCompany.Text = bill.Contact == null ? "" : bill.Contact.UName;
+            if (CompanyShow)
+                RqTxtCompany.Text = bill.Contact == null ? "" : bill.Contact.UName;
             TxtBillState.Text = bill.BillStatus.ToString();
             DataBinding();
+            foreach (FieldMetaInfo field in fields)
+                if (field.ReadOnly && grid.DisplayLayout.Bands[0].Columns.IndexOf(field.ColName) >= 0)
+                    grid.DisplayLayout.Bands[0].Columns[field.ColName].CellActivation = Activation.NoEdit;
             IsDisplayCol();
             flowLayoutPanel1.Controls.Clear();
             bool editable = bill.BillStatus != BillStatusType.已审核 && EditRight;
@@ -220,6 +226,7 @@ namespace StorageManage.Forms
             btnDelEnabled = bill.ObjectID > 0 && bill.BillStatus != BillStatusType.已审核;
             btnCommitEnabled = bill.BillStatus != BillStatusType.已审核;
             SetEditable(editable);
+            AddBlankLine();
             if (bill.ObjectID > 0 && bill.BillStatus == BillStatusType.已审核)
                 LoadRefBill(BillRelateType.出入库单, bill.ObjectID, flowLayoutPanel1);
             else
@@ -245,6 +252,22 @@ namespace StorageManage.Forms
             SetValueForBtn();
         }
 
+        /// <summary>The bill's lines but the blank one kept at the end for a new commodity.</summary>
+        private List<WareHouseBillDetailInfo> Lines
+        {
+            get { return Bill.Details.FindAll(d => d.CommodityID > 0 || d.Amount != 0); }
+        }
+
+        /// <summary>
+        /// An editable bill ends with a blank line: a commodity entered on it adds the next one.
+        /// </summary>
+        private void AddBlankLine()
+        {
+            if (grid.DisplayLayout.Override.AllowUpdate == Infragistics.Win.DefaultableBoolean.True
+                && (Bill.Details.Count == 0 || Bill.Details[Bill.Details.Count - 1].CommodityID > 0))
+                ((System.Collections.IList)grid.DataSource).Add(new WareHouseBillDetailInfo { ParentWareHouseBill = Bill });
+        }
+
         /// <summary>
         /// 检查必填项，按提示返回 false：仓库、往来单位、至少一行明细、每行的商品和数量
         /// </summary>
@@ -266,19 +289,19 @@ namespace StorageManage.Forms
                 MessageService.ShowWarningOK("请选择" + CompanySelect + "！");
                 return false;
             }
-            if (Bill.Details.Count == 0)
+            if (Lines.Count == 0)
             {
                 MessageService.ShowWarningOK(PbillName + "没有明细，请添加商品！");
                 return false;
             }
-            for (int i = 0; i < Bill.Details.Count; i++)
+            for (int i = 0; i < Lines.Count; i++)
             {
-                if (Bill.Details[i].CommodityID <= 0)
+                if (Lines[i].CommodityID <= 0)
                 {
                     MessageService.ShowWarningOK("第" + (i + 1) + "行没有选择商品！");
                     return false;
                 }
-                if (Bill.Details[i].Amount <= 0)
+                if (Lines[i].Amount <= 0)
                 {
                     MessageService.ShowWarningOK("第" + (i + 1) + "行数量必须大于0！");
                     return false;
@@ -298,7 +321,7 @@ namespace StorageManage.Forms
             if (!CheckForSave())
                 return false;
             List<object[]> rows = new List<object[]>();
-            foreach (WareHouseBillDetailInfo d in Bill.Details)
+            foreach (WareHouseBillDetailInfo d in Lines)
                 rows.Add(new object[] { d.CommodityID, d.BatchNumber, d.Amount, d.Price, d.ProductDateTime, d.QualityAss, d.Unit, d.GoBadDate, d.Memo });
             long id = BillDao.WareHouseBillSave(Bill, DaoHelper.JoinRows(rows), StorageManageModule._context.CurrentUserID);
             if (id <= 0)
@@ -379,7 +402,16 @@ namespace StorageManage.Forms
             detail.CommodityUOM = commodity.CommodityUOM;
             List<WareHouseInventoryInfo> stock = WareHouseInventoryInfoDAO.GetWareHouseInventoryNow(Bill.WarehouseID, commodity.ObjectID, 0);
             detail.Price = stock.Count > 0 ? stock[0].Price : commodity.Price;
+            if (stock.Count > 0 && BatchFlagBool)
+            {
+                detail.BatchNumber = stock[0].BatchNumber;
+                detail.ProductDateTime = stock[0].ProductDateTime;
+                detail.QualityAss = stock[0].QualityAss;
+                detail.Unit = stock[0].Unit;
+                detail.GoBadDate = stock[0].GoBadDate;
+            }
             grid.Refresh();
+            BeginInvoke(new MethodInvoker(AddBlankLine));
         }
 
         private void SelectCompany(string keyword)
@@ -423,8 +455,7 @@ namespace StorageManage.Forms
             if (editable)
             {
                 GridFormater.SetGridEditable(grid);
-                grid.DisplayLayout.Override.AllowAddNew = AllowAddNew.TemplateOnBottom;
-                grid.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.True;
+                grid.DisplayLayout.Override.AllowAddNew = AllowAddNew.No;
             }
             else
                 GridFormater.SetGridReadOnly(grid);
