@@ -494,8 +494,8 @@ BEGIN
     LEFT JOIN WareHouse wi ON wi.ObjectID = b.InWarehouseID LEFT JOIN ContactUnit cu ON cu.ObjectID = b.ContactID
    WHERE b.BillCode LIKE CONCAT('%', IFNULL(p_BillCode, ''), '%')
      AND (IFNULL(p_BillType, 0) = 0 OR b.BillType = p_BillType)
-     AND (p_From IS NULL OR p_From < '1901' OR b.BillDate >= DATE(p_From))
-     AND (p_To IS NULL OR p_To < '1901' OR b.BillDate < DATE(p_To) + INTERVAL 1 DAY)
+     AND (p_From IS NULL OR YEAR(p_From) < 1901 OR b.BillDate >= DATE(p_From))
+     AND (p_To IS NULL OR YEAR(p_To) < 1901 OR b.BillDate < DATE(p_To) + INTERVAL 1 DAY)
      AND (IFNULL(p_WareHouseID, 0) = 0 OR b.WareHouseID = p_WareHouseID)
      AND (IFNULL(p_Status, 0) = 0 OR b.BillStatus = p_Status)
      AND IFNULL(cu.UName, '') LIKE CONCAT('%', IFNULL(p_Contact, ''), '%')

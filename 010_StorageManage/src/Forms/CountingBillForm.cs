@@ -112,6 +112,7 @@ namespace StorageManage.Forms
         /// <summary>把盘点单显示在表头和网格上</summary>
         private void DataBinding()
         {
+            userChange = false;
             storageflag = 1;
             CboStorage.Value = CountingBill.WareHouseID;
             storageflag = 0;
@@ -160,11 +161,15 @@ namespace StorageManage.Forms
                 column.CellActivation = column.Key.StartsWith("ActualAmount") && column.Key != "ActualAmount" || column.Key == "Memo" ? Activation.AllowEdit : Activation.NoEdit;
         }
 
+        /// <summary>The user is choosing a warehouse or a selection (the drop-down is open): the lines follow the choice.</summary>
+        private bool userChange = false;
+
         /// <summary>A change of the warehouse, the type or the selection reloads the lines: asks first when there are lines.</summary>
         private void ConfirmReload(CancelEventArgs e)
         {
             if (CountingBill.Detail.Count > 0 && MessageService.ShowWarning("更改后将重新生成盘点明细，是否继续？") != DialogResult.Yes)
                 e.Cancel = true;
+            userChange = !e.Cancel;
         }
 
         private void CboStorage_BeforeDropDown(object sender, CancelEventArgs e)
@@ -184,8 +189,9 @@ namespace StorageManage.Forms
 
         private void CboStorage_ValueChanged(object sender, EventArgs e)
         {
-            if (storageflag == 1)
+            if (storageflag == 1 || !userChange)
                 return;
+            userChange = false;
             CountingBill.WareHouseID = FlexGUI.Common.SysConvert.TryToInt64(CboStorage.Value);
             selectware = CboStorage.SelectedItem == null ? new WareHouseInfo() : CboStorage.SelectedItem.ListObject as WareHouseInfo;
             LoadDetail();
@@ -199,8 +205,9 @@ namespace StorageManage.Forms
 
         private void CboCountCom_ValueChanged(object sender, EventArgs e)
         {
-            if (selecttypeflag == 1)
+            if (selecttypeflag == 1 || !userChange)
                 return;
+            userChange = false;
             CountingBill.CountCom = CboCountCom.Text;
             LoadDetail();
         }

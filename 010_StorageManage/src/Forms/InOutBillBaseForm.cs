@@ -229,8 +229,7 @@ namespace StorageManage.Forms
             AddBlankLine();
             if (bill.ObjectID > 0 && bill.BillStatus == BillStatusType.已审核)
                 LoadRefBill(BillRelateType.出入库单, bill.ObjectID, flowLayoutPanel1);
-            else
-                HideLinkLabel();
+            LblRefBill.Visible = flowLayoutPanel1.Visible = flowLayoutPanel1.Controls.Count > 0;
         }
 
         protected override void ReBindingBill()

@@ -105,7 +105,7 @@ namespace StorageManage.Forms
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Name = "MonthSettleDelForm";
             this.Text = "月结取消";
         }
