@@ -113,6 +113,7 @@ namespace StorageManage.Forms
         private void DataBinding()
         {
             userChange = false;
+            lastCountCom = CountingBill.CountCom;
             storageflag = 1;
             CboStorage.Value = CountingBill.WareHouseID;
             storageflag = 0;
@@ -163,53 +164,70 @@ namespace StorageManage.Forms
 
         /// <summary>The user is choosing a warehouse or a selection (the drop-down is open): the lines follow the choice.</summary>
         private bool userChange = false;
+        /// <summary>The selection the lines were made for.</summary>
+        private string lastCountCom;
 
-        /// <summary>A change of the warehouse, the type or the selection reloads the lines: asks first when there are lines.</summary>
-        private void ConfirmReload(CancelEventArgs e)
+        /// <summary>A change of the warehouse or the selection reloads the lines: asks first when there are lines.</summary>
+        private bool ConfirmReload()
         {
-            if (CountingBill.Detail.Count > 0 && MessageService.ShowWarning("更改后将重新生成盘点明细，是否继续？") != DialogResult.Yes)
-                e.Cancel = true;
-            userChange = !e.Cancel;
+            return CountingBill.Detail.Count == 0 || MessageService.ShowWarning("更改后将重新生成盘点明细，是否继续？") == DialogResult.Yes;
         }
 
         private void CboStorage_BeforeDropDown(object sender, CancelEventArgs e)
         {
-            ConfirmReload(e);
+            userChange = true;
         }
 
         private void CboCountType_BeforeDropDown(object sender, CancelEventArgs e)
         {
-            ConfirmReload(e);
+            userChange = true;
         }
 
         private void CboCountCom_BeforeDropDown(object sender, CancelEventArgs e)
         {
-            ConfirmReload(e);
+            userChange = true;
         }
 
         private void CboStorage_ValueChanged(object sender, EventArgs e)
         {
-            if (storageflag == 1 || !userChange)
+            if (storageflag == 1)
                 return;
-            userChange = false;
+            if (userChange && !ConfirmReload())
+            {
+                storageflag = 1;
+                CboStorage.Value = CountingBill.WareHouseID;
+                storageflag = 0;
+                userChange = false;
+                return;
+            }
             CountingBill.WareHouseID = FlexGUI.Common.SysConvert.TryToInt64(CboStorage.Value);
             selectware = CboStorage.SelectedItem == null ? new WareHouseInfo() : CboStorage.SelectedItem.ListObject as WareHouseInfo;
-            LoadDetail();
+            if (userChange)
+                LoadDetail();
         }
 
         private void CboCountType_ValueChanged(object sender, EventArgs e)
         {
+            userChange = false;
             if (counttypeflag == 0)
                 CountingBill.CountType = CboCountType.Text;
         }
 
         private void CboCountCom_ValueChanged(object sender, EventArgs e)
         {
-            if (selecttypeflag == 1 || !userChange)
+            if (selecttypeflag == 1)
                 return;
-            userChange = false;
-            CountingBill.CountCom = CboCountCom.Text;
-            LoadDetail();
+            if (userChange && !ConfirmReload())
+            {
+                selecttypeflag = 1;
+                CboCountCom.Text = CountingBill.CountCom = lastCountCom;
+                selecttypeflag = 0;
+                userChange = false;
+                return;
+            }
+            CountingBill.CountCom = lastCountCom = CboCountCom.Text;
+            if (userChange)
+                LoadDetail();
         }
 
         /// <summary>
@@ -217,6 +235,7 @@ namespace StorageManage.Forms
         /// </summary>
         private void LoadDetail()
         {
+            userChange = false;
             if (CountingBill.BillStatus != BillStatusType.编辑 || grid.DisplayLayout.Bands.Count == 0)
                 return;
             foreach (CountingBillDetailInfo d in CountingBill.Detail)
@@ -252,6 +271,7 @@ namespace StorageManage.Forms
 
         private void CountingBillForm_Load(object sender, EventArgs e)
         {
+            btnQueryVisible = true;
             if (setobjectid != 0)
             {
                 BillList = new List<long> { setobjectid };
