@@ -3,6 +3,8 @@
 -- (CRMpGet_N_CheckCacheValidity) that CacheHelper fills its lists from; the operation log.
 -- Parameters are positional, in the order the DAOs pass them; result columns are the ones the
 -- DAOs' Build* methods read. "uid" parameters (the current user's ObjectID) are accepted and not used.
+-- The stock and the stock bills are StorageManage's (db/060_storage.sql); the checks before goods or
+-- a warehouse are deleted read them.
 
 CREATE TABLE Commodity (
   ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -110,30 +112,6 @@ CREATE TABLE WareHouse (
   AccountID BIGINT NOT NULL DEFAULT 0
 );
 
--- The stock of each warehouse, written by the storage bills; a warehouse or goods with rows here
--- is in use and can't be deleted.
-CREATE TABLE WareHouseInventory (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  WareHouseID BIGINT NOT NULL,
-  CommodityID BIGINT NOT NULL,
-  BatchNumber VARCHAR(50) NULL,
-  StorageAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-  Price DECIMAL(18,2) NOT NULL DEFAULT 0,
-  TotalCost DECIMAL(18,2) NOT NULL DEFAULT 0,
-  ProductDateTime DATETIME NULL,
-  QualityAss VARCHAR(50) NULL,
-  Unit VARCHAR(20) NULL,
-  GoBadDate DATETIME NULL,
-  CommodityShape VARCHAR(50) NULL,
-  KeyWord1 VARCHAR(50) NULL, KeyWord2 VARCHAR(50) NULL, KeyWord3 VARCHAR(50) NULL,
-  CreateUserID BIGINT NOT NULL DEFAULT -1,
-  CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  ModifyUserID BIGINT NOT NULL DEFAULT -1,
-  ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  KEY IX_WareHouseInventory_WareHouse (WareHouseID),
-  KEY IX_WareHouseInventory_Commodity (CommodityID)
-);
-
 -- Provinces (AreaType 2) below the country (1), cities below them, counties below those.
 CREATE TABLE SystemArea (
   AreaID BIGINT NOT NULL PRIMARY KEY,
@@ -235,7 +213,8 @@ DELIMITER //
 -- CRMpGet_N_CheckCacheValidity type, 'lastUpdate', uid: 1 when nothing of the type changed since
 -- lastUpdate; else 0, the rows created or changed since then, and the ObjectIDs deleted since
 -- then. Types: 1 goods, 2 contact units, 3 users, 4 classes, 5 areas, 8 warehouses, 11 channels;
--- the others are never cached here (1), so their DAOs read the database.
+-- the others (6 settings, 7 unit conversions, 9 dictionaries, 10 routes) are never cached here (1),
+-- so their DAOs read the database.
 CREATE PROCEDURE CRMpGet_N_CheckCacheValidity(IN p_Type INT, IN p_LastUpdate VARCHAR(40), IN p_UserID BIGINT)
 BEGIN
   DECLARE v_since DATETIME DEFAULT IFNULL(CAST(p_LastUpdate AS DATETIME), '1900-01-01');
@@ -340,12 +319,15 @@ BEGIN
 END //
 
 -- exec CRM_Commodity_Del 'ids' ("5,8,12") → 0 after deleting them with their unit conversions; -3 when
--- one is imported, -1 when one is in stock; then nothing is deleted.
+-- one is imported, -1 when one is in stock or on a stock bill; then nothing is deleted.
 CREATE PROCEDURE CRM_Commodity_Del(IN p_IDs VARCHAR(4000))
 BEGIN
   IF EXISTS (SELECT 1 FROM Commodity WHERE FIND_IN_SET(ObjectID, p_IDs) AND PCenterID > 0) THEN
     SELECT -3;
-  ELSEIF EXISTS (SELECT 1 FROM WareHouseInventory WHERE FIND_IN_SET(CommodityID, p_IDs)) THEN
+  ELSEIF EXISTS (SELECT 1 FROM WareHouseInventory WHERE FIND_IN_SET(CommodityID, p_IDs))
+      OR EXISTS (SELECT 1 FROM WareHouseBillDetail WHERE FIND_IN_SET(CommodityID, p_IDs))
+      OR EXISTS (SELECT 1 FROM CountingBillDetail WHERE FIND_IN_SET(CommodityID, p_IDs))
+      OR EXISTS (SELECT 1 FROM AllotBillDetail WHERE FIND_IN_SET(CommodityID, p_IDs)) THEN
     SELECT -1;
   ELSE
     DELETE FROM ConvertStandard WHERE FIND_IN_SET(CommodityID, p_IDs);
@@ -491,10 +473,15 @@ BEGIN
   SELECT IF(ROW_COUNT() > 0, 0, -1);
 END //
 
--- EXEC CRMpGet_WareHouseBillByID ObjectID → how many stock rows the bills left in the warehouse (0: none, it may go).
+-- EXEC CRMpGet_WareHouseBillByID ObjectID → how many stock bills (出入库单 of either side, 盘点单, 调拨单
+-- of either side), month closes and stock rows name the warehouse (0: none, it may go).
 CREATE PROCEDURE CRMpGet_WareHouseBillByID(IN p_ObjectID BIGINT)
 BEGIN
-  SELECT COUNT(*) FROM WareHouseInventory WHERE WareHouseID = p_ObjectID;
+  SELECT (SELECT COUNT(*) FROM WareHouseBill WHERE WareHouseID = p_ObjectID OR InWarehouseID = p_ObjectID)
+       + (SELECT COUNT(*) FROM CountingBill WHERE WareHouseID = p_ObjectID)
+       + (SELECT COUNT(*) FROM AllotBill WHERE OutWarehouseID = p_ObjectID OR InWarehouseID = p_ObjectID)
+       + (SELECT COUNT(*) FROM MonthSettle WHERE WareHouseID = p_ObjectID)
+       + (SELECT COUNT(*) FROM WareHouseInventory WHERE WareHouseID = p_ObjectID);
 END //
 
 -- exec CRMpGet_CheckWareHouseSameName uid, 'CName' → the warehouses of that name.
@@ -575,19 +562,23 @@ INSERT INTO Structure (ObjectID, ObjectName, PObjectID, StructureID, ClassType, 
  (1103, '分销客户', 1101, 1, 2, 1, 1),
  (1104, '下游售点', 1101, 1, 3, 1, 1);
 
-INSERT INTO Commodity (ObjectID, ClassID, Brand, CommoditySort, CommodityCode, CommodityName, ScaleName, BarCode,
-                       CommodityUOM, Price, SalePrice, ShelfLife, ShelfLifeUnit, Enterprise, ProductorAddr, FranchiserID, AccountID) VALUES
- (1, 1002, '晨光', '牛奶', 'SP0001', '晨光纯牛奶', '250ml', '6900000000011', '盒', 2.10, 3.00, 6, '月', '晨光乳业', '广州', 1, 1),
- (2, 1002, '晨光', '酸奶', 'SP0002', '晨光酸奶', '200g', '6900000000028', '杯', 3.20, 4.50, 21, '天', '晨光乳业', '广州', 1, 1),
- (3, 1002, '清泉', '饮用水', 'SP0003', '清泉矿泉水', '550ml', '6900000000035', '瓶', 0.80, 1.50, 12, '月', '清泉饮品', '厦门', 1, 1),
- (4, 1003, '好味', '饼干', 'SP0004', '好味苏打饼干', '400g', '6900000000042', '袋', 5.00, 7.80, 9, '月', '好味食品', '福州', 1, 1);
+-- The stock (db/060_storage.sql) keeps 矿泉水, 饼干, 可乐 and 方便面; a stock outside the safety
+-- stock (MinSafetyStock, MaxSafetyStock; 0: none) raises an alarm.
+INSERT INTO Commodity (ObjectID, ClassID, Brand, CommoditySort, CommodityCode, CommodityName, ScaleName, BarCode, CommodityUOM, Price,
+                       SalePrice, ShelfLife, ShelfLifeUnit, Enterprise, ProductorAddr, MinSafetyStock, MaxSafetyStock, FranchiserID, AccountID) VALUES
+ (1, 1002, '晨光', '牛奶', 'SP0001', '晨光纯牛奶', '250ml', '6900000000011', '盒', 2.10, 3.00, 6, '月', '晨光乳业', '广州', 0, 0, 1, 1),
+ (2, 1002, '晨光', '酸奶', 'SP0002', '晨光酸奶', '200g', '6900000000028', '杯', 3.20, 4.50, 21, '天', '晨光乳业', '广州', 0, 0, 1, 1),
+ (3, 1002, '清泉', '饮用水', 'SP0003', '清泉矿泉水', '550ml', '6900000000035', '瓶', 0.80, 1.50, 12, '月', '清泉饮品', '厦门', 50, 2000, 1, 1),
+ (4, 1003, '好味', '饼干', 'SP0004', '好味苏打饼干', '400g', '6900000000042', '袋', 5.00, 7.80, 9, '月', '好味食品', '福州', 30, 0, 1, 1),
+ (5, 1002, '可口', '汽水', 'SP0005', '可乐', '330ml', '6900000000059', '罐', 2.50, 3.50, 12, '月', '可口饮品', '厦门', 0, 0, 1, 1),
+ (6, 1003, '美味', '方便面', 'SP0006', '方便面', '100g', '6900000000066', '袋', 3.00, 4.50, 6, '月', '美味食品', '福州', 40, 0, 1, 1);
 INSERT INTO ConvertStandard (CommodityID, MUnit, Proportion, CommodityUOM, FranchiserID, AccountID) VALUES
  (1, '箱', 24, '盒', 1, 1), (3, '箱', 24, '瓶', 1, 1);
 
 -- The goods' codes: SP + a four-digit serial; the units GoodsModify offers; codes are given out
 -- automatically (商品编码方式 0).
 INSERT INTO BillCode (Identify, DisplayName, LastBillHead, LastSerialNO)
-SELECT '商品', '商品编码', 'SP', 4 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM BillCode WHERE Identify = '商品');
+SELECT '商品', '商品编码', 'SP', 6 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM BillCode WHERE Identify = '商品');
 INSERT INTO BillCodeDetail (CodeID, OrderNumber, BType, Length, BValue)
 SELECT b.ObjectID, d.OrderNumber, d.BType, d.Length, d.BValue
   FROM BillCode b JOIN (SELECT 1 AS OrderNumber, '通配符' AS BType, 2 AS Length, 'SP' AS BValue
@@ -604,7 +595,7 @@ SELECT d.ObjectID, v.DisplayName
     UNION ALL SELECT 'DateUnit', '天' UNION ALL SELECT 'DateUnit', '月' UNION ALL SELECT 'DateUnit', '年'
     UNION ALL SELECT 'VolUnit', 'ml' UNION ALL SELECT 'VolUnit', 'L'
     UNION ALL SELECT 'ItemUnit', '盒' UNION ALL SELECT 'ItemUnit', '瓶' UNION ALL SELECT 'ItemUnit', '袋'
-    UNION ALL SELECT 'ItemUnit', '杯' UNION ALL SELECT 'ItemUnit', '箱') v ON v.KeyWord = d.KeyWord
+    UNION ALL SELECT 'ItemUnit', '杯' UNION ALL SELECT 'ItemUnit', '罐' UNION ALL SELECT 'ItemUnit', '箱') v ON v.KeyWord = d.KeyWord
  WHERE NOT EXISTS (SELECT 1 FROM DataDictionaryDetail x WHERE x.ID = d.ObjectID);
 
 -- Two salesmen (people without a login) for the 业务员 pickers.
@@ -637,6 +628,7 @@ INSERT INTO WareHouse (ObjectID, CName, Code, Description, BatchFlag, QualityFla
 VALUES (1, '总仓', 'CK001', '主仓库', 1, 1, 0, 1, 1);
 INSERT INTO WareHouse (ObjectID, CName, Code, Description, BusinessManID, BusinessMan, CarFlag, FranchiserID, AccountID)
 SELECT 2, '车销一号仓', 'CK002', '张伟的车销仓', u.ObjectID, u.Name, 1, 1, 1 FROM UserInfo u WHERE u.Name = '张伟' AND u.UserName IS NULL;
+INSERT INTO WareHouse (ObjectID, CName, Code, Description, FranchiserID, AccountID) VALUES (3, '新仓库', 'CK003', '尚未初始化', 1, 1);
 
 INSERT INTO Organize (ObjectID, OrgName, OrgType, ParentID, FranchiserID) VALUES
  (1, '厦门营业部', 1, 0, 0), (2, '福州营业部', 1, 0, 0),

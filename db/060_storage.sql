@@ -5,79 +5,14 @@
 -- The stock bills share one ID sequence, so a bill ID names one bill whatever its table (the stock
 -- alarms and the related-bill links name bills by ID alone).
 -- Detail strings: rows joined by '@@@', fields by '%@#' (StorageParseRows).
-
--- ---------------------------------------------------------------- master data the stock rests on
--- WareHouse, Commodity and ContactUnit are BaseInfo's master data (001); they are created here only
--- where that part hasn't created them, with the columns CommonUI's WareHouseDAO, CommodityDAO read.
-
-CREATE TABLE IF NOT EXISTS WareHouse (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  CName VARCHAR(50) NOT NULL,
-  Code VARCHAR(50) NULL,
-  Description VARCHAR(200) NULL,
-  BusinessMan VARCHAR(50) NULL,
-  BusinessManID BIGINT NOT NULL DEFAULT 0,
-  BatchFlag INT NOT NULL DEFAULT 0,              -- 1: stock is kept by batch
-  QualityFlag INT NOT NULL DEFAULT 0,            -- 1: and by shelf life
-  CarFlag INT NOT NULL DEFAULT 0,
-  CreateUserID BIGINT NOT NULL DEFAULT -1,
-  CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  ModifyUserID BIGINT NOT NULL DEFAULT -1,
-  ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  FranchiserID BIGINT NOT NULL DEFAULT 0,
-  AccountID BIGINT NOT NULL DEFAULT 0
-);
-
-CREATE TABLE IF NOT EXISTS Commodity (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  CommodityCode VARCHAR(50) NOT NULL,
-  CommodityName VARCHAR(100) NOT NULL,
-  CommodityNickName VARCHAR(100) NULL,
-  BarCode VARCHAR(50) NULL,
-  Brand VARCHAR(50) NULL,
-  CommoditySort VARCHAR(50) NULL,
-  ScaleName VARCHAR(50) NULL,
-  CommodityUOM VARCHAR(20) NULL,
-  ClassID INT NOT NULL DEFAULT 0,
-  CObjectID BIGINT NOT NULL DEFAULT 0,
-  PCenterID BIGINT NOT NULL DEFAULT 0,
-  SubsetCommodityID BIGINT NOT NULL DEFAULT 0,
-  Conversion VARCHAR(50) NULL,
-  Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-  SalePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-  MinSafetyStock DECIMAL(18,4) NOT NULL DEFAULT 0, -- 库存下限: less stock raises an alarm (0: none)
-  MaxSafetyStock DECIMAL(18,4) NOT NULL DEFAULT 0, -- 库存上限: more stock raises an alarm (0: none)
-  PurchaseLeadTime DECIMAL(18,4) NOT NULL DEFAULT 0,
-  ShelfLife DECIMAL(18,4) NOT NULL DEFAULT 0,
-  ShelfLifeUnit VARCHAR(20) NULL,
-  Weight DECIMAL(18,4) NOT NULL DEFAULT 0,
-  WeightUnit VARCHAR(20) NULL,
-  Volume DECIMAL(18,4) NOT NULL DEFAULT 0,
-  VolumeUnit VARCHAR(20) NULL,
-  Enterprise VARCHAR(100) NULL,
-  ProductorAddr VARCHAR(200) NULL,
-  Supplier VARCHAR(100) NULL,
-  Picture VARCHAR(200) NULL,
-  Description VARCHAR(200) NULL,
-  CreateUserID BIGINT NOT NULL DEFAULT -1,
-  CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  ModifyUserID BIGINT NOT NULL DEFAULT -1,
-  ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  FranchiserID BIGINT NOT NULL DEFAULT 0,
-  AccountID BIGINT NOT NULL DEFAULT 0
-);
-
-CREATE TABLE IF NOT EXISTS ContactUnit (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  UName VARCHAR(100) NOT NULL,
-  Tel VARCHAR(50) NULL
-);
+-- The warehouses, commodities and contact units are BaseInfo's master data (db/040_baseinfo.sql).
 
 -- ---------------------------------------------------------------- stock
 
 CREATE SEQUENCE IF NOT EXISTS StorageBillSeq START WITH 1;
 
--- 库存: one row per warehouse, commodity and batch ('' where the warehouse keeps no batches).
+-- 库存: one row per warehouse, commodity and batch ('' where the warehouse keeps no batches). A
+-- warehouse or commodity with rows here is in use and can't be deleted (BaseInfo).
 CREATE TABLE IF NOT EXISTS WareHouseInventory (
   ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   WareHouseID BIGINT NOT NULL,
@@ -98,7 +33,8 @@ CREATE TABLE IF NOT EXISTS WareHouseInventory (
   CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
   ModifyUserID BIGINT NOT NULL DEFAULT -1,
   ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  UNIQUE KEY UX_WareHouseInventory (WareHouseID, CommodityID, BatchNumber)
+  UNIQUE KEY UX_WareHouseInventory (WareHouseID, CommodityID, BatchNumber),
+  KEY IX_WareHouseInventory_Commodity (CommodityID)
 );
 
 -- 库存的月份批次: a commodity's stock in a warehouse split by the month it came in ("yyyy-MM").
@@ -403,28 +339,7 @@ BEGIN
   END IF;
 END //
 
--- ---------------------------------------------------------------- CommonUI: WareHouseDAO, WareHouseInventoryInfoDAO, the cache
-
--- CRMpGet_N_CheckCacheValidity type, 'last update', uid (SystemDao.CheckCacheValidity): table 0 is 1
--- when nothing of the type changed since the last update, else 0, followed by the changed rows and
--- the deleted rows' ObjectIDs. Here for the warehouses (8) and the commodities (1); the other cached
--- types are left to their parts (1: nothing changed).
-CREATE PROCEDURE IF NOT EXISTS CRMpGet_N_CheckCacheValidity(IN p_Type INT, IN p_LastUpdate DATETIME, IN p_UserID BIGINT)
-BEGIN
-  IF p_Type = 8 AND EXISTS (SELECT 1 FROM WareHouse WHERE GREATEST(CreateDate, ModifyDate) > IFNULL(p_LastUpdate, '1000-01-01')) THEN
-    SELECT 0;
-    SELECT ObjectID, CName, Code, Description, BusinessMan, BusinessManID, BatchFlag, QualityFlag, CarFlag,
-           CreateUserID, CreateDate, ModifyUserID, ModifyDate
-      FROM WareHouse WHERE GREATEST(CreateDate, ModifyDate) > IFNULL(p_LastUpdate, '1000-01-01') ORDER BY ObjectID;
-    SELECT ObjectID FROM WareHouse WHERE 1 = 0;
-  ELSEIF p_Type = 1 AND EXISTS (SELECT 1 FROM Commodity WHERE GREATEST(CreateDate, ModifyDate) > IFNULL(p_LastUpdate, '1000-01-01')) THEN
-    SELECT 0;
-    SELECT * FROM Commodity WHERE GREATEST(CreateDate, ModifyDate) > IFNULL(p_LastUpdate, '1000-01-01') ORDER BY ObjectID;
-    SELECT ObjectID FROM Commodity WHERE 1 = 0;
-  ELSE
-    SELECT 1;
-  END IF;
-END //
+-- ---------------------------------------------------------------- CommonUI: WareHouseDAO, WareHouseInventoryInfoDAO
 
 -- EXEC CRMpGet_WareHouseID_Exist WareHouseID → -1 when the warehouse has bills or a month close
 -- (it can't be initialized then), else 0.
@@ -1007,38 +922,24 @@ DELIMITER ;
 
 -- ---------------------------------------------------------------- seed rows
 -- Dates count from the day the schema is loaded: M0 is this month, M1 the month before ...
--- 主仓库 (batches and shelf life) was initialized with M2, 分仓库 with M3 and closed M2; 新仓库 is
+-- 总仓 (batches and shelf life) was initialized with M2, 车销一号仓 with M3 and closed M2; 新仓库 is
 -- empty and not initialized. Bills of each kind: audited and being edited 报损/报溢 bills (one of
--- 主仓库's in M1 keeps M1 from being closed until it is audited), a transfer 主仓库 → 分仓库, a
--- sale and a return, counting bills (two audited in 主仓库, whose counts raised and closed stock
--- alarms, one being edited in 分仓库).
+-- 总仓's in M1 keeps M1 from being closed until it is audited), a transfer 总仓 → 车销一号仓, a
+-- sale and a return, counting bills (two audited in 总仓, whose counts raised and closed stock
+-- alarms, one being edited in 车销一号仓).
 
 SET @m0 = DATE(DATE_FORMAT(NOW(), '%Y-%m-01'));
 SET @m1 = @m0 - INTERVAL 1 MONTH, @m2 = @m0 - INTERVAL 2 MONTH, @m3 = @m0 - INTERVAL 3 MONTH;
 SET @t1 = DATE_FORMAT(@m0, '%Y-%m'), @t2 = DATE_FORMAT(@m1, '%Y-%m'), @t3 = DATE_FORMAT(@m2, '%Y-%m'),
     @t4 = DATE_FORMAT(@m3, '%Y-%m'), @t5 = DATE_FORMAT(@m0 - INTERVAL 4 MONTH, '%Y-%m'), @t6 = DATE_FORMAT(@m0 - INTERVAL 5 MONTH, '%Y-%m');
 
-INSERT INTO WareHouse (CName, Code, Description, BusinessMan, BusinessManID, BatchFlag, QualityFlag) VALUES ('主仓库', 'CK001', '批次、效期管理', '系统管理员', 1, 1, 1);
-SET @w1 = LAST_INSERT_ID();
-INSERT INTO WareHouse (CName, Code, Description, BusinessMan, BusinessManID, BatchFlag, QualityFlag) VALUES ('分仓库', 'CK002', '', '系统管理员', 1, 0, 0);
-SET @w2 = LAST_INSERT_ID();
-INSERT INTO WareHouse (CName, Code, Description, BatchFlag, QualityFlag) VALUES ('新仓库', 'CK003', '尚未初始化', 0, 0);
-
-INSERT INTO Commodity (CommodityCode, CommodityName, Brand, CommoditySort, ScaleName, CommodityUOM, Price, SalePrice, MinSafetyStock, MaxSafetyStock, ShelfLife, ShelfLifeUnit)
-VALUES ('SP1001', '矿泉水', '清泉', '饮料', '550ml', '瓶', 1.2, 2, 50, 2000, 12, '月');
-SET @c1 = LAST_INSERT_ID();
-INSERT INTO Commodity (CommodityCode, CommodityName, Brand, CommoditySort, ScaleName, CommodityUOM, Price, SalePrice, ShelfLife, ShelfLifeUnit)
-VALUES ('SP1002', '可乐', '可口', '饮料', '330ml', '罐', 2.5, 3.5, 12, '月');
-SET @c2 = LAST_INSERT_ID();
-INSERT INTO Commodity (CommodityCode, CommodityName, Brand, CommoditySort, ScaleName, CommodityUOM, Price, SalePrice, MinSafetyStock, ShelfLife, ShelfLifeUnit)
-VALUES ('SP1003', '方便面', '美味', '食品', '100g', '袋', 3, 4.5, 40, 6, '月');
-SET @c3 = LAST_INSERT_ID();
-INSERT INTO Commodity (CommodityCode, CommodityName, Brand, CommoditySort, ScaleName, CommodityUOM, Price, SalePrice, MinSafetyStock, ShelfLife, ShelfLifeUnit)
-VALUES ('SP1004', '饼干', '香脆', '食品', '200g', '盒', 5, 7, 30, 9, '月');
-SET @c4 = LAST_INSERT_ID();
-INSERT INTO ConvertStandard (CommodityID, MUnit, Proportion, CommodityUOM) VALUES (@c1, '箱', 24, '瓶');
-INSERT INTO ContactUnit (UName, Tel) VALUES ('华联超市', '010-12345678');
-SET @k1 = LAST_INSERT_ID();
+-- BaseInfo's master rows (db/040_baseinfo.sql): 总仓 and 张伟's 车销一号仓; 清泉矿泉水, 可乐, 方便面 and
+-- 好味苏打饼干 in stock, 晨光纯牛奶 and 晨光酸奶 not; 思明便利店 buys from the 车销一号仓.
+SET @w1 = (SELECT ObjectID FROM WareHouse WHERE Code = 'CK001'), @w2 = (SELECT ObjectID FROM WareHouse WHERE Code = 'CK002');
+SET @c1 = (SELECT ObjectID FROM Commodity WHERE CommodityCode = 'SP0003'), @c2 = (SELECT ObjectID FROM Commodity WHERE CommodityCode = 'SP0005'),
+    @c3 = (SELECT ObjectID FROM Commodity WHERE CommodityCode = 'SP0006'), @c4 = (SELECT ObjectID FROM Commodity WHERE CommodityCode = 'SP0004'),
+    @c5 = (SELECT ObjectID FROM Commodity WHERE CommodityCode = 'SP0001'), @c6 = (SELECT ObjectID FROM Commodity WHERE CommodityCode = 'SP0002');
+SET @k1 = (SELECT ObjectID FROM ContactUnit WHERE Code = 'MD001');
 
 -- opening stock, come in in M3
 INSERT INTO WareHouseInventory (WareHouseID, CommodityID, BatchNumber, StorageAmount, Price, TotalCost, ProductDateTime, QualityAss, Unit, GoBadDate) VALUES
@@ -1094,33 +995,33 @@ VALUES (@w2, YEAR(@m3), DATE_FORMAT(@m3, '%m'), @m3, @m2 - INTERVAL 1 SECOND, 1,
 INSERT INTO MonthSettleDetail (MonthSettleID, CommodityID, BatchNumber, BeginAmount, EndAmount)
 SELECT LAST_INSERT_ID(), CommodityID, BatchNumber, StorageAmount, StorageAmount FROM WareHouseInventory WHERE WareHouseID = @w2;
 
--- 分仓库: M2 (closed), M1
+-- 车销一号仓: M2 (closed), M1
 CALL StorageSeedBill(-1, @m2 + INTERVAL 9 DAY + INTERVAL 10 HOUR, @w2, 0, '运输破损', 1, 1, 0, CONCAT(@c2, '%@#%@#10%@#2'), @b);
 CALL StorageSeedBill(1, @m2 + INTERVAL 14 DAY + INTERVAL 10 HOUR, @w2, 0, '盘点多出', 1, 1, 0, CONCAT(@c4, '%@#%@#5%@#4'), @b);
 CALL StorageSeedBill(-4, @m2 + INTERVAL 19 DAY + INTERVAL 10 HOUR, @w2, @k1, '销售', 1, 1, 0, CONCAT(@c1, '%@#%@#30%@#1'), @b);
 CALL StorageMonthSettle(YEAR(@m2), DATE_FORMAT(@m2, '%m'), @w2, @m2 - INTERVAL 1 SECOND, @m1 - INTERVAL 1 SECOND, 1, @r, @id);
 CALL StorageSeedBill(5, @m1 + INTERVAL 2 DAY + INTERVAL 10 HOUR, @w2, @k1, '客户退货', 1, 1, 0, CONCAT(@c1, '%@#%@#5%@#1'), @b);
 CALL StorageSeedBill(-1, @m1 + INTERVAL 11 DAY + INTERVAL 10 HOUR, @w2, 0, '过期', 1, 1, 0, CONCAT(@c4, '%@#%@#3%@#4'), @b);
--- 主仓库: M1 (one bill not audited), M0
+-- 总仓: M1 (one bill not audited), M0
 CALL StorageSeedBill(1, @m1 + INTERVAL 4 DAY + INTERVAL 10 HOUR, @w1, 0, '供应商赠送', 1, 1, 0, CONCAT(@c1, '%@#B001%@#20%@#1'), @b);
 CALL StorageSeedBill(-1, @m1 + INTERVAL 9 DAY + INTERVAL 10 HOUR, @w1, 0, '包装破损', 0, 1, 0, CONCAT(@c2, '%@#B002%@#5%@#2'), @b);
 CALL StorageSeedBill(-1, @m0 + INTERVAL 1 HOUR, @w1, 0, '受潮', 1, 1, 0, CONCAT(@c3, '%@#B003%@#10%@#2.5'), @b);
 CALL StorageSeedBill(1, @m0 + INTERVAL 2 HOUR, @w1, 0, '盘点多出', 0, 1, 0, CONCAT(@c4, '%@#B004%@#6%@#4'), @b);
 CALL StorageSeedBill(-1, @m0 + INTERVAL 3 HOUR, @w1, 0, '样品领用', 0, 1, 0, CONCAT(@c1, '%@#B001%@#2%@#1@@@', @c2, '%@#B002%@#3%@#2'), @b);
 
--- the transfer 主仓库 → 分仓库 and its issue and receipt bills
+-- the transfer 总仓 → 车销一号仓 and its issue and receipt bills
 SET @a1 = NEXT VALUE FOR StorageBillSeq;
 INSERT INTO AllotBill (ObjectID, BillCode, UpdateTime, OutWarehouseID, InWarehouseID, OperatorID, Operator, Checker, CheckDateTime, Reason, State)
-VALUES (@a1, StorageBillCode('DB', @m0 + INTERVAL 4 HOUR), @m0 + INTERVAL 4 HOUR, @w1, @w2, 1, '系统管理员', '系统管理员', @m0 + INTERVAL 4 HOUR, '分仓库补货', 2);
+VALUES (@a1, StorageBillCode('DB', @m0 + INTERVAL 4 HOUR), @m0 + INTERVAL 4 HOUR, @w1, @w2, 1, '系统管理员', '系统管理员', @m0 + INTERVAL 4 HOUR, '车销补货', 2);
 INSERT INTO AllotBillDetail (AllotBillID, CommodityID, AllotAmount, OutBatch, InBatch, OutCostPrice) VALUES (@a1, @c1, 50, 'B001', '', 1);
-CALL StorageSeedBill(-2, @m0 + INTERVAL 4 HOUR, @w1, 0, '分仓库补货', 1, 2, @a1, CONCAT(@c1, '%@#B001%@#50%@#1'), @b);
+CALL StorageSeedBill(-2, @m0 + INTERVAL 4 HOUR, @w1, 0, '车销补货', 1, 2, @a1, CONCAT(@c1, '%@#B001%@#50%@#1'), @b);
 UPDATE WareHouseBill SET InWarehouseID = @w2 WHERE ObjectID = @b;
-CALL StorageSeedBill(2, @m0 + INTERVAL 4 HOUR, @w2, 0, '分仓库补货', 1, 2, @a1, CONCAT(@c1, '%@#%@#50%@#1'), @b);
+CALL StorageSeedBill(2, @m0 + INTERVAL 4 HOUR, @w2, 0, '车销补货', 1, 2, @a1, CONCAT(@c1, '%@#%@#50%@#1'), @b);
 
--- counting bills: 饼干 counted short (alarm), then back and 方便面 short (alarm); 分仓库's being edited
+-- counting bills: 饼干 counted short (alarm), then back and 方便面 short (alarm); 车销一号仓's being edited
 CALL StorageSeedCounting(@m0 + INTERVAL 5 HOUR, @w1, '选择商品', 1, CONCAT(@c4, '%@#B004%@#20'), @b);
 CALL StorageSeedCounting(@m0 + INTERVAL 6 HOUR, @w1, '选择商品', 1, CONCAT(@c4, '%@#B004%@#86@@@', @c3, '%@#B003%@#25'), @b);
-CALL StorageSeedCounting(@m0 + INTERVAL 7 HOUR, @w2, '所有商品', 0, CONCAT(@c1, '%@#%@#175@@@', @c2, '%@#%@#108@@@', @c3, '%@#%@#0@@@', @c4, '%@#%@#60'), @b);
+CALL StorageSeedCounting(@m0 + INTERVAL 7 HOUR, @w2, '所有商品', 0, CONCAT(@c1, '%@#%@#175@@@', @c2, '%@#%@#108@@@', @c3, '%@#%@#0@@@', @c4, '%@#%@#60@@@', @c5, '%@#%@#0@@@', @c6, '%@#%@#0'), @b);
 
 -- the seed lines of batches take the batch's production and expiry dates
 UPDATE WareHouseBillDetail d JOIN WareHouseBill b ON b.ObjectID = d.WareHouseBillID
@@ -1131,14 +1032,13 @@ UPDATE WareHouseBillDetail d JOIN WareHouseBill b ON b.ObjectID = d.WareHouseBil
 DROP PROCEDURE StorageSeedBill;
 DROP PROCEDURE StorageSeedCounting;
 
--- the dictionaries and settings the counting bill and the month close read
+-- the dictionaries and settings the counting bill and the month close read (DateUnit: BaseInfo's)
 INSERT IGNORE INTO DataDictionary (KeyWord, DisplayName, IsFlag) VALUES
- ('CountType', '盘点类型', 0), ('SelectType', '盘点商品', 0), ('DateUnit', '日期单位', 1), ('CommodityShape', '商品形态', 1);
+ ('CountType', '盘点类型', 0), ('SelectType', '盘点商品', 0), ('CommodityShape', '商品形态', 1);
 INSERT INTO DataDictionaryDetail (ID, DisplayName)
 SELECT d.ObjectID, v.Name FROM DataDictionary d JOIN (
   SELECT 'CountType' k, '静态盘点' Name, 1 n UNION ALL SELECT 'CountType', '动态盘点', 2
   UNION ALL SELECT 'SelectType', '所有商品', 1 UNION ALL SELECT 'SelectType', '账面数量不为零', 2 UNION ALL SELECT 'SelectType', '选择商品', 3
-  UNION ALL SELECT 'DateUnit', '天', 1 UNION ALL SELECT 'DateUnit', '月', 2 UNION ALL SELECT 'DateUnit', '年', 3
   UNION ALL SELECT 'CommodityShape', '正常品', 1 UNION ALL SELECT 'CommodityShape', '促销品', 2) v ON v.k = d.KeyWord
  WHERE NOT EXISTS (SELECT 1 FROM DataDictionaryDetail x WHERE x.ID = d.ObjectID AND x.DisplayName = v.Name)
  ORDER BY d.ObjectID, v.n;

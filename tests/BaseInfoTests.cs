@@ -101,6 +101,9 @@ namespace Tests
             DatabaseHelper.ExecSql("INSERT INTO WareHouseInventory (WareHouseID, CommodityID, StorageAmount) VALUES (1, " + id + ", 5)");
             Assert.Equal(-1, Commodity.DelCommodity(id.ToString()));
             DatabaseHelper.ExecSql("DELETE FROM WareHouseInventory WHERE CommodityID = " + id);
+            DatabaseHelper.ExecSql("INSERT INTO WareHouseBillDetail (WareHouseBillID, CommodityID) VALUES (0, " + id + ")");
+            Assert.Equal(-1, Commodity.DelCommodity(id.ToString()));
+            DatabaseHelper.ExecSql("DELETE FROM WareHouseBillDetail WHERE CommodityID = " + id);
             DatabaseHelper.ExecSql("UPDATE Commodity SET PCenterID = 9 WHERE ObjectID = 4");
             Assert.Equal(-3, Commodity.DelCommodity(id + ",4"));
             Assert.Equal(0, Commodity.DelCommodity(id.ToString()));
@@ -154,6 +157,9 @@ namespace Tests
             Assert.True(WareHouse.IsBusinessManUsed(salesman, 1));
             Assert.False(WareHouse.IsBusinessManUsed(salesman, added.ObjectID));
             Assert.True(WareHouse.HasVerifed(added.ObjectID));
+            DatabaseHelper.ExecSql("INSERT INTO WareHouseBill (ObjectID, BillCode, BillType, BillDate, WareHouseID) VALUES (0, 'T-BILL', -1, NOW(), " + added.ObjectID + ")");
+            Assert.False(WareHouse.HasVerifed(added.ObjectID));
+            DatabaseHelper.ExecSql("DELETE FROM WareHouseBill WHERE ObjectID = 0");
             DatabaseHelper.ExecSql("INSERT INTO WareHouseInventory (WareHouseID, CommodityID) VALUES (" + added.ObjectID + ", 1)");
             Assert.False(WareHouse.HasVerifed(added.ObjectID));
         }

@@ -42,7 +42,7 @@ namespace Tests
         [Fact]
         public void LossAndSpillBillsBookTheStockOnlyWhenAuditedAndNeverBelowZero()
         {
-            long wh = WareHouse("分仓库"), cola = Commodity("可乐");
+            long wh = WareHouse("车销一号仓"), cola = Commodity("可乐");
             decimal stock = Stock(wh, cola);
             long spill = Save(BillType.报溢入库, wh, cola, 7);
             Assert.Equal(stock, Stock(wh, cola));
@@ -92,7 +92,7 @@ namespace Tests
         [Fact]
         public void StockBatchSplitIsReplacedByTheSavedMonths()
         {
-            long wh = WareHouse("主仓库"), biscuit = Commodity("饼干");
+            long wh = WareHouse("总仓"), biscuit = Commodity("好味苏打饼干");
             decimal stock = Stock(wh, biscuit);
             string month = DateTime.Now.ToString("yyyy-MM"), before = DateTime.Now.AddMonths(-1).ToString("yyyy-MM");
             Result result = CountingBillDao.StorageBatchAdd(wh, biscuit + "%@#" + month + "%@#" + (stock - 1) + "@@@" + biscuit + "%@#" + before + "%@#1@@@" + biscuit + "%@#%@#0", 1);
@@ -109,7 +109,7 @@ namespace Tests
         [Fact]
         public void AlarmsOpenOutsideTheSafetyStockAndCloseWithTheBillThatRestoresIt()
         {
-            long wh = WareHouse("主仓库"), noodles = Commodity("方便面");
+            long wh = WareHouse("总仓"), noodles = Commodity("方便面");
             WareHouseAlarmInfo open = BillDao.QueryWareHouseAlarmInfo("方便面", wh, false, 1).Single();
             Assert.Equal("报警", open.CloseStatus);
             Assert.Equal(BillType.库存盘点, BillDao.GetWareHouseBillByObjectID(open.AlarmBillID, null).BillType);
@@ -126,7 +126,7 @@ namespace Tests
         [Fact]
         public void CountingAuditBooksTheDifferencesThroughRelatedCountingBills()
         {
-            long wh = WareHouse("分仓库"), water = Commodity("矿泉水"), biscuit = Commodity("饼干");
+            long wh = WareHouse("车销一号仓"), water = Commodity("清泉矿泉水"), biscuit = Commodity("好味苏打饼干");
             decimal waterStock = Stock(wh, water), biscuitStock = Stock(wh, biscuit);
             var bill = new CountingBillInfo { BillDate = DateTime.Now, WareHouseID = wh, CountType = "静态盘点", CountCom = "选择商品", Principal = "系统管理员" };
             string month = DateTime.Now.ToString("yyyy-MM");
@@ -154,7 +154,7 @@ namespace Tests
         [Fact]
         public void MonthIsClosedOnlyAfterTheLastOneAndWithEveryBillAudited()
         {
-            long wh = WareHouse("主仓库");
+            long wh = WareHouse("总仓");
             DataTable last = MonthSettleDao.GetLastMonthSettleByWareID(wh).Tables[0];
             DateTime lastEnd = (DateTime)last.Rows[0][1];
             DateTime end = lastEnd.AddSeconds(1).AddMonths(1).AddSeconds(-1);
@@ -185,7 +185,7 @@ namespace Tests
         [Fact]
         public void OnlyAWarehouseWithoutBillsIsInitialized()
         {
-            long used = WareHouse("主仓库");
+            long used = WareHouse("总仓");
             Assert.True(WareHouseDAO.HasCommodity(used));
             Assert.Equal(-2, WareHouseInitiaDao.WareHouseInitiaByWareID("2026", "01", used, new DateTime(2026, 1, 1), new DateTime(2026, 1, 31, 23, 59, 59), 1));
 
@@ -200,7 +200,7 @@ namespace Tests
         [Fact]
         public void LedgerRunsTheBalanceUpToTheCurrentStock()
         {
-            long wh = WareHouse("主仓库"), water = Commodity("矿泉水");
+            long wh = WareHouse("总仓"), water = Commodity("清泉矿泉水");
             List<LedgerSearchInfo> ledger = BillDao.QueryLedger(wh, water, "", new DateTime(2000, 1, 1), DateTime.Now.AddDays(1));
             Assert.True(ledger.Count >= 2);
             Assert.Equal(Stock(wh, water), ledger.Last().Amount);
@@ -212,7 +212,7 @@ namespace Tests
         public void TransferListsItsIssueAndReceiptBills()
         {
             AllotBillInfo transfer = BillDao.QueryAllotBill("", DateTime.Now.AddMonths(-1), DateTime.Now.AddDays(1), 0, 0, 1).First();
-            Assert.Equal("分仓库", transfer.InWarehouseName);
+            Assert.Equal("车销一号仓", transfer.InWarehouseName);
             Assert.NotEmpty(transfer.Detail);
             WareHouseBillInfo receipt = BillDao.GetWareHouseBillByObjectID(SysConvert.TryToInt64(transfer.ValueDict["InBillID"]), null);
             Assert.Equal(BillType.调拨入库, receipt.BillType);
