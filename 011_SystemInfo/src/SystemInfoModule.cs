@@ -4,10 +4,8 @@ using SystemInfo.Forms;
 using CommonUI.Helper;
 using Infragistics.Win.UltraWinToolbars;
 using System.Windows.Forms;
-using BaseInfo;
 
 using DBLibrary;
-using FlexGUI.FormManager;
 using CommonUI.Authorization;
 
 namespace SystemInfo
@@ -43,7 +41,7 @@ namespace SystemInfo
                 
             // Only a user with IsSuperAdmin 0 and no MAC right gets the navigation page alone;
             // either condition being true unlocks the rest of the menu.
-            if ((AuthHelper.currentUser as DataCurrency).IsSuperAdmin == 0 && !_context.IsMacRight)
+            if (AuthHelper.currentUser.IsSuperAdmin == 0 && !_context.IsMacRight)
             {
                 //非管理员不能看到管理模块
             }
@@ -52,15 +50,22 @@ namespace SystemInfo
 
                 // User and role management need IsSuperAdmin exactly 1, not just the MAC right
                 // that let the user into this branch.
-                if ((AuthHelper.currentUser as DataCurrency).IsSuperAdmin == 1)
+                if (AuthHelper.currentUser.IsSuperAdmin == 1)
                 {
                     CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.Forms.UserManageFrm>(m_context, toolbarsManager, tsmi, "用户管理", false, true, SystemInfo.Properties.Resources.用户管理);
                     CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.Forms.RoleManageFrm>(m_context, toolbarsManager, tsmi, "角色管理", false, true, SystemInfo.Properties.Resources.group_edit);
+#if BASE_INFO // 数据权限 needs BaseInfo.DAO.Commodity (001_BaseInfo), not in the build yet
+                    CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.Forms.DataLimitFrm>(m_context, toolbarsManager, tsmi, "数据权限", false, false, SystemInfo.Properties.Resources.数据权限);
+#endif
                 }
-                CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.Forms.ReceiptSet>(m_context, toolbarsManager, tsmi, "系统编码", false, false, SystemInfo.Properties.Resources.单据数码工具);
+                CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.ReceiptSet>(m_context, toolbarsManager, tsmi, "系统编码", false, false, SystemInfo.Properties.Resources.单据数码工具);
+                CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemFrm>(m_context, toolbarsManager, tsmi, "系统设置", false, false, SystemInfo.Properties.Resources.系统设置1);
+                CommonUI.Helper.MenuHelper.RegisterChildMenu<Dictionary>(m_context, toolbarsManager, tsmi, "数据字典", false, false, SystemInfo.Properties.Resources.数据字典1);
+#if REPORT_PRINTER // 打印模板 needs ReportPrinter.PrintTemplateSettingForm (008_ReportPrinter), not in the build yet
                 CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.Forms.PrintTemplateSettingDialog>(m_context, toolbarsManager, tsmi,"打印模板", false, false, SystemInfo.Properties.Resources.打印模板设计);
+#endif
 
-                if ((AuthHelper.currentUser as DataCurrency).IsSuperAdmin == 1)
+                if (AuthHelper.currentUser.IsSuperAdmin == 1)
                 {
                     CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.Forms.LogQueryForm>(m_context, toolbarsManager, tsmi, "日志查询", false, true, SystemInfo.Properties.Resources.日志查询);
                     
@@ -75,6 +80,8 @@ namespace SystemInfo
                         m_context, toolbarsManager, tsmi2, "订单同步查询", false, true, SystemInfo.Properties.Resources.系统设置, false);
                     CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.Forms.TimeAndMessageSetForm>(
                         m_context, toolbarsManager, tsmi2, "控制规则定义", false, false, SystemInfo.Properties.Resources.系统设置);
+                    CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.Forms.MD5ToolForm>(
+                        m_context, toolbarsManager, tsmi2, "MD5值扫描工具", false, false, SystemInfo.Properties.Resources.系统设置);
 
                     // This item is tied to one fixed ObjectID, so only that account sees the MAC
                     // binding setup. The hard cast throws if currentUser is not a
@@ -100,7 +107,7 @@ namespace SystemInfo
                          m_context, toolbarsManager, tsmi4, "经销商门店签订查询", false, true, SystemInfo.Properties.Resources.日志查询, false);
                     // This item is keyed to one fixed user name and goes under the admin tools
                     // submenu, not the reports submenu.
-                    if ((AuthHelper.currentUser as DataCurrency).UserName == "demo_user")
+                    if (AuthHelper.currentUser.UserName == "demo_user")
                     {
                         //盘点单显示管理
                         CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.Forms.HideStorageOrderForm>(

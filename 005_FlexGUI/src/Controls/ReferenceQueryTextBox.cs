@@ -47,6 +47,9 @@ namespace FlexGUI.Controls
 
         public event EventHandler ButtonClick;
 
+        /// <summary>The key of what the box refers to (set by the designers; nothing reads it).</summary>
+        public string KeyWord { get; set; }
+
         private string _Value;
         /// <summary>
         /// Value is stored apart from the displayed Text, and setting one never changes the other

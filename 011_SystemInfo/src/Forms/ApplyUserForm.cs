@@ -7,7 +7,6 @@ using FlexGUI.Service;
 using CommonUI.Authorization;
 using FlexGUI.Common;
 using SystemInfo.Model;
-using FlexGUI.Forms;
 
 namespace SystemInfo.Forms
 {

@@ -10,15 +10,12 @@ using FlexGUI.Common;
 using System.Drawing.Drawing2D;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using FlexGUI.Utilities;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinExplorerBar;
 using CommonUI.Model;
 using CommonUI.Authorization;
 using CommonUI.BaseForm;
-using CommonUI.Commons;
-using CommonUI.User;
 using CommonUI.DAO;
 namespace SystemInfo.Forms
 {

@@ -6,11 +6,8 @@ using FlexGUI.Controls;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 
-using CommonUI.Model.DAL;
 using Infragistics.Win.UltraWinListView;
 using CommonUI.Model;
-using CommonUI.SysCache;
-using SystemInfo.DAL;
 using FlexGUI.Common;
 using Infragistics.Win;
 using CommonUI.Authorization;

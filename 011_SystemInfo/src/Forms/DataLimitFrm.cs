@@ -3,9 +3,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
-using DBHelp;
 using CommonInterface;
-using ReportPrinter;
 using CommonUI.Authorization;
 using Infragistics.Win.UltraWinExplorerBar;
 using CommonUI;
@@ -69,6 +67,7 @@ namespace SystemInfo.Forms
         private FlexCheckBox FCBContactU2;
         private FlexCheckBox FCBCommodity;
         private long RootKey;
+        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// Components are released only on an explicit Dispose call, not from the finalizer,

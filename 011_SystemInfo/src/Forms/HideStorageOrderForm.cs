@@ -17,8 +17,6 @@ using System.Data.OleDb;
 using CommonUI.Model;
 using FlexGUI.Common;
 using FlexGUI.Service;
-using FlexGUI.Validator;
-using FlexGUI.CtrlColumnCombination;
 
 namespace SystemInfo.Forms
 {

@@ -11,7 +11,6 @@ using FlexGUI.Service;
 using FlexGUI.Helper;
 using FlexGUI.Interface;
 using Infragistics.Win;
-using ReportPrinter;
 using CommonUI;
 using CommonUI.Common;
 

@@ -2,16 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using FlexGUI.BaseForm;
 using FlexGUI.Common;
 using FlexGUI.Helper;
 using FlexGUI.Service;
 using FlexGUI.Controls;
-using PublicInfo.Common;
 using CommonUI.BaseForm;
 using SystemInfo.Dao;
 using SystemInfo.Model;
-using DbLibrary;
 using CommonUI.Common;
 using CommonUI.DAO;
 

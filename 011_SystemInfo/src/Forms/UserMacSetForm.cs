@@ -6,8 +6,6 @@ using Infragistics.Win.UltraWinTabControl;
 using System.Data;
 using Infragistics.Win.UltraWinTree;
 using FlexGUI.Service;
-using DBLibrary.ADOProvider;
-using BaseInfo.Info;
 using System.Text.RegularExpressions;
 
 namespace SystemInfo.Forms
