@@ -6,5 +6,5 @@ here=$(cd "$(dirname "$0")" && pwd)
 . "$here/../settings.env"
 "$@" -e "DROP DATABASE IF EXISTS \`$DB_NAME\`; CREATE DATABASE \`$DB_NAME\` CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;"
 for f in "$here"/*.sql; do
-  sed "s/@@DB_PORT@@/$DB_PORT/g" "$f" | "$@" "$DB_NAME"
+  sed -e "s/@@DB_PORT@@/$DB_PORT/g" -e "s/@@PHOTO_PORT@@/$PHOTO_PORT/g" "$f" | "$@" "$DB_NAME"
 done

@@ -7,15 +7,19 @@ top=$(cd "$(dirname "$0")/.." && pwd)
 cd "$top"
 export MONO_IOMAP=all
 [ -f bin/CrmClient.exe ] || dotnet build CrmClient.sln -nologo -v q
-started_db= started_x=
+started_db= started_x= started_photo=
 cleanup() {
   [ -n "$started_db" ] && "$top/scripts/db.sh" stop
+  [ -n "$started_photo" ] && kill "$started_photo" 2>/dev/null
   [ -n "$started_x" ] && kill "$started_x" 2>/dev/null || true
 }
 trap cleanup EXIT
 if ! { [ -f bin/mariadb/pid ] && kill -0 "$(cat bin/mariadb/pid)" 2>/dev/null; }; then
   scripts/db.sh start; started_db=1
 fi
+# The notices' photo server stand-in (stubs/PhotoServer), keeping the images in bin/photos.
+. ./settings.env
+mono bin/PhotoServer.exe "$PHOTO_PORT" bin/photos >/dev/null 2>&1 & started_photo=$!
 if [ -z "$DISPLAY" ]; then
   Xvfb :98 -screen 0 1280x1024x24 >/dev/null 2>&1 & started_x=$!
   export DISPLAY=:98

@@ -5,15 +5,18 @@ set -e
 top=$(cd "$(dirname "$0")/.." && pwd)
 cd "$top"
 . ./settings.env
-export DB_PORT MONO_IOMAP=all
+export DB_PORT PHOTO_PORT MONO_IOMAP=all
 dotnet build CrmClient.sln -nologo -v q
-started_x=
+started_x= started_photo=
 cleanup() {
   scripts/db.sh stop
+  [ -n "$started_photo" ] && kill "$started_photo" 2>/dev/null
   [ -n "$started_x" ] && kill "$started_x" 2>/dev/null || true
 }
 trap cleanup EXIT
 scripts/db.sh start --fresh
+# The notices' photo server stand-in (stubs/PhotoServer), keeping the images in bin/photos.
+mono bin/PhotoServer.exe "$PHOTO_PORT" bin/photos >/dev/null 2>&1 & started_photo=$!
 if [ -z "$DISPLAY" ]; then
   Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 & started_x=$!
   export DISPLAY=:97
