@@ -269,11 +269,14 @@ END //
 -- ---------------------------------------------------------------- orders and "my work"
 
 -- StartPage (WarnNoSendFrm, MessageTxt): exec CRMpGet_MineNoSendOrder uid → OrderCode, OrderID
--- of the user's closed sell orders not delivered yet. There are no sell-order tables in this
--- schema yet, so the list is empty.
+-- of the audited sell orders of the user's franchiser not sent yet (SellOrder: 050_systeminfo.sql).
 CREATE PROCEDURE CRMpGet_MineNoSendOrder(IN UserID BIGINT)
 BEGIN
-  SELECT CAST('' AS CHAR(50)) AS OrderCode, CAST(0 AS SIGNED) AS OrderID FROM DUAL WHERE FALSE;
+  SELECT o.BillCode AS OrderCode, o.ObjectID AS OrderID
+  FROM SellOrder o
+  WHERE o.FranchiserID = (SELECT u.FranchiserID FROM UserInfo u WHERE u.ObjectID = UserID)
+    AND o.BillStatus = 1 AND o.IsSend = 0
+  ORDER BY o.BillDate, o.ObjectID;
 END //
 
 -- SystemDao.GetMyWorkInfo (no caller in the code; for MyWorkLink): exec CRMpGet_MyWorkView uid
