@@ -1230,6 +1230,8 @@ namespace Infragistics.Win.UltraWinGrid
         public void UpdateData()
         {
             if (view.IsCurrentCellInEditMode && view.EditingControl == null) view.EndEdit();
+            // A check box clicked just now (CellChange) is still only dirty under Mono: take its value.
+            if (view.IsCurrentCellDirty && view.CurrentCell is DataGridViewCheckBoxCell) view.CommitEdit(DataGridViewDataErrorContexts.Commit);
             var ctx = view.BindingContext;
             if (DataSource != null && ctx != null) (ctx[DataSource, DataMember] as CurrencyManager)?.EndCurrentEdit();
         }

@@ -129,9 +129,10 @@ namespace FlexGUI.Controls
                 }
                 // "TxtCommodityName" -> "CommodityName": the first letter and the lower-case ones after it go.
                 string name = new string(control.Name.Skip(1).SkipWhile(char.IsLower).ToArray());
-                PropertyInfo property = name == "" ? null : bindItem.GetType().GetProperty(name);
+                PropertyInfo property = name == "" ? null : bindItem.GetType().GetProperty(name) ?? PropertyNamedLike(name);
                 if (property == null || !IsValueType(property.PropertyType))
                     continue;
+                name = property.Name;
                 if (check)
                 {
                     if (property.PropertyType == typeof(bool))
@@ -142,6 +143,17 @@ namespace FlexGUI.Controls
                 else
                     Bind(control, "Value", name);
             }
+        }
+
+        /// <summary>
+        /// An editor named by a short form of the property: the one property that the name begins or
+        /// ends ("TxtPhone" MobilePhone, "DtpBirth" Birthday, "TxtUserName" Name), or none.
+        /// </summary>
+        private PropertyInfo PropertyNamedLike(string name)
+        {
+            PropertyInfo[] like = ValueProperties().Where(p => p.Name.StartsWith(name) || p.Name.EndsWith(name)
+                || name.EndsWith(p.Name)).ToArray();
+            return like.Length == 1 ? like[0] : null;
         }
 
         private void Bind(Control control, string controlProperty, string path)
