@@ -303,8 +303,11 @@ namespace Infragistics.Win.UltraWinEditors
             picker.KeyDown += (s, e) =>
             {
                 if (Nullable && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)) Value = null;
+                else if (value == null && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)) Value = DateTime.Today;
                 OnKeyDown(e);
             };
+            // An empty editor takes the date picked in the calendar, even the one the picker already held.
+            picker.CloseUp += (s, e) => { if (value == null) Value = picker.Value; };
             ShowValue();
         }
 
@@ -360,6 +363,7 @@ namespace Infragistics.Win.UltraWinEditors
                     picker.Value = d < picker.MinDate ? picker.MinDate : d > picker.MaxDate ? picker.MaxDate : d;
                 }
                 else picker.CustomFormat = " ";
+                picker.Invalidate();
             }
             finally { updating = false; }
         }

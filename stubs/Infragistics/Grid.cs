@@ -1234,6 +1234,9 @@ namespace Infragistics.Win.UltraWinGrid
             if (view.IsCurrentCellDirty && view.CurrentCell is DataGridViewCheckBoxCell) view.CommitEdit(DataGridViewDataErrorContexts.Commit);
             var ctx = view.BindingContext;
             if (DataSource != null && ctx != null) (ctx[DataSource, DataMember] as CurrencyManager)?.EndCurrentEdit();
+            // The active row's changes are committed: AfterRowUpdate, as on leaving the row.
+            var cur = view.CurrentRow;
+            if (cur != null && dirtyRows.Remove(cur) && !cur.IsNewRow) OnAfterRowUpdate(new RowEventArgs(Wrap(cur)));
         }
 
         public bool PerformAction(UltraGridAction action)
@@ -1321,6 +1324,8 @@ namespace Infragistics.Win.UltraWinGrid
             BindPending = false;
             Quietly(() =>
             {
+                // The list may have changed under the view (items moved): an edit in progress would land on another item.
+                if (view.IsCurrentCellInEditMode) view.CancelEdit();
                 view.DataSource = null;
                 view.Columns.Clear();
                 rowCache.Clear();

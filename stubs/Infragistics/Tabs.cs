@@ -165,6 +165,9 @@ namespace Infragistics.Win.UltraWinTabControl
         internal void RefreshStrip()
         {
             if (initializing) return;
+            // A hidden selected tab hands the selection to the first visible one.
+            if (selected != null && !selected.Visible)
+                foreach (var t in Tabs) if (t.Visible) { SelectedTab = t; break; }
             strip.Items.Clear();
             foreach (var t in Tabs)
             {
