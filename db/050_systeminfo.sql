@@ -731,11 +731,11 @@ BEGIN
 END //
 
 -- UserInfoDeliverInfoDAO.QueryDeliverFranchiserForAcc (服务处月盘点表): exec
--- CRMpGet_QueryFranchiserCountingBillFWC 'since',FranchiserType → per franchiser with counting bills since
--- then, the boxes counted (natural, standard, assessed).
+-- CRMpGet_QueryFranchiserCountingBillFWC 'date',FranchiserType → per franchiser with counting bills in the
+-- month of the date, the boxes counted (natural, standard, assessed).
 CREATE PROCEDURE CRMpGet_QueryFranchiserCountingBillFWC(IN StartDate VARCHAR(50), IN FranchiserType INT)
 BEGIN
-  DECLARE since DATETIME DEFAULT DATE(COALESCE(ClientDateTime(StartDate), NOW()));
+  DECLARE since DATETIME DEFAULT DATE_FORMAT(COALESCE(ClientDateTime(StartDate), NOW()), '%Y-%m-01');
   SELECT f.ObjectID AS franchiserid, yxb.OrgName AS yxbname, yyb.OrgName AS yybname, sxqy.OrgName AS sxqyname,
          fwc.OrgName AS fwcname, f.FranchiserName AS franchisername, SUM(c.NaturalBox) AS zramount,
          SUM(c.NormalBox) AS bzamount, SUM(c.CheckBox) AS khamount
@@ -745,7 +745,8 @@ BEGIN
   LEFT JOIN Organize sxqy ON sxqy.ObjectID = fwc.ParentID
   LEFT JOIN Organize yyb ON yyb.ObjectID = sxqy.ParentID
   LEFT JOIN Organize yxb ON yxb.ObjectID = yyb.ParentID
-  WHERE c.BillDate >= since AND (COALESCE(FranchiserType, 0) = 0 OR f.DealerType = FranchiserType)
+  WHERE c.BillDate >= since AND c.BillDate < since + INTERVAL 1 MONTH
+    AND (COALESCE(FranchiserType, 0) = 0 OR f.DealerType = FranchiserType)
   GROUP BY f.ObjectID, yxb.OrgName, yyb.OrgName, sxqy.OrgName, fwc.OrgName, f.FranchiserName
   ORDER BY fwc.OrgName, f.ObjectID;
 END //
@@ -853,10 +854,10 @@ INSERT INTO UserInfo (ObjectID, CreateUserID, UserName, PassWord, FranchiserID, 
 INSERT INTO CountingBill (BillCode, BillDate, FranchiserID, CName, CreateManName, Auditby, AuditDate, BillStatus, IsConceal,
                           NaturalBox, NormalBox, CheckBox)
 SELECT t.* FROM (
-  SELECT 'PD' AS c, CURDATE() - INTERVAL 3 DAY AS d, 1 AS f, '主仓库' AS w, '系统管理员' AS m, '系统管理员' AS a,
+  SELECT 'PD' AS c, GREATEST(CURDATE() - INTERVAL 3 DAY, DATE_FORMAT(CURDATE(), '%Y-%m-01')) AS d, 1 AS f, '主仓库' AS w, '系统管理员' AS m, '系统管理员' AS a,
          CURDATE() - INTERVAL 2 DAY AS ad, 1 AS s, 0 AS h, 1180.00 AS nb, 1200.00 AS sb, 1150.00 AS kb
-  UNION ALL SELECT 'PD', CURDATE() - INTERVAL 1 DAY, 1, '二号仓库', '李业务', NULL, NULL, 0, 0, 310.00, 300.00, 295.00
-  UNION ALL SELECT 'PD', CURDATE() - INTERVAL 2 DAY, 2, '鸿运仓库', '陈鸿运', '陈鸿运', CURDATE() - INTERVAL 2 DAY, 1, 1, 640.00, 650.00, 600.00
+  UNION ALL SELECT 'PD', GREATEST(CURDATE() - INTERVAL 1 DAY, DATE_FORMAT(CURDATE(), '%Y-%m-01')), 1, '二号仓库', '李业务', NULL, NULL, 0, 0, 310.00, 300.00, 295.00
+  UNION ALL SELECT 'PD', GREATEST(CURDATE() - INTERVAL 2 DAY, DATE_FORMAT(CURDATE(), '%Y-%m-01')), 2, '鸿运仓库', '陈鸿运', '陈鸿运', CURDATE() - INTERVAL 2 DAY, 1, 1, 640.00, 650.00, 600.00
 ) t WHERE NOT EXISTS (SELECT 1 FROM CountingBill);
 UPDATE CountingBill SET BillCode = CONCAT('PD', DATE_FORMAT(BillDate, '%Y%m%d'), LPAD(ObjectID, 4, '0')) WHERE BillCode = 'PD';
 
