@@ -45,7 +45,8 @@ namespace SystemInfo
         }
 
 
-        private string imageRoot = AppDomain.CurrentDomain.BaseDirectory + @"SystemAdvise\";
+        // Image.FromFile hands the path to GDI+ as it is, so the folder ends in the system's separator.
+        private string imageRoot = AppDomain.CurrentDomain.BaseDirectory + "SystemAdvise" + System.IO.Path.DirectorySeparatorChar;
         public SystemAdviseInfo systemAdviseInfo = null;
 
         private FlexGUI.Controls.FlexLabel flexLabel1;

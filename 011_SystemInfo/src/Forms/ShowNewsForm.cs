@@ -206,12 +206,15 @@ namespace SystemInfo.Forms
 
         private System.ComponentModel.IContainer components = null;
         /// <summary>
-        /// The picture cache lives under the application folder and is created on first download.
+        /// The picture cache lives under the application folder and is created on first download. It
+        /// ends in the system's separator: Image.FromFile hands the path to GDI+ as it is.
         /// </summary>
-        private string imageRoot = AppDomain.CurrentDomain.BaseDirectory + "SystemAdvise\\";
+        private string imageRoot = AppDomain.CurrentDomain.BaseDirectory + "SystemAdvise" + System.IO.Path.DirectorySeparatorChar;
         public ShowNewsForm()
         {
             InitializeComponent();            
+            // Mono lays out no docked child of a form that sizes itself, and the code sizes this one.
+            AutoSize = false;
             // The dialog's cancel button is its only close action.
             base.BtnCancelClick += new EventHandler(ShowNewsForm_BtnCancelClick);
         }
@@ -260,6 +263,8 @@ namespace SystemInfo.Forms
                             // Image.FromFile keeps the file open while the image is alive, so the
                             // cached file stays locked while the dialog shows it.
                             picBox.Image = System.Drawing.Image.FromFile(imageRoot + info.LocalImageGuid + ".jpg");
+                            // A 32-bit copy: X servers' render path (Xvfb) draws no 24-bit picture in a plain PictureBox.
+                            picBox.Image = new Bitmap(picBox.Image);
                             picBox.Height = picBox.Image.Height;
                             picBox.Width = picBox.Image.Width;
                             int formWidth = this.Size.Width;
