@@ -43,6 +43,24 @@ namespace CommonUI.BaseForm
             // The tool properties below read the toolbar, so it must be built first.
             this.InitializeComponent();
         }
+
+        /// <summary>
+        /// The query pane's height (SplitterDistance) is in the designer's units: the fields in it
+        /// grow with the fonts and the pane doesn't, so it grows once as the form loads.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            splitContainer1.SplitterDistance = (int)Math.Round(splitContainer1.SplitterDistance * fontScale);
+            base.OnLoad(e);
+        }
+
+        private float fontScale = 1;
+
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+        {
+            fontScale = factor.Height;
+            base.ScaleControl(factor, specified);
+        }
         #endregion
 
         #region 工具栏
