@@ -394,7 +394,7 @@ namespace Infragistics.Win.UltraWinGrid
             DataGridViewColumn vc;
             if (style == ColumnStyle.Button) vc = new DataGridViewButtonColumn();
             else if (style == ColumnStyle.CheckBox || style == ColumnStyle.TriStateCheckBox || (style == ColumnStyle.Default && t == typeof(bool)))
-                vc = new DataGridViewCheckBoxColumn { ThreeState = style == ColumnStyle.TriStateCheckBox };
+                vc = new DataGridViewCheckBoxColumn { ThreeState = style == ColumnStyle.TriStateCheckBox, CellTemplate = t != typeof(bool) && (t.IsPrimitive || t == typeof(decimal)) ? new NumberCheckBoxCell() : new DataGridViewCheckBoxCell() };
             else if (style == ColumnStyle.Image || (style == ColumnStyle.Default && typeof(Image).IsAssignableFrom(t))) vc = new DataGridViewImageColumn();
             else vc = new DataGridViewTextBoxColumn();
             vc.Name = Key;
@@ -412,6 +412,24 @@ namespace Infragistics.Win.UltraWinGrid
             if (value == null || value is DBNull) return "";
             var f = value as IFormattable;
             return f != null && !string.IsNullOrEmpty(format) ? UltraGrid.Format(f, format) : value.ToString();
+        }
+    }
+
+    // A check box over a 0/1 number (CheckEditor shows it checked or not): Mono's cell draws and
+    // toggles bool values only, so this one shows the number as a bool and stores a bool as 1 or 0.
+    class NumberCheckBoxCell : DataGridViewCheckBoxCell
+    {
+        protected override object GetValue(int rowIndex)
+        {
+            var v = base.GetValue(rowIndex);
+            return v == null || v is DBNull || v is bool ? v : (object)(Convert.ToDecimal(v) != 0);
+        }
+
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            var old = base.GetValue(rowIndex);
+            if (value is bool) value = Convert.ChangeType((bool)value ? 1 : 0, old == null || old is DBNull ? typeof(int) : old.GetType());
+            return base.SetValue(rowIndex, value);
         }
     }
 
