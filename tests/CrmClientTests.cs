@@ -51,7 +51,7 @@ namespace Tests
         [Auth(FunctionKey = "MENU-FORM")]
         public class MenuForm : Form { }
 
-        class Context : IPlugInContext
+        internal class Context : IPlugInContext
         {
             public Form Shown;
             public void ShowMdiWindow(Form form) { Shown = form; }

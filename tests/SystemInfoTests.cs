@@ -1,0 +1,237 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonUI.Authorization;
+using CommonUI.Common;
+using CommonUI.DAO;
+using CommonUI.Model;
+using SystemInfo;
+using Xunit;
+
+namespace Tests
+{
+    public class SystemInfoTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        // Runs a method of a form or of one of SystemInfo's own (often internal) classes.
+        static object Call(object target, string method, params object[] args)
+        {
+            Type t = target as Type ?? target.GetType();
+            return t.GetMethod(method, Any).Invoke(target is Type ? null : target, args);
+        }
+
+        static object Get(object target, string member)
+        {
+            FieldInfo f = target.GetType().GetField(member, Any);
+            return f != null ? f.GetValue(target) : target.GetType().GetProperty(member, Any).GetValue(target, null);
+        }
+
+        static Type SystemInfoType(string name)
+        {
+            return typeof(NewsEditForm).Assembly.GetType("SystemInfo." + name, true);
+        }
+
+        static void AsAdmin()
+        {
+            Db.Connect();
+            AuthHelper.currentUser = new UserInfo { ObjectID = 1, UserID = 1, UserName = "admin", Name = "系统管理员", FranchiserID = 1, AccountID = 1, IsSuperAdmin = 1,
+                CurrentSvcTime = DateTime.Now, StartUpTimesWhenLogin = Environment.TickCount };
+            typeof(SystemInfoModule).GetField("_context", Any).SetValue(null, new CrmClientTests.Context());
+        }
+
+        static List<string> MenusAtLogin(string user)
+        {
+            UserInfo info = UserInfoDAO.CheckUserGetServerIP(user, user, "", "");
+            return info.MenuPopedomList.Select(m => m.GUID).ToList();
+        }
+
+        [Fact]
+        public void NewUserGetsARoleAndTheRolesRightsAreTheMenusAtTheNextLogin()
+        {
+            AsAdmin();
+            int id = UserInfoDAO.CreateNewUser(new UserInfo { Name = "赵测试", Sex = "男", MobilePhone = "13900000001", CreateUserID = 1 });
+            Assert.True(id > 0);
+            UserInfoDAO.AddUser_Re_RoleItem(new User_RoleInfo { UserID = id, RoleID = 2, CreateUserID = 1 });
+            Assert.Contains(UserInfoDAO.GetAllUserToRoleInfos(), r => r.UserID == id && r.RoleID == 2);
+
+            const string userManagement = "7A4F300A-B29A-4393-BB60-EA12455D09FD", billCodes = "02B7D312-A9B3-46a1-8E1A-692EEF52A00C";
+            Assert.Contains(billCodes, MenusAtLogin("clerk"));
+            Assert.DoesNotContain(userManagement, MenusAtLogin("clerk"));
+
+            // 角色管理: 业务员 gets 用户管理 (menu 22) and loses 系统编码 (menu 24)
+            AsAdmin();
+            var grant = new MenuPopedomInfo();
+            grant.ChildAuthList.Add(new MenuPopedomInfo { RefInfo = new Role_Re_MenuPopedomInfo { RoleID = 2, MenuPopedomID = 22 } });
+            var role = new RoleInfo { ObjectID = 2, RoleAuthList = new List<MenuPopedomInfo> { grant } };
+            UserInfoDAO.SaveRoleAuth(new List<RoleInfo> { role }, UserInfoDAO.GetAllRole_Re_MenuPopedomList().FindAll(r => r.RoleID == 2 && r.MenuPopedomID == 24));
+
+            List<string> menus = MenusAtLogin("clerk");
+            Assert.Contains(userManagement, menus);
+            Assert.DoesNotContain(billCodes, menus);
+        }
+
+        [Fact]
+        public void BillNumberPatternIsPreviewedSavedAndRefusedWhenTheSerialIsNotLast()
+        {
+            AsAdmin();
+            // The grid's field layout, as beside CrmClient.exe
+            string fields = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GridFields");
+            Directory.CreateDirectory(fields);
+            File.Copy(Path.Combine(fields, "../../GridFields/CodeGrid.xml"), Path.Combine(fields, "CodeGrid.xml"), true);
+            Func<ReceiptSet> open = () =>
+            {
+                var f = new ReceiptSet();
+                var tree = (Infragistics.Win.UltraWinTree.UltraTree)Get(f, "flexTreeView1");
+                tree.ActiveNode = tree.Nodes[0].Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().First(n => n.Text == "调拨单");
+                Call(f, "flexTreeView1_AfterSelect", null, null);
+                return f;
+            };
+            ReceiptSet form = open();
+            Assert.Equal("DB" + DateTime.Now.ToString("yyyyMM") + "0001", ((Control)Get(form, "TxtLook")).Text); // DB, year, month, serial
+            Call(form, "BtnYearClick");
+            var args = new object[] { null };
+            Assert.False((bool)Call(form, "CheckSerialNumLast", args));
+            Assert.Equal("调拨单编码流水号未位于最后! ", args[0]);
+
+            // the month goes before the year
+            form = open();
+            var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Get(form, "DgvReceipt");
+            grid.ActiveRow = grid.Rows[2];
+            Call(form, "BtnUpClick");
+            string head = "DB" + DateTime.Now.ToString("MMyyyy");
+            Assert.Equal(head + "0001", ((Control)Get(form, "TxtLook")).Text);
+            Call(form, "BtnSave_Click", null, EventArgs.Empty);
+            Assert.Equal(head, ReceiptEncodeDao.ReadReceiptEncodeTbl().Tables[0].Select("Identify = '调拨单'")[0]["LastBillHead"]);
+        }
+
+        [Fact]
+        public void DeletionsAreLoggedAndTheLogQueryFindsThemByTypeAndCode()
+        {
+            AsAdmin();
+            var log = new OperateLogInfo { UserID = 1, OperateType = OperateType.删除, TargetType = OperateTargetType.用户, TargetID = 3, TargetCode = "王新人", Description = "删除用户" };
+            Assert.Equal(-1000, SystemDao.SaveOperateLog(new OperateLogInfo { UserID = 1, OperateType = OperateType.增加, TargetType = OperateTargetType.用户 }));
+            SystemDao.SaveOperateLog(log);
+
+            DateTime today = DateTime.Today;
+            List<OperateLogInfo> found = SystemDao.GetOperateLog(1, today, today.AddDays(1), (int)OperateType.删除, (int)OperateTargetType.用户, "王新人");
+            Assert.Contains(found, l => l.Description == "删除用户");
+            Assert.Empty(SystemDao.GetOperateLog(1, today, today.AddDays(1), (int)OperateType.更改, (int)OperateTargetType.用户, "王新人"));
+        }
+
+        [Fact]
+        public void NoticeImageGoesToThePhotoServerComesBackAndTheNoticeIsEditedAndDeleted()
+        {
+            AsAdmin();
+            byte[] image = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 4, 5 };
+            string path = "";
+            int offset = 0;
+            Assert.Equal(NewsEditForm.ImageOperState.Successed, NewsEditForm.SaveImage2BigFile(ref path, "jpg", image, ref offset));
+
+            var notice = new SystemAdviseInfo { Title = "到货通知", Content = "见图", Adviser = "admin", ImgRelativePath = path, Offset = offset };
+            notice.ObjectID = SystemDao.SaveAdviseInfo(notice);
+            Assert.True(notice.ObjectID > 0);
+            SystemAdviseInfo stored = SystemDao.GetAdviseInfos(10).Single(a => a.ObjectID == notice.ObjectID);
+            byte[] back = null;
+            Assert.Equal(NewsEditForm.ReadImageState.Successed, new NewsEditForm().GetImageData(stored.ImgRelativePath, ref back, stored.Offset));
+            Assert.Equal(image, back);
+
+            stored.Title = "到货通知(改)";
+            Assert.Equal(stored.ObjectID, SystemDao.SaveAdviseInfo(stored));
+            Assert.Equal("到货通知(改)", SystemDao.GetAdviseInfos(10).Single(a => a.ObjectID == notice.ObjectID).Title);
+            SystemDao.DelAdviseInfo(stored);
+            Assert.DoesNotContain(SystemDao.GetAdviseInfos(10), a => a.ObjectID == notice.ObjectID);
+        }
+
+        [Fact]
+        public void PortArrivalTakesTheExpectedDatesButNoEndBeforeTheStart()
+        {
+            AsAdmin();
+            DateTime start = DateTime.Today.AddDays(3);
+            Assert.Equal(0, SystemDao.UpdatePortInfo_WillDeliveryDate(1, start, start.AddDays(-1)).Flag);
+            Assert.True(SystemDao.UpdatePortInfo_WillDeliveryDate(1, start, start.AddDays(2)).Flag > 0);
+            Assert.Equal((DateTime?)start, SystemDao.GetPortInfo(1).WillDeliveryStartDate);
+        }
+
+        [Fact]
+        public void UnsentOrdersOfTheUserAreTheStartPagesWarning()
+        {
+            AsAdmin();
+            bool have;
+            List<NoSendOrderInfo> orders = SystemDao.GetNoSendOrderInfo(1, out have);
+            Assert.True(have);
+            Assert.Equal(new[] { "XS202612010001", "XS202612010002" }, orders.Select(o => o.OrderCode).OrderBy(c => c));
+            Assert.False(SystemDao.GetNoSendOrderInfo(4, out have).Any() || have); // 鸿运's user
+        }
+
+        [Fact]
+        public void EachReportFindsTheSeededRows()
+        {
+            AsAdmin();
+            var reports = new Dictionary<string, string[]>
+            {
+                { "Forms.ReportMessageResearchByTime", new[] { "btnFranchiserByTime_Click", "lstFranchiserByTime" } },
+                { "Forms.ReportMessageResearchForAcc", new[] { "btnFranchiserForAcc_Click", "lstFranchiserForAcc" } },
+                { "Forms.ReportDisplayDeductibleQuery", new[] { "flexButton1_Click", "lst" } },
+                { "Forms.ReportDisplayExecQuery", new[] { "flexButton1_Click", "lst" } },
+                { "Forms.ReportDisplayShopRegisterQuery", new[] { "flexButton1_Click", "lst" } },
+            };
+            foreach (var report in reports)
+            {
+                var form = (Form)Activator.CreateInstance(SystemInfoType(report.Key));
+                Call(form, report.Value[0], null, EventArgs.Empty);
+                Assert.True(((IList)Get(form, report.Value[1])).Count > 0, report.Key);
+            }
+        }
+
+        [Fact]
+        public void MacBindingIsSavedButNotForATakenAddressOrAnUnknownAccount()
+        {
+            AsAdmin();
+            Type dao = SystemInfoType("Dao.UserMacSetDAO");
+            Func<string, string, int> update = (user, macs) => Convert.ToInt32(((DataTable)Call(dao, "UpdateLoginMacAddress", user, macs)).Rows[0][0]);
+            Assert.Equal(1, update("clerk", "00:16:3E:CC:00:01"));
+            Assert.Equal("00:16:3E:CC:00:01", ((DataTable)Call(dao, "QueryUserOldMacAddress", "clerk")).Rows[0][0]);
+            Assert.Equal(0, update("clerk", "00:16:3E:AA:BB:01")); // demo_user's
+            Assert.Equal(2, update("nobody", "00:16:3E:CC:00:02"));
+        }
+
+        [Fact]
+        public void HiddenCountingBillsAreSavedAndTheFilterFollowsThem()
+        {
+            AsAdmin();
+            Type dao = SystemInfoType("Dao.CountingBillDAO");
+            Func<string, IList> search = hidden => (IList)Call(dao, "Search", "", DateTime.Today.AddMonths(-1).ToString(), DateTime.Today.AddDays(1).ToString(), hidden, "", "", "");
+            Assert.True((long)Call(dao, "UpdateCountingBill_IsConceal", "1,1;2,0;") > 0);
+            Assert.Contains(search("1").Cast<object>(), b => Get(b, "BillCode").Equals("PD202612110001"));
+            Assert.DoesNotContain(search("0").Cast<object>(), b => Get(b, "BillCode").Equals("PD202612110001"));
+            Assert.Equal(search("-1").Count, search("0").Count + search("1").Count);
+        }
+
+        [Fact]
+        public void SettingsDictionaryEntriesAndControlRulesAreStored()
+        {
+            AsAdmin();
+            var parm = ((List<SystemParmInfo>)Call(typeof(SystemInfo.Dao.SystemParm), "GetSystemParm"))[0];
+            parm.InstallValue = "7";
+            SystemInfo.Dao.SystemParm.SystemParmEdit(parm);
+            Assert.Equal("7", ((List<SystemParmInfo>)Call(typeof(SystemInfo.Dao.SystemParm), "GetSystemParm"))[0].InstallValue);
+
+            long id = SystemInfo.Dao.DataDictionaryDao.AddDataDictionaryDetail(new DataDictionaryDetail { ID = 5, DisplayName = "冷链车", Description = "测试" });
+            Assert.Contains(SystemInfo.Dao.DataDictionaryDao.ReadDataDictionaryDetail().Tables[0].Select(), r => r["DisplayName"].Equals("冷链车"));
+            SystemInfo.Dao.DataDictionaryDao.DelDataDictionaryDetail(id.ToString());
+            Assert.DoesNotContain(SystemInfo.Dao.DataDictionaryDao.ReadDataDictionaryDetail().Tables[0].Select(), r => r["DisplayName"].Equals("冷链车"));
+
+            Type rules = SystemInfoType("Dao.TimeAndMessageSetParm");
+            object rule = ((IList)Call(rules, "GetTimeAndMessageSetParm"))[0];
+            rule.GetType().GetProperty("ControlParam2").SetValue(rule, "请及时发货");
+            Call(rules, "TimeAndMessageSetParmEdit", rule);
+            Assert.Equal("请及时发货", Get(((IList)Call(rules, "GetTimeAndMessageSetParm"))[0], "ControlParam2"));
+        }
+    }
+}
