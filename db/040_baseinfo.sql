@@ -1,10 +1,11 @@
 -- BaseInfo (001_BaseInfo) and the CommonUI DAOs its jobs go through: goods, contact units,
 -- warehouses, areas, channels, organisations and display policies; the cache check
--- (CRMpGet_N_CheckCacheValidity) that CacheHelper fills its lists from; the operation log.
+-- (CRMpGet_N_CheckCacheValidity) that CacheHelper fills its lists from, for every cached type.
 -- Parameters are positional, in the order the DAOs pass them; result columns are the ones the
 -- DAOs' Build* methods read. "uid" parameters (the current user's ObjectID) are accepted and not used.
 -- The stock and the stock bills are StorageManage's (db/060_storage.sql); the checks before goods or
--- a warehouse are deleted read them.
+-- a warehouse are deleted read them. The users, the franchisers' place in the organisation and the
+-- operation log are SystemInfo's (db/050_systeminfo.sql).
 
 CREATE TABLE Commodity (
   ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -146,44 +147,36 @@ CREATE TABLE ChannelInfo (
   ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
--- 营业部 (OrgType 1), their 服务处 (2, ParentID the 营业部) and the franchisers of a 服务处
--- (3, FranchiserID the Franchiser).
+-- The sales organisation: OrgType 1 营销部, 2 营业部, 3 市场区域, 4 服务处; ParentID the unit above.
+-- A franchiser belongs to a 服务处 (Franchiser.OrganizeID, db/050_systeminfo.sql).
 CREATE TABLE Organize (
   ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   OrgName VARCHAR(100) NOT NULL,
   OrgType INT NOT NULL,
-  ParentID BIGINT NOT NULL DEFAULT 0,
+  ParentID BIGINT NOT NULL DEFAULT 0
+);
+
+-- Display policies (陈列方案) and their groups; the shops that register for one are SystemInfo's
+-- (DisplayShopRegister). DisplayType: the kind a display picker asks for (1 the payout report's,
+-- 2 the running policies', 3 the shop registrations').
+CREATE TABLE DisplayGroup (
+  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  GroupName VARCHAR(100) NOT NULL,
   FranchiserID BIGINT NOT NULL DEFAULT 0
 );
 
-CREATE TABLE DisplayGroup (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  GroupName VARCHAR(100) NOT NULL
-);
-
--- DisplayType: the kind a display picker asks for (1, 2 or 3).
 CREATE TABLE DisplayPolicy (
   ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  DisplayTitle VARCHAR(100) NOT NULL,
+  Title VARCHAR(200) NOT NULL,
   DisplayType INT NOT NULL,
-  GroupID BIGINT NOT NULL DEFAULT 0
-);
-
--- Deletions (OperateType 删除) and changes (更改) that SystemDao.SaveOperateLog writes.
-CREATE TABLE OperateLog (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  UserID BIGINT NOT NULL,
-  OperateType INT NOT NULL,
-  TargetType INT NOT NULL,
-  TargetID BIGINT NOT NULL,
-  TargetCode VARCHAR(100) NULL,
-  Description VARCHAR(500) NULL,
-  FranchiserID BIGINT NOT NULL DEFAULT 0,
-  AccountID BIGINT NOT NULL DEFAULT 0,
-  UserName VARCHAR(50) NULL,
-  IP VARCHAR(50) NULL,
-  HostName VARCHAR(100) NULL,
-  CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+  GroupID BIGINT NOT NULL DEFAULT 0,
+  BeginTime DATETIME NOT NULL,
+  EndTime DATETIME NOT NULL,
+  DisplayDays INT NOT NULL DEFAULT 0,
+  Demand VARCHAR(500) NULL,
+  AwardType VARCHAR(50) NULL,
+  AllotMoney DECIMAL(18,2) NOT NULL DEFAULT 0,
+  FranchiserID BIGINT NOT NULL DEFAULT 0
 );
 
 -- The rows deleted from the cached tables, by CommonUI.Model.EnumCacheType, so that the cache
@@ -212,17 +205,19 @@ DELIMITER //
 
 -- CRMpGet_N_CheckCacheValidity type, 'lastUpdate', uid: 1 when nothing of the type changed since
 -- lastUpdate; else 0, the rows created or changed since then, and the ObjectIDs deleted since
--- then. Types: 1 goods, 2 contact units, 3 users, 4 classes, 5 areas, 8 warehouses, 11 channels;
--- the others (6 settings, 7 unit conversions, 9 dictionaries, 10 routes) are never cached here (1),
--- so their DAOs read the database.
+-- then. Types: 1 goods, 2 contact units, 3 users (the people of the user's franchiser, without
+-- their passwords), 4 classes, 5 areas, 8 warehouses, 11 channels; the others (6 settings, 7 unit
+-- conversions, 9 dictionaries, 10 routes) are never cached here (1), so their DAOs read the database.
 CREATE PROCEDURE CRMpGet_N_CheckCacheValidity(IN p_Type INT, IN p_LastUpdate VARCHAR(40), IN p_UserID BIGINT)
 BEGIN
   DECLARE v_since DATETIME DEFAULT IFNULL(CAST(p_LastUpdate AS DATETIME), '1900-01-01');
   DECLARE v_changed INT DEFAULT 0;
+  DECLARE v_franchiser BIGINT;
+  SET v_franchiser = (SELECT FranchiserID FROM UserInfo WHERE ObjectID = p_UserID);
   CASE p_Type
     WHEN 1 THEN SELECT COUNT(*) INTO v_changed FROM Commodity WHERE GREATEST(CreateDate, ModifyDate) >= v_since;
     WHEN 2 THEN SELECT COUNT(*) INTO v_changed FROM ContactUnit WHERE GREATEST(CreateDate, ModifyDate) >= v_since;
-    WHEN 3 THEN SELECT COUNT(*) INTO v_changed FROM UserInfo WHERE GREATEST(CreateDate, ModifyDate) >= v_since;
+    WHEN 3 THEN SELECT COUNT(*) INTO v_changed FROM UserInfo WHERE FranchiserID = v_franchiser AND GREATEST(CreateDate, ModifyDate) >= v_since;
     WHEN 4 THEN SELECT COUNT(*) INTO v_changed FROM Structure WHERE GREATEST(CreateDate, ModifyDate) >= v_since;
     WHEN 5 THEN SELECT COUNT(*) INTO v_changed FROM SystemArea WHERE GREATEST(CreateTime, ModifyTime) >= v_since;
     WHEN 8 THEN SELECT COUNT(*) INTO v_changed FROM WareHouse WHERE GREATEST(CreateDate, ModifyDate) >= v_since;
@@ -237,7 +232,10 @@ BEGIN
     CASE p_Type
       WHEN 1 THEN SELECT * FROM Commodity WHERE GREATEST(CreateDate, ModifyDate) >= v_since;
       WHEN 2 THEN SELECT * FROM ContactUnit WHERE GREATEST(CreateDate, ModifyDate) >= v_since;
-      WHEN 3 THEN SELECT * FROM UserInfoView WHERE GREATEST(CreateDate, ModifyDate) >= v_since;
+      WHEN 3 THEN SELECT ObjectID AS UserID, ObjectID, CreateUserID, ModifyUserID, CreateDate, ModifyDate, UserName, NULL AS PassWord,
+                         UserProv, UserCity, UserType, NewMac, PCenterID, FranchiserID, AccountID, Flag, Description, Name, Sex,
+                         MobilePhone, HomeAddress, Birthday
+                    FROM UserInfo WHERE FranchiserID = v_franchiser AND GREATEST(CreateDate, ModifyDate) >= v_since ORDER BY ObjectID;
       WHEN 4 THEN SELECT * FROM Structure WHERE GREATEST(CreateDate, ModifyDate) >= v_since;
       WHEN 5 THEN SELECT * FROM SystemArea WHERE GREATEST(CreateTime, ModifyTime) >= v_since;
       WHEN 8 THEN SELECT * FROM WareHouse WHERE GREATEST(CreateDate, ModifyDate) >= v_since;
@@ -501,13 +499,14 @@ END //
 -- EXEC CRM_Organize_GetYYB → the 营业部.
 CREATE PROCEDURE CRM_Organize_GetYYB()
 BEGIN
-  SELECT ObjectID, OrgName FROM Organize WHERE OrgType = 1 ORDER BY ObjectID;
+  SELECT ObjectID, OrgName FROM Organize WHERE OrgType = 2 ORDER BY ObjectID;
 END //
 
--- EXEC CRM_Organize_GetFWC yybID → the 服务处 of a 营业部.
+-- EXEC CRM_Organize_GetFWC yybID → the 服务处 of a 营业部 (in its 市场区域).
 CREATE PROCEDURE CRM_Organize_GetFWC(IN p_YYB BIGINT)
 BEGIN
-  SELECT ObjectID, OrgName FROM Organize WHERE OrgType = 2 AND ParentID = p_YYB ORDER BY ObjectID;
+  SELECT fwc.ObjectID, fwc.OrgName FROM Organize fwc JOIN Organize sxqy ON sxqy.ObjectID = fwc.ParentID
+   WHERE fwc.OrgType = 4 AND sxqy.ParentID = p_YYB ORDER BY fwc.ObjectID;
 END //
 
 -- EXEC CRM_FranchiserInfo_GetByGroupID yybID, fwcID → the franchisers of the 服务处 (fwcID 0: of every
@@ -515,8 +514,8 @@ END //
 CREATE PROCEDURE CRM_FranchiserInfo_GetByGroupID(IN p_YYB BIGINT, IN p_FWC BIGINT)
 BEGIN
   SELECT f.ObjectID, f.FranchiserName AS OrgName
-    FROM Organize o JOIN Organize fwc ON fwc.ObjectID = o.ParentID JOIN Franchiser f ON f.ObjectID = o.FranchiserID
-   WHERE o.OrgType = 3 AND (p_FWC = 0 OR fwc.ObjectID = p_FWC) AND (p_YYB = 0 OR fwc.ParentID = p_YYB)
+    FROM Franchiser f JOIN Organize fwc ON fwc.ObjectID = f.OrganizeID JOIN Organize sxqy ON sxqy.ObjectID = fwc.ParentID
+   WHERE (p_FWC = 0 OR fwc.ObjectID = p_FWC) AND (p_YYB = 0 OR sxqy.ParentID = p_YYB)
    ORDER BY f.ObjectID;
 END //
 
@@ -529,22 +528,7 @@ END //
 -- EXEC CRM_DisplayPolicy_GetDisplay UserID, QueryType → the display policies of that kind.
 CREATE PROCEDURE CRM_DisplayPolicy_GetDisplay(IN p_UserID BIGINT, IN p_QueryType INT)
 BEGIN
-  SELECT ObjectID, DisplayTitle FROM DisplayPolicy WHERE DisplayType = p_QueryType ORDER BY ObjectID;
-END //
-
--- ---------------------------------------------------------------- the operation log (SystemDao.SaveOperateLog)
-
--- EXEC CRM_OperateLog_ADD UserID, OperateType, TargetType, TargetID, 'TargetCode', 'Desc', F, A, 'UserName',
--- 'ip', 'host' → the new ObjectID.
-CREATE PROCEDURE CRM_OperateLog_ADD(IN p_UserID BIGINT, IN p_OperateType INT, IN p_TargetType INT, IN p_TargetID BIGINT,
-  IN p_TargetCode VARCHAR(100), IN p_Description VARCHAR(500), IN p_FranchiserID BIGINT, IN p_AccountID BIGINT,
-  IN p_UserName VARCHAR(50), IN p_IP VARCHAR(50), IN p_HostName VARCHAR(100))
-BEGIN
-  INSERT INTO OperateLog (UserID, OperateType, TargetType, TargetID, TargetCode, Description, FranchiserID, AccountID,
-                          UserName, IP, HostName)
-  VALUES (p_UserID, p_OperateType, p_TargetType, p_TargetID, p_TargetCode, p_Description, IFNULL(p_FranchiserID, 0),
-          IFNULL(p_AccountID, 0), p_UserName, p_IP, p_HostName);
-  SELECT LAST_INSERT_ID();
+  SELECT ObjectID, Title AS DisplayTitle FROM DisplayPolicy WHERE DisplayType = p_QueryType ORDER BY ObjectID;
 END //
 
 DELIMITER ;
@@ -598,11 +582,6 @@ SELECT d.ObjectID, v.DisplayName
     UNION ALL SELECT 'ItemUnit', '杯' UNION ALL SELECT 'ItemUnit', '罐' UNION ALL SELECT 'ItemUnit', '箱') v ON v.KeyWord = d.KeyWord
  WHERE NOT EXISTS (SELECT 1 FROM DataDictionaryDetail x WHERE x.ID = d.ObjectID);
 
--- Two salesmen (people without a login) for the 业务员 pickers.
-INSERT INTO UserInfo (CreateUserID, ModifyUserID, UserType, FranchiserID, AccountID, Flag, Description, Name, Sex, MobilePhone)
-VALUES (1, 1, 0, 1, 1, 1, '业务员', '张伟', '男', '13800000001'),
-       (1, 1, 0, 1, 1, 1, '业务员', '李娜', '女', '13800000002');
-
 INSERT INTO SystemArea (AreaID, ParentAreaID, AreaType, AreaChnName, ClassCode) VALUES
  (1, 0, 1, '中国', '1'),
  (35, 1, 2, '福建省', '35'), (44, 1, 2, '广东省', '44'),
@@ -619,22 +598,28 @@ INSERT INTO ContactUnit (ObjectID, ClassID, UnitType, UName, Code, CustomerName,
                          CountyID, CustomerGrade, FranchiserID, AccountID) VALUES
  (1, 1102, 0, '晨光乳业', 'GYS001', '广州晨光乳业有限公司', '020-80000001', '陈经理', '13900000001', '广州市天河区', 440106, '', 1, 1),
  (2, 1103, 1, '湖里分销', 'FX001', '厦门湖里食品分销部', '0592-5000001', '林经理', '13900000002', '厦门市湖里区', 350206, 'A', 1, 1);
+-- The salesman of 思明便利店 and of the 车销一号仓 is 李业务 (UserInfo 2, the login clerk, db/050_systeminfo.sql).
 INSERT INTO ContactUnit (ObjectID, ClassID, UnitType, UName, Code, CustomerName, Tel, Address, CountyID, CustomerGrade,
                          ChannelId, ChannelName, adscriptionManID, adscriptionMan, FranchiserID, AccountID)
-SELECT 3, 1104, 1, '思明便利店', 'MD001', '厦门思明区好邻居便利店', '0592-2000001', '厦门市思明区', 350203, 'B', 6, '便利店',
-       u.ObjectID, u.Name, 1, 1 FROM UserInfo u WHERE u.Name = '张伟' AND u.UserName IS NULL;
+VALUES (3, 1104, 1, '思明便利店', 'MD001', '厦门思明区好邻居便利店', '0592-2000001', '厦门市思明区', 350203, 'B', 6, '便利店',
+        2, '李业务', 1, 1);
 
 INSERT INTO WareHouse (ObjectID, CName, Code, Description, BatchFlag, QualityFlag, CarFlag, FranchiserID, AccountID)
 VALUES (1, '总仓', 'CK001', '主仓库', 1, 1, 0, 1, 1);
 INSERT INTO WareHouse (ObjectID, CName, Code, Description, BusinessManID, BusinessMan, CarFlag, FranchiserID, AccountID)
-SELECT 2, '车销一号仓', 'CK002', '张伟的车销仓', u.ObjectID, u.Name, 1, 1, 1 FROM UserInfo u WHERE u.Name = '张伟' AND u.UserName IS NULL;
+VALUES (2, '车销一号仓', 'CK002', '李业务的车销仓', 2, '李业务', 1, 1, 1);
 INSERT INTO WareHouse (ObjectID, CName, Code, Description, FranchiserID, AccountID) VALUES (3, '新仓库', 'CK003', '尚未初始化', 1, 1);
 
-INSERT INTO Organize (ObjectID, OrgName, OrgType, ParentID, FranchiserID) VALUES
- (1, '厦门营业部', 1, 0, 0), (2, '福州营业部', 1, 0, 0),
- (3, '思明服务处', 2, 1, 0), (4, '湖里服务处', 2, 1, 0), (5, '鼓楼服务处', 2, 2, 0),
- (6, '演示经销商', 3, 3, 1);
+-- 华南营销部 > 厦门营业部 (闽南市场区域: 思明, 湖里 and 泉州服务处) and 福州营业部 (闽东市场区域:
+-- 鼓楼服务处). The demo franchiser is 思明服务处's (db/050_systeminfo.sql places the franchisers).
+INSERT INTO Organize (ObjectID, OrgName, OrgType, ParentID) VALUES
+ (1, '厦门营业部', 2, 6), (2, '福州营业部', 2, 6),
+ (3, '思明服务处', 4, 7), (4, '湖里服务处', 4, 7), (5, '鼓楼服务处', 4, 8),
+ (6, '华南营销部', 1, 0), (7, '闽南市场区域', 3, 1), (8, '闽东市场区域', 3, 2), (9, '泉州服务处', 4, 7);
 
-INSERT INTO DisplayGroup (ObjectID, GroupName) VALUES (1, '饮品陈列组'), (2, '食品陈列组');
-INSERT INTO DisplayPolicy (ObjectID, DisplayTitle, DisplayType, GroupID) VALUES
- (1, '端架陈列方案', 1, 1), (2, '堆头陈列方案', 2, 1), (3, '冰柜陈列方案', 3, 2);
+-- The demo franchiser's display policies, running around the day the schema is loaded.
+INSERT INTO DisplayGroup (ObjectID, GroupName, FranchiserID) VALUES (1, '饮品陈列组', 1), (2, '食品陈列组', 1);
+INSERT INTO DisplayPolicy (ObjectID, Title, DisplayType, GroupID, BeginTime, EndTime, DisplayDays, Demand, AwardType, AllotMoney, FranchiserID) VALUES
+ (1, '端架陈列方案', 1, 1, CURDATE() - INTERVAL 20 DAY, CURDATE() + INTERVAL 40 DAY, 60, '端架整层陈列晨光纯牛奶', '现金', 5000.00, 1),
+ (2, '堆头陈列方案', 2, 1, CURDATE() - INTERVAL 10 DAY, CURDATE() + INTERVAL 20 DAY, 30, '可乐堆头不少于20箱', '货补', 3000.00, 1),
+ (3, '冰柜陈列方案', 3, 2, CURDATE() - INTERVAL 5 DAY, CURDATE() + INTERVAL 25 DAY, 30, '冰柜整层陈列晨光酸奶', '现金', 2000.00, 1);

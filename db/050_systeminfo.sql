@@ -3,23 +3,16 @@
 -- the operation log (LogQueryForm), the administrator's tools (FindUserInfoFrm, FindK3ToTELNORIXOrderForm,
 -- TimeAndMessageSetForm, UserMacSetForm, HideStorageOrderForm, MD5ToolForm), the five reports, the
 -- unsent orders of the start page's warning and the notices' photo server. Tables of 010, 020 and 030
--- are used here. Tables that other parts read or write too (organisation, counting bills, sell orders,
--- display policies) are created only where missing; shared seed rows go in only where none are there.
+-- are used here, and BaseInfo's organisation, warehouses and display policies (db/040_baseinfo.sql)
+-- and StorageManage's counting bills (db/060_storage.sql); the cache check (CRMpGet_N_CheckCacheValidity,
+-- the user cache too) is BaseInfo's.
 SET NAMES utf8mb4;
 
 -- ---------------------------------------------------------------- tables
 
--- Rows deleted from a cached list (CacheHelper): CRMpGet_N_CheckCacheValidity reports them.
--- CacheType is CommonUI.Model.EnumCacheType.
-CREATE TABLE CacheDeleted (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  CacheType INT NOT NULL,
-  DeletedID BIGINT NOT NULL,
-  DeleteDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
-) ENGINE=InnoDB;
-
--- The operation log (SystemDao.SaveOperateLog). OperateType and TargetType are CommonUI.Common.OperateType
--- and OperateTargetType values.
+-- The operation log: the deletions (OperateType 删除) and changes (更改) that SystemDao.SaveOperateLog
+-- writes, of every part (BaseInfo's goods, contact units and warehouses among them). OperateType and
+-- TargetType are CommonUI.Common.OperateType and OperateTargetType values.
 CREATE TABLE OperateLog (
   ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   UserID BIGINT NOT NULL,
@@ -32,8 +25,8 @@ CREATE TABLE OperateLog (
   CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
   IP VARCHAR(50) NULL,
   HostName VARCHAR(100) NULL,
-  FranchiserID BIGINT NULL,
-  AccountID BIGINT NULL,
+  FranchiserID BIGINT NOT NULL DEFAULT 0,
+  AccountID BIGINT NOT NULL DEFAULT 0,
   KEY IX_OperateLog_Date (CreateDate)
 ) ENGINE=InnoDB;
 
@@ -44,42 +37,15 @@ CREATE TABLE FileMD5 (
   Path VARCHAR(500) NOT NULL DEFAULT ''
 ) ENGINE=InnoDB;
 
--- The sales organisation: OrgType 1 营销部, 2 营业部, 3 市场区域, 4 服务处; ParentID the unit above.
-CREATE TABLE IF NOT EXISTS Organize (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  OrgName VARCHAR(100) NOT NULL,
-  OrgType INT NOT NULL,
-  ParentID BIGINT NOT NULL DEFAULT 0
-) ENGINE=InnoDB;
-
--- A franchiser's 服务处 (Organize), its kind (CommonUI.Common.FranchiserType: 1 经销商, 2 配送商) and
+-- A franchiser's 服务处 (Organize, OrgType 4: db/040_baseinfo.sql), its kind (CommonUI.Common.FranchiserType: 1 经销商, 2 配送商) and
 -- its number at the center.
 ALTER TABLE Franchiser ADD COLUMN IF NOT EXISTS OrganizeID BIGINT NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS DealerType INT NOT NULL DEFAULT 1,
   ADD COLUMN IF NOT EXISTS CenterID VARCHAR(50) NOT NULL DEFAULT '';
 
--- Counting bills (盘点单) as far as the stocktake reports and 盘点单显示管理 read them: the boxes counted
--- (natural, standard and assessed boxes) and whether the bill is hidden (IsConceal 1).
-CREATE TABLE IF NOT EXISTS CountingBill (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  BillCode VARCHAR(50) NOT NULL,
-  BillDate DATETIME NOT NULL,
-  FranchiserID BIGINT NOT NULL,
-  CName VARCHAR(100) NULL,
-  CreateManName VARCHAR(50) NULL,
-  Auditby VARCHAR(50) NULL,
-  AuditDate DATETIME NULL,
-  BillStatus INT NOT NULL DEFAULT 0,
-  IsConceal INT NOT NULL DEFAULT 0,
-  NaturalBox DECIMAL(18,2) NOT NULL DEFAULT 0,
-  NormalBox DECIMAL(18,2) NOT NULL DEFAULT 0,
-  CheckBox DECIMAL(18,2) NOT NULL DEFAULT 0,
-  KEY IX_CountingBill_Franchiser (FranchiserID, BillDate)
-) ENGINE=InnoDB;
-
 -- Sell orders as far as the start page's warning reads them: an audited order (BillStatus 1) of the
 -- user's franchiser that is not sent yet (IsSend 0).
-CREATE TABLE IF NOT EXISTS SellOrder (
+CREATE TABLE SellOrder (
   ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   BillCode VARCHAR(50) NOT NULL,
   BillDate DATETIME NOT NULL,
@@ -97,27 +63,9 @@ CREATE TABLE K3ToTELNORIXOrder (
   SyncDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
 ) ENGINE=InnoDB;
 
--- Display policies (陈列方案), their groups, and the shops that registered for one (RouteID: RouteInfo).
--- A registration is executed (paid out) once ExecuteTime is set.
-CREATE TABLE IF NOT EXISTS DisplayGroup (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  GroupName VARCHAR(100) NOT NULL,
-  FranchiserID BIGINT NOT NULL DEFAULT 0
-) ENGINE=InnoDB;
-
-CREATE TABLE IF NOT EXISTS DisplayPolicy (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  Title VARCHAR(200) NOT NULL,
-  BeginTime DATETIME NOT NULL,
-  EndTime DATETIME NOT NULL,
-  DisplayDays INT NOT NULL DEFAULT 0,
-  Demand VARCHAR(500) NULL,
-  AwardType VARCHAR(50) NULL,
-  AllotMoney DECIMAL(18,2) NOT NULL DEFAULT 0,
-  FranchiserID BIGINT NOT NULL DEFAULT 0
-) ENGINE=InnoDB;
-
-CREATE TABLE IF NOT EXISTS DisplayShopRegister (
+-- The shops that registered for a display policy (DisplayPolicy, DisplayGroup: db/040_baseinfo.sql;
+-- RouteID: RouteInfo). A registration is executed (paid out) once ExecuteTime is set.
+CREATE TABLE DisplayShopRegister (
   ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   PolicyID BIGINT NOT NULL,
   GroupID BIGINT NOT NULL DEFAULT 0,
@@ -140,32 +88,6 @@ CREATE TABLE IF NOT EXISTS DisplayShopRegister (
 ) ENGINE=InnoDB;
 
 DELIMITER //
-
--- ---------------------------------------------------------------- cache (CacheHelper)
-
--- SystemDao.CheckCacheValidity: CRMpGet_N_CheckCacheValidity type,'since',uid
--- Table 0: [0][0] 1 = nothing changed since 'since'. Else table 1: the rows changed since then (the
--- columns the type's Build method reads), table 2: the ObjectIDs deleted since then.
--- Type 3 (UserInfo): the people of the user's franchiser.
-CREATE PROCEDURE CRMpGet_N_CheckCacheValidity(IN CacheType INT, IN LastUpdateTime VARCHAR(50), IN UserID BIGINT)
-BEGIN
-  DECLARE since DATETIME DEFAULT COALESCE(ClientDateTime(LastUpdateTime), '1900-01-01');
-  DECLARE f BIGINT;
-  SET f = (SELECT u.FranchiserID FROM UserInfo u WHERE u.ObjectID = UserID);
-  IF CacheType = 3 THEN
-    SELECT IF(EXISTS (SELECT 1 FROM UserInfo u WHERE u.FranchiserID = f AND GREATEST(u.CreateDate, u.ModifyDate) >= since)
-              OR EXISTS (SELECT 1 FROM CacheDeleted d WHERE d.CacheType = 3 AND d.DeleteDate >= since), 0, 1) AS Unchanged;
-    SELECT u.ObjectID AS UserID, u.ObjectID, u.CreateUserID, u.ModifyUserID, u.CreateDate, u.ModifyDate, u.UserName,
-           NULL AS PassWord, u.UserProv, u.UserCity, u.UserType, u.NewMac, u.PCenterID, u.FranchiserID, u.AccountID,
-           u.Flag, u.Description, u.Name, u.Sex, u.MobilePhone, u.HomeAddress, u.Birthday
-    FROM UserInfo u
-    WHERE u.FranchiserID = f AND GREATEST(u.CreateDate, u.ModifyDate) >= since
-    ORDER BY u.ObjectID;
-    SELECT d.DeletedID AS ObjectID FROM CacheDeleted d WHERE d.CacheType = 3 AND d.DeleteDate >= since;
-  ELSE
-    SELECT 1 AS Unchanged;
-  END IF;
-END //
 
 -- ---------------------------------------------------------------- users (UserManageFrm, ApplyUserForm)
 
@@ -204,7 +126,6 @@ BEGIN
   IF EXISTS (SELECT 1 FROM UserInfo u WHERE u.ObjectID = ObjectID AND COALESCE(u.UserName, '') = '') THEN
     DELETE FROM User_Re_Role WHERE User_Re_Role.UserID = ObjectID;
     DELETE FROM UserInfo WHERE UserInfo.ObjectID = ObjectID;
-    INSERT INTO CacheDeleted (CacheType, DeletedID) VALUES (3, ObjectID);
     SELECT 1 AS Result;
   ELSE
     SELECT -1 AS Result;
@@ -643,7 +564,8 @@ BEGIN
 END //
 
 -- CountingBillDAO.Search (盘点单显示管理): exec CRM_CountingBill_IsConceal_GetList 'BillCode','Begin','End',
--- 'IsConceal','FranchiserID','YYBGroupID','FWCGroupID' (dates culture-formatted; '' or '-1' = any).
+-- 'IsConceal','FranchiserID','YYBGroupID','FWCGroupID' (dates culture-formatted; '' or '-1' = any). A
+-- counting bill is the franchiser's whose warehouse it counts.
 CREATE PROCEDURE CRM_CountingBill_IsConceal_GetList(
   IN BillCode VARCHAR(50), IN BeginTime VARCHAR(50), IN EndTime VARCHAR(50), IN IsConceal VARCHAR(10),
   IN FranchiserID VARCHAR(20), IN YYBGroupID VARCHAR(20), IN FWCGroupID VARCHAR(20))
@@ -651,18 +573,19 @@ BEGIN
   DECLARE b DATETIME DEFAULT DATE(ClientDateTime(BeginTime));
   DECLARE e DATETIME DEFAULT DATE(ClientDateTime(EndTime)) + INTERVAL 1 DAY;
   SELECT c.ObjectID, c.IsConceal, IF(c.IsConceal = 1, '隐藏', '显示') AS IsConcealName, yyb.OrgName AS YYBName,
-         fwc.OrgName AS FWCName, f.FranchiserName, c.BillCode, DATE_FORMAT(c.BillDate, '%Y-%m-%d') AS BillDate, c.CName,
-         c.CreateManName, c.Auditby, DATE_FORMAT(c.AuditDate, '%Y-%m-%d') AS AuditDate,
-         IF(c.BillStatus = 1, '已审核', '编辑') AS BillStatus
+         fwc.OrgName AS FWCName, f.FranchiserName, c.BillCode, DATE_FORMAT(c.BillDate, '%Y-%m-%d') AS BillDate, w.CName,
+         c.Principal AS CreateManName, c.Auditby, DATE_FORMAT(c.AuditDate, '%Y-%m-%d') AS AuditDate,
+         IF(c.BillStatus = 2, '已审核', '编辑') AS BillStatus
   FROM CountingBill c
-  JOIN Franchiser f ON f.ObjectID = c.FranchiserID
+  JOIN WareHouse w ON w.ObjectID = c.WareHouseID
+  JOIN Franchiser f ON f.ObjectID = w.FranchiserID
   LEFT JOIN Organize fwc ON fwc.ObjectID = f.OrganizeID
   LEFT JOIN Organize sxqy ON sxqy.ObjectID = fwc.ParentID
   LEFT JOIN Organize yyb ON yyb.ObjectID = sxqy.ParentID
   WHERE (COALESCE(BillCode, '') = '' OR c.BillCode LIKE CONCAT('%', TRIM(BillCode), '%'))
     AND (b IS NULL OR c.BillDate >= b) AND (e IS NULL OR c.BillDate < e)
     AND (COALESCE(IsConceal, '') IN ('', '-1') OR c.IsConceal = IsConceal)
-    AND (COALESCE(FranchiserID, '') IN ('', '0') OR c.FranchiserID = FranchiserID)
+    AND (COALESCE(FranchiserID, '') IN ('', '0') OR w.FranchiserID = FranchiserID)
     AND (COALESCE(YYBGroupID, '') IN ('', '0') OR yyb.ObjectID = YYBGroupID)
     AND (COALESCE(FWCGroupID, '') IN ('', '0') OR fwc.ObjectID = FWCGroupID)
   ORDER BY c.BillDate DESC, c.ObjectID DESC;
@@ -715,7 +638,8 @@ BEGIN
   CREATE TEMPORARY TABLE tmp_fr AS
     SELECT yxb.OrgName AS yxbname, yyb.OrgName AS yybname, sxqy.OrgName AS sxqyname, fwc.OrgName AS fwcname,
            f.FranchiserName AS franchisername,
-           (SELECT MAX(c.BillDate) FROM CountingBill c WHERE c.FranchiserID = f.ObjectID AND c.BillDate >= since) AS CountingBillDate,
+           (SELECT MAX(c.BillDate) FROM CountingBill c JOIN WareHouse w ON w.ObjectID = c.WareHouseID
+             WHERE w.FranchiserID = f.ObjectID AND c.BillDate >= since) AS CountingBillDate,
            f.DealerType AS type, f.ObjectID
     FROM Franchiser f
     LEFT JOIN Organize fwc ON fwc.ObjectID = f.OrganizeID
@@ -740,7 +664,8 @@ BEGIN
          fwc.OrgName AS fwcname, f.FranchiserName AS franchisername, SUM(c.NaturalBox) AS zramount,
          SUM(c.NormalBox) AS bzamount, SUM(c.CheckBox) AS khamount
   FROM CountingBill c
-  JOIN Franchiser f ON f.ObjectID = c.FranchiserID
+  JOIN WareHouse w ON w.ObjectID = c.WareHouseID
+  JOIN Franchiser f ON f.ObjectID = w.FranchiserID
   LEFT JOIN Organize fwc ON fwc.ObjectID = f.OrganizeID
   LEFT JOIN Organize sxqy ON sxqy.ObjectID = fwc.ParentID
   LEFT JOIN Organize yyb ON yyb.ObjectID = sxqy.ParentID
@@ -816,13 +741,15 @@ DELIMITER ;
 UPDATE YLEnterpriseSetting SET Value1 = 1, Value2 = 'http://127.0.0.1:@@PHOTO_PORT@@/' WHERE SettingKey = 'PhotoServer';
 
 -- demo_user (ObjectID 13661, the account the code gives the MAC binding and counting-bill tools), and
--- clerk, a plain user with the role 业务员; both password = user name.
+-- clerk, a plain user with the role 业务员, the salesman of BaseInfo's 车销一号仓 and 思明便利店; both
+-- password = user name. People without a login: 王新人, and the salesman 李娜 for the 业务员 pickers.
 INSERT INTO UserInfo (ObjectID, CreateUserID, ModifyUserID, UserName, PassWord, FranchiserID, AccountID, Flag, IsAdmin, Name,
-                      Sex, MobilePhone, UserProv, UserCity, NewMac) VALUES
- (2, -1, -1, 'clerk', EncodePassword('clerk'), 1, 1, 1, 0, '李业务', '男', '13800000002', '福建', '厦门', ''),
- (3, -1, -1, NULL, NULL, 1, 1, 0, 0, '王新人', '女', '13800000003', '福建', '厦门', ''),
+                      Sex, MobilePhone, UserProv, UserCity, NewMac, Description) VALUES
+ (2, -1, -1, 'clerk', EncodePassword('clerk'), 1, 1, 1, 0, '李业务', '男', '13800000002', '福建', '厦门', '', '业务员'),
+ (3, -1, -1, NULL, NULL, 1, 1, 0, 0, '王新人', '女', '13800000003', '福建', '厦门', '', NULL),
+ (5, 1, 1, NULL, NULL, 1, 1, 1, 0, '李娜', '女', '13800000005', '福建', '厦门', '', '业务员'),
  (13661, -1, -1, 'demo_user', EncodePassword('demo_user'), 1, 1, 1, 1, '演示管理员', '男', '13800013661', '福建', '厦门',
-  '00:16:3E:AA:BB:01,00:16:3E:AA:BB:02');
+  '00:16:3E:AA:BB:01,00:16:3E:AA:BB:02', NULL);
 
 INSERT INTO RoleInfo (ObjectID, CreateUserID, RoleName, GroupName, `Describe`, IsFlag, Description, FranchiserID, AccountID) VALUES
  (2, -1, '业务员', '销售', '查看报表、系统编码', 0, '', 1, 1),
@@ -831,35 +758,16 @@ INSERT INTO Role_Re_MenuPopedom (CreateUserID, RoleID, MenuPopedomID, Franchiser
 SELECT -1, 2, m.ObjectID, 1, 1 FROM MenuPopedom m WHERE m.ObjectID IN (20, 24, 32, 33, 34) ORDER BY m.ObjectID;
 INSERT INTO User_Re_Role (CreateUserID, UserID, RoleID, FranchiserID, AccountID) VALUES (-1, 2, 2, 1, 1);
 
--- The sales organisation and the franchisers it serves.
-INSERT INTO Organize (OrgName, OrgType, ParentID)
-SELECT '华南营销部', 1, 0 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM Organize);
-INSERT INTO Organize (OrgName, OrgType, ParentID)
-SELECT '福建营业部', 2, o.ObjectID FROM Organize o WHERE o.OrgName = '华南营销部' AND NOT EXISTS (SELECT 1 FROM Organize x WHERE x.OrgType = 2);
-INSERT INTO Organize (OrgName, OrgType, ParentID)
-SELECT '闽南市场区域', 3, o.ObjectID FROM Organize o WHERE o.OrgName = '福建营业部' AND NOT EXISTS (SELECT 1 FROM Organize x WHERE x.OrgType = 3);
-INSERT INTO Organize (OrgName, OrgType, ParentID)
-SELECT t.n, 4, o.ObjectID FROM Organize o JOIN (SELECT '厦门服务处' AS n UNION ALL SELECT '泉州服务处') t
-WHERE o.OrgName = '闽南市场区域' AND NOT EXISTS (SELECT 1 FROM Organize x WHERE x.OrgType = 4);
-UPDATE Franchiser f SET f.OrganizeID = (SELECT o.ObjectID FROM Organize o WHERE o.OrgName = '厦门服务处'), f.DealerType = 2, f.CenterID = 'C0001'
+-- The franchisers in BaseInfo's sales organisation (db/040_baseinfo.sql): the demo franchiser and
+-- 厦门同安批发部 in 思明 and 湖里服务处, 泉州鸿运商行 in 泉州服务处.
+UPDATE Franchiser f SET f.OrganizeID = (SELECT o.ObjectID FROM Organize o WHERE o.OrgName = '思明服务处'), f.DealerType = 2, f.CenterID = 'C0001'
 WHERE f.ObjectID = 1;
 INSERT INTO Franchiser (ObjectID, FranchiserName, IP, OrganizeID, DealerType, CenterID)
 SELECT 2, '泉州鸿运商行', '127.0.0.1:@@DB_PORT@@', o.ObjectID, 1, 'C0002' FROM Organize o WHERE o.OrgName = '泉州服务处';
 INSERT INTO Franchiser (ObjectID, FranchiserName, IP, OrganizeID, DealerType, CenterID)
-SELECT 3, '厦门同安批发部', '127.0.0.1:@@DB_PORT@@', o.ObjectID, 1, 'C0003' FROM Organize o WHERE o.OrgName = '厦门服务处';
+SELECT 3, '厦门同安批发部', '127.0.0.1:@@DB_PORT@@', o.ObjectID, 1, 'C0003' FROM Organize o WHERE o.OrgName = '湖里服务处';
 INSERT INTO UserInfo (ObjectID, CreateUserID, UserName, PassWord, FranchiserID, AccountID, Flag, Name) VALUES
  (4, -1, 'hongyun', EncodePassword('hongyun'), 2, 2, 1, '陈鸿运');
-
--- Counting bills: the demo franchiser and 泉州鸿运商行 counted this month, 厦门同安批发部 has not.
-INSERT INTO CountingBill (BillCode, BillDate, FranchiserID, CName, CreateManName, Auditby, AuditDate, BillStatus, IsConceal,
-                          NaturalBox, NormalBox, CheckBox)
-SELECT t.* FROM (
-  SELECT 'PD' AS c, GREATEST(CURDATE() - INTERVAL 3 DAY, DATE_FORMAT(CURDATE(), '%Y-%m-01')) AS d, 1 AS f, '主仓库' AS w, '系统管理员' AS m, '系统管理员' AS a,
-         CURDATE() - INTERVAL 2 DAY AS ad, 1 AS s, 0 AS h, 1180.00 AS nb, 1200.00 AS sb, 1150.00 AS kb
-  UNION ALL SELECT 'PD', GREATEST(CURDATE() - INTERVAL 1 DAY, DATE_FORMAT(CURDATE(), '%Y-%m-01')), 1, '二号仓库', '李业务', NULL, NULL, 0, 0, 310.00, 300.00, 295.00
-  UNION ALL SELECT 'PD', GREATEST(CURDATE() - INTERVAL 2 DAY, DATE_FORMAT(CURDATE(), '%Y-%m-01')), 2, '鸿运仓库', '陈鸿运', '陈鸿运', CURDATE() - INTERVAL 2 DAY, 1, 1, 640.00, 650.00, 600.00
-) t WHERE NOT EXISTS (SELECT 1 FROM CountingBill);
-UPDATE CountingBill SET BillCode = CONCAT('PD', DATE_FORMAT(BillDate, '%Y%m%d'), LPAD(ObjectID, 4, '0')) WHERE BillCode = 'PD';
 
 -- Unsent audited sell orders of the demo franchiser (the start page warns of them), and the K3 transfers.
 INSERT INTO SellOrder (BillCode, BillDate, FranchiserID, CreateUserID, BillStatus, IsSend)
@@ -873,72 +781,43 @@ INSERT INTO K3ToTELNORIXOrder (BillCode, Result, SyncDate) VALUES
  ('XS202612010002', '同步失败：客户编码不存在', NOW() - INTERVAL 2 DAY),
  ('XS202612010002', '同步成功', NOW() - INTERVAL 1 DAY);
 
--- Display policies, a group, routes and shop registrations (two paid out).
-INSERT INTO RouteInfo (RouteCode, RouteName, Description, FranchiserID, AccountID)
-SELECT t.* FROM (SELECT 'XL001' AS c, '思明线' AS n, '' AS d, 1 AS f, 1 AS a UNION ALL SELECT 'XL002', '湖里线', '', 1, 1) t
-WHERE NOT EXISTS (SELECT 1 FROM RouteInfo);
-INSERT INTO DisplayGroup (GroupName, FranchiserID) SELECT '商超组', 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM DisplayGroup);
-INSERT INTO DisplayPolicy (Title, BeginTime, EndTime, DisplayDays, Demand, AwardType, AllotMoney, FranchiserID)
-SELECT t.* FROM (
-  SELECT '春节端架陈列' AS t, CURDATE() - INTERVAL 20 DAY AS b, CURDATE() + INTERVAL 40 DAY AS e, 60 AS d,
-         '端架整层陈列花生牛奶' AS m, '现金' AS a, 5000.00 AS x, 1 AS f
-  UNION ALL SELECT '堆头陈列', CURDATE() - INTERVAL 10 DAY, CURDATE() + INTERVAL 20 DAY, 30, '堆头不少于20箱', '货补', 3000.00, 1
-) t WHERE NOT EXISTS (SELECT 1 FROM DisplayPolicy);
+-- Routes and the shops registered for BaseInfo's display policies (db/040_baseinfo.sql), two paid out.
+INSERT INTO RouteInfo (RouteCode, RouteName, Description, FranchiserID, AccountID) VALUES
+ ('XL001', '思明线', '', 1, 1), ('XL002', '湖里线', '', 1, 1);
 INSERT INTO DisplayShopRegister (PolicyID, GroupID, RouteID, PersonName, CustomerName, CustomerAddress, LinkMobile, ResponsableMan,
                                  RegisterTime, DisplayPlace, DisplayMode, DisplayCommoditys, DisplayMoney, RegisterCheckMan,
                                  ExecuteMan, ExecuteTime, AwardMoney)
 SELECT p.ObjectID, (SELECT MIN(g.ObjectID) FROM DisplayGroup g), (SELECT MIN(r.ObjectID) FROM RouteInfo r), t.pn, t.cn, t.ca, t.lm, t.rm,
        CURDATE() - INTERVAL t.rd DAY, t.dp, t.dm, t.dc, t.mo, t.rc, t.em, IF(t.ed IS NULL, NULL, CURDATE() - INTERVAL t.ed DAY), t.am
 FROM DisplayPolicy p JOIN (
-  SELECT '春节端架陈列' AS ti, '李业务' AS pn, '万家福超市' AS cn, '厦门市思明区湖滨南路1号' AS ca, '0592-5550001' AS lm, '张店长' AS rm,
-         15 AS rd, '入口端架' AS dp, '端架' AS dm, '花生牛奶' AS dc, 800.00 AS mo, '系统管理员' AS rc, '李业务' AS em, 5 AS ed, 800.00 AS am
-  UNION ALL SELECT '春节端架陈列', '李业务', '惠民便利店', '厦门市湖里区县后路8号', '0592-5550002', '刘老板', 12, '收银台旁', '端架',
-         '花生牛奶,核桃奶', 500.00, '系统管理员', '李业务', 2, 500.00
-  UNION ALL SELECT '堆头陈列', '李业务', '好又多超市', '厦门市思明区厦禾路99号', '0592-5550003', '陈经理', 6, '主通道', '堆头',
-         '八宝粥', 1200.00, '系统管理员', NULL, NULL, 0.00
-) t ON t.ti = p.Title
-WHERE NOT EXISTS (SELECT 1 FROM DisplayShopRegister);
+  SELECT '端架陈列方案' AS ti, '李业务' AS pn, '万家福超市' AS cn, '厦门市思明区湖滨南路1号' AS ca, '0592-5550001' AS lm, '张店长' AS rm,
+         15 AS rd, '入口端架' AS dp, '端架' AS dm, '晨光纯牛奶' AS dc, 800.00 AS mo, '系统管理员' AS rc, '李业务' AS em, 5 AS ed, 800.00 AS am
+  UNION ALL SELECT '端架陈列方案', '李业务', '惠民便利店', '厦门市湖里区县后路8号', '0592-5550002', '刘老板', 12, '收银台旁', '端架',
+         '晨光纯牛奶,晨光酸奶', 500.00, '系统管理员', '李业务', 2, 500.00
+  UNION ALL SELECT '堆头陈列方案', '李业务', '好又多超市', '厦门市思明区厦禾路99号', '0592-5550003', '陈经理', 6, '主通道', '堆头',
+         '可乐', 1200.00, '系统管理员', NULL, NULL, 0.00
+) t ON t.ti = p.Title;
 
 -- System parameters (SystemFrm reads them in SystemOptionType order): InstallValue '' / NULL = the default.
-INSERT INTO SystemParm (Type, KeyWord, DisplayName, InstallValue, DefaultValue, Memo)
-SELECT '系统', t.k, t.n, t.i, t.d, t.m FROM (
-  SELECT 1 AS k, '单据预读方式' AS n, '-1' AS i, '-1' AS d, '-1 本月单据, 0 本周单据, 其他 指定数量' AS m
-  UNION ALL SELECT 2, '单据编码方式', '0', '0', '0 自动编码, 1 手动编码'
-  UNION ALL SELECT 3, '月结时间', '-1', '-1', '-1 下月1日, 0 本月最后一天, 其他 下月的日'
-  UNION ALL SELECT 4, '是否允许离线查询操作', '0', '0', '0 否, 1 是'
-  UNION ALL SELECT 5, '单据缓存天数', '7', '7', '天'
-  UNION ALL SELECT 6, '是否报警', '0', '0', '0 报警, 1 不报警'
-  UNION ALL SELECT 7, '商品编码方式', '0', '0', '0 自动编码, 1 手动编码'
-  UNION ALL SELECT 8, '报警间隔时间', '30', '30', '分钟'
-  UNION ALL SELECT 9, '盘点单过滤条件', '', '', ''
-) t WHERE NOT EXISTS (SELECT 1 FROM SystemParm p WHERE p.KeyWord = t.k);
+-- 商品编码方式 (7) is BaseInfo's (db/040_baseinfo.sql), 月结时间 (3) and 盘点单过滤条件 (9) StorageManage's
+-- (db/060_storage.sql).
+INSERT INTO SystemParm (Type, KeyWord, DisplayName, InstallValue, DefaultValue, Memo) VALUES
+ ('系统', 1, '单据预读方式', '-1', '-1', '-1 本月单据, 0 本周单据, 其他 指定数量'),
+ ('系统', 2, '单据编码方式', '0', '0', '0 自动编码, 1 手动编码'),
+ ('系统', 4, '是否允许离线查询操作', '0', '0', '0 否, 1 是'),
+ ('系统', 5, '单据缓存天数', '7', '7', '天'),
+ ('系统', 6, '是否报警', '0', '0', '0 报警, 1 不报警'),
+ ('系统', 8, '报警间隔时间', '30', '30', '分钟');
 
--- The data dictionary: units (editable) and the commodity shapes (fixed).
-INSERT IGNORE INTO DataDictionary (KeyWord, DisplayName, IsFlag) VALUES
- ('ItemUnit', '计量单位', 1), ('WeightUnit', '重量单位', 1), ('VolUnit', '体积单位', 1), ('DateUnit', '保质期单位', 0),
- ('CommodityShape', '商品形态', 0);
-INSERT INTO DataDictionaryDetail (ID, DisplayName, Description)
-SELECT d.ObjectID, t.n, t.m FROM DataDictionary d JOIN (
-  SELECT 'ItemUnit' AS k, '箱' AS n, '' AS m UNION ALL SELECT 'ItemUnit', '瓶', '' UNION ALL SELECT 'ItemUnit', '听', ''
-  UNION ALL SELECT 'WeightUnit', '千克', 'kg' UNION ALL SELECT 'WeightUnit', '克', 'g'
-  UNION ALL SELECT 'VolUnit', '升', 'L' UNION ALL SELECT 'VolUnit', '毫升', 'ml'
-  UNION ALL SELECT 'DateUnit', '天', '' UNION ALL SELECT 'DateUnit', '月', ''
-  UNION ALL SELECT 'CommodityShape', '液体', '' UNION ALL SELECT 'CommodityShape', '固体', ''
-) t ON t.k = d.KeyWord
-WHERE NOT EXISTS (SELECT 1 FROM DataDictionaryDetail x WHERE x.ID = d.ObjectID);
-
--- Bill-number patterns (系统编码): 商品 and 批次 at the top, the bills below 单据. Parts: 年 (2 or 4 digits),
--- 月, 日, 通配符 (as given) and 流水号 (last).
-INSERT INTO BillCode (Identify, DisplayName, Memo)
-SELECT t.i, t.n, '' FROM (
-  SELECT '商品' AS i, '商品编码' AS n UNION ALL SELECT '批次', '批次编码' UNION ALL SELECT '调拨单', '调拨单编码'
-  UNION ALL SELECT '盘点单', '盘点单编码' UNION ALL SELECT '销售订单', '销售订单编码' UNION ALL SELECT '进货订单', '进货订单编码'
-  UNION ALL SELECT '订单发货', '订单发货单编码'
-) t WHERE NOT EXISTS (SELECT 1 FROM BillCode b WHERE b.Identify = t.i);
+-- Bill-number patterns (系统编码): 商品 (BaseInfo's, db/040_baseinfo.sql) and 批次 at the top, the bills
+-- below 单据. Parts: 年 (2 or 4 digits), 月, 日, 通配符 (as given) and 流水号 (last). The data dictionary's
+-- entries are those of the parts that read them (units: db/040_baseinfo.sql; counting: db/060_storage.sql).
+INSERT INTO BillCode (Identify, DisplayName, Memo) VALUES
+ ('批次', '批次编码', ''), ('调拨单', '调拨单编码', ''), ('盘点单', '盘点单编码', ''), ('销售订单', '销售订单编码', ''),
+ ('进货订单', '进货订单编码', ''), ('订单发货', '订单发货单编码', '');
 INSERT INTO BillCodeDetail (CodeID, OrderNumber, BType, Length, BValue)
 SELECT b.ObjectID, t.o, t.t, t.l, t.v FROM BillCode b JOIN (
-  SELECT '商品' AS i, 1 AS o, '通配符' AS t, 1 AS l, 'SP' AS v UNION ALL SELECT '商品', 2, '流水号', 6, '000001'
-  UNION ALL SELECT '批次', 1, '年', 4, DATE_FORMAT(NOW(), '%Y') UNION ALL SELECT '批次', 2, '月', 2, DATE_FORMAT(NOW(), '%m')
+  SELECT '批次' AS i, 1 AS o, '年' AS t, 4 AS l, DATE_FORMAT(NOW(), '%Y') AS v UNION ALL SELECT '批次', 2, '月', 2, DATE_FORMAT(NOW(), '%m')
   UNION ALL SELECT '批次', 3, '流水号', 4, '0001'
   UNION ALL SELECT '调拨单', 1, '通配符', 1, 'DB' UNION ALL SELECT '调拨单', 2, '年', 4, DATE_FORMAT(NOW(), '%Y')
   UNION ALL SELECT '调拨单', 3, '月', 2, DATE_FORMAT(NOW(), '%m') UNION ALL SELECT '调拨单', 4, '流水号', 4, '0001'
@@ -951,12 +830,11 @@ SELECT b.ObjectID, t.o, t.t, t.l, t.v FROM BillCode b JOIN (
   UNION ALL SELECT '进货订单', 3, '月', 2, DATE_FORMAT(NOW(), '%m') UNION ALL SELECT '进货订单', 4, '流水号', 4, '0001'
   UNION ALL SELECT '订单发货', 1, '通配符', 1, 'FH' UNION ALL SELECT '订单发货', 2, '年', 4, DATE_FORMAT(NOW(), '%Y')
   UNION ALL SELECT '订单发货', 3, '月', 2, DATE_FORMAT(NOW(), '%m') UNION ALL SELECT '订单发货', 4, '流水号', 4, '0001'
-) t ON t.i = b.Identify
-WHERE NOT EXISTS (SELECT 1 FROM BillCodeDetail x WHERE x.CodeID = b.ObjectID);
+) t ON t.i = b.Identify;
 
--- The operation log: changes and deletions done before.
+-- The operation log: changes and deletions done before, of BaseInfo's goods, warehouses and contact units.
 INSERT INTO OperateLog (UserID, UserName, OperateType, TargetType, TargetID, TargetCode, Description, CreateDate, IP, HostName,
                         FranchiserID, AccountID) VALUES
- (1, '系统管理员', 7, 1, 0, 'SP000012', '更改商品零售价', NOW() - INTERVAL 3 DAY, '127.0.0.1', 'crm-pc', 1, 1),
- (1, '系统管理员', 3, 3, 0, 'CK003', '删除仓库 三号仓库', NOW() - INTERVAL 2 DAY, '127.0.0.1', 'crm-pc', 1, 1),
- (2, '李业务', 7, 2, 0, 'KH0008', '更改客户联系电话', NOW() - INTERVAL 1 DAY, '127.0.0.1', 'crm-pc2', 1, 1);
+ (1, '系统管理员', 7, 1, 3, 'SP0003', '更改商品零售价', NOW() - INTERVAL 3 DAY, '127.0.0.1', 'crm-pc', 1, 1),
+ (1, '系统管理员', 3, 3, 4, 'CK004', '删除仓库 旧仓库', NOW() - INTERVAL 2 DAY, '127.0.0.1', 'crm-pc', 1, 1),
+ (2, '李业务', 7, 2, 3, 'MD001', '更改客户联系电话', NOW() - INTERVAL 1 DAY, '127.0.0.1', 'crm-pc2', 1, 1);

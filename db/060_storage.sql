@@ -96,7 +96,9 @@ CREATE TABLE IF NOT EXISTS WareHouseBillTypeName (
 );
 
 -- 库存盘点单: CountType 静态盘点/动态盘点, CountCom 所有商品/账面数量不为零/选择商品 (the dictionaries'
--- names); the counts per month (ActualAmount1..6, the month in ActualAmountTitle1..6).
+-- names); the counts per month (ActualAmount1..6, the month in ActualAmountTitle1..6). For SystemInfo's
+-- stocktake reports and 盘点单显示管理 (db/050_systeminfo.sql; the bill is the franchiser's of its
+-- warehouse): the boxes counted (natural, standard and assessed) and whether it is hidden (IsConceal 1).
 CREATE TABLE IF NOT EXISTS CountingBill (
   ObjectID BIGINT NOT NULL PRIMARY KEY,
   BillCode VARCHAR(50) NOT NULL,
@@ -111,6 +113,10 @@ CREATE TABLE IF NOT EXISTS CountingBill (
   AuditDate DATETIME NULL,
   ReportMan VARCHAR(50) NULL,
   ReportDate DATETIME NULL,
+  IsConceal INT NOT NULL DEFAULT 0,
+  NaturalBox DECIMAL(18,2) NOT NULL DEFAULT 0,
+  NormalBox DECIMAL(18,2) NOT NULL DEFAULT 0,
+  CheckBox DECIMAL(18,2) NOT NULL DEFAULT 0,
   CreateUserID BIGINT NOT NULL DEFAULT -1,
   CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
   ModifyUserID BIGINT NOT NULL DEFAULT -1,
@@ -933,7 +939,7 @@ SET @m1 = @m0 - INTERVAL 1 MONTH, @m2 = @m0 - INTERVAL 2 MONTH, @m3 = @m0 - INTE
 SET @t1 = DATE_FORMAT(@m0, '%Y-%m'), @t2 = DATE_FORMAT(@m1, '%Y-%m'), @t3 = DATE_FORMAT(@m2, '%Y-%m'),
     @t4 = DATE_FORMAT(@m3, '%Y-%m'), @t5 = DATE_FORMAT(@m0 - INTERVAL 4 MONTH, '%Y-%m'), @t6 = DATE_FORMAT(@m0 - INTERVAL 5 MONTH, '%Y-%m');
 
--- BaseInfo's master rows (db/040_baseinfo.sql): 总仓 and 张伟's 车销一号仓; 清泉矿泉水, 可乐, 方便面 and
+-- BaseInfo's master rows (db/040_baseinfo.sql): 总仓 and 李业务's 车销一号仓; 清泉矿泉水, 可乐, 方便面 and
 -- 好味苏打饼干 in stock, 晨光纯牛奶 and 晨光酸奶 not; 思明便利店 buys from the 车销一号仓.
 SET @w1 = (SELECT ObjectID FROM WareHouse WHERE Code = 'CK001'), @w2 = (SELECT ObjectID FROM WareHouse WHERE Code = 'CK002');
 SET @c1 = (SELECT ObjectID FROM Commodity WHERE CommodityCode = 'SP0003'), @c2 = (SELECT ObjectID FROM Commodity WHERE CommodityCode = 'SP0005'),
@@ -1022,6 +1028,10 @@ CALL StorageSeedBill(2, @m0 + INTERVAL 4 HOUR, @w2, 0, '车销补货', 1, 2, @a1
 CALL StorageSeedCounting(@m0 + INTERVAL 5 HOUR, @w1, '选择商品', 1, CONCAT(@c4, '%@#B004%@#20'), @b);
 CALL StorageSeedCounting(@m0 + INTERVAL 6 HOUR, @w1, '选择商品', 1, CONCAT(@c4, '%@#B004%@#86@@@', @c3, '%@#B003%@#25'), @b);
 CALL StorageSeedCounting(@m0 + INTERVAL 7 HOUR, @w2, '所有商品', 0, CONCAT(@c1, '%@#%@#175@@@', @c2, '%@#%@#108@@@', @c3, '%@#%@#0@@@', @c4, '%@#%@#60@@@', @c5, '%@#%@#0@@@', @c6, '%@#%@#0'), @b);
+-- the boxes counted, as the stocktake reports read them (natural, standard, assessed)
+UPDATE CountingBill SET NaturalBox = 1, NormalBox = 1, CheckBox = 1 WHERE BillDate = @m0 + INTERVAL 5 HOUR;
+UPDATE CountingBill SET NaturalBox = 4.5, NormalBox = 4, CheckBox = 4 WHERE BillDate = @m0 + INTERVAL 6 HOUR;
+UPDATE CountingBill SET NaturalBox = 14.5, NormalBox = 14, CheckBox = 13.5 WHERE BillDate = @m0 + INTERVAL 7 HOUR;
 
 -- the seed lines of batches take the batch's production and expiry dates
 UPDATE WareHouseBillDetail d JOIN WareHouseBill b ON b.ObjectID = d.WareHouseBillID

@@ -207,9 +207,12 @@ namespace Tests
             AsAdmin();
             Type dao = SystemInfoType("Dao.CountingBillDAO");
             Func<string, IList> search = hidden => (IList)Call(dao, "Search", "", DateTime.Today.AddMonths(-1).ToString(), DateTime.Today.AddDays(1).ToString(), hidden, "", "", "");
-            Assert.True((long)Call(dao, "UpdateCountingBill_IsConceal", "1,1;2,0;") > 0);
-            Assert.Contains(search("1").Cast<object>(), b => Get(b, "BillCode").Equals("PD202612110001"));
-            Assert.DoesNotContain(search("0").Cast<object>(), b => Get(b, "BillCode").Equals("PD202612110001"));
+            object[] bills = search("-1").Cast<object>().ToArray();
+            object hide = Get(bills[0], "BillCode");
+            Func<object, object> id = b => b.GetType().GetProperty("ObjectID", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).GetValue(b);
+            Assert.True((long)Call(dao, "UpdateCountingBill_IsConceal", id(bills[0]) + ",1;" + id(bills[1]) + ",0;") > 0);
+            Assert.Contains(search("1").Cast<object>(), b => Get(b, "BillCode").Equals(hide));
+            Assert.DoesNotContain(search("0").Cast<object>(), b => Get(b, "BillCode").Equals(hide));
             Assert.Equal(search("-1").Count, search("0").Count + search("1").Count);
         }
 
