@@ -276,6 +276,46 @@ BEGIN
   SELECT 1 AS Result;
 END //
 
+-- ---------------------------------------------------------------- data rights (DataLimitFrm)
+
+-- UserInfoDAO.GetDataPopedomList (数据权限, and BaseInfo's forms after a save): exec CRMpGet_DataPopedomByUserID
+-- @UserID=uid → the user's data rights (PopedomType CommonUI.Common.AuthorityType: 0 仓库, 1 供应商, 2 客户, 3 商品).
+CREATE PROCEDURE CRMpGet_DataPopedomByUserID(IN UserID BIGINT)
+BEGIN
+  SELECT p.ObjectID, p.CreateUserID, p.ModifyUserID, p.CreateDate, p.ModifyDate, p.UserID, p.PopedomType, p.ID, p.Flag,
+         p.State, p.Description
+  FROM DataPopedom p WHERE p.UserID = UserID ORDER BY p.ObjectID;
+END //
+
+-- UserInfoDAO.SaveUserAuthority: EXEC CRM_DataPopedom_ADD 'UserID,PopedomType,ID,null,null,null,null,F,A;...' → 0.
+-- A right the user holds already is not added twice; the four middle fields (null as DataLimitFrm sends them)
+-- are not kept.
+CREATE PROCEDURE CRM_DataPopedom_ADD(IN Items TEXT)
+BEGIN
+  DECLARE rest TEXT DEFAULT TRIM(COALESCE(Items, ''));
+  DECLARE item VARCHAR(500);
+  WHILE rest <> '' DO
+    SET item = SUBSTRING_INDEX(rest, ';', 1);
+    SET rest = IF(LOCATE(';', rest) > 0, SUBSTRING(rest, LOCATE(';', rest) + 1), '');
+    IF item <> '' THEN
+      INSERT INTO DataPopedom (UserID, PopedomType, ID, FranchiserID, AccountID)
+      SELECT t.u, t.k, t.i, t.f, t.a FROM (
+        SELECT SUBSTRING_INDEX(item, ',', 1) AS u, SUBSTRING_INDEX(SUBSTRING_INDEX(item, ',', 2), ',', -1) AS k,
+               SUBSTRING_INDEX(SUBSTRING_INDEX(item, ',', 3), ',', -1) AS i,
+               SUBSTRING_INDEX(SUBSTRING_INDEX(item, ',', -2), ',', 1) AS f, SUBSTRING_INDEX(item, ',', -1) AS a) t
+      WHERE NOT EXISTS (SELECT 1 FROM DataPopedom p WHERE p.UserID = t.u AND p.PopedomType = t.k AND p.ID = t.i);
+    END IF;
+  END WHILE;
+  SELECT 0 AS Result;
+END //
+
+-- UserInfoDAO.SaveUserAuthority: EXEC CRM_DataPopedom_Del 'oid,oid,...' (DataPopedom ObjectIDs) → 0.
+CREATE PROCEDURE CRM_DataPopedom_Del(IN ObjectIDs TEXT)
+BEGIN
+  DELETE FROM DataPopedom WHERE FIND_IN_SET(DataPopedom.ObjectID, REPLACE(COALESCE(ObjectIDs, ''), ' ', '')) > 0;
+  SELECT 0 AS Result;
+END //
+
 -- ---------------------------------------------------------------- bill numbers (ReceiptSet)
 
 -- ReceiptEncodeDao.ReadReceiptEncodeTbl: exec CRM_BillCode_GL uid

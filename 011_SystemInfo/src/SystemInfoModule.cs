@@ -4,6 +4,7 @@ using SystemInfo.Forms;
 using CommonUI.Helper;
 using Infragistics.Win.UltraWinToolbars;
 using System.Windows.Forms;
+using BaseInfo;
 
 using DBLibrary;
 using CommonUI.Authorization;
@@ -54,16 +55,12 @@ namespace SystemInfo
                 {
                     CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.Forms.UserManageFrm>(m_context, toolbarsManager, tsmi, "用户管理", false, true, SystemInfo.Properties.Resources.用户管理);
                     CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.Forms.RoleManageFrm>(m_context, toolbarsManager, tsmi, "角色管理", false, true, SystemInfo.Properties.Resources.group_edit);
-#if BASE_INFO // 数据权限 needs BaseInfo.DAO.Commodity (001_BaseInfo), not in the build yet
                     CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.Forms.DataLimitFrm>(m_context, toolbarsManager, tsmi, "数据权限", false, false, SystemInfo.Properties.Resources.数据权限);
-#endif
                 }
                 CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.ReceiptSet>(m_context, toolbarsManager, tsmi, "系统编码", false, false, SystemInfo.Properties.Resources.单据数码工具);
                 CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemFrm>(m_context, toolbarsManager, tsmi, "系统设置", false, false, SystemInfo.Properties.Resources.系统设置1);
                 CommonUI.Helper.MenuHelper.RegisterChildMenu<Dictionary>(m_context, toolbarsManager, tsmi, "数据字典", false, false, SystemInfo.Properties.Resources.数据字典1);
-#if REPORT_PRINTER // 打印模板 needs ReportPrinter.PrintTemplateSettingForm (008_ReportPrinter), not in the build yet
                 CommonUI.Helper.MenuHelper.RegisterChildMenu<SystemInfo.Forms.PrintTemplateSettingDialog>(m_context, toolbarsManager, tsmi,"打印模板", false, false, SystemInfo.Properties.Resources.打印模板设计);
-#endif
 
                 if (AuthHelper.currentUser.IsSuperAdmin == 1)
                 {

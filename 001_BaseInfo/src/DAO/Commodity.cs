@@ -57,13 +57,42 @@ namespace BaseInfo.DAO
         /// </summary>
         public static List<CommodityInfo> GetCommodityByClassID(long ClassID, long UserID, IUserInfo currentUser)
         {
+            return InClass(CommodityDAO.GetAuthCommodity(currentUser), ClassID);
+        }
+
+        /// <summary>
+        /// All goods, whatever the user's data rights (数据权限 grants rights on them).
+        /// </summary>
+        public static List<CommodityInfo> GetAllCommodity()
+        {
+            return CommodityDAO.GetAllCommodity();
+        }
+
+        /// <summary>
+        /// GetCommodityByBrandSort of all goods, whatever the user's data rights.
+        /// </summary>
+        public static List<CommodityInfo> GetCommodityByBrandSortEx(string brand, string sort, long UserID)
+        {
+            return CommodityDAO.GetAllCommodity().FindAll(i => i.Brand == brand && (sort == "" || (i.CommoditySort ?? "") == sort));
+        }
+
+        /// <summary>
+        /// GetCommodityByClassID of all goods, whatever the user's data rights.
+        /// </summary>
+        public static List<CommodityInfo> GetCommodityByClassIDEx(long ClassID, long UserID)
+        {
+            return InClass(CommodityDAO.GetAllCommodity(), ClassID);
+        }
+
+        private static List<CommodityInfo> InClass(List<CommodityInfo> goods, long ClassID)
+        {
             List<StructureInfo> structures = Structure.GetAllStructure((long)StructureType.Commodity);
             List<long> classids = new List<long> { ClassID };
             for (int i = 0; i < classids.Count; i++)
             {
                 classids.AddRange(structures.Where(s => s.PObjectID == classids[i]).Select(s => s.ObjectID));
             }
-            return CommodityDAO.GetAuthCommodity(currentUser).FindAll(i => classids.Contains(i.ClassID));
+            return goods.FindAll(i => classids.Contains(i.ClassID));
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Runtime;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Forms;
+using ReportPrinter;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;

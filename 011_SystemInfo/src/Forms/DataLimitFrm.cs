@@ -4,6 +4,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using CommonInterface;
+using ReportPrinter;
 using CommonUI.Authorization;
 using Infragistics.Win.UltraWinExplorerBar;
 using CommonUI;

@@ -11,6 +11,7 @@ using FlexGUI.Service;
 using FlexGUI.Helper;
 using FlexGUI.Interface;
 using Infragistics.Win;
+using ReportPrinter;
 using CommonUI;
 using CommonUI.Common;
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using CommonUI.BaseForm;
+using BaseInfo;
 using CommonUI.DAO;
 using CommonUI.Model;
 using System.Windows.Forms;
