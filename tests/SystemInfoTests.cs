@@ -217,6 +217,40 @@ namespace Tests
         }
 
         [Fact]
+        public void DataRightsSavedInDataLimitFrmAreTheGoodsOfAPlainUser()
+        {
+            AsAdmin();
+            string fields = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GridFields");
+            Directory.CreateDirectory(fields);
+            foreach (string file in Directory.GetFiles(Path.Combine(fields, "../../GridFields"), "Grid*.xml"))
+                File.Copy(file, Path.Combine(fields, Path.GetFileName(file)), true);
+            var form = new SystemInfo.Forms.DataLimitFrm();
+            form.Show();
+            Func<CommodityInfo> water = () => ((Infragistics.Win.UltraWinListView.UltraListView)Get(form, "flexListViewEx1")).Items
+                .Select(i => (UserInfo)i.Tag).Single(u => u.UserName == "clerk").CommodityList.Single(c => c.CommodityCode == "SP0003");
+            Func<List<string>> clerksGoods = () => CommodityDAO.GetAuthCommodity(UserInfoDAO.CheckUserGetServerIP("clerk", "clerk", "", "")).Select(c => c.CommodityCode).ToList();
+            Action save = () =>
+            {
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                    if (box != null) { timer.Stop(); box.Close(); }
+                };
+                timer.Start();
+                Call(form, "flexToolbarsManager1_ToolClick", null, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("保  存")));
+            };
+
+            water().Check = true;
+            save();
+            Assert.Equal(new[] { "SP0003" }, clerksGoods());
+            water().Check = false; // the list after the save, with the right just granted
+            save();
+            Assert.Empty(clerksGoods());
+            form.Close();
+        }
+
+        [Fact]
         public void SettingsDictionaryEntriesAndControlRulesAreStored()
         {
             AsAdmin();
