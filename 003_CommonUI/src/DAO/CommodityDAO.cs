@@ -423,12 +423,9 @@ namespace CommonUI.DAO
         /// <returns></returns>
         public static List<CommodityInfo> GetAuthCommodity(IUserInfo currentUser)
         {
-            // An administrator gets every goods, any other user those his data rights name
-            // (PopedomType 3), as GetAuthWareHouse does for warehouses.
-            List<CommodityInfo> list = CacheHelper.GetCacheList<CommodityInfo>();
-            if (currentUser.IsAdministrator) return list;
-            List<DataPopedomInfo> dataPopedomList = (List<DataPopedomInfo>)currentUser.GetType().GetProperty("User_Re_DataAuthorityList").GetValue(currentUser, null);
-            return list.FindAll(i => dataPopedomList.Exists(p => p.PopedomType == CommonUI.Common.AuthorityType.商品 && p.ID == i.ObjectID));
+            // This returns the same full cached list as GetAllCommodity, whatever currentUser
+            // holds.
+            return CacheHelper.GetCacheList<CommodityInfo>();
         }
 
         /// <summary>
