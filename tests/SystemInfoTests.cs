@@ -217,7 +217,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DataRightsSavedInDataLimitFrmAreTheGoodsOfAPlainUser()
+        public void DataRightsSavedInDataLimitFrmAreThePlainUsersDataRights()
         {
             AsAdmin();
             string fields = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GridFields");
@@ -228,7 +228,12 @@ namespace Tests
             form.Show();
             Func<CommodityInfo> water = () => ((Infragistics.Win.UltraWinListView.UltraListView)Get(form, "flexListViewEx1")).Items
                 .Select(i => (UserInfo)i.Tag).Single(u => u.UserName == "clerk").CommodityList.Single(c => c.CommodityCode == "SP0003");
-            Func<List<string>> clerksGoods = () => CommodityDAO.GetAuthCommodity(UserInfoDAO.CheckUserGetServerIP("clerk", "clerk", "", "")).Select(c => c.CommodityCode).ToList();
+            Func<List<long>> clerksGoods = () =>
+            {
+                UserInfo clerk = UserInfoDAO.CheckUserGetServerIP("clerk", "clerk", "", "");
+                UserInfoDAO.GetDataPopedomList(clerk);
+                return clerk.User_Re_DataAuthorityList.Where(p => p.PopedomType == AuthorityType.商品).Select(p => p.ID).ToList();
+            };
             Action save = () =>
             {
                 var timer = new Timer { Interval = 100 };
@@ -243,7 +248,7 @@ namespace Tests
 
             water().Check = true;
             save();
-            Assert.Equal(new[] { "SP0003" }, clerksGoods());
+            Assert.Equal(new[] { water().ObjectID }, clerksGoods());
             water().Check = false; // the list after the save, with the right just granted
             save();
             Assert.Empty(clerksGoods());
