@@ -43,6 +43,7 @@ namespace Infragistics.Win
                 if (this[i].ToString().StartsWith(text ?? "", StringComparison.CurrentCultureIgnoreCase)) return i;
             return -1;
         }
+        public int FindString(string text) { return FindString(text, -1); }
         public ValueListItem Add(ValueListItem item) { items.Add(item); return item; }
         public ValueListItem Add(object dataValue) { return Add(new ValueListItem(dataValue)); }
         public ValueListItem Add(object dataValue, string displayText) { return Add(new ValueListItem(dataValue, displayText)); }
@@ -67,6 +68,8 @@ namespace Infragistics.Win
         public ValueList() { ValueListItems = new ValueListItemsCollection(items); }
         public ValueListItemsCollection ValueListItems { get; }
         public string Key { get; set; }
+        // The item chosen last; only kept.
+        public ValueListItem SelectedItem { get; set; }
         // Index of the first item whose display text starts with / equals the text (ignoring case), or -1.
         public int FindString(string text)
         {

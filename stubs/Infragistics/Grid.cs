@@ -228,6 +228,8 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Hidden { get; set; }
         public bool HeaderVisible { get; set; }
         public bool ColHeadersVisible { get { return colHeadersVisible; } set { colHeadersVisible = value; Layout.Grid.ApplySettings(); } }
+        // Adds a new item to the bound list and makes its row the active one.
+        public UltraGridRow AddNew() { var grid = Layout.Grid as UltraGrid; return grid == null ? null : grid.AddNewRow(); }
     }
 
     public class ColumnsCollection : KeyedItems<UltraGridColumn>
@@ -319,6 +321,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public UltraGridBand Band { get; }
         public string Key { get; }
+        // A column reads as its key.
+        public override string ToString() { return Key; }
         public int Index { get; }
         public ColumnHeader Header { get; }
         public Type DataType { get { return Descriptor.PropertyType; } }
@@ -627,6 +631,17 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance Appearance { get; set; } = new Appearance();
         public bool Hidden { get; set; }
         public void SetValue(object value, bool storeInUndo) { Value = value; }
+        // Undoes the edit in progress in the cell.
+        public void CancelUpdate() { var vc = ViewCell; if (vc != null && vc.DataGridView.CurrentCell == vc) vc.DataGridView.CancelEdit(); }
+        // A cell's own tooltip, tag and style only keep their value; its own ValueList makes it a drop-down of that list.
+        public string ToolTipText { get; set; }
+        public object Tag { get; set; }
+        public ColumnStyle Style { get; set; }
+        public ValueList ValueList
+        {
+            get { var combo = Editor as EditorWithCombo; return combo == null ? null : combo.ValueList; }
+            set { Editor = value == null ? null : new EditorWithCombo(new DefaultEditorOwner(new DefaultEditorOwnerSettings { ValueList = value })); }
+        }
         // The cell's own editor (e.g. a drop-down of a ValueList), else the column's.
         public EmbeddableEditorBase Editor
         {
@@ -970,6 +985,30 @@ namespace Infragistics.Win.UltraWinGrid
                 if (c != null) OnDoubleClickCell(new DoubleClickCellEventArgs(c));
                 OnDoubleClickRow(new DoubleClickRowEventArgs(Wrap(view.Rows[e.RowIndex])));
             };
+            // An EditButton cell shows a button at its right; a click on the button raises ClickCellButton (not in a read-only grid).
+            view.CellPainting += (s, e) =>
+            {
+                var c = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? CellAt(e.RowIndex, e.ColumnIndex) : null;
+                if (c == null || c.Column.Style != ColumnStyle.EditButton) return;
+                var selected = (e.State & DataGridViewElementStates.Selected) != 0;
+                using (var back = new SolidBrush(selected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
+                    e.Graphics.FillRectangle(back, e.CellBounds);
+                using (var line = new Pen(view.GridColor))
+                    e.Graphics.DrawRectangle(line, e.CellBounds.Left - 1, e.CellBounds.Top - 1, e.CellBounds.Width, e.CellBounds.Height);
+                var button = new Rectangle(e.CellBounds.Right - EditButtonWidth - 1, e.CellBounds.Top + 1, EditButtonWidth, e.CellBounds.Height - 3);
+                var text = new Rectangle(e.CellBounds.Left + 2, e.CellBounds.Top, e.CellBounds.Width - EditButtonWidth - 4, e.CellBounds.Height);
+                TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, text,
+                    selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+                ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
+                TextRenderer.DrawText(e.Graphics, "...", view.Font, button, Color.Black);
+                e.Handled = true;
+            };
+            view.CellMouseClick += (s, e) =>
+            {
+                var c = e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.Button == MouseButtons.Left ? CellAt(e.RowIndex, e.ColumnIndex) : null;
+                if (c != null && c.Column.Style == ColumnStyle.EditButton && !view.ReadOnly && e.X >= view.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Width - EditButtonWidth - 1)
+                    OnClickCellButton(new CellEventArgs(c));
+            };
             view.CellFormatting += (s, e) =>
             {
                 if (e.RowIndex >= 0 && e.RowIndex < view.Rows.Count)
@@ -1037,7 +1076,15 @@ namespace Infragistics.Win.UltraWinGrid
         protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e) { InitializeLayout?.Invoke(this, e); }
         protected virtual void OnInitializeRow(InitializeRowEventArgs e) { InitializeRow?.Invoke(this, e); }
         protected virtual void OnCellChange(CellEventArgs e) { CellChange?.Invoke(this, e); }
-        protected virtual void OnAfterCellUpdate(CellEventArgs e) { AfterCellUpdate?.Invoke(this, e); }
+        // An update made while AfterCellUpdate is being handled raises it no more (no recursion).
+        bool inAfterCellUpdate;
+        protected virtual void OnAfterCellUpdate(CellEventArgs e)
+        {
+            if (inAfterCellUpdate) return;
+            inAfterCellUpdate = true;
+            try { AfterCellUpdate?.Invoke(this, e); }
+            finally { inAfterCellUpdate = false; }
+        }
         protected virtual void OnClickCellButton(CellEventArgs e) { ClickCellButton?.Invoke(this, e); }
         protected virtual void OnCellDataError(CellDataErrorEventArgs e) { CellDataError?.Invoke(this, e); }
         protected virtual void OnAfterColPosChanged(AfterColPosChangedEventArgs e) { AfterColPosChanged?.Invoke(this, e); }
@@ -1294,6 +1341,19 @@ namespace Infragistics.Win.UltraWinGrid
             return r;
         }
 
+        const int EditButtonWidth = 18;
+
+        internal UltraGridRow AddNewRow()
+        {
+            var cm = DataSource == null || view.BindingContext == null ? null : view.BindingContext[DataSource, DataMember] as CurrencyManager;
+            if (cm == null) return null;
+            cm.AddNew();
+            cm.EndCurrentEdit();
+            var row = Rows[Rows.Count - 1];
+            Activate(row, null);
+            return row;
+        }
+
         UltraGridCell CellAt(int rowIndex, int columnIndex)
         {
             if (rowIndex < 0 || columnIndex < 0 || rowIndex >= view.Rows.Count || DisplayLayout.Bands.Count == 0) return null;
@@ -1488,6 +1548,18 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     // A drop-down list over a bound data source (ComboBox inside), with the grid's rows and layout.
+    // A drop-down grid serving as a cell's value list: its rows' ValueMember values, shown by DisplayMember.
+    public class UltraDropDown : UltraCombo
+    {
+        public static implicit operator ValueList(UltraDropDown dropDown)
+        {
+            var list = new ValueList();
+            foreach (UltraGridRow row in dropDown.Rows)
+                list.ValueListItems.Add(row.Cells[dropDown.ValueMember].Value, row.Cells[dropDown.DisplayMember].Text);
+            return list;
+        }
+    }
+
     public class UltraCombo : UltraGridBase
     {
         readonly ComboBox combo = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };

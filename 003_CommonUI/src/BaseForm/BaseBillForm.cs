@@ -455,8 +455,9 @@ namespace CommonUI.BaseForm
             // added.
             if (ds != null && ds.Tables.Count > 1)
             {
-                // This widens the top panel to 203 so the link area has room.
-                this.splitContainer1.SplitterDistance = 203;
+                // This widens the top panel to 203 so the link area has room (scaled as the form's
+                // controls are, where its font is higher than the designer's 12 pixels).
+                this.splitContainer1.SplitterDistance = (int)(203 * this.CurrentAutoScaleDimensions.Height / 12);
                 DataTable dt = ds.Tables[ds.Tables.Count - 1];
                 if (dt.Rows.Count > 0)
                 {
@@ -482,7 +483,7 @@ namespace CommonUI.BaseForm
             }
             else
             {
-                this.splitContainer1.SplitterDistance = 28 * 6;
+                this.splitContainer1.SplitterDistance = (int)(28 * 6 * this.CurrentAutoScaleDimensions.Height / 12);
             }
         }
 
@@ -510,7 +511,7 @@ namespace CommonUI.BaseForm
         /// <param name="flowLayoutPanel1"></param>
         public void LoadRefAffirmBill(FlowLayoutPanel flowLayoutPanel1, int flag, DataRow row)
         {
-            this.splitContainer1.SplitterDistance = 203;
+            this.splitContainer1.SplitterDistance = (int)(203 * this.CurrentAutoScaleDimensions.Height / 12);
             string billname = "订单发货";
             this.AddLinkLabel(new CommonUI.Controls.RefBillLinkLabel(billname, row), flowLayoutPanel1);
             

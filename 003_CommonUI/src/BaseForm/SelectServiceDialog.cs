@@ -38,6 +38,8 @@ namespace CommonUI.BaseForm
             ((ISelectServiceDialog)embedForm).DoubleClickGridRow += new EventHandler(SelectItemsDialog_DoubleClickGridRow);
             frm.Dock = DockStyle.Fill;
             frm.Show();
+            // Mono disables every other open form while a dialog is modal, the embedded one too.
+            this.Shown += (sender, e) => frm.Enabled = true;
         }
 
         void SelectItemsDialog_DoubleClickGridRow(object sender, EventArgs e)

@@ -19,6 +19,10 @@ namespace CommonUI.Helper
 
         private static readonly Dictionary<EnumReceiptType, string> billForms = new Dictionary<EnumReceiptType, string>
         {
+            { EnumReceiptType.订单发货, "DeliverBillForm" },
+            // A receipt confirmation shares its delivery bill's ID: it opens as that delivery bill.
+            { EnumReceiptType.收货确认, "DeliverBillForm" },
+            { EnumReceiptType.销售订单, "CancelBillForm" },
             { EnumReceiptType.报损出库, "StockLoseForm" },
             { EnumReceiptType.报溢入库, "StockSpillForm" },
             { EnumReceiptType.盘点单, "CountingBillForm" },

@@ -10,12 +10,9 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using FlexGUI.Common;
 using System.ComponentModel;
-using CommonInterface.Basic;
 using CommonUI.Model;
 using SaleManage.Model;
-using FlexGUI.Forms;
 using ReportPrinter;
-using FlexGUI.Report;
 using FlexGUI.Service;
 using FlexGUI.Helper;
 using CommonUI.Common;
@@ -283,7 +280,7 @@ namespace SaleManage.Forms
                 this.LblBillName.Text = "订单退货";
                 this.Text = "订单退货";
                 this.grid.DisplayLayout.Bands[0].Override.AllowAddNew = AllowAddNew.No;
-                grid.DefaultFields[0].Find(i => i.ColName == "SellAmount").Visible = true;
+                grid.DefaultFields[0].Find(f => f.ColName == "SellAmount").Visible = true;
 
             }
 
@@ -294,7 +291,7 @@ namespace SaleManage.Forms
             // state gets a per-row unit dropdown built below.
             if (SellOrder.BillStatus == BillStatusType.已审核 || SellOrder.BillStatus == BillStatusType.已取消)
             {
-                this.grid.DisplayLayout.Bands[0].Columns["Commodity$CommodityCode"].Style = ColumnStyle.Edit;
+                this.grid.DisplayLayout.Bands[0].Columns["Commodity$CommodityCode"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Edit;
             }
             else
             {
@@ -303,7 +300,7 @@ namespace SaleManage.Forms
                     //显示商品辅计量单位并将个数转换为辅单位
                     List<ConvertStandardInfo> csdi = ConvertStandardDAO.GetConvertStandardInfoByCommodityID((row.ListObject as SellOrderDetailInfo).CommodityID);
 
-                    row.Cells["CommodityUOM"].Style = ColumnStyle.DropDownList;
+                    row.Cells["CommodityUOM"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
 
                     ValueList VList = new ValueList();
                     foreach (ConvertStandardInfo csdiItem in csdi)

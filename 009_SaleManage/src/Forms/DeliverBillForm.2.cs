@@ -9,17 +9,13 @@ using FlexGUI.Service;
 using CommonUI.Authorization;
 using CommonUI.BaseForm;
 using CommonUI.Common;
-using CommonUI.CommonSearch;
 using CommonUI.DAO;
 using CommonUI.Model;
-using ReportPrinter.Common;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using SaleManage.DAO;
 using SaleManage.Model;
 using StorageManage;
-using ReportPrinter.Components.Print;
-using ReportPrinter.Components.Print.PrintControl;
 
 namespace SaleManage.Forms
 {
@@ -179,7 +175,7 @@ namespace SaleManage.Forms
                                 // Drops the trailing comma, so "5,9," becomes "5,9".
                                 deleteDetailIDs = deleteDetailIDs.Substring(0, deleteDetailIDs.Length - 1);
                             }
-                            DeliverBill.ModifyUserID = StorageManageModule._context.CurrentUserID;
+                            DeliverBill.ModifyUserID = SaleManageModule._context.CurrentUserID;
                             var detailAdd1 = "";
                             var detailupdate1 = "";
                             foreach (DeliverBillDetailInfo detail in DeliverBill.Detail)

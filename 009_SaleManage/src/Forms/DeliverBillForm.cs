@@ -5,29 +5,19 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using FlexGUI;
-using FlexGUI.Ado;
 using FlexGUI.Common;
 using FlexGUI.Controls;
 using FlexGUI.Interface;
-using FlexGUI.Model;
 using FlexGUI.Service;
 using CommonUI.BaseForm;
 using CommonUI.Common;
 using CommonUI.Model;
-using CommonUI.Services;
-using CommonUI.CommonFunc;
-using CommonUI.Services.ExportExecl;
 using CommonUI.Authorization;
-using CommonUI.Exceptions;
 using CommonUI.DAO;
-using Rapid.Reports.Common;
-using Rapid.Reports.Engine;
-using Rapid.Reports.Engine.Configuration;
 using SaleManage.Model;
 using SaleManage.DAO;
 using SaleManage.SelectService;
 using SaleManage.SelectService.SelectDialog;
-using SaleManage.PrintTest;
 namespace SaleManage.Forms
 {
     /// <summary>
@@ -208,7 +198,7 @@ namespace SaleManage.Forms
 
             if (DeliverBill.BillStatus == BillStatusType.已审核)
             {
-                grid.DisplayLayout.Bands[0].Columns["BillCode"].Style = ColumnStyle.TextBox;
+                grid.DisplayLayout.Bands[0].Columns["BillCode"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Edit;
             }
             foreach (UltraGridRow row in grid.Rows)
             {

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using CommonUI.Class;
 using System.Resources;
 using FlexGUI.Controls;
 using CommonUI.BaseForm;

@@ -22,6 +22,7 @@ namespace SaleManage.Forms
         public SellBillForm(long ObjectID, int InOrOut)
             : base(ObjectID)
         {
+            InitializeComponent();
             this.btnAddVisible = false;
             this.btnDelVisible = false;
             this.btnSaveVisible = false;
@@ -68,6 +69,7 @@ namespace SaleManage.Forms
         public SellBillForm(long ObjectID)
             : base(ObjectID)
         {
+            InitializeComponent();
             this.CompanyShow = true;
             this.StoreageInShow = false;
             this.btnAddVisible = false;

@@ -6,7 +6,6 @@ using CommonUI.Model;
 using CommonUI.Common;
 using StorageManage.Forms;
 using CommonUI.Authorization;
-using CommonInterface.StoreageManage;
 
 
 

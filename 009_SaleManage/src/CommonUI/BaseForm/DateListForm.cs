@@ -6,7 +6,6 @@ using CommonInterface;
 using FlexGUI.Common;
 using FlexGUI.Controls;
 using FlexGUI.Helper;
-using FlexGUI.Model;
 using FlexGUI.Service;
 using Infragistics.Win.UltraWinGrid;
 using SaleManage.Model;

@@ -2,16 +2,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CommonUI.BaseForm;
 
-using CommonUI.Service;
 using System.Windows.Forms.VisualStyles;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using CommonUI.Model;
 using CommonUI.Common;
 using FlexGUI.Helper;
-using ReportPrinter.BaseClass;
-using ReportPrinter.Common;
-using ReportPrinter.ReportTemplates;
 using Infragistics.Win;
 using SaleManage.Forms;
 
@@ -24,6 +20,7 @@ namespace SaleManage.SelectService.SelectDialog
 
         public SellAffirmBillSearchDialog(string keyword)
         {
+            InitializeComponent();
             frm = new SaleManage.Forms.SellAffirmBillSearchForm();
             (frm as SaleManage.Forms.SellAffirmBillSearchForm).SetForSelectDialog(keyword);
             this.Width = frm.Width + 10;

@@ -2,7 +2,7 @@ using FlexGUI.Common;
 
 namespace SaleManage.Model
 {
-    public class GridGood:DataCurrency
+    public class GoodInfo:DataCurrency
     {
         string _GoodNo;
 

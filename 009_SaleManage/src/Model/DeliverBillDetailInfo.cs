@@ -3,19 +3,20 @@ namespace SaleManage.Model
 	using System;
 	using System.Collections.Generic;
     using FlexGUI.Common;
+    using CommonUI.Model;
 
 	/// <summary>
-	/// 调拨单明细
+	/// 订单发货单明细
 	/// </summary>
 	[Serializable()]
-	public class AllotOutBillDetailInfo:DataCurrency
+	public class DeliverBillDetailInfo:DataCurrency
 	{
 		/// <summary>
 		/// Because the class is Serializable, binary serialization writes every field by name.
 		/// Serializing one line also writes the parent bill it points to and the batch list.
 		/// Renaming or removing a private field breaks reading data saved before the change.
 		/// </summary>
-		private int _AllotOutBillID;
+		private long _DeliverBillID;
 		private string _BillCode;
 		private int _CommodityID;
 		private string _CommodityCode;
@@ -67,10 +68,10 @@ namespace SaleManage.Model
         private string _Memo2;
         private string _Memo3;
 		/// <summary>
-		/// The parent object and AllotOutBillID are separate fields that never update each other.
+		/// The parent object and DeliverBillID are separate fields that never update each other.
 		/// Relinking a line to another bill means setting both.
 		/// </summary>
-		private AllotOutBillInfo _AllotOutBill;
+		private DeliverBillInfo _DeliverBill;
         /// <summary>
         /// This list is null until something assigns it, so readers must check for null before
         /// iterating.
@@ -80,22 +81,22 @@ namespace SaleManage.Model
 		#region property
 
 		/// <summary>
-		/// 调拨单号 
+		/// 发货单号 
 		/// </summary>
-		public int AllotOutBillID
+		public long DeliverBillID
 		{
 			get
 			{
-				return this._AllotOutBillID;
+				return this._DeliverBillID;
 			}
 			set
 			{
-				this._AllotOutBillID = value;
+				this._DeliverBillID = value;
 			}
 		}
 
         /// <summary>
-        /// 调拨单编码
+        /// 订单编码
         /// </summary>
         public string BillCode
         {
@@ -552,17 +553,17 @@ namespace SaleManage.Model
         }
 
 		/// <summary>
-		/// 关联对象:调拨单 
+		/// 关联对象:发货单 
 		/// </summary>
-		public AllotOutBillInfo AllotOutBill
+		public DeliverBillInfo DeliverBill
 		{
 			get
 			{
-				return this._AllotOutBill;
+				return this._DeliverBill;
 			}
 			set
 			{
-				this._AllotOutBill = value;
+				this._DeliverBill = value;
 			}
 		}
         public List<DataListProduct> BatchProductAmount
@@ -571,6 +572,58 @@ namespace SaleManage.Model
             // The setter keeps the caller's list reference rather than a copy. Later changes made
             // through that reference show up on this line, and the other way round.
             set { _BatchProductAmount = value; }
+        }
+
+        /// <summary>
+        /// 订单明细（发货所出自的销售订单行）
+        /// </summary>
+        public long SellOrderDetailID { get; set; }
+        /// <summary>
+        /// 销售订单（BillCode、BusinessMan）
+        /// </summary>
+        public SellOrderInfo sellorder { get; set; }
+        public long ContactID { get; set; }
+        /// <summary>
+        /// 客户（UName、Tel）
+        /// </summary>
+        public ContactUnitInfo ContactUnit { get; set; }
+        /// <summary>
+        /// 商品（CommodityUOM：商品的基本单位）
+        /// </summary>
+        public CommodityInfo Commodity { get; set; }
+        /// <summary>
+        /// 实发数量
+        /// </summary>
+        public decimal FactAmount { get; set; }
+        /// <summary>
+        /// 剩余待发数量
+        /// </summary>
+        public decimal RemainAmount { get; set; }
+        /// <summary>
+        /// 按辅单位显示的数量
+        /// </summary>
+        public decimal ShowAmount { get; set; }
+        /// <summary>
+        /// 可用数量
+        /// </summary>
+        public decimal UseableAmount { get; set; }
+        /// <summary>
+        /// 销售单价
+        /// </summary>
+        public decimal SalePrice { get; set; }
+        public int BatchFlag { get; set; }
+        public int QualityFlag { get; set; }
+        /// <summary>
+        /// 发货地点
+        /// </summary>
+        public string DeliveryPoint { get; set; }
+
+        public DeliverBillDetailInfo()
+        {
+            sellorder = new SellOrderInfo();
+            ContactUnit = new ContactUnitInfo();
+            Commodity = new CommodityInfo();
+            DeliverBill = new DeliverBillInfo();
         }
 		#endregion
 	}

@@ -1,0 +1,21 @@
+using DBLibrary;
+using System.Data;
+using SaleManage.Model;
+
+namespace SaleManage.DAO
+{
+    /// <summary>
+    /// 订单发货单明细
+    /// </summary>
+    public class DeliverBillDetailDAO
+    {
+        /// <summary>
+        /// 一行发货明细（一个批次月份）；没有时 ObjectID 为 0
+        /// </summary>
+        public static DeliverBillDetailInfo GetDeliverBillDetailByID(long ObjectID)
+        {
+            DataSet ds = DatabaseHelper.GetTableNoName(string.Format("exec CRMpGet_DeliverBillDetailByID {0}", ObjectID));
+            return ds == null || ds.Tables[0].Rows.Count == 0 ? new DeliverBillDetailInfo() : SaleDaoHelper.Build<DeliverBillDetailInfo>(ds.Tables[0].Rows[0]);
+        }
+    }
+}

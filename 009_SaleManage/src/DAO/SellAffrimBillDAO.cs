@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using CommonUI.Authorization;
+using CommonUI.Model;
+using DBLibrary;
+using FlexGUI.Common;
+using SaleManage.Model;
+
+namespace SaleManage.DAO
+{
+    /// <summary>
+    /// 收货确认单
+    /// </summary>
+    public class SellAffrimBillDAO
+    {
+        /// <summary>
+        /// 单号含 BillCode，业务员、制单人、审核人（0 不限），录单日期和状态（全部不限）的收货确认单
+        /// </summary>
+        public static List<SellAffirmBillInfo> QuerySellAffrimBill(SellAffirmBillSearchParams param)
+        {
+            string sql = string.Format("exec CRMpGet_SellAffirmBill_Query '{0}',{1},{2},{3},'{4}','{5}',{6},{7}",
+                SaleDaoHelper.SqlText(param.BillCode), param.BusinessManID, param.PrincipalID, param.AuditID,
+                SysConvert.DateToString(param.BenginDateTime), SysConvert.DateToString(param.EndDateTime), (int)param.BillStatus,
+                AuthHelper.currentUser.ObjectID);
+            return SaleDaoHelper.BuildList<SellAffirmBillInfo>(DatabaseHelper.GetTableNoName(sql));
+        }
+    }
+}

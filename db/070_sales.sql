@@ -1,0 +1,826 @@
+-- SaleManage (009): sell orders, order delivery bills (订单发货单), receipt confirmations (收货确认单),
+-- distributors' frozen orders (分销解冻), and the CommonUI procedures only these jobs reach.
+-- Parameters are positional, in the order the DAOs pass them; "uid" parameters (the current user's
+-- ObjectID) are accepted and not used. Detail strings: rows joined by '@@@', fields by '%@#'.
+-- BillStatus is CommonUI.Common.BillStatusType: 1 编辑, 2 已审核, 4 已取消, 5 已作废.
+SET NAMES utf8mb4;
+
+-- ---------------------------------------------------------------- what the sales jobs rest on
+-- Warehouses, goods, contact units and 营业部/服务处 are BaseInfo's (040), the stock and the stock
+-- bills StorageManage's (060): they are created here only where those parts haven't created them,
+-- with the columns those parts give them that the sales procedures and CommonUI's builders read.
+
+CREATE TABLE IF NOT EXISTS WareHouse (
+  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CName VARCHAR(100) NOT NULL,
+  Code VARCHAR(50) NULL,
+  Description VARCHAR(500) NULL,
+  BusinessManID BIGINT NOT NULL DEFAULT 0,
+  BusinessMan VARCHAR(50) NULL,
+  BatchFlag INT NOT NULL DEFAULT 0,
+  QualityFlag INT NOT NULL DEFAULT 0,
+  CarFlag INT NOT NULL DEFAULT 0,
+  CreateUserID BIGINT NOT NULL DEFAULT -1,
+  CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifyUserID BIGINT NOT NULL DEFAULT -1,
+  ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  FranchiserID BIGINT NOT NULL DEFAULT 0,
+  AccountID BIGINT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS Commodity (
+  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CommodityCode VARCHAR(50) NOT NULL,
+  CommodityName VARCHAR(100) NOT NULL,
+  CommodityUOM VARCHAR(20) NULL,
+  SalePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+CREATE TABLE IF NOT EXISTS ContactUnit (
+  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  UName VARCHAR(100) NOT NULL,
+  Tel VARCHAR(50) NULL
+);
+
+-- 营业部 (OrgType 1), their 服务处 (2, ParentID the 营业部) and the franchisers of a 服务处
+-- (3, FranchiserID the Franchiser).
+CREATE TABLE IF NOT EXISTS Organize (
+  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  OrgName VARCHAR(100) NOT NULL,
+  OrgType INT NOT NULL,
+  ParentID BIGINT NOT NULL DEFAULT 0,
+  FranchiserID BIGINT NOT NULL DEFAULT 0
+);
+
+CREATE SEQUENCE IF NOT EXISTS StorageBillSeq START WITH 1;
+
+CREATE TABLE IF NOT EXISTS WareHouseInventory (
+  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  WareHouseID BIGINT NOT NULL,
+  CommodityID BIGINT NOT NULL,
+  BatchNumber VARCHAR(50) NOT NULL DEFAULT '',
+  StorageAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+  TotalCost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ProductDateTime DATETIME NULL,
+  QualityAss INT NOT NULL DEFAULT 0,
+  Unit VARCHAR(20) NULL,
+  GoBadDate DATETIME NULL,
+  CommodityShape VARCHAR(20) NULL,
+  KeyWord1 VARCHAR(50) NULL,
+  KeyWord2 VARCHAR(50) NULL,
+  KeyWord3 VARCHAR(50) NULL,
+  CreateUserID BIGINT NOT NULL DEFAULT -1,
+  CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifyUserID BIGINT NOT NULL DEFAULT -1,
+  ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- 库存的月份批次: a commodity's stock in a warehouse split by the month it came in ("yyyy-MM").
+CREATE TABLE IF NOT EXISTS WareHouseBatch (
+  WareHouseID BIGINT NOT NULL,
+  CommodityID BIGINT NOT NULL,
+  Name CHAR(7) NOT NULL,
+  Amount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  PRIMARY KEY (WareHouseID, CommodityID, Name)
+);
+
+CREATE TABLE IF NOT EXISTS WareHouseBill (
+  ObjectID BIGINT NOT NULL PRIMARY KEY,
+  BillCode VARCHAR(50) NOT NULL,
+  BillType INT NOT NULL,
+  BillDate DATETIME NOT NULL,
+  WareHouseID BIGINT NOT NULL,
+  InWarehouseID BIGINT NOT NULL DEFAULT 0,
+  ContactID BIGINT NOT NULL DEFAULT 0,
+  Reason VARCHAR(200) NULL,
+  Memo VARCHAR(200) NULL,
+  Principal VARCHAR(50) NULL,
+  BillStatus INT NOT NULL DEFAULT 1,
+  Auditby VARCHAR(50) NULL,
+  AuditDate DATETIME NULL,
+  CreatedType INT NOT NULL DEFAULT 1,
+  SourceID BIGINT NOT NULL DEFAULT 0,
+  CreateUserID BIGINT NOT NULL DEFAULT -1,
+  CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifyUserID BIGINT NOT NULL DEFAULT -1,
+  ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  UNIQUE KEY UX_WareHouseBill_Code (BillCode)
+);
+
+CREATE TABLE IF NOT EXISTS WareHouseBillDetail (
+  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  WareHouseBillID BIGINT NOT NULL,
+  CommodityID BIGINT NOT NULL,
+  BatchNumber VARCHAR(50) NOT NULL DEFAULT '',
+  Amount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ProductDateTime DATETIME NULL,
+  QualityAss INT NOT NULL DEFAULT 0,
+  Unit VARCHAR(20) NULL,
+  GoBadDate DATETIME NULL,
+  Memo VARCHAR(200) NULL
+);
+
+-- ---------------------------------------------------------------- sell orders
+-- SystemInfo (050) creates SellOrder with the columns of its unsent-order warning (FranchiserID,
+-- CreateUserID, BillStatus, IsSend); the columns of the orders themselves are added to it here.
+-- IsSend 1: every line is sent or cancelled. IsCancel 1: what was not sent is cancelled (订单取消单).
+-- IsRedBill 1: a return order (订单退货).
+CREATE TABLE IF NOT EXISTS SellOrder (
+  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BillCode VARCHAR(50) NOT NULL,
+  BillDate DATETIME NOT NULL,
+  FranchiserID BIGINT NOT NULL,
+  CreateUserID BIGINT NULL,
+  BillStatus INT NOT NULL DEFAULT 0,
+  IsSend INT NOT NULL DEFAULT 0
+) ENGINE=InnoDB;
+ALTER TABLE SellOrder
+  ADD COLUMN IF NOT EXISTS ContactID BIGINT NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS BusinessManID BIGINT NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS BusinessMan VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS OrderType VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Payment VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS DeliveryPoint VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS Description VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS Principal VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Auditby VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS AuditDate DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS IsRedBill INT NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IsCancel INT NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS CancelDate DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS CancelUserName VARCHAR(50) NULL;
+
+-- A line's unit is CommodityUOM (the goods' base unit in the seed rows).
+CREATE TABLE IF NOT EXISTS SellOrderDetail (
+  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  SellOrderID BIGINT NOT NULL,
+  CommodityID BIGINT NOT NULL,
+  CommodityUOM VARCHAR(20) NULL,
+  SellAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  SendedAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CancelAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  SalePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CommodityShape VARCHAR(20) NULL,
+  Description VARCHAR(200) NULL,
+  KEY IX_SellOrderDetail_Order (SellOrderID)
+) ENGINE=InnoDB;
+
+-- 分销商订单的冻结 (distributors' orders held back): IsCancel 1 once unfrozen (分销解冻查询).
+CREATE TABLE IF NOT EXISTS FranchiserBlockS (
+  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  SellOrderID BIGINT NOT NULL,
+  BlockReason VARCHAR(200) NULL,
+  BlockDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  IsCancel INT NOT NULL DEFAULT 0,
+  CancelDate DATETIME NULL
+) ENGINE=InnoDB;
+
+-- ---------------------------------------------------------------- order delivery bills
+CREATE TABLE IF NOT EXISTS DeliverBill (
+  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BillCode VARCHAR(50) NOT NULL,
+  BillDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  BillStatus INT NOT NULL DEFAULT 1,
+  BusinessManID BIGINT NOT NULL DEFAULT 0,
+  BusinessMan VARCHAR(50) NULL,
+  Description VARCHAR(500) NULL,
+  PrincipalID BIGINT NOT NULL DEFAULT 0,
+  Principal VARCHAR(50) NULL,
+  Auditby VARCHAR(50) NULL,
+  AuditDate DATETIME NULL,
+  CreateUserID BIGINT NOT NULL DEFAULT -1,
+  ModifyUserID BIGINT NOT NULL DEFAULT -1,
+  ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  FranchiserID BIGINT NOT NULL DEFAULT 0,
+  AccountID BIGINT NOT NULL DEFAULT 0,
+  UNIQUE KEY UX_DeliverBill_Code (BillCode)
+) ENGINE=InnoDB;
+
+-- One row per order line, warehouse and stock month (ProductionDate "yyyy-MM"): FactAmount is what
+-- goes out of that month's stock. SellAmount, SendedAmount, OughtAmount: the order line's as saved.
+CREATE TABLE IF NOT EXISTS DeliverBillDetail (
+  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  DeliverBillID BIGINT NOT NULL,
+  SellOrderDetailID BIGINT NOT NULL,
+  WareHouseID BIGINT NOT NULL,
+  PositionManageID BIGINT NOT NULL DEFAULT 0,
+  ProductionDate CHAR(7) NOT NULL,
+  SellAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  SendedAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  OughtAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  FactAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IsFlag INT NOT NULL DEFAULT 0,
+  ProductDate DATETIME NULL,
+  ShelfLife DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ShelfLifeUnit VARCHAR(20) NULL,
+  Invalidate DATETIME NULL,
+  Description VARCHAR(200) NULL,
+  CommodityShape VARCHAR(20) NULL,
+  KeyWord1 VARCHAR(50) NULL, KeyWord2 VARCHAR(50) NULL, KeyWord3 VARCHAR(50) NULL,
+  Memo1 VARCHAR(50) NULL, Memo2 VARCHAR(50) NULL, Memo3 VARCHAR(50) NULL,
+  SalePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Money DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CreateUserID BIGINT NOT NULL DEFAULT -1,
+  ModifyUserID BIGINT NOT NULL DEFAULT -1,
+  ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  KEY IX_DeliverBillDetail_Bill (DeliverBillID),
+  KEY IX_DeliverBillDetail_Order (SellOrderDetailID)
+) ENGINE=InnoDB;
+
+-- ---------------------------------------------------------------- receipt confirmations
+-- A customer's confirmation of what one audited delivery bill brought: it shares the delivery bill's
+-- ObjectID (opening a confirmation shows that delivery bill). Lines: the delivery lines' amounts.
+CREATE TABLE IF NOT EXISTS SellAffirmBill (
+  ObjectID BIGINT NOT NULL PRIMARY KEY,
+  BillCode VARCHAR(50) NOT NULL,
+  BillDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  BillStatus INT NOT NULL DEFAULT 1,
+  ContactID BIGINT NOT NULL DEFAULT 0,
+  BusinessManID BIGINT NOT NULL DEFAULT 0,
+  BusinessMan VARCHAR(50) NULL,
+  PrincipalID BIGINT NOT NULL DEFAULT 0,
+  Principal VARCHAR(50) NULL,
+  AuditID BIGINT NOT NULL DEFAULT 0,
+  Auditby VARCHAR(50) NULL,
+  AuditDate DATETIME NULL,
+  Description VARCHAR(200) NULL
+) ENGINE=InnoDB;
+
+CREATE TABLE IF NOT EXISTS SellAffirmBillDetail (
+  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  SellAffirmBillID BIGINT NOT NULL,
+  DeliverBillDetailID BIGINT NOT NULL,
+  AffirmAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Description VARCHAR(200) NULL,
+  KEY IX_SellAffirmBillDetail_Bill (SellAffirmBillID)
+) ENGINE=InnoDB;
+
+DELIMITER //
+
+-- ---------------------------------------------------------------- CommonUI procedures the sales jobs reach
+
+-- CRMpGet_N_CheckCacheValidity type, 'last update', uid (SystemDao.CheckCacheValidity), for a database
+-- without BaseInfo's: the warehouses (8) changed since the last update; nothing else is cached (1).
+CREATE PROCEDURE IF NOT EXISTS CRMpGet_N_CheckCacheValidity(IN p_Type INT, IN p_LastUpdate DATETIME, IN p_UserID BIGINT)
+BEGIN
+  IF p_Type = 8 AND EXISTS (SELECT 1 FROM WareHouse WHERE GREATEST(CreateDate, ModifyDate) > IFNULL(p_LastUpdate, '1000-01-01')) THEN
+    SELECT 0;
+    SELECT ObjectID, CName, Code, Description, BusinessMan, BusinessManID, BatchFlag, QualityFlag, CarFlag,
+           CreateUserID, CreateDate, ModifyUserID, ModifyDate
+      FROM WareHouse WHERE GREATEST(CreateDate, ModifyDate) > IFNULL(p_LastUpdate, '1000-01-01') ORDER BY ObjectID;
+    SELECT ObjectID FROM WareHouse WHERE 1 = 0;
+  ELSE
+    SELECT 1;
+  END IF;
+END //
+
+-- EXEC CRMpGet_CommodityUOMByCID ObjectID → the goods' base unit.
+CREATE PROCEDURE IF NOT EXISTS CRMpGet_CommodityUOMByCID(IN p_ObjectID BIGINT)
+BEGIN
+  SELECT CommodityUOM FROM Commodity WHERE ObjectID = p_ObjectID;
+END //
+
+-- exec CRMpGet_ContactInfoByID ObjectID, uid → the contact unit with the columns of
+-- ContactUnitDAO.BuildContactUnit (those a database without BaseInfo's has no room for are empty).
+CREATE PROCEDURE IF NOT EXISTS CRMpGet_ContactInfoByID(IN p_ObjectID BIGINT, IN p_UserID BIGINT)
+BEGIN
+  SELECT ObjectID, UName, Tel, '' AS Address, '' AS Bank, '' AS ChannelId, '' AS ChannelName, '' AS ClassID, '' AS Code,
+         '' AS CountyID, '' AS CreateDate, '' AS CreateUserID, '' AS CustomerGrade, '' AS CustomerName, '' AS Description,
+         '' AS Fax, '' AS FranchiserName, '' AS KAUnitType, '' AS KAUnitTypeName, '' AS KaSystem, '' AS KaSystemName,
+         '' AS Latitude, '' AS Legalrepresent, '' AS LineCode, '' AS Linkman1, '' AS Linkman1Phone, '' AS Linkman1Rank,
+         '' AS Linkman2, '' AS Linkman2Phone, '' AS Linkman2Rank, '' AS Linkman3, '' AS Linkman3Phone, '' AS Linkman3Rank,
+         '' AS LiscenseNO, '' AS Longitude, '' AS ModifyDate, '' AS ModifyUserID, '' AS PCenterID, '' AS PFranchiserID,
+         '' AS RouteCode, '' AS Street, '' AS TaxNo, '' AS UnitType, '' AS WebAddr, '' AS ZipCode, '' AS adscriptionMan,
+         '' AS adscriptionManID
+    FROM ContactUnit WHERE ObjectID = p_ObjectID;
+END //
+
+-- exec CRMpGet_OrganizeIDByName 'type', 'IDs' (ServiceSelectForm) → the 营业部 ('营业部'), or the 服务处 of
+-- the 营业部 whose IDs are given ('服务处', IDs joined by commas).
+CREATE PROCEDURE IF NOT EXISTS CRMpGet_OrganizeIDByName(IN p_TypeName VARCHAR(20), IN p_ServiceIDs VARCHAR(4000))
+BEGIN
+  SELECT ObjectID, ObjectID AS PersonGroupID, ParentID AS ParentGroupID, OrgName FROM Organize
+   WHERE (p_TypeName = '营业部' AND OrgType = 1) OR (p_TypeName = '服务处' AND OrgType = 2 AND FIND_IN_SET(ParentID, p_ServiceIDs))
+   ORDER BY ObjectID;
+END //
+
+-- exec CRMpGet_DeliverBill_FactAmount_116 DeliverBillID, uid (WareHouseInventoryInfoDAO.GetDeliverBillAllStorageAmountUsed)
+-- → each warehouse's stock of each goods, FactAmount what the unaudited delivery bills take of it.
+CREATE PROCEDURE CRMpGet_DeliverBill_FactAmount_116(IN p_DeliverBillID BIGINT, IN p_UserID BIGINT)
+BEGIN
+  SELECT MIN(i.ObjectID) AS ObjectID, i.WareHouseID, i.CommodityID, '' AS BatchNumber, SUM(i.StorageAmount) AS StorageAmount,
+         MAX(i.Price) AS Price, SUM(i.TotalCost) AS TotalCost, NULL AS ProductDateTime, 0 AS QualityAss, NULL AS Unit,
+         NULL AS GoBadDate, NULL AS CommodityShape, NULL AS KeyWord1, NULL AS KeyWord2, NULL AS KeyWord3,
+         -1 AS CreateUserID, NOW() AS CreateDate, -1 AS ModifyUserID, NOW() AS ModifyDate,
+         IFNULL((SELECT SUM(dd.FactAmount) FROM DeliverBillDetail dd JOIN DeliverBill d ON d.ObjectID = dd.DeliverBillID
+                   JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID
+                  WHERE d.BillStatus = 1 AND dd.WareHouseID = i.WareHouseID AND od.CommodityID = i.CommodityID), 0) AS FactAmount
+    FROM WareHouseInventory i GROUP BY i.WareHouseID, i.CommodityID;
+END //
+
+-- ---------------------------------------------------------------- sell orders (SellOrderDAO)
+
+-- exec CRMpGet_DeliverBillIDBySellOrder SellOrderID → the delivery bills of the order.
+CREATE PROCEDURE CRMpGet_DeliverBillIDBySellOrder(IN p_SellOrderID BIGINT)
+BEGIN
+  SELECT DISTINCT dd.DeliverBillID FROM DeliverBillDetail dd JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID
+   WHERE od.SellOrderID = p_SellOrderID ORDER BY dd.DeliverBillID;
+END //
+
+-- exec CRMpGet_SellOrderByOID_ForCancel ObjectID → the order (BillStatus 4 once cancelled), its lines.
+CREATE PROCEDURE CRMpGet_SellOrderByOID_ForCancel(IN p_ObjectID BIGINT)
+BEGIN
+  SELECT o.ObjectID, o.BillCode, o.BillDate, IF(o.IsCancel = 1, 4, o.BillStatus) AS BillStatus, o.IsCancel,
+         o.CancelDate, o.CancelUserName, o.ContactID, c.UName AS ContactName, o.BusinessManID, o.BusinessMan, o.IsRedBill,
+         o.OrderType, o.Payment, o.DeliveryPoint, o.Description, o.Principal, o.Auditby, o.AuditDate
+    FROM SellOrder o LEFT JOIN ContactUnit c ON c.ObjectID = o.ContactID WHERE o.ObjectID = p_ObjectID;
+  SELECT od.ObjectID, od.SellOrderID, od.CommodityID, od.CommodityUOM, od.SellAmount, od.SendedAmount, od.CancelAmount,
+         od.SalePrice, od.CommodityShape, od.Description, cm.CommodityCode AS `Commodity$CommodityCode`,
+         cm.CommodityName AS `Commodity$CommodityName`, cm.CommodityUOM AS `Commodity$CommodityUOM`
+    FROM SellOrderDetail od LEFT JOIN Commodity cm ON cm.ObjectID = od.CommodityID
+   WHERE od.SellOrderID = p_ObjectID ORDER BY od.ObjectID;
+END //
+
+-- exec CRM_SellOrder_CancelAmount ObjectID, uid → Flag (1 done, 0 refused) and Msg: what the order has
+-- not sent is cancelled; an unaudited delivery bill holding some of it must go first.
+CREATE PROCEDURE CRM_SellOrder_CancelAmount(IN p_ObjectID BIGINT, IN p_UserID BIGINT)
+main: BEGIN
+  DECLARE v_status INT;
+  DECLARE v_cancel INT;
+  SELECT BillStatus, IsCancel INTO v_status, v_cancel FROM SellOrder WHERE ObjectID = p_ObjectID;
+  IF v_status IS NULL THEN SELECT 0 AS Flag, '找不到订单,无法取消！' AS Msg; LEAVE main; END IF;
+  IF v_cancel = 1 THEN SELECT 0 AS Flag, '订单已经取消！' AS Msg; LEAVE main; END IF;
+  IF EXISTS (SELECT 1 FROM DeliverBillDetail dd JOIN DeliverBill d ON d.ObjectID = dd.DeliverBillID
+               JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID WHERE d.BillStatus = 1 AND od.SellOrderID = p_ObjectID) THEN
+    SELECT 0 AS Flag, '订单有未审核的发货单，请先处理发货单！' AS Msg; LEAVE main;
+  END IF;
+  UPDATE SellOrderDetail SET CancelAmount = GREATEST(SellAmount - SendedAmount, 0) WHERE SellOrderID = p_ObjectID;
+  UPDATE SellOrder SET IsCancel = 1, IsSend = 1, CancelDate = NOW(), CancelUserName = (SELECT Name FROM UserInfo WHERE ObjectID = p_UserID)
+   WHERE ObjectID = p_ObjectID;
+  SELECT 1 AS Flag, '' AS Msg;
+END //
+
+-- exec CRMpGet_SellOrderDetail_Query 'keyword', CommodityID, ContactID, 'from', 'to', status, toDeliver, uid
+-- → order lines whose order code, customer or goods name holds the keyword (0: any goods, customer;
+-- status 0: any); toDeliver 1: only audited, uncancelled, unfrozen orders' lines with something to send.
+CREATE PROCEDURE CRMpGet_SellOrderDetail_Query(IN p_Keyword VARCHAR(100), IN p_CommodityID BIGINT, IN p_ContactID BIGINT,
+  IN p_From DATETIME, IN p_To DATETIME, IN p_Status INT, IN p_ToDeliver INT, IN p_UserID BIGINT)
+BEGIN
+  SELECT od.ObjectID AS DetailObjectID, o.ObjectID AS SellOrderID, o.BillCode, o.BillDate,
+         CASE IF(o.IsCancel = 1, 4, o.BillStatus) WHEN 1 THEN '编辑' WHEN 2 THEN '已审核' WHEN 4 THEN '已取消' WHEN 5 THEN '已作废' ELSE '' END AS StatusDesc,
+         o.ContactID, c.UName, o.BusinessMan, o.DeliveryPoint, od.CommodityID, cm.CommodityCode, cm.CommodityName, od.CommodityUOM,
+         od.SellAmount, od.SendedAmount, od.SellAmount - od.SendedAmount - od.CancelAmount AS OughtAmount, od.SalePrice, od.CommodityShape
+    FROM SellOrderDetail od JOIN SellOrder o ON o.ObjectID = od.SellOrderID
+    LEFT JOIN ContactUnit c ON c.ObjectID = o.ContactID LEFT JOIN Commodity cm ON cm.ObjectID = od.CommodityID
+   WHERE (IFNULL(p_Keyword, '') = '' OR o.BillCode LIKE CONCAT('%', p_Keyword, '%') OR c.UName LIKE CONCAT('%', p_Keyword, '%')
+          OR cm.CommodityName LIKE CONCAT('%', p_Keyword, '%'))
+     AND (p_CommodityID = 0 OR od.CommodityID = p_CommodityID) AND (p_ContactID = 0 OR o.ContactID = p_ContactID)
+     AND o.BillDate BETWEEN p_From AND p_To AND (p_Status = 0 OR IF(o.IsCancel = 1, 4, o.BillStatus) = p_Status)
+     AND (p_ToDeliver = 0 OR (o.BillStatus = 2 AND o.IsCancel = 0 AND od.SellAmount - od.SendedAmount - od.CancelAmount > 0
+          AND NOT EXISTS (SELECT 1 FROM FranchiserBlockS b WHERE b.SellOrderID = o.ObjectID AND b.IsCancel = 0)))
+   ORDER BY o.BillDate, o.ObjectID, od.ObjectID;
+END //
+
+-- ---------------------------------------------------------------- order delivery bills (DeliverBillDAO ...)
+
+-- exec CRMpGet_DeliverBillObjectID 'from', 'to', uid
+CREATE PROCEDURE CRMpGet_DeliverBillObjectID(IN p_From DATETIME, IN p_To DATETIME, IN p_UserID BIGINT)
+BEGIN
+  SELECT ObjectID FROM DeliverBill WHERE BillDate BETWEEN p_From AND p_To ORDER BY BillDate, ObjectID;
+END //
+
+-- The delivery lines the queries show: one row per order line, warehouse and stock month.
+CREATE PROCEDURE SalesDeliverLines(IN p_Where VARCHAR(1000))
+BEGIN
+  SET @sql = CONCAT('SELECT dd.ObjectID, dd.DeliverBillID, dd.SellOrderDetailID, dd.WareHouseID, w.CName AS WareHouse, w.BatchFlag, w.QualityFlag,
+         dd.PositionManageID, dd.ProductionDate, dd.SellAmount, IF(d.BillStatus = 1, od.SendedAmount, dd.SendedAmount) AS SendedAmount,
+         IF(d.BillStatus = 1, od.SellAmount - od.SendedAmount - od.CancelAmount, dd.OughtAmount) AS OughtAmount, dd.FactAmount, dd.IsFlag,
+         dd.ProductDate, dd.ShelfLife, dd.ShelfLifeUnit, dd.Invalidate, dd.Description, dd.CommodityShape, dd.KeyWord1, dd.KeyWord2,
+         dd.KeyWord3, dd.Memo1, dd.Memo2, dd.Memo3, dd.SalePrice, dd.SalePrice AS Price, dd.ModifyDate, o.BillCode,
+         o.ObjectID AS `sellorder$ObjectID`, o.BillCode AS `sellorder$BillCode`, o.BusinessMan AS `sellorder$BusinessMan`,
+         o.ContactID, c.UName AS `ContactUnit$UName`, c.Tel AS `ContactUnit$Tel`, od.CommodityID, cm.CommodityCode, cm.CommodityName,
+         od.CommodityUOM, cm.CommodityUOM AS `Commodity$CommodityUOM`, o.DeliveryPoint, d.ObjectID AS `DeliverBill$ObjectID`,
+         d.BillCode AS `DeliverBill$BillCode`, d.BillDate AS `DeliverBill$BillDate`, d.BusinessMan AS `DeliverBill$BusinessMan`,
+         IF(d.BillStatus = 2, ''已审核'', ''编辑'') AS `DeliverBill$StatusDesc`
+    FROM DeliverBillDetail dd JOIN DeliverBill d ON d.ObjectID = dd.DeliverBillID
+    JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID JOIN SellOrder o ON o.ObjectID = od.SellOrderID
+    LEFT JOIN WareHouse w ON w.ObjectID = dd.WareHouseID LEFT JOIN ContactUnit c ON c.ObjectID = o.ContactID
+    LEFT JOIN Commodity cm ON cm.ObjectID = od.CommodityID WHERE ', p_Where, ' ORDER BY d.BillDate, dd.DeliverBillID, dd.ObjectID');
+  PREPARE s FROM @sql;
+  EXECUTE s;
+  DEALLOCATE PREPARE s;
+END //
+
+-- exec CRMpGet_DeliverBillByOID_New ObjectID → the bill, its lines.
+CREATE PROCEDURE CRMpGet_DeliverBillByOID_New(IN p_ObjectID BIGINT)
+BEGIN
+  SELECT ObjectID, BillCode, BillDate, BillStatus, IF(BillStatus = 2, '已审核', '编辑') AS StatusDesc, BusinessManID, BusinessMan,
+         Description, PrincipalID, Principal, Auditby, AuditDate, CreateUserID, ModifyDate
+    FROM DeliverBill WHERE ObjectID = p_ObjectID;
+  CALL SalesDeliverLines(CONCAT('dd.DeliverBillID = ', p_ObjectID));
+END //
+
+-- exec CRMpGet_DeliverBillDetailByID ObjectID → one delivery line.
+CREATE PROCEDURE CRMpGet_DeliverBillDetailByID(IN p_ObjectID BIGINT)
+BEGIN
+  CALL SalesDeliverLines(CONCAT('dd.ObjectID = ', p_ObjectID));
+END //
+
+-- exec CRMpGet_DeliverBillDetail_Query 'code', BusinessManID, 'from', 'to', status, CommodityID, WareHouseID, uid
+-- (订单发货明细查询; 0: any).
+CREATE PROCEDURE CRMpGet_DeliverBillDetail_Query(IN p_BillCode VARCHAR(50), IN p_BusinessManID BIGINT, IN p_From DATETIME,
+  IN p_To DATETIME, IN p_Status INT, IN p_CommodityID BIGINT, IN p_WareHouseID BIGINT, IN p_UserID BIGINT)
+BEGIN
+  CALL SalesDeliverLines(CONCAT('d.BillCode LIKE ', QUOTE(CONCAT('%', IFNULL(p_BillCode, ''), '%')),
+    ' AND d.BillDate BETWEEN ', QUOTE(p_From), ' AND ', QUOTE(p_To),
+    IF(p_BusinessManID > 0, CONCAT(' AND d.BusinessManID = ', p_BusinessManID), ''),
+    IF(p_Status > 0, CONCAT(' AND d.BillStatus = ', p_Status), ''),
+    IF(p_CommodityID > 0, CONCAT(' AND od.CommodityID = ', p_CommodityID), ''),
+    IF(p_WareHouseID > 0, CONCAT(' AND dd.WareHouseID = ', p_WareHouseID), '')));
+END //
+
+-- The detail string as the temporary table tmp_sales_rows (RowNo, f1..f28), empty fields as NULL.
+CREATE PROCEDURE SalesParseRows(IN p_Rows LONGTEXT)
+BEGIN
+  DECLARE v_json LONGTEXT DEFAULT CONCAT('[["', REPLACE(REPLACE(REPLACE(REPLACE(IFNULL(p_Rows, ''), '\\', '\\\\'), '"', '\\"'),
+    '%@#', '","'), '@@@', '"],["'), '"]]');
+  DROP TEMPORARY TABLE IF EXISTS tmp_sales_rows;
+  CREATE TEMPORARY TABLE tmp_sales_rows AS
+  SELECT RowNo, NULLIF(f1, '') f1, NULLIF(f2, '') f2, NULLIF(f3, '') f3, NULLIF(f4, '') f4, NULLIF(f5, '') f5, NULLIF(f6, '') f6,
+         NULLIF(f7, '') f7, NULLIF(f8, '') f8, NULLIF(f9, '') f9, NULLIF(f10, '') f10, NULLIF(f11, '') f11, NULLIF(f12, '') f12,
+         NULLIF(f13, '') f13, NULLIF(f14, '') f14, NULLIF(f15, '') f15, NULLIF(f16, '') f16, NULLIF(f17, '') f17, NULLIF(f18, '') f18,
+         NULLIF(f19, '') f19, NULLIF(f20, '') f20, NULLIF(f21, '') f21, NULLIF(f22, '') f22, NULLIF(f23, '') f23, NULLIF(f24, '') f24,
+         NULLIF(f25, '') f25, NULLIF(f26, '') f26, NULLIF(f27, '') f27, NULLIF(f28, '') f28
+    FROM JSON_TABLE(IF(IFNULL(p_Rows, '') = '', '[]', v_json), '$[*]' COLUMNS (RowNo FOR ORDINALITY,
+      f1 VARCHAR(200) PATH '$[0]', f2 VARCHAR(200) PATH '$[1]', f3 VARCHAR(200) PATH '$[2]', f4 VARCHAR(200) PATH '$[3]',
+      f5 VARCHAR(200) PATH '$[4]', f6 VARCHAR(200) PATH '$[5]', f7 VARCHAR(200) PATH '$[6]', f8 VARCHAR(200) PATH '$[7]',
+      f9 VARCHAR(200) PATH '$[8]', f10 VARCHAR(200) PATH '$[9]', f11 VARCHAR(200) PATH '$[10]', f12 VARCHAR(200) PATH '$[11]',
+      f13 VARCHAR(200) PATH '$[12]', f14 VARCHAR(200) PATH '$[13]', f15 VARCHAR(200) PATH '$[14]', f16 VARCHAR(200) PATH '$[15]',
+      f17 VARCHAR(200) PATH '$[16]', f18 VARCHAR(200) PATH '$[17]', f19 VARCHAR(200) PATH '$[18]', f20 VARCHAR(200) PATH '$[19]',
+      f21 VARCHAR(200) PATH '$[20]', f22 VARCHAR(200) PATH '$[21]', f23 VARCHAR(200) PATH '$[22]', f24 VARCHAR(200) PATH '$[23]',
+      f25 VARCHAR(200) PATH '$[24]', f26 VARCHAR(200) PATH '$[25]', f27 VARCHAR(200) PATH '$[26]', f28 VARCHAR(200) PATH '$[27]')) t;
+END //
+
+-- A date field of a detail row: NULL for none (the client's empty date is 0001-01-01 or 1900-01-01).
+CREATE FUNCTION SalesDate(p_Value VARCHAR(200)) RETURNS DATETIME DETERMINISTIC
+BEGIN
+  RETURN IF(p_Value IS NULL OR p_Value < '1901', NULL, CAST(p_Value AS DATETIME));
+END //
+
+-- Stores the add rows of a delivery bill (DeliverBillForm's layout: DeliverBillID, SellOrderDetailID,
+-- WareHouseID, PositionManageID, month, SellAmount, SendedAmount, OughtAmount, Amount, IsFlag, ProductDate,
+-- ShelfLife, ShelfLifeUnit, Invalidate, Description, CreateUserID, FranchiserID, AccountID, CommodityShape,
+-- KeyWord1-3, Memo1-3, SalePrice, money) into bill p_BillID.
+CREATE PROCEDURE SalesDeliverAddRows(IN p_BillID BIGINT, IN p_Rows LONGTEXT)
+BEGIN
+  CALL SalesParseRows(p_Rows);
+  INSERT INTO DeliverBillDetail (DeliverBillID, SellOrderDetailID, WareHouseID, PositionManageID, ProductionDate, SellAmount,
+    SendedAmount, OughtAmount, FactAmount, IsFlag, ProductDate, ShelfLife, ShelfLifeUnit, Invalidate, Description, CreateUserID,
+    ModifyUserID, CommodityShape, KeyWord1, KeyWord2, KeyWord3, Memo1, Memo2, Memo3, SalePrice, Money)
+  SELECT p_BillID, f2, f3, IFNULL(f4, 0), LEFT(f5, 7), IFNULL(f6, 0), IFNULL(f7, 0), IFNULL(f8, 0), IFNULL(f9, 0), IFNULL(f10, 0),
+         SalesDate(f11), IFNULL(f12, 0), f13, SalesDate(f14), f15, IFNULL(f16, -1), IFNULL(f16, -1), f19, f20, f21, f22, f23, f24,
+         f25, IFNULL(f26, 0), IFNULL(f27, 0)
+    FROM tmp_sales_rows ORDER BY RowNo;
+  DROP TEMPORARY TABLE tmp_sales_rows;
+END //
+
+-- -5 cancelled, -6 frozen, -7 voided: the first such order of the lines in tmp_sales_orders, else 0.
+CREATE FUNCTION SalesOrderRefusal() RETURNS INT NOT DETERMINISTIC READS SQL DATA
+BEGIN
+  IF EXISTS (SELECT 1 FROM tmp_sales_orders t JOIN SellOrderDetail od ON od.ObjectID = t.SellOrderDetailID
+               JOIN SellOrder o ON o.ObjectID = od.SellOrderID WHERE o.IsCancel = 1 OR o.BillStatus = 4) THEN RETURN -5; END IF;
+  IF EXISTS (SELECT 1 FROM tmp_sales_orders t JOIN SellOrderDetail od ON od.ObjectID = t.SellOrderDetailID
+               JOIN FranchiserBlockS b ON b.SellOrderID = od.SellOrderID WHERE b.IsCancel = 0) THEN RETURN -6; END IF;
+  IF EXISTS (SELECT 1 FROM tmp_sales_orders t JOIN SellOrderDetail od ON od.ObjectID = t.SellOrderDetailID
+               JOIN SellOrder o ON o.ObjectID = od.SellOrderID WHERE o.BillStatus = 5) THEN RETURN -7; END IF;
+  RETURN 0;
+END //
+
+-- Audits delivery bill p_BillID: each stock month of each warehouse must hold what the lines take of it
+-- (-4 when not); then the months and the stock go down, the order lines count it as sent, a 销售出库单
+-- (audited, made by the bill: CreatedType 2) per warehouse books it out, and the bill links to those and
+-- to its orders. p_Result 0 when done.
+CREATE PROCEDURE SalesDeliverAudit(IN p_BillID BIGINT, IN p_UserID BIGINT, OUT p_Result INT)
+main: BEGIN
+  DECLARE v_done INT DEFAULT 0;
+  DECLARE v_wh BIGINT;
+  DECLARE v_out BIGINT;
+  DECLARE v_user VARCHAR(50);
+  DECLARE cur CURSOR FOR SELECT DISTINCT WareHouseID FROM DeliverBillDetail WHERE DeliverBillID = p_BillID ORDER BY WareHouseID;
+  DECLARE CONTINUE HANDLER FOR NOT FOUND SET v_done = 1;
+  SELECT Name INTO v_user FROM UserInfo WHERE ObjectID = p_UserID;
+  DROP TEMPORARY TABLE IF EXISTS tmp_sales_take;
+  CREATE TEMPORARY TABLE tmp_sales_take AS
+  SELECT dd.WareHouseID, od.CommodityID, dd.ProductionDate AS Name, SUM(dd.FactAmount) AS Amount
+    FROM DeliverBillDetail dd JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID
+   WHERE dd.DeliverBillID = p_BillID AND dd.FactAmount > 0 GROUP BY dd.WareHouseID, od.CommodityID, dd.ProductionDate;
+  IF EXISTS (SELECT 1 FROM tmp_sales_take t LEFT JOIN WareHouseBatch b ON b.WareHouseID = t.WareHouseID
+               AND b.CommodityID = t.CommodityID AND b.Name = t.Name WHERE IFNULL(b.Amount, 0) < t.Amount) THEN
+    SET p_Result = -4;
+    LEAVE main;
+  END IF;
+  UPDATE WareHouseBatch b JOIN tmp_sales_take t ON b.WareHouseID = t.WareHouseID AND b.CommodityID = t.CommodityID AND b.Name = t.Name
+     SET b.Amount = b.Amount - t.Amount;
+  DELETE FROM WareHouseBatch WHERE Amount = 0;
+  -- the stock rows of a warehouse's goods give what is taken in their order
+  UPDATE WareHouseInventory i JOIN (
+    SELECT x.ObjectID, LEAST(x.StorageAmount, GREATEST(0, t.Amount - (SUM(x.StorageAmount) OVER (PARTITION BY x.WareHouseID, x.CommodityID
+             ORDER BY x.ObjectID) - x.StorageAmount))) AS Take
+      FROM WareHouseInventory x JOIN (SELECT WareHouseID, CommodityID, SUM(Amount) AS Amount FROM tmp_sales_take
+                                       GROUP BY WareHouseID, CommodityID) t ON x.WareHouseID = t.WareHouseID AND x.CommodityID = t.CommodityID
+     WHERE x.StorageAmount > 0) k ON k.ObjectID = i.ObjectID
+     SET i.StorageAmount = i.StorageAmount - k.Take, i.TotalCost = (i.StorageAmount - k.Take) * i.Price,
+         i.ModifyUserID = p_UserID, i.ModifyDate = NOW();
+  UPDATE SellOrderDetail od JOIN (SELECT SellOrderDetailID, SUM(FactAmount) AS Amount FROM DeliverBillDetail
+                                   WHERE DeliverBillID = p_BillID GROUP BY SellOrderDetailID) t ON od.ObjectID = t.SellOrderDetailID
+     SET od.SendedAmount = od.SendedAmount + t.Amount;
+  UPDATE SellOrder o SET o.IsSend = 1
+   WHERE o.ObjectID IN (SELECT od.SellOrderID FROM DeliverBillDetail dd JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID
+                         WHERE dd.DeliverBillID = p_BillID)
+     AND NOT EXISTS (SELECT 1 FROM SellOrderDetail x WHERE x.SellOrderID = o.ObjectID AND x.SendedAmount + x.CancelAmount < x.SellAmount);
+  OPEN cur;
+  wh_loop: LOOP
+    FETCH cur INTO v_wh;
+    IF v_done = 1 THEN LEAVE wh_loop; END IF;
+    SET v_out = NEXT VALUE FOR StorageBillSeq;
+    INSERT INTO WareHouseBill (ObjectID, BillCode, BillType, BillDate, WareHouseID, ContactID, Reason, Principal, BillStatus,
+                               Auditby, AuditDate, CreatedType, SourceID, CreateUserID, ModifyUserID)
+    SELECT v_out, CONCAT('XC', DATE_FORMAT(NOW(), '%Y%m%d'), LPAD(1 + (SELECT COUNT(*) FROM WareHouseBill
+             WHERE BillCode LIKE CONCAT('XC', DATE_FORMAT(NOW(), '%Y%m%d'), '%')), 3, '0')),
+           -4, NOW(), v_wh, (SELECT MIN(o.ContactID) FROM DeliverBillDetail dd JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID
+                             JOIN SellOrder o ON o.ObjectID = od.SellOrderID WHERE dd.DeliverBillID = p_BillID AND dd.WareHouseID = v_wh),
+           CONCAT('订单发货 ', BillCode), v_user, 2, v_user, NOW(), 2, p_BillID, p_UserID, p_UserID
+      FROM DeliverBill WHERE ObjectID = p_BillID;
+    INSERT INTO WareHouseBillDetail (WareHouseBillID, CommodityID, BatchNumber, Amount, Price, ProductDateTime, Memo)
+    SELECT v_out, t.CommodityID, '', t.Amount, IFNULL((SELECT MAX(Price) FROM WareHouseInventory i
+             WHERE i.WareHouseID = t.WareHouseID AND i.CommodityID = t.CommodityID), 0), CONCAT(t.Name, '-01'), t.Name
+      FROM tmp_sales_take t WHERE t.WareHouseID = v_wh ORDER BY t.CommodityID, t.Name;
+    INSERT INTO RelatedBill (MType, MID, SType, SID, SBillCode, SBillType, CreateUserID)
+    SELECT 4, p_BillID, '出入库单', v_out, BillCode, '销售出库', p_UserID FROM WareHouseBill WHERE ObjectID = v_out;
+  END LOOP;
+  CLOSE cur;
+  INSERT INTO RelatedBill (MType, MID, SType, SID, SBillCode, SBillType, CreateUserID)
+  SELECT DISTINCT 4, p_BillID, '出入库单', o.ObjectID, o.BillCode, '销售订单', p_UserID
+    FROM DeliverBillDetail dd JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID JOIN SellOrder o ON o.ObjectID = od.SellOrderID
+   WHERE dd.DeliverBillID = p_BillID;
+  UPDATE DeliverBill SET BillStatus = 2, Auditby = v_user, AuditDate = NOW(), ModifyUserID = p_UserID, ModifyDate = NOW()
+   WHERE ObjectID = p_BillID;
+  DROP TEMPORARY TABLE tmp_sales_take;
+  SET p_Result = 0;
+END //
+
+-- exec CRM_DeliverBill_Add 'code' ('': the next FHyyyyMMddnnn), 'description', BusinessManID, 'BusinessMan',
+-- PrincipalID, 'Principal', uid, FranchiserID, AccountID, 'rows', audit (1: audit at once) → the new bill's
+-- ID; -2 failed, -3 an order line has nothing left to send, -4 stock short, -5 order cancelled,
+-- -6 order frozen, -7 order voided (nothing is stored then).
+CREATE PROCEDURE CRM_DeliverBill_Add(IN p_BillCode VARCHAR(50), IN p_Description VARCHAR(500), IN p_BusinessManID BIGINT,
+  IN p_BusinessMan VARCHAR(50), IN p_PrincipalID BIGINT, IN p_Principal VARCHAR(50), IN p_UserID BIGINT, IN p_FranchiserID BIGINT,
+  IN p_AccountID BIGINT, IN p_Rows LONGTEXT, IN p_Audit INT)
+main: BEGIN
+  DECLARE v_id BIGINT;
+  DECLARE v_r INT DEFAULT 0;
+  DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; SELECT -2; END;
+  CALL SalesParseRows(p_Rows);
+  DROP TEMPORARY TABLE IF EXISTS tmp_sales_orders;
+  CREATE TEMPORARY TABLE tmp_sales_orders AS SELECT DISTINCT CAST(f2 AS UNSIGNED) AS SellOrderDetailID FROM tmp_sales_rows;
+  IF IFNULL(p_Rows, '') = '' THEN SELECT -2; LEAVE main; END IF;
+  IF EXISTS (SELECT 1 FROM tmp_sales_orders t JOIN SellOrderDetail od ON od.ObjectID = t.SellOrderDetailID
+              WHERE od.SellAmount - od.SendedAmount - od.CancelAmount <= 0) THEN SELECT -3; LEAVE main; END IF;
+  SET v_r = SalesOrderRefusal();
+  IF v_r < 0 THEN SELECT v_r; LEAVE main; END IF;
+  IF IFNULL(p_BillCode, '') = '' THEN
+    SET p_BillCode = CONCAT('FH', DATE_FORMAT(NOW(), '%Y%m%d'), LPAD(1 + (SELECT COUNT(*) FROM DeliverBill
+                       WHERE BillCode LIKE CONCAT('FH', DATE_FORMAT(NOW(), '%Y%m%d'), '%')), 3, '0'));
+  END IF;
+  START TRANSACTION;
+  INSERT INTO DeliverBill (BillCode, BillDate, BillStatus, BusinessManID, BusinessMan, Description, PrincipalID, Principal,
+                           CreateUserID, ModifyUserID, FranchiserID, AccountID)
+  VALUES (p_BillCode, NOW(), 1, IFNULL(p_BusinessManID, 0), p_BusinessMan, p_Description, IFNULL(p_PrincipalID, 0), p_Principal,
+          p_UserID, p_UserID, IFNULL(p_FranchiserID, 0), IFNULL(p_AccountID, 0));
+  SET v_id = LAST_INSERT_ID();
+  CALL SalesDeliverAddRows(v_id, p_Rows);
+  IF p_Audit = 1 THEN
+    CALL SalesDeliverAudit(v_id, p_UserID, v_r);
+  END IF;
+  IF v_r < 0 THEN ROLLBACK; SELECT v_r; LEAVE main; END IF;
+  COMMIT;
+  SELECT v_id;
+END //
+
+-- exec CRM_DeliverBill_Edit ObjectID, 'description', BusinessManID, 'BusinessMan', 'ModifyDate' (as loaded), uid,
+-- 'update rows' (the add layout with the line's ID first; ID 0: a month added to the line), 'add rows', audit,
+-- 'deleted IDs' → the bill's ID; lines neither updated nor added are dropped. -1 failed (no such bill),
+-- -2 changed or audited by someone else since it was loaded, -4 stock short, -5 cancelled, -6 frozen,
+-- -7 voided (nothing is stored then).
+CREATE PROCEDURE CRM_DeliverBill_Edit(IN p_ObjectID BIGINT, IN p_Description VARCHAR(500), IN p_BusinessManID BIGINT,
+  IN p_BusinessMan VARCHAR(50), IN p_ModifyDate VARCHAR(30), IN p_UserID BIGINT, IN p_Update LONGTEXT, IN p_Add LONGTEXT,
+  IN p_Audit INT, IN p_DeleteIDs VARCHAR(4000))
+main: BEGIN
+  DECLARE v_status INT;
+  DECLARE v_modified DATETIME;
+  DECLARE v_r INT DEFAULT 0;
+  DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; SELECT -1; END;
+  SELECT BillStatus, ModifyDate INTO v_status, v_modified FROM DeliverBill WHERE ObjectID = p_ObjectID;
+  IF v_status IS NULL THEN SELECT -1; LEAVE main; END IF;
+  IF v_status <> 1 OR DATE_FORMAT(v_modified, '%Y-%m-%d %H:%i:%s') <> p_ModifyDate THEN SELECT -2; LEAVE main; END IF;
+  CALL SalesParseRows(p_Add);
+  DROP TEMPORARY TABLE IF EXISTS tmp_sales_orders;
+  CREATE TEMPORARY TABLE tmp_sales_orders AS SELECT DISTINCT CAST(f2 AS UNSIGNED) AS SellOrderDetailID FROM tmp_sales_rows;
+  CALL SalesParseRows(p_Update);
+  INSERT INTO tmp_sales_orders SELECT DISTINCT CAST(f3 AS UNSIGNED) FROM tmp_sales_rows;
+  SET v_r = SalesOrderRefusal();
+  IF v_r < 0 THEN SELECT v_r; LEAVE main; END IF;
+  START TRANSACTION;
+  DELETE FROM DeliverBillDetail WHERE DeliverBillID = p_ObjectID
+     AND (FIND_IN_SET(ObjectID, IFNULL(p_DeleteIDs, '')) OR ObjectID NOT IN (SELECT CAST(f1 AS UNSIGNED) FROM tmp_sales_rows));
+  UPDATE DeliverBillDetail dd JOIN tmp_sales_rows t ON dd.ObjectID = CAST(t.f1 AS UNSIGNED) AND dd.DeliverBillID = p_ObjectID
+     SET dd.SellOrderDetailID = t.f3, dd.WareHouseID = t.f4, dd.PositionManageID = IFNULL(t.f5, 0), dd.ProductionDate = LEFT(t.f6, 7),
+         dd.SellAmount = IFNULL(t.f7, 0), dd.SendedAmount = IFNULL(t.f8, 0), dd.OughtAmount = IFNULL(t.f9, 0),
+         dd.FactAmount = IFNULL(t.f10, 0), dd.IsFlag = IFNULL(t.f11, 0), dd.ProductDate = SalesDate(t.f12), dd.ShelfLife = IFNULL(t.f13, 0),
+         dd.ShelfLifeUnit = t.f14, dd.Invalidate = SalesDate(t.f15), dd.Description = t.f16, dd.ModifyUserID = p_UserID,
+         dd.ModifyDate = NOW(), dd.CommodityShape = t.f19, dd.KeyWord1 = t.f20, dd.KeyWord2 = t.f21, dd.KeyWord3 = t.f22,
+         dd.Memo1 = t.f23, dd.Memo2 = t.f24, dd.Memo3 = t.f25, dd.SalePrice = IFNULL(t.f26, 0), dd.Money = IFNULL(t.f27, 0);
+  INSERT INTO DeliverBillDetail (DeliverBillID, SellOrderDetailID, WareHouseID, PositionManageID, ProductionDate, SellAmount,
+    SendedAmount, OughtAmount, FactAmount, IsFlag, ProductDate, ShelfLife, ShelfLifeUnit, Invalidate, Description, CreateUserID,
+    ModifyUserID, CommodityShape, KeyWord1, KeyWord2, KeyWord3, Memo1, Memo2, Memo3, SalePrice, Money)
+  SELECT p_ObjectID, f3, f4, IFNULL(f5, 0), LEFT(f6, 7), IFNULL(f7, 0), IFNULL(f8, 0), IFNULL(f9, 0), IFNULL(f10, 0), IFNULL(f11, 0),
+         SalesDate(f12), IFNULL(f13, 0), f14, SalesDate(f15), f16, p_UserID, p_UserID, f19, f20, f21, f22, f23, f24, f25,
+         IFNULL(f26, 0), IFNULL(f27, 0)
+    FROM tmp_sales_rows WHERE IFNULL(CAST(f1 AS UNSIGNED), 0) = 0 ORDER BY RowNo;
+  CALL SalesDeliverAddRows(p_ObjectID, p_Add);
+  UPDATE DeliverBill SET Description = p_Description, BusinessManID = IFNULL(p_BusinessManID, 0), BusinessMan = p_BusinessMan,
+         ModifyUserID = p_UserID, ModifyDate = NOW() WHERE ObjectID = p_ObjectID;
+  IF p_Audit = 1 THEN
+    CALL SalesDeliverAudit(p_ObjectID, p_UserID, v_r);
+  END IF;
+  IF v_r < 0 THEN ROLLBACK; SELECT v_r; LEAVE main; END IF;
+  COMMIT;
+  SELECT p_ObjectID;
+END //
+
+-- exec CRMpGet_DeliverStorageAmount SellOrderDetailID, DeliverBillID, WareHouseID, CommodityID, uid,
+-- 'batchs' ("SellOrderDetailID,yyyy-MM,amount;" of the bill's other lines as entered) → per stock month,
+-- oldest first: SellAmount what the line may take (the month's stock less the other unaudited bills' and
+-- the other lines' amounts), Amount and ID the line's amount and row on this bill.
+CREATE PROCEDURE CRMpGet_DeliverStorageAmount(IN p_SellOrderDetailID BIGINT, IN p_DeliverBillID BIGINT, IN p_WareHouseID BIGINT,
+  IN p_CommodityID BIGINT, IN p_UserID BIGINT, IN p_Batchs VARCHAR(4000))
+BEGIN
+  DECLARE v_batchs VARCHAR(4000) DEFAULT TRIM(BOTH ';' FROM IFNULL(p_Batchs, ''));
+  SELECT b.Name AS ProductionDate,
+         GREATEST(0, b.Amount
+           - IFNULL((SELECT SUM(dd.FactAmount) FROM DeliverBillDetail dd JOIN DeliverBill d ON d.ObjectID = dd.DeliverBillID
+                      JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID
+                     WHERE d.BillStatus = 1 AND d.ObjectID <> p_DeliverBillID AND dd.WareHouseID = b.WareHouseID
+                       AND od.CommodityID = b.CommodityID AND dd.ProductionDate = b.Name), 0)
+           - IFNULL((SELECT SUM(j.Amount) FROM JSON_TABLE(IF(v_batchs = '', '[]', CONCAT('[["', REPLACE(REPLACE(v_batchs, ',', '","'), ';', '"],["'), '"]]')),
+                      '$[*]' COLUMNS (SellOrderDetailID BIGINT PATH '$[0]', Name CHAR(7) PATH '$[1]', Amount DECIMAL(18,4) PATH '$[2]')) j
+                     WHERE j.Name = b.Name AND j.SellOrderDetailID <> p_SellOrderDetailID), 0)) AS SellAmount,
+         IFNULL(mine.FactAmount, 0) AS Amount, IFNULL(mine.ObjectID, 0) AS ID
+    FROM WareHouseBatch b
+    LEFT JOIN DeliverBillDetail mine ON mine.DeliverBillID = p_DeliverBillID AND p_DeliverBillID > 0
+          AND mine.SellOrderDetailID = p_SellOrderDetailID AND mine.WareHouseID = b.WareHouseID AND mine.ProductionDate = b.Name
+   WHERE b.WareHouseID = p_WareHouseID AND b.CommodityID = p_CommodityID AND b.Amount > 0
+   ORDER BY b.Name;
+END //
+
+-- ---------------------------------------------------------------- receipt confirmations (SellAffrimBillDAO ...)
+
+-- exec CRMpGet_SellAffirmBill_Query 'code', BusinessManID, PrincipalID, AuditID, 'from', 'to', status, uid (0: any)
+CREATE PROCEDURE CRMpGet_SellAffirmBill_Query(IN p_BillCode VARCHAR(50), IN p_BusinessManID BIGINT, IN p_PrincipalID BIGINT,
+  IN p_AuditID BIGINT, IN p_From DATETIME, IN p_To DATETIME, IN p_Status INT, IN p_UserID BIGINT)
+BEGIN
+  SELECT a.ObjectID, a.BillCode, a.BillDate, a.ObjectID AS DeliverBillID, d.BillCode AS DeliverBillCode, c.UName, a.BusinessMan,
+         a.BillStatus, IF(a.BillStatus = 2, '已审核', '编辑') AS StatusDesc, a.Principal, a.Auditby, a.AuditDate, a.Description
+    FROM SellAffirmBill a JOIN DeliverBill d ON d.ObjectID = a.ObjectID LEFT JOIN ContactUnit c ON c.ObjectID = a.ContactID
+   WHERE a.BillCode LIKE CONCAT('%', IFNULL(p_BillCode, ''), '%') AND a.BillDate BETWEEN p_From AND p_To
+     AND (p_BusinessManID = 0 OR a.BusinessManID = p_BusinessManID) AND (p_PrincipalID = 0 OR a.PrincipalID = p_PrincipalID)
+     AND (p_AuditID = 0 OR a.AuditID = p_AuditID) AND (p_Status = 0 OR a.BillStatus = p_Status)
+   ORDER BY a.BillDate, a.ObjectID;
+END //
+
+-- exec CRMpGet_SellAffirmBillDetail_Query the same, then CommodityID, WareHouseID, uid
+CREATE PROCEDURE CRMpGet_SellAffirmBillDetail_Query(IN p_BillCode VARCHAR(50), IN p_BusinessManID BIGINT, IN p_PrincipalID BIGINT,
+  IN p_AuditID BIGINT, IN p_From DATETIME, IN p_To DATETIME, IN p_Status INT, IN p_CommodityID BIGINT, IN p_WareHouseID BIGINT,
+  IN p_UserID BIGINT)
+BEGIN
+  SELECT ad.ObjectID, a.ObjectID AS SellAffirmBillID, a.BillCode, od.ObjectID AS SellOrderDetailID, dd.WareHouseID,
+         w.CName AS WareHouse, w.BatchFlag, w.QualityFlag, od.CommodityID, cm.CommodityCode, cm.CommodityName, od.CommodityUOM,
+         od.SellAmount, dd.SendedAmount, dd.FactAmount, ad.AffirmAmount, CONCAT(dd.ProductionDate, '-01') AS ProductDate,
+         dd.ShelfLife, dd.ShelfLifeUnit, dd.Invalidate, ad.Description, o.ContactID, c.UName, a.BusinessMan, dd.SalePrice AS Price,
+         a.BillDate AS billdates, dd.CommodityShape, a.ObjectID AS `SellAffirmBill$ObjectID`, a.BillCode AS `SellAffirmBill$BillCode`,
+         IF(a.BillStatus = 2, '已审核', '编辑') AS `SellAffirmBill$StatusDesc`, d.ObjectID AS `DeliverBill$ObjectID`,
+         d.BillCode AS `DeliverBill$BillCode`
+    FROM SellAffirmBillDetail ad JOIN SellAffirmBill a ON a.ObjectID = ad.SellAffirmBillID
+    JOIN DeliverBillDetail dd ON dd.ObjectID = ad.DeliverBillDetailID JOIN DeliverBill d ON d.ObjectID = dd.DeliverBillID
+    JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID JOIN SellOrder o ON o.ObjectID = od.SellOrderID
+    LEFT JOIN WareHouse w ON w.ObjectID = dd.WareHouseID LEFT JOIN ContactUnit c ON c.ObjectID = o.ContactID
+    LEFT JOIN Commodity cm ON cm.ObjectID = od.CommodityID
+   WHERE a.BillCode LIKE CONCAT('%', IFNULL(p_BillCode, ''), '%') AND a.BillDate BETWEEN p_From AND p_To
+     AND (p_BusinessManID = 0 OR a.BusinessManID = p_BusinessManID) AND (p_PrincipalID = 0 OR a.PrincipalID = p_PrincipalID)
+     AND (p_AuditID = 0 OR a.AuditID = p_AuditID) AND (p_Status = 0 OR a.BillStatus = p_Status)
+     AND (p_CommodityID = 0 OR od.CommodityID = p_CommodityID) AND (p_WareHouseID = 0 OR dd.WareHouseID = p_WareHouseID)
+   ORDER BY a.BillDate, a.ObjectID, ad.ObjectID;
+END //
+
+-- ---------------------------------------------------------------- distributors' frozen orders (FranchiserBlockSDAO)
+
+-- exec CRMpGet_FranchiserBlockS_Query '服务处 IDs', 'code', 'from', 'to' → the frozen orders of the
+-- distributors of those 服务处 whose order date falls in from..to (whole days).
+CREATE PROCEDURE CRMpGet_FranchiserBlockS_Query(IN p_ServiceIDs VARCHAR(4000), IN p_BillCode VARCHAR(50), IN p_From DATETIME, IN p_To DATETIME)
+BEGIN
+  SELECT b.ObjectID, o.ObjectID AS BillID, o.BillCode, o.BillDate, f.FranchiserName, fwc.OrgName AS ServiceArea, b.BlockReason, b.BlockDate
+    FROM FranchiserBlockS b JOIN SellOrder o ON o.ObjectID = b.SellOrderID JOIN Franchiser f ON f.ObjectID = o.FranchiserID
+    JOIN Organize og ON og.OrgType = 3 AND og.FranchiserID = o.FranchiserID JOIN Organize fwc ON fwc.ObjectID = og.ParentID
+   WHERE b.IsCancel = 0 AND FIND_IN_SET(fwc.ObjectID, IFNULL(p_ServiceIDs, '')) AND o.BillCode LIKE CONCAT('%', IFNULL(p_BillCode, ''), '%')
+     AND o.BillDate >= p_From AND o.BillDate < p_To + INTERVAL 1 DAY
+   ORDER BY o.BillDate, o.ObjectID;
+END //
+
+-- exec CRM_FranchiserBlockS_Cancel 'order IDs' → how many orders were unfrozen.
+CREATE PROCEDURE CRM_FranchiserBlockS_Cancel(IN p_BillIDs VARCHAR(8000))
+BEGIN
+  UPDATE FranchiserBlockS SET IsCancel = 1, CancelDate = NOW() WHERE IsCancel = 0 AND FIND_IN_SET(SellOrderID, IFNULL(p_BillIDs, ''));
+  SELECT ROW_COUNT();
+END //
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------- seed rows
+-- Where BaseInfo and StorageManage have seeded nothing: a warehouse, three goods with two months of
+-- stock, two customers, a 营业部 with its 服务处.
+INSERT INTO WareHouse (CName, Code, Description, BatchFlag, QualityFlag, FranchiserID, AccountID)
+SELECT '总仓', 'CK001', '主仓库', 0, 0, 1, 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM WareHouse);
+INSERT INTO Commodity (CommodityCode, CommodityName, CommodityUOM, SalePrice)
+SELECT t.* FROM (SELECT 'SP001' AS c, '银鹭花生牛奶' AS n, '箱' AS u, 48.00 AS p UNION ALL SELECT 'SP002', '银鹭八宝粥', '箱', 56.00
+                 UNION ALL SELECT 'SP003', '银鹭核桃牛奶', '箱', 52.00) t
+WHERE NOT EXISTS (SELECT 1 FROM Commodity);
+INSERT INTO ContactUnit (UName, Tel)
+SELECT t.* FROM (SELECT '万家福超市' AS n, '0592-5550001' AS t UNION ALL SELECT '惠民便利店', '0592-5550002') t
+WHERE NOT EXISTS (SELECT 1 FROM ContactUnit);
+INSERT INTO WareHouseBatch (WareHouseID, CommodityID, Name, Amount)
+SELECT w.ObjectID, c.ObjectID, DATE_FORMAT(CURDATE() - INTERVAL m.k MONTH, '%Y-%m'), m.a
+  FROM (SELECT MIN(ObjectID) AS ObjectID FROM WareHouse) w
+  JOIN (SELECT ObjectID FROM Commodity ORDER BY ObjectID LIMIT 3) c
+  JOIN (SELECT 2 AS k, 40 AS a UNION ALL SELECT 1, 60) m
+ WHERE NOT EXISTS (SELECT 1 FROM WareHouseBatch);
+INSERT INTO WareHouseInventory (WareHouseID, CommodityID, BatchNumber, StorageAmount, Price, TotalCost)
+SELECT b.WareHouseID, b.CommodityID, '', SUM(b.Amount), 30, SUM(b.Amount) * 30 FROM WareHouseBatch b
+ WHERE NOT EXISTS (SELECT 1 FROM WareHouseInventory) GROUP BY b.WareHouseID, b.CommodityID;
+INSERT INTO Organize (OrgName, OrgType, ParentID) SELECT '厦门营业部', 1, 0 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM Organize);
+INSERT INTO Organize (OrgName, OrgType, ParentID)
+SELECT '思明服务处', 2, ObjectID FROM Organize WHERE OrgType = 1 AND NOT EXISTS (SELECT 1 FROM Organize WHERE OrgType = 2) LIMIT 1;
+
+-- A distributor of the demo franchiser, under the first 服务处.
+INSERT INTO Franchiser (FranchiserName, IP, ParentID) VALUES ('同安分销部', '127.0.0.1:@@DB_PORT@@', 1);
+SET @distributor = LAST_INSERT_ID();
+INSERT INTO Organize (OrgName, OrgType, ParentID, FranchiserID)
+SELECT '同安分销部', 3, MIN(ObjectID), @distributor FROM Organize WHERE OrgType = 2;
+
+-- Audited sell orders, one line per goods that has stock (in the first warehouse holding any), for the two
+-- first customers; the distributor's two orders are frozen.
+SET @wh = (SELECT MIN(WareHouseID) FROM WareHouseBatch);
+SET @c1 = (SELECT MIN(ObjectID) FROM ContactUnit);
+SET @c2 = (SELECT MIN(ObjectID) FROM ContactUnit WHERE ObjectID > @c1);
+INSERT INTO SellOrder (BillCode, BillDate, FranchiserID, CreateUserID, BillStatus, IsSend, ContactID, BusinessManID, BusinessMan,
+                       OrderType, Payment, DeliveryPoint, Description, Principal, Auditby, AuditDate)
+SELECT CONCAT('XS', DATE_FORMAT(CURDATE(), '%Y%m'), t.n), CURDATE() - INTERVAL t.d DAY, t.f, 1, 2, 0, IFNULL(t.c, 0), 1, '系统管理员',
+       '直销', '月结', t.p, '', '系统管理员', '系统管理员', CURDATE() - INTERVAL t.d DAY
+  FROM (SELECT '9001' AS n, 6 AS d, 1 AS f, @c1 AS c, '厦门市思明区湖滨南路1号' AS p
+        UNION ALL SELECT '9002', 4, 1, @c2, '厦门市湖里区县后路8号'
+        UNION ALL SELECT '9003', 2, 1, @c1, '厦门市思明区湖滨南路1号'
+        UNION ALL SELECT '9004', 3, @distributor, @c2, '厦门市同安区环城南路6号'
+        UNION ALL SELECT '9005', 1, @distributor, @c2, '厦门市同安区环城南路6号') t;
+INSERT INTO SellOrderDetail (SellOrderID, CommodityID, CommodityUOM, SellAmount, SalePrice, CommodityShape)
+SELECT o.ObjectID, c.ObjectID, c.CommodityUOM, IF(o.BillCode LIKE '%9001', 30, 20), c.SalePrice, '正常品'
+  FROM SellOrder o JOIN Commodity c ON c.ObjectID IN (SELECT CommodityID FROM WareHouseBatch WHERE WareHouseID = @wh)
+ WHERE o.BillCode LIKE CONCAT('XS', DATE_FORMAT(CURDATE(), '%Y%m'), '900%')
+   AND (o.BillCode NOT LIKE '%9003' OR c.ObjectID = (SELECT MIN(CommodityID) FROM WareHouseBatch WHERE WareHouseID = @wh));
+INSERT INTO FranchiserBlockS (SellOrderID, BlockReason, BlockDate)
+SELECT ObjectID, '超出信用额度', BillDate + INTERVAL 1 HOUR FROM SellOrder WHERE FranchiserID = @distributor;
+
+-- A delivery bill of order …9001 sent and audited from the oldest month (its 销售出库单 and the links made
+-- by the audit), confirmed by the customer; one of order …9002 saved, not audited yet.
+SET @m = (SELECT MIN(Name) FROM WareHouseBatch WHERE WareHouseID = @wh);
+SET @rows = (SELECT GROUP_CONCAT(CONCAT_WS('%@#', 0, od.ObjectID, @wh, 0, @m, od.SellAmount, 0, od.SellAmount, 10, 0,
+               CONCAT(@m, '-01 00:00:00'), 0, '', '', '', 1, 1, 1, '正常品', '', '', '', '', '', '', od.SalePrice, od.SalePrice * 10)
+               ORDER BY od.ObjectID SEPARATOR '@@@')
+  FROM SellOrderDetail od JOIN SellOrder o ON o.ObjectID = od.SellOrderID WHERE o.BillCode LIKE '%9001'
+   AND od.CommodityID IN (SELECT CommodityID FROM WareHouseBatch WHERE WareHouseID = @wh AND Name = @m AND Amount >= 10));
+CALL CRM_DeliverBill_Add('', '首批发货', 1, '系统管理员', 1, '系统管理员', 1, 1, 1, @rows, 1);
+SET @sent = (SELECT MAX(ObjectID) FROM DeliverBill);
+INSERT INTO SellAffirmBill (ObjectID, BillCode, BillDate, BillStatus, ContactID, BusinessManID, BusinessMan, PrincipalID, Principal,
+                            AuditID, Auditby, AuditDate, Description)
+SELECT d.ObjectID, CONCAT('SH', SUBSTRING(d.BillCode, 3)), NOW(), 2, @c1, 1, '系统管理员', 1, '系统管理员', 1, '系统管理员', NOW(), '已全部收到'
+  FROM DeliverBill d WHERE d.ObjectID = @sent;
+INSERT INTO SellAffirmBillDetail (SellAffirmBillID, DeliverBillDetailID, AffirmAmount)
+SELECT DeliverBillID, ObjectID, FactAmount FROM DeliverBillDetail WHERE DeliverBillID = @sent;
+SET @rows = (SELECT GROUP_CONCAT(CONCAT_WS('%@#', 0, od.ObjectID, @wh, 0, @m, od.SellAmount, 0, od.SellAmount, 5, 0,
+               CONCAT(@m, '-01 00:00:00'), 0, '', '', '', 1, 1, 1, '正常品', '', '', '', '', '', '', od.SalePrice, od.SalePrice * 5)
+               ORDER BY od.ObjectID SEPARATOR '@@@')
+  FROM SellOrderDetail od JOIN SellOrder o ON o.ObjectID = od.SellOrderID WHERE o.BillCode LIKE '%9002'
+   AND od.CommodityID = (SELECT MIN(CommodityID) FROM WareHouseBatch WHERE WareHouseID = @wh));
+CALL CRM_DeliverBill_Add('', '', 1, '系统管理员', 1, '系统管理员', 1, 1, 1, @rows, 0);
