@@ -555,9 +555,9 @@ main: BEGIN
                              JOIN SellOrder o ON o.ObjectID = od.SellOrderID WHERE dd.DeliverBillID = p_BillID AND dd.WareHouseID = v_wh),
            CONCAT('订单发货 ', BillCode), v_user, 2, v_user, NOW(), 2, p_BillID, p_UserID, p_UserID
       FROM DeliverBill WHERE ObjectID = p_BillID;
-    INSERT INTO WareHouseBillDetail (WareHouseBillID, CommodityID, BatchNumber, Amount, Price, ProductDateTime, Memo)
+    INSERT INTO WareHouseBillDetail (WareHouseBillID, CommodityID, BatchNumber, Amount, Price, ProductDateTime)
     SELECT v_out, t.CommodityID, '', t.Amount, IFNULL((SELECT MAX(Price) FROM WareHouseInventory i
-             WHERE i.WareHouseID = t.WareHouseID AND i.CommodityID = t.CommodityID), 0), CONCAT(t.Name, '-01'), t.Name
+             WHERE i.WareHouseID = t.WareHouseID AND i.CommodityID = t.CommodityID), 0), CONCAT(t.Name, '-01')
       FROM tmp_sales_take t WHERE t.WareHouseID = v_wh ORDER BY t.CommodityID, t.Name;
     INSERT INTO RelatedBill (MType, MID, SType, SID, SBillCode, SBillType, CreateUserID)
     SELECT 4, p_BillID, '出入库单', v_out, BillCode, '销售出库', p_UserID FROM WareHouseBill WHERE ObjectID = v_out;
@@ -753,7 +753,7 @@ DELIMITER ;
 -- Where BaseInfo and StorageManage have seeded nothing: a warehouse, three goods with two months of
 -- stock, two customers, a 营业部 with its 服务处.
 INSERT INTO WareHouse (CName, Code, Description, BatchFlag, QualityFlag, FranchiserID, AccountID)
-SELECT '总仓', 'CK001', '主仓库', 0, 0, 1, 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM WareHouse);
+SELECT '总仓', 'CK001', '主仓库', 1, 1, 1, 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM WareHouse);
 INSERT INTO Commodity (CommodityCode, CommodityName, CommodityUOM, SalePrice)
 SELECT t.* FROM (SELECT 'SP001' AS c, '银鹭花生牛奶' AS n, '箱' AS u, 48.00 AS p UNION ALL SELECT 'SP002', '银鹭八宝粥', '箱', 56.00
                  UNION ALL SELECT 'SP003', '银鹭核桃牛奶', '箱', 52.00) t
@@ -792,8 +792,8 @@ SELECT CONCAT('XS', DATE_FORMAT(CURDATE(), '%Y%m'), t.n), CURDATE() - INTERVAL t
   FROM (SELECT '9001' AS n, 6 AS d, 1 AS f, @c1 AS c, '厦门市思明区湖滨南路1号' AS p
         UNION ALL SELECT '9002', 4, 1, @c2, '厦门市湖里区县后路8号'
         UNION ALL SELECT '9003', 2, 1, @c1, '厦门市思明区湖滨南路1号'
-        UNION ALL SELECT '9004', 3, @distributor, @c2, '厦门市同安区环城南路6号'
-        UNION ALL SELECT '9005', 1, @distributor, @c2, '厦门市同安区环城南路6号') t;
+        UNION ALL SELECT '9004', 0, @distributor, @c2, '厦门市同安区环城南路6号'
+        UNION ALL SELECT '9005', 0, @distributor, @c2, '厦门市同安区环城南路6号') t;
 INSERT INTO SellOrderDetail (SellOrderID, CommodityID, CommodityUOM, SellAmount, SalePrice, CommodityShape)
 SELECT o.ObjectID, c.ObjectID, c.CommodityUOM, IF(o.BillCode LIKE '%9001', 30, 20), c.SalePrice, '正常品'
   FROM SellOrder o JOIN Commodity c ON c.ObjectID IN (SELECT CommodityID FROM WareHouseBatch WHERE WareHouseID = @wh)
