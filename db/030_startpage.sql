@@ -269,13 +269,13 @@ END //
 -- ---------------------------------------------------------------- orders and "my work"
 
 -- StartPage (WarnNoSendFrm, MessageTxt): exec CRMpGet_MineNoSendOrder uid → OrderCode, OrderID
--- of the audited sell orders of the user's franchiser not sent yet (SellOrder: 050_systeminfo.sql).
+-- of the audited (BillStatus 2) sell orders of the user's franchiser not sent yet (SellOrder: 050_systeminfo.sql).
 CREATE PROCEDURE CRMpGet_MineNoSendOrder(IN UserID BIGINT)
 BEGIN
   SELECT o.BillCode AS OrderCode, o.ObjectID AS OrderID
   FROM SellOrder o
   WHERE o.FranchiserID = (SELECT u.FranchiserID FROM UserInfo u WHERE u.ObjectID = UserID)
-    AND o.BillStatus = 1 AND o.IsSend = 0
+    AND o.BillStatus = 2 AND o.IsSend = 0
   ORDER BY o.BillDate, o.ObjectID;
 END //
 

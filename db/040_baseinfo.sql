@@ -254,6 +254,12 @@ BEGIN
   SELECT * FROM Commodity WHERE ObjectID = p_ObjectID;
 END //
 
+-- EXEC CRMpGet_CommodityUOMByCID ObjectID → the goods' base unit.
+CREATE PROCEDURE CRMpGet_CommodityUOMByCID(IN p_ObjectID BIGINT)
+BEGIN
+  SELECT CommodityUOM FROM Commodity WHERE ObjectID = p_ObjectID;
+END //
+
 -- exec CRM_Commodity_ADD 'Brand', 'Sort', 'Code', 'Name', 'NickName', 'Scale', 'BarCode', 'UOM', Volume,
 -- 'VolumeUnit', Weight, 'WeightUnit', Price, SalePrice, 'Enterprise', 'ProductorAddr', MinSafetyStock,
 -- MaxSafetyStock, PurchaseLeadTime, ShelfLife, 'ShelfLifeUnit', 'Supplier', Conversion, 'Description',
@@ -495,6 +501,17 @@ BEGIN
 END //
 
 -- ---------------------------------------------------------------- organisations and display policies (OrganizeDAO, DisplayGroupDAO, DisplayPolicyDAO)
+
+-- exec CRMpGet_OrganizeIDByName 'type', 'IDs' (ServiceSelectForm) → the 营业部 ('营业部'), or the 服务处
+-- of the 营业部 whose IDs are given ('服务处', IDs joined by commas).
+CREATE PROCEDURE CRMpGet_OrganizeIDByName(IN p_TypeName VARCHAR(20), IN p_ServiceIDs VARCHAR(4000))
+BEGIN
+  SELECT o.ObjectID, o.ObjectID AS PersonGroupID, o.ParentID AS ParentGroupID, o.OrgName
+    FROM Organize o LEFT JOIN Organize sxqy ON sxqy.ObjectID = o.ParentID
+   WHERE (p_TypeName = '营业部' AND o.OrgType = 2)
+      OR (p_TypeName = '服务处' AND o.OrgType = 4 AND FIND_IN_SET(sxqy.ParentID, IFNULL(p_ServiceIDs, '')))
+   ORDER BY o.ObjectID;
+END //
 
 -- EXEC CRM_Organize_GetYYB → the 营业部.
 CREATE PROCEDURE CRM_Organize_GetYYB()

@@ -43,16 +43,32 @@ ALTER TABLE Franchiser ADD COLUMN IF NOT EXISTS OrganizeID BIGINT NOT NULL DEFAU
   ADD COLUMN IF NOT EXISTS DealerType INT NOT NULL DEFAULT 1,
   ADD COLUMN IF NOT EXISTS CenterID VARCHAR(50) NOT NULL DEFAULT '';
 
--- Sell orders as far as the start page's warning reads them: an audited order (BillStatus 1) of the
--- user's franchiser that is not sent yet (IsSend 0).
+-- Sell orders (SaleManage, db/070_sales.sql: their lines, delivery bills and freezes), here for the start
+-- page's warning too: an audited order (BillStatus: CommonUI.Common.BillStatusType, 2 已审核) of the
+-- user's franchiser that is not sent yet (IsSend 0; 1: every line is sent or cancelled).
+-- IsCancel 1: what was not sent is cancelled (订单取消单). IsRedBill 1: a return order (订单退货).
 CREATE TABLE SellOrder (
   ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   BillCode VARCHAR(50) NOT NULL,
   BillDate DATETIME NOT NULL,
   FranchiserID BIGINT NOT NULL,
   CreateUserID BIGINT NULL,
-  BillStatus INT NOT NULL DEFAULT 0,
-  IsSend INT NOT NULL DEFAULT 0
+  BillStatus INT NOT NULL DEFAULT 1,
+  IsSend INT NOT NULL DEFAULT 0,
+  ContactID BIGINT NOT NULL DEFAULT 0,
+  BusinessManID BIGINT NOT NULL DEFAULT 0,
+  BusinessMan VARCHAR(50) NULL,
+  OrderType VARCHAR(50) NULL,
+  Payment VARCHAR(50) NULL,
+  DeliveryPoint VARCHAR(200) NULL,
+  Description VARCHAR(200) NULL,
+  Principal VARCHAR(50) NULL,
+  Auditby VARCHAR(50) NULL,
+  AuditDate DATETIME NULL,
+  IsRedBill INT NOT NULL DEFAULT 0,
+  IsCancel INT NOT NULL DEFAULT 0,
+  CancelDate DATETIME NULL,
+  CancelUserName VARCHAR(50) NULL
 ) ENGINE=InnoDB;
 
 -- The K3 orders' transfer to 政务通 (订单同步查询): one row per order and attempt, Result as reported.
@@ -812,9 +828,9 @@ INSERT INTO UserInfo (ObjectID, CreateUserID, UserName, PassWord, FranchiserID, 
 -- Unsent audited sell orders of the demo franchiser (the start page warns of them), and the K3 transfers.
 INSERT INTO SellOrder (BillCode, BillDate, FranchiserID, CreateUserID, BillStatus, IsSend)
 SELECT t.* FROM (
-  SELECT 'XS202612010001' AS c, CURDATE() - INTERVAL 4 DAY AS d, 1 AS f, 1 AS u, 1 AS s, 0 AS i
-  UNION ALL SELECT 'XS202612010002', CURDATE() - INTERVAL 2 DAY, 1, 2, 1, 0
-  UNION ALL SELECT 'XS202612010003', CURDATE() - INTERVAL 1 DAY, 1, 2, 1, 1
+  SELECT 'XS202612010001' AS c, CURDATE() - INTERVAL 4 DAY AS d, 1 AS f, 1 AS u, 2 AS s, 0 AS i
+  UNION ALL SELECT 'XS202612010002', CURDATE() - INTERVAL 2 DAY, 1, 2, 2, 0
+  UNION ALL SELECT 'XS202612010003', CURDATE() - INTERVAL 1 DAY, 1, 2, 2, 1
 ) t WHERE NOT EXISTS (SELECT 1 FROM SellOrder);
 INSERT INTO K3ToTELNORIXOrder (BillCode, Result, SyncDate) VALUES
  ('XS202612010001', '同步成功', NOW() - INTERVAL 4 DAY),

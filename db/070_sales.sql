@@ -1,158 +1,14 @@
 -- SaleManage (009): sell orders, order delivery bills (订单发货单), receipt confirmations (收货确认单),
--- distributors' frozen orders (分销解冻), and the CommonUI procedures only these jobs reach.
+-- distributors' frozen orders (分销解冻), and the CommonUI procedure only these jobs reach.
 -- Parameters are positional, in the order the DAOs pass them; "uid" parameters (the current user's
 -- ObjectID) are accepted and not used. Detail strings: rows joined by '@@@', fields by '%@#'.
 -- BillStatus is CommonUI.Common.BillStatusType: 1 编辑, 2 已审核, 4 已取消, 5 已作废.
 SET NAMES utf8mb4;
 
--- ---------------------------------------------------------------- what the sales jobs rest on
--- Warehouses, goods, contact units and 营业部/服务处 are BaseInfo's (040), the stock and the stock
--- bills StorageManage's (060): they are created here only where those parts haven't created them,
--- with the columns those parts give them that the sales procedures and CommonUI's builders read.
-
-CREATE TABLE IF NOT EXISTS WareHouse (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  CName VARCHAR(100) NOT NULL,
-  Code VARCHAR(50) NULL,
-  Description VARCHAR(500) NULL,
-  BusinessManID BIGINT NOT NULL DEFAULT 0,
-  BusinessMan VARCHAR(50) NULL,
-  BatchFlag INT NOT NULL DEFAULT 0,
-  QualityFlag INT NOT NULL DEFAULT 0,
-  CarFlag INT NOT NULL DEFAULT 0,
-  CreateUserID BIGINT NOT NULL DEFAULT -1,
-  CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  ModifyUserID BIGINT NOT NULL DEFAULT -1,
-  ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  FranchiserID BIGINT NOT NULL DEFAULT 0,
-  AccountID BIGINT NOT NULL DEFAULT 0
-);
-
-CREATE TABLE IF NOT EXISTS Commodity (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  CommodityCode VARCHAR(50) NOT NULL,
-  CommodityName VARCHAR(100) NOT NULL,
-  CommodityUOM VARCHAR(20) NULL,
-  SalePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-  CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
-);
-
-CREATE TABLE IF NOT EXISTS ContactUnit (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  UName VARCHAR(100) NOT NULL,
-  Tel VARCHAR(50) NULL
-);
-
--- 营业部 (OrgType 1), their 服务处 (2, ParentID the 营业部) and the franchisers of a 服务处
--- (3, FranchiserID the Franchiser).
-CREATE TABLE IF NOT EXISTS Organize (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  OrgName VARCHAR(100) NOT NULL,
-  OrgType INT NOT NULL,
-  ParentID BIGINT NOT NULL DEFAULT 0,
-  FranchiserID BIGINT NOT NULL DEFAULT 0
-);
-
-CREATE SEQUENCE IF NOT EXISTS StorageBillSeq START WITH 1;
-
-CREATE TABLE IF NOT EXISTS WareHouseInventory (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  WareHouseID BIGINT NOT NULL,
-  CommodityID BIGINT NOT NULL,
-  BatchNumber VARCHAR(50) NOT NULL DEFAULT '',
-  StorageAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-  TotalCost DECIMAL(18,4) NOT NULL DEFAULT 0,
-  ProductDateTime DATETIME NULL,
-  QualityAss INT NOT NULL DEFAULT 0,
-  Unit VARCHAR(20) NULL,
-  GoBadDate DATETIME NULL,
-  CommodityShape VARCHAR(20) NULL,
-  KeyWord1 VARCHAR(50) NULL,
-  KeyWord2 VARCHAR(50) NULL,
-  KeyWord3 VARCHAR(50) NULL,
-  CreateUserID BIGINT NOT NULL DEFAULT -1,
-  CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  ModifyUserID BIGINT NOT NULL DEFAULT -1,
-  ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
-);
-
--- 库存的月份批次: a commodity's stock in a warehouse split by the month it came in ("yyyy-MM").
-CREATE TABLE IF NOT EXISTS WareHouseBatch (
-  WareHouseID BIGINT NOT NULL,
-  CommodityID BIGINT NOT NULL,
-  Name CHAR(7) NOT NULL,
-  Amount DECIMAL(18,4) NOT NULL DEFAULT 0,
-  PRIMARY KEY (WareHouseID, CommodityID, Name)
-);
-
-CREATE TABLE IF NOT EXISTS WareHouseBill (
-  ObjectID BIGINT NOT NULL PRIMARY KEY,
-  BillCode VARCHAR(50) NOT NULL,
-  BillType INT NOT NULL,
-  BillDate DATETIME NOT NULL,
-  WareHouseID BIGINT NOT NULL,
-  InWarehouseID BIGINT NOT NULL DEFAULT 0,
-  ContactID BIGINT NOT NULL DEFAULT 0,
-  Reason VARCHAR(200) NULL,
-  Memo VARCHAR(200) NULL,
-  Principal VARCHAR(50) NULL,
-  BillStatus INT NOT NULL DEFAULT 1,
-  Auditby VARCHAR(50) NULL,
-  AuditDate DATETIME NULL,
-  CreatedType INT NOT NULL DEFAULT 1,
-  SourceID BIGINT NOT NULL DEFAULT 0,
-  CreateUserID BIGINT NOT NULL DEFAULT -1,
-  CreateDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  ModifyUserID BIGINT NOT NULL DEFAULT -1,
-  ModifyDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  UNIQUE KEY UX_WareHouseBill_Code (BillCode)
-);
-
-CREATE TABLE IF NOT EXISTS WareHouseBillDetail (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  WareHouseBillID BIGINT NOT NULL,
-  CommodityID BIGINT NOT NULL,
-  BatchNumber VARCHAR(50) NOT NULL DEFAULT '',
-  Amount DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-  ProductDateTime DATETIME NULL,
-  QualityAss INT NOT NULL DEFAULT 0,
-  Unit VARCHAR(20) NULL,
-  GoBadDate DATETIME NULL,
-  Memo VARCHAR(200) NULL
-);
-
 -- ---------------------------------------------------------------- sell orders
--- SystemInfo (050) creates SellOrder with the columns of its unsent-order warning (FranchiserID,
--- CreateUserID, BillStatus, IsSend); the columns of the orders themselves are added to it here.
--- IsSend 1: every line is sent or cancelled. IsCancel 1: what was not sent is cancelled (订单取消单).
--- IsRedBill 1: a return order (订单退货).
-CREATE TABLE IF NOT EXISTS SellOrder (
-  ObjectID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  BillCode VARCHAR(50) NOT NULL,
-  BillDate DATETIME NOT NULL,
-  FranchiserID BIGINT NOT NULL,
-  CreateUserID BIGINT NULL,
-  BillStatus INT NOT NULL DEFAULT 0,
-  IsSend INT NOT NULL DEFAULT 0
-) ENGINE=InnoDB;
-ALTER TABLE SellOrder
-  ADD COLUMN IF NOT EXISTS ContactID BIGINT NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS BusinessManID BIGINT NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS BusinessMan VARCHAR(50) NULL,
-  ADD COLUMN IF NOT EXISTS OrderType VARCHAR(50) NULL,
-  ADD COLUMN IF NOT EXISTS Payment VARCHAR(50) NULL,
-  ADD COLUMN IF NOT EXISTS DeliveryPoint VARCHAR(200) NULL,
-  ADD COLUMN IF NOT EXISTS Description VARCHAR(200) NULL,
-  ADD COLUMN IF NOT EXISTS Principal VARCHAR(50) NULL,
-  ADD COLUMN IF NOT EXISTS Auditby VARCHAR(50) NULL,
-  ADD COLUMN IF NOT EXISTS AuditDate DATETIME NULL,
-  ADD COLUMN IF NOT EXISTS IsRedBill INT NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS IsCancel INT NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS CancelDate DATETIME NULL,
-  ADD COLUMN IF NOT EXISTS CancelUserName VARCHAR(50) NULL;
+-- The orders (SellOrder) are defined with the start page's warning (db/050_systeminfo.sql); warehouses,
+-- goods, contact units and the organisation are BaseInfo's (db/040_baseinfo.sql), the stock and the
+-- stock bills StorageManage's (db/060_storage.sql).
 
 -- A line's unit is CommodityUOM (the goods' base unit in the seed rows).
 CREATE TABLE IF NOT EXISTS SellOrderDetail (
@@ -261,52 +117,7 @@ CREATE TABLE IF NOT EXISTS SellAffirmBillDetail (
 
 DELIMITER //
 
--- ---------------------------------------------------------------- CommonUI procedures the sales jobs reach
-
--- CRMpGet_N_CheckCacheValidity type, 'last update', uid (SystemDao.CheckCacheValidity), for a database
--- without BaseInfo's: the warehouses (8) changed since the last update; nothing else is cached (1).
-CREATE PROCEDURE IF NOT EXISTS CRMpGet_N_CheckCacheValidity(IN p_Type INT, IN p_LastUpdate DATETIME, IN p_UserID BIGINT)
-BEGIN
-  IF p_Type = 8 AND EXISTS (SELECT 1 FROM WareHouse WHERE GREATEST(CreateDate, ModifyDate) > IFNULL(p_LastUpdate, '1000-01-01')) THEN
-    SELECT 0;
-    SELECT ObjectID, CName, Code, Description, BusinessMan, BusinessManID, BatchFlag, QualityFlag, CarFlag,
-           CreateUserID, CreateDate, ModifyUserID, ModifyDate
-      FROM WareHouse WHERE GREATEST(CreateDate, ModifyDate) > IFNULL(p_LastUpdate, '1000-01-01') ORDER BY ObjectID;
-    SELECT ObjectID FROM WareHouse WHERE 1 = 0;
-  ELSE
-    SELECT 1;
-  END IF;
-END //
-
--- EXEC CRMpGet_CommodityUOMByCID ObjectID → the goods' base unit.
-CREATE PROCEDURE IF NOT EXISTS CRMpGet_CommodityUOMByCID(IN p_ObjectID BIGINT)
-BEGIN
-  SELECT CommodityUOM FROM Commodity WHERE ObjectID = p_ObjectID;
-END //
-
--- exec CRMpGet_ContactInfoByID ObjectID, uid → the contact unit with the columns of
--- ContactUnitDAO.BuildContactUnit (those a database without BaseInfo's has no room for are empty).
-CREATE PROCEDURE IF NOT EXISTS CRMpGet_ContactInfoByID(IN p_ObjectID BIGINT, IN p_UserID BIGINT)
-BEGIN
-  SELECT ObjectID, UName, Tel, '' AS Address, '' AS Bank, '' AS ChannelId, '' AS ChannelName, '' AS ClassID, '' AS Code,
-         '' AS CountyID, '' AS CreateDate, '' AS CreateUserID, '' AS CustomerGrade, '' AS CustomerName, '' AS Description,
-         '' AS Fax, '' AS FranchiserName, '' AS KAUnitType, '' AS KAUnitTypeName, '' AS KaSystem, '' AS KaSystemName,
-         '' AS Latitude, '' AS Legalrepresent, '' AS LineCode, '' AS Linkman1, '' AS Linkman1Phone, '' AS Linkman1Rank,
-         '' AS Linkman2, '' AS Linkman2Phone, '' AS Linkman2Rank, '' AS Linkman3, '' AS Linkman3Phone, '' AS Linkman3Rank,
-         '' AS LiscenseNO, '' AS Longitude, '' AS ModifyDate, '' AS ModifyUserID, '' AS PCenterID, '' AS PFranchiserID,
-         '' AS RouteCode, '' AS Street, '' AS TaxNo, '' AS UnitType, '' AS WebAddr, '' AS ZipCode, '' AS adscriptionMan,
-         '' AS adscriptionManID
-    FROM ContactUnit WHERE ObjectID = p_ObjectID;
-END //
-
--- exec CRMpGet_OrganizeIDByName 'type', 'IDs' (ServiceSelectForm) → the 营业部 ('营业部'), or the 服务处 of
--- the 营业部 whose IDs are given ('服务处', IDs joined by commas).
-CREATE PROCEDURE IF NOT EXISTS CRMpGet_OrganizeIDByName(IN p_TypeName VARCHAR(20), IN p_ServiceIDs VARCHAR(4000))
-BEGIN
-  SELECT ObjectID, ObjectID AS PersonGroupID, ParentID AS ParentGroupID, OrgName FROM Organize
-   WHERE (p_TypeName = '营业部' AND OrgType = 1) OR (p_TypeName = '服务处' AND OrgType = 2 AND FIND_IN_SET(ParentID, p_ServiceIDs))
-   ORDER BY ObjectID;
-END //
+-- ---------------------------------------------------------------- the CommonUI procedure only the sales jobs reach
 
 -- exec CRMpGet_DeliverBill_FactAmount_116 DeliverBillID, uid (WareHouseInventoryInfoDAO.GetDeliverBillAllStorageAmountUsed)
 -- → each warehouse's stock of each goods, FactAmount what the unaudited delivery bills take of it.
@@ -729,12 +540,12 @@ END //
 -- ---------------------------------------------------------------- distributors' frozen orders (FranchiserBlockSDAO)
 
 -- exec CRMpGet_FranchiserBlockS_Query '服务处 IDs', 'code', 'from', 'to' → the frozen orders of the
--- distributors of those 服务处 whose order date falls in from..to (whole days).
+-- franchisers of those 服务处 (Franchiser.OrganizeID) whose order date falls in from..to (whole days).
 CREATE PROCEDURE CRMpGet_FranchiserBlockS_Query(IN p_ServiceIDs VARCHAR(4000), IN p_BillCode VARCHAR(50), IN p_From DATETIME, IN p_To DATETIME)
 BEGIN
   SELECT b.ObjectID, o.ObjectID AS BillID, o.BillCode, o.BillDate, f.FranchiserName, fwc.OrgName AS ServiceArea, b.BlockReason, b.BlockDate
     FROM FranchiserBlockS b JOIN SellOrder o ON o.ObjectID = b.SellOrderID JOIN Franchiser f ON f.ObjectID = o.FranchiserID
-    JOIN Organize og ON og.OrgType = 3 AND og.FranchiserID = o.FranchiserID JOIN Organize fwc ON fwc.ObjectID = og.ParentID
+    JOIN Organize fwc ON fwc.ObjectID = f.OrganizeID
    WHERE b.IsCancel = 0 AND FIND_IN_SET(fwc.ObjectID, IFNULL(p_ServiceIDs, '')) AND o.BillCode LIKE CONCAT('%', IFNULL(p_BillCode, ''), '%')
      AND o.BillDate >= p_From AND o.BillDate < p_To + INTERVAL 1 DAY
    ORDER BY o.BillDate, o.ObjectID;
@@ -750,55 +561,28 @@ END //
 DELIMITER ;
 
 -- ---------------------------------------------------------------- seed rows
--- Where BaseInfo and StorageManage have seeded nothing: a warehouse, three goods with two months of
--- stock, two customers, a 营业部 with its 服务处.
-INSERT INTO WareHouse (CName, Code, Description, BatchFlag, QualityFlag, FranchiserID, AccountID)
-SELECT '总仓', 'CK001', '主仓库', 1, 1, 1, 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM WareHouse);
-INSERT INTO Commodity (CommodityCode, CommodityName, CommodityUOM, SalePrice)
-SELECT t.* FROM (SELECT 'SP001' AS c, '银鹭花生牛奶' AS n, '箱' AS u, 48.00 AS p UNION ALL SELECT 'SP002', '银鹭八宝粥', '箱', 56.00
-                 UNION ALL SELECT 'SP003', '银鹭核桃牛奶', '箱', 52.00) t
-WHERE NOT EXISTS (SELECT 1 FROM Commodity);
-INSERT INTO ContactUnit (UName, Tel)
-SELECT t.* FROM (SELECT '万家福超市' AS n, '0592-5550001' AS t UNION ALL SELECT '惠民便利店', '0592-5550002') t
-WHERE NOT EXISTS (SELECT 1 FROM ContactUnit);
-INSERT INTO WareHouseBatch (WareHouseID, CommodityID, Name, Amount)
-SELECT w.ObjectID, c.ObjectID, DATE_FORMAT(CURDATE() - INTERVAL m.k MONTH, '%Y-%m'), m.a
-  FROM (SELECT MIN(ObjectID) AS ObjectID FROM WareHouse) w
-  JOIN (SELECT ObjectID FROM Commodity ORDER BY ObjectID LIMIT 3) c
-  JOIN (SELECT 2 AS k, 40 AS a UNION ALL SELECT 1, 60) m
- WHERE NOT EXISTS (SELECT 1 FROM WareHouseBatch);
-INSERT INTO WareHouseInventory (WareHouseID, CommodityID, BatchNumber, StorageAmount, Price, TotalCost)
-SELECT b.WareHouseID, b.CommodityID, '', SUM(b.Amount), 30, SUM(b.Amount) * 30 FROM WareHouseBatch b
- WHERE NOT EXISTS (SELECT 1 FROM WareHouseInventory) GROUP BY b.WareHouseID, b.CommodityID;
-INSERT INTO Organize (OrgName, OrgType, ParentID) SELECT '厦门营业部', 1, 0 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM Organize);
-INSERT INTO Organize (OrgName, OrgType, ParentID)
-SELECT '思明服务处', 2, ObjectID FROM Organize WHERE OrgType = 1 AND NOT EXISTS (SELECT 1 FROM Organize WHERE OrgType = 2) LIMIT 1;
-
--- A distributor of the demo franchiser, under the first 服务处.
-INSERT INTO Franchiser (FranchiserName, IP, ParentID) VALUES ('同安分销部', '127.0.0.1:@@DB_PORT@@', 1);
-SET @distributor = LAST_INSERT_ID();
-INSERT INTO Organize (OrgName, OrgType, ParentID, FranchiserID)
-SELECT '同安分销部', 3, MIN(ObjectID), @distributor FROM Organize WHERE OrgType = 2;
-
--- Audited sell orders, one line per goods that has stock (in the first warehouse holding any), for the two
--- first customers; the distributor's two orders are frozen.
-SET @wh = (SELECT MIN(WareHouseID) FROM WareHouseBatch);
-SET @c1 = (SELECT MIN(ObjectID) FROM ContactUnit);
-SET @c2 = (SELECT MIN(ObjectID) FROM ContactUnit WHERE ObjectID > @c1);
+-- On BaseInfo's goods, warehouses, contact units and organisation (db/040_baseinfo.sql), SystemInfo's
+-- users and franchisers (db/050_systeminfo.sql) and StorageManage's stock (db/060_storage.sql): audited
+-- sell orders of the demo franchiser to the customers 思明便利店 and 湖里分销, one line per goods 总仓
+-- keeps, 李业务 the salesman; the two orders of 厦门同安批发部 (湖里服务处) of today are frozen.
+SET @wh = (SELECT ObjectID FROM WareHouse WHERE Code = 'CK001');
+SET @c1 = (SELECT ObjectID FROM ContactUnit WHERE Code = 'MD001'), @c2 = (SELECT ObjectID FROM ContactUnit WHERE Code = 'FX001');
+SET @distributor = (SELECT ObjectID FROM Franchiser WHERE FranchiserName = '厦门同安批发部');
+SET @man = (SELECT ObjectID FROM UserInfo WHERE UserName = 'clerk'), @admin = (SELECT ObjectID FROM UserInfo WHERE UserName = 'admin');
+SET @manName = (SELECT Name FROM UserInfo WHERE ObjectID = @man), @adminName = (SELECT Name FROM UserInfo WHERE ObjectID = @admin);
 INSERT INTO SellOrder (BillCode, BillDate, FranchiserID, CreateUserID, BillStatus, IsSend, ContactID, BusinessManID, BusinessMan,
                        OrderType, Payment, DeliveryPoint, Description, Principal, Auditby, AuditDate)
-SELECT CONCAT('XS', DATE_FORMAT(CURDATE(), '%Y%m'), t.n), CURDATE() - INTERVAL t.d DAY, t.f, 1, 2, 0, IFNULL(t.c, 0), 1, '系统管理员',
-       '直销', '月结', t.p, '', '系统管理员', '系统管理员', CURDATE() - INTERVAL t.d DAY
-  FROM (SELECT '9001' AS n, 6 AS d, 1 AS f, @c1 AS c, '厦门市思明区湖滨南路1号' AS p
-        UNION ALL SELECT '9002', 4, 1, @c2, '厦门市湖里区县后路8号'
-        UNION ALL SELECT '9003', 2, 1, @c1, '厦门市思明区湖滨南路1号'
-        UNION ALL SELECT '9004', 0, @distributor, @c2, '厦门市同安区环城南路6号'
-        UNION ALL SELECT '9005', 0, @distributor, @c2, '厦门市同安区环城南路6号') t;
+SELECT CONCAT('XS', DATE_FORMAT(CURDATE(), '%Y%m'), t.n), CURDATE() - INTERVAL t.d DAY, t.f, @admin, 2, 0, c.ObjectID, @man, @manName,
+       '直销', '月结', c.Address, '', @adminName, @adminName, CURDATE() - INTERVAL t.d DAY
+  FROM (SELECT '9001' AS n, 6 AS d, 1 AS f, @c1 AS c UNION ALL SELECT '9002', 4, 1, @c2 UNION ALL SELECT '9003', 2, 1, @c1
+        UNION ALL SELECT '9004', 0, @distributor, @c2 UNION ALL SELECT '9005', 0, @distributor, @c2) t
+  JOIN ContactUnit c ON c.ObjectID = t.c ORDER BY t.n;
 INSERT INTO SellOrderDetail (SellOrderID, CommodityID, CommodityUOM, SellAmount, SalePrice, CommodityShape)
 SELECT o.ObjectID, c.ObjectID, c.CommodityUOM, IF(o.BillCode LIKE '%9001', 30, 20), c.SalePrice, '正常品'
   FROM SellOrder o JOIN Commodity c ON c.ObjectID IN (SELECT CommodityID FROM WareHouseBatch WHERE WareHouseID = @wh)
  WHERE o.BillCode LIKE CONCAT('XS', DATE_FORMAT(CURDATE(), '%Y%m'), '900%')
-   AND (o.BillCode NOT LIKE '%9003' OR c.ObjectID = (SELECT MIN(CommodityID) FROM WareHouseBatch WHERE WareHouseID = @wh));
+   AND (o.BillCode NOT LIKE '%9003' OR c.ObjectID = (SELECT MIN(CommodityID) FROM WareHouseBatch WHERE WareHouseID = @wh))
+ ORDER BY o.ObjectID, c.ObjectID;
 INSERT INTO FranchiserBlockS (SellOrderID, BlockReason, BlockDate)
 SELECT ObjectID, '超出信用额度', BillDate + INTERVAL 1 HOUR FROM SellOrder WHERE FranchiserID = @distributor;
 
@@ -810,11 +594,11 @@ SET @rows = (SELECT GROUP_CONCAT(CONCAT_WS('%@#', 0, od.ObjectID, @wh, 0, @m, od
                ORDER BY od.ObjectID SEPARATOR '@@@')
   FROM SellOrderDetail od JOIN SellOrder o ON o.ObjectID = od.SellOrderID WHERE o.BillCode LIKE '%9001'
    AND od.CommodityID IN (SELECT CommodityID FROM WareHouseBatch WHERE WareHouseID = @wh AND Name = @m AND Amount >= 10));
-CALL CRM_DeliverBill_Add('', '首批发货', 1, '系统管理员', 1, '系统管理员', 1, 1, 1, @rows, 1);
+CALL CRM_DeliverBill_Add('', '首批发货', @man, @manName, @admin, @adminName, @admin, 1, 1, @rows, 1);
 SET @sent = (SELECT MAX(ObjectID) FROM DeliverBill);
 INSERT INTO SellAffirmBill (ObjectID, BillCode, BillDate, BillStatus, ContactID, BusinessManID, BusinessMan, PrincipalID, Principal,
                             AuditID, Auditby, AuditDate, Description)
-SELECT d.ObjectID, CONCAT('SH', SUBSTRING(d.BillCode, 3)), NOW(), 2, @c1, 1, '系统管理员', 1, '系统管理员', 1, '系统管理员', NOW(), '已全部收到'
+SELECT d.ObjectID, CONCAT('SH', SUBSTRING(d.BillCode, 3)), NOW(), 2, @c1, @man, @manName, @admin, @adminName, @admin, @adminName, NOW(), '已全部收到'
   FROM DeliverBill d WHERE d.ObjectID = @sent;
 INSERT INTO SellAffirmBillDetail (SellAffirmBillID, DeliverBillDetailID, AffirmAmount)
 SELECT DeliverBillID, ObjectID, FactAmount FROM DeliverBillDetail WHERE DeliverBillID = @sent;
@@ -823,4 +607,4 @@ SET @rows = (SELECT GROUP_CONCAT(CONCAT_WS('%@#', 0, od.ObjectID, @wh, 0, @m, od
                ORDER BY od.ObjectID SEPARATOR '@@@')
   FROM SellOrderDetail od JOIN SellOrder o ON o.ObjectID = od.SellOrderID WHERE o.BillCode LIKE '%9002'
    AND od.CommodityID = (SELECT MIN(CommodityID) FROM WareHouseBatch WHERE WareHouseID = @wh));
-CALL CRM_DeliverBill_Add('', '', 1, '系统管理员', 1, '系统管理员', 1, 1, 1, @rows, 0);
+CALL CRM_DeliverBill_Add('', '', @man, @manName, @admin, @adminName, @admin, 1, 1, @rows, 0);

@@ -233,7 +233,7 @@ namespace Tests
         {
             var form = new FrmFranchiserBlockSQuery();
             Assert.Contains("营业部或者服务处不能为空！", Answering(() => Member(form, "btnQuery_Click")));
-            string area = SysConvert.TryToString(DatabaseHelper.ExecuteScalar("select ParentID from Organize where OrgName = '同安分销部'"));
+            string area = SysConvert.TryToString(DatabaseHelper.ExecuteScalar("select OrganizeID from Franchiser where FranchiserName = '厦门同安批发部'"));
             form.GetType().GetField("BigAreaIDs", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "0");
             form.GetType().GetField("ServiceAreaIDs", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, area);
             Member(form, "btnQuery_Click");

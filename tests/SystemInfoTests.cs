@@ -165,7 +165,8 @@ namespace Tests
             bool have;
             List<NoSendOrderInfo> orders = SystemDao.GetNoSendOrderInfo(1, out have);
             Assert.True(have);
-            Assert.Equal(new[] { "XS202612010001", "XS202612010002" }, orders.Select(o => o.OrderCode).OrderBy(c => c));
+            string month = "XS" + DateTime.Today.ToString("yyyyMM");
+            Assert.Equal(new[] { "XS202612010001", "XS202612010002", month + "9001", month + "9002", month + "9003" }.OrderBy(c => c), orders.Select(o => o.OrderCode).OrderBy(c => c));
             Assert.False(SystemDao.GetNoSendOrderInfo(4, out have).Any() || have); // 鸿运's user
         }
 
