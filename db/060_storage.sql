@@ -48,7 +48,7 @@ CREATE TABLE IF NOT EXISTS WareHouseBatch (
 
 -- 出入库单: BillType is CommonUI.Common.BillType (in > 0, out < 0), BillStatus BillStatusType
 -- (1 编辑, 2 已审核), CreatedType BillCreatedType (1 手工填写, 2 后台生成: by a counting or transfer bill,
--- SourceID). InWarehouseID: the receiving warehouse of a transfer.
+-- or by an order delivery bill (db/070_sales.sql), SourceID). InWarehouseID: the receiving warehouse of a transfer.
 CREATE TABLE IF NOT EXISTS WareHouseBill (
   ObjectID BIGINT NOT NULL PRIMARY KEY,
   BillCode VARCHAR(50) NOT NULL,
@@ -300,11 +300,13 @@ BEGIN
 END //
 
 -- Books p_Amount (in > 0, out < 0) of a commodity's batch into a warehouse's stock and month batches:
--- an issue takes the oldest months first, a receipt goes to the month of p_Date. Returns -3 in
--- p_Result when an issue exceeds the stock, else 0 (nothing is changed then).
+-- an issue takes month p_Month ("yyyy-MM", the months a delivery bill's lines name) first, then the
+-- oldest months (all of them oldest first where p_Month is NULL), a receipt goes to the month of p_Date.
+-- Returns -3 in p_Result when an issue exceeds the stock, else 0 (nothing is changed then).
 CREATE PROCEDURE StorageStockChange(IN p_WareHouseID BIGINT, IN p_CommodityID BIGINT, IN p_Batch VARCHAR(50),
   IN p_Amount DECIMAL(18,4), IN p_Price DECIMAL(18,4), IN p_Date DATETIME, IN p_UserID BIGINT,
-  IN p_ProductDate DATETIME, IN p_QualityAss INT, IN p_Unit VARCHAR(20), IN p_GoBadDate DATETIME, OUT p_Result INT)
+  IN p_ProductDate DATETIME, IN p_QualityAss INT, IN p_Unit VARCHAR(20), IN p_GoBadDate DATETIME, IN p_Month CHAR(7),
+  OUT p_Result INT)
 BEGIN
   DECLARE v_stock DECIMAL(18,4) DEFAULT 0;
   DECLARE v_left DECIMAL(18,4);
@@ -334,7 +336,8 @@ BEGIN
       WHILE v_left > 0 AND EXISTS (SELECT 1 FROM WareHouseBatch WHERE WareHouseID = p_WareHouseID
                                      AND CommodityID = p_CommodityID AND Amount > 0) DO
         SELECT Name, LEAST(Amount, v_left) INTO v_name, v_take FROM WareHouseBatch
-         WHERE WareHouseID = p_WareHouseID AND CommodityID = p_CommodityID AND Amount > 0 ORDER BY Name LIMIT 1;
+         WHERE WareHouseID = p_WareHouseID AND CommodityID = p_CommodityID AND Amount > 0
+         ORDER BY Name = IFNULL(p_Month, '') DESC, Name LIMIT 1;
         UPDATE WareHouseBatch SET Amount = Amount - v_take
          WHERE WareHouseID = p_WareHouseID AND CommodityID = p_CommodityID AND Name = v_name;
         SET v_left = v_left - v_take;
@@ -521,7 +524,7 @@ main: BEGIN
   line_loop: LOOP
     FETCH cur INTO v_cid, v_batch, v_amount, v_price, v_pd, v_qa, v_unit, v_gb;
     IF v_done = 1 THEN LEAVE line_loop; END IF;
-    CALL StorageStockChange(v_wh, v_cid, v_batch, IF(v_type > 0, v_amount, -v_amount), v_price, v_date, p_UserID, v_pd, v_qa, v_unit, v_gb, v_r);
+    CALL StorageStockChange(v_wh, v_cid, v_batch, IF(v_type > 0, v_amount, -v_amount), v_price, v_date, p_UserID, v_pd, v_qa, v_unit, v_gb, NULL, v_r);
     IF v_r <> 0 THEN LEAVE line_loop; END IF;
     CALL StorageCheckAlarm(v_wh, v_cid, IFNULL(p_AlarmBillID, p_ObjectID));
   END LOOP;

@@ -312,16 +312,25 @@ BEGIN
 END //
 
 -- Audits delivery bill p_BillID: each stock month of each warehouse must hold what the lines take of it
--- (-4 when not); then the months and the stock go down, the order lines count it as sent, a 销售出库单
--- (audited, made by the bill: CreatedType 2) per warehouse books it out, and the bill links to those and
--- to its orders. p_Result 0 when done.
+-- (-4 when not); then a 销售出库单 per warehouse (made by the bill: CreatedType 2, SourceID) books it out
+-- through StorageStockChange, each line's months as the user split them, over the goods' stock rows
+-- (batches) in their order, and is audited; the order lines count it as sent, and the bill links to
+-- those bills and to its orders. p_Result 0 when done (the caller rolls back otherwise).
 CREATE PROCEDURE SalesDeliverAudit(IN p_BillID BIGINT, IN p_UserID BIGINT, OUT p_Result INT)
 main: BEGIN
   DECLARE v_done INT DEFAULT 0;
   DECLARE v_wh BIGINT;
   DECLARE v_out BIGINT;
   DECLARE v_user VARCHAR(50);
+  DECLARE v_cid BIGINT;
+  DECLARE v_batch VARCHAR(50);
+  DECLARE v_month CHAR(7);
+  DECLARE v_amount DECIMAL(18,4);
+  DECLARE v_price DECIMAL(18,4);
+  DECLARE v_r INT DEFAULT 0;
   DECLARE cur CURSOR FOR SELECT DISTINCT WareHouseID FROM DeliverBillDetail WHERE DeliverBillID = p_BillID ORDER BY WareHouseID;
+  DECLARE bookings CURSOR FOR SELECT CommodityID, BatchNumber, Name, Amount, Price FROM tmp_sales_book WHERE WareHouseID = v_wh
+                             ORDER BY CommodityID, InventoryID, Name;
   DECLARE CONTINUE HANDLER FOR NOT FOUND SET v_done = 1;
   SELECT Name INTO v_user FROM UserInfo WHERE ObjectID = p_UserID;
   DROP TEMPORARY TABLE IF EXISTS tmp_sales_take;
@@ -334,18 +343,55 @@ main: BEGIN
     SET p_Result = -4;
     LEAVE main;
   END IF;
-  UPDATE WareHouseBatch b JOIN tmp_sales_take t ON b.WareHouseID = t.WareHouseID AND b.CommodityID = t.CommodityID AND b.Name = t.Name
-     SET b.Amount = b.Amount - t.Amount;
-  DELETE FROM WareHouseBatch WHERE Amount = 0;
-  -- the stock rows of a warehouse's goods give what is taken in their order
-  UPDATE WareHouseInventory i JOIN (
-    SELECT x.ObjectID, LEAST(x.StorageAmount, GREATEST(0, t.Amount - (SUM(x.StorageAmount) OVER (PARTITION BY x.WareHouseID, x.CommodityID
-             ORDER BY x.ObjectID) - x.StorageAmount))) AS Take
-      FROM WareHouseInventory x JOIN (SELECT WareHouseID, CommodityID, SUM(Amount) AS Amount FROM tmp_sales_take
-                                       GROUP BY WareHouseID, CommodityID) t ON x.WareHouseID = t.WareHouseID AND x.CommodityID = t.CommodityID
-     WHERE x.StorageAmount > 0) k ON k.ObjectID = i.ObjectID
-     SET i.StorageAmount = i.StorageAmount - k.Take, i.TotalCost = (i.StorageAmount - k.Take) * i.Price,
-         i.ModifyUserID = p_UserID, i.ModifyDate = NOW();
+  -- what each month gives, laid over the goods' stock rows in their order: the overlap of the two runs
+  DROP TEMPORARY TABLE IF EXISTS tmp_sales_book;
+  CREATE TEMPORARY TABLE tmp_sales_book AS
+  SELECT m.WareHouseID, m.CommodityID, m.Name, i.ObjectID AS InventoryID, i.BatchNumber, i.Price,
+         LEAST(m.Upto, i.Upto) - GREATEST(m.Upto - m.Amount, i.Upto - i.StorageAmount) AS Amount
+    FROM (SELECT WareHouseID, CommodityID, Name, Amount, SUM(Amount) OVER (PARTITION BY WareHouseID, CommodityID ORDER BY Name) AS Upto
+            FROM tmp_sales_take) m
+    JOIN (SELECT ObjectID, WareHouseID, CommodityID, BatchNumber, Price, StorageAmount,
+                 SUM(StorageAmount) OVER (PARTITION BY WareHouseID, CommodityID ORDER BY ObjectID) AS Upto
+            FROM WareHouseInventory WHERE StorageAmount > 0) i ON i.WareHouseID = m.WareHouseID AND i.CommodityID = m.CommodityID
+   WHERE LEAST(m.Upto, i.Upto) > GREATEST(m.Upto - m.Amount, i.Upto - i.StorageAmount);
+  SET v_done = 0;
+  OPEN cur;
+  wh_loop: LOOP
+    FETCH cur INTO v_wh;
+    IF v_done = 1 THEN LEAVE wh_loop; END IF;
+    SET v_out = NEXT VALUE FOR StorageBillSeq;
+    INSERT INTO WareHouseBill (ObjectID, BillCode, BillType, BillDate, WareHouseID, ContactID, Reason, Principal, BillStatus,
+                               CreatedType, SourceID, CreateUserID, ModifyUserID)
+    SELECT v_out, StorageBillCode(n.CodeHead, NOW()), -4, NOW(), v_wh,
+           (SELECT MIN(o.ContactID) FROM DeliverBillDetail dd JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID
+              JOIN SellOrder o ON o.ObjectID = od.SellOrderID WHERE dd.DeliverBillID = p_BillID AND dd.WareHouseID = v_wh),
+           CONCAT('订单发货 ', d.BillCode), v_user, 1, 2, p_BillID, p_UserID, p_UserID
+      FROM DeliverBill d JOIN WareHouseBillTypeName n ON n.BillType = -4 WHERE d.ObjectID = p_BillID;
+    INSERT INTO WareHouseBillDetail (WareHouseBillID, CommodityID, BatchNumber, Amount, Price, ProductDateTime, QualityAss, Unit, GoBadDate)
+    SELECT v_out, b.CommodityID, b.BatchNumber, SUM(b.Amount), MAX(b.Price), MAX(i.ProductDateTime), MAX(i.QualityAss), MAX(i.Unit), MAX(i.GoBadDate)
+      FROM tmp_sales_book b JOIN WareHouseInventory i ON i.ObjectID = b.InventoryID
+     WHERE b.WareHouseID = v_wh GROUP BY b.CommodityID, b.InventoryID, b.BatchNumber ORDER BY b.CommodityID, b.InventoryID;
+    OPEN bookings;
+    line_loop: LOOP
+      FETCH bookings INTO v_cid, v_batch, v_month, v_amount, v_price;
+      IF v_done = 1 THEN LEAVE line_loop; END IF;
+      CALL StorageStockChange(v_wh, v_cid, v_batch, -v_amount, v_price, NOW(), p_UserID, NULL, 0, NULL, NULL, v_month, v_r);
+      IF v_r <> 0 THEN LEAVE line_loop; END IF;
+      CALL StorageCheckAlarm(v_wh, v_cid, v_out);
+    END LOOP;
+    CLOSE bookings;
+    SET v_done = 0;
+    -- the stock rows hold less than the months (-4), or a month is short of what its batch gives
+    IF v_r <> 0 OR (SELECT SUM(Amount) FROM tmp_sales_take WHERE WareHouseID = v_wh)
+                   <> (SELECT IFNULL(SUM(Amount), 0) FROM tmp_sales_book WHERE WareHouseID = v_wh) THEN
+      SET p_Result = -4;
+      LEAVE main;
+    END IF;
+    UPDATE WareHouseBill SET BillStatus = 2, Auditby = v_user, AuditDate = NOW() WHERE ObjectID = v_out;
+    INSERT INTO RelatedBill (MType, MID, SType, SID, SBillCode, SBillType, CreateUserID)
+    SELECT 4, p_BillID, '出入库单', v_out, BillCode, '销售出库', p_UserID FROM WareHouseBill WHERE ObjectID = v_out;
+  END LOOP;
+  CLOSE cur;
   UPDATE SellOrderDetail od JOIN (SELECT SellOrderDetailID, SUM(FactAmount) AS Amount FROM DeliverBillDetail
                                    WHERE DeliverBillID = p_BillID GROUP BY SellOrderDetailID) t ON od.ObjectID = t.SellOrderDetailID
      SET od.SendedAmount = od.SendedAmount + t.Amount;
@@ -353,27 +399,6 @@ main: BEGIN
    WHERE o.ObjectID IN (SELECT od.SellOrderID FROM DeliverBillDetail dd JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID
                          WHERE dd.DeliverBillID = p_BillID)
      AND NOT EXISTS (SELECT 1 FROM SellOrderDetail x WHERE x.SellOrderID = o.ObjectID AND x.SendedAmount + x.CancelAmount < x.SellAmount);
-  OPEN cur;
-  wh_loop: LOOP
-    FETCH cur INTO v_wh;
-    IF v_done = 1 THEN LEAVE wh_loop; END IF;
-    SET v_out = NEXT VALUE FOR StorageBillSeq;
-    INSERT INTO WareHouseBill (ObjectID, BillCode, BillType, BillDate, WareHouseID, ContactID, Reason, Principal, BillStatus,
-                               Auditby, AuditDate, CreatedType, SourceID, CreateUserID, ModifyUserID)
-    SELECT v_out, CONCAT('XC', DATE_FORMAT(NOW(), '%Y%m%d'), LPAD(1 + (SELECT COUNT(*) FROM WareHouseBill
-             WHERE BillCode LIKE CONCAT('XC', DATE_FORMAT(NOW(), '%Y%m%d'), '%')), 3, '0')),
-           -4, NOW(), v_wh, (SELECT MIN(o.ContactID) FROM DeliverBillDetail dd JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID
-                             JOIN SellOrder o ON o.ObjectID = od.SellOrderID WHERE dd.DeliverBillID = p_BillID AND dd.WareHouseID = v_wh),
-           CONCAT('订单发货 ', BillCode), v_user, 2, v_user, NOW(), 2, p_BillID, p_UserID, p_UserID
-      FROM DeliverBill WHERE ObjectID = p_BillID;
-    INSERT INTO WareHouseBillDetail (WareHouseBillID, CommodityID, BatchNumber, Amount, Price, ProductDateTime)
-    SELECT v_out, t.CommodityID, '', t.Amount, IFNULL((SELECT MAX(Price) FROM WareHouseInventory i
-             WHERE i.WareHouseID = t.WareHouseID AND i.CommodityID = t.CommodityID), 0), CONCAT(t.Name, '-01')
-      FROM tmp_sales_take t WHERE t.WareHouseID = v_wh ORDER BY t.CommodityID, t.Name;
-    INSERT INTO RelatedBill (MType, MID, SType, SID, SBillCode, SBillType, CreateUserID)
-    SELECT 4, p_BillID, '出入库单', v_out, BillCode, '销售出库', p_UserID FROM WareHouseBill WHERE ObjectID = v_out;
-  END LOOP;
-  CLOSE cur;
   INSERT INTO RelatedBill (MType, MID, SType, SID, SBillCode, SBillType, CreateUserID)
   SELECT DISTINCT 4, p_BillID, '出入库单', o.ObjectID, o.BillCode, '销售订单', p_UserID
     FROM DeliverBillDetail dd JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID JOIN SellOrder o ON o.ObjectID = od.SellOrderID
@@ -381,6 +406,7 @@ main: BEGIN
   UPDATE DeliverBill SET BillStatus = 2, Auditby = v_user, AuditDate = NOW(), ModifyUserID = p_UserID, ModifyDate = NOW()
    WHERE ObjectID = p_BillID;
   DROP TEMPORARY TABLE tmp_sales_take;
+  DROP TEMPORARY TABLE tmp_sales_book;
   SET p_Result = 0;
 END //
 
