@@ -75,11 +75,12 @@ namespace StorageManage.Forms
             set { LblCompany.Text = value; }
         }
 
-        /// <summary>往来单位（label and box together）</summary>
+        private bool companyShow = true;
+        /// <summary>往来单位（label and box together; kept apart from Visible, which reads false until the form shows）</summary>
         public bool CompanyShow
         {
-            get { return LblCompany.Visible; }
-            set { LblCompany.Visible = value; RqTxtCompany.Visible = value; }
+            get { return companyShow; }
+            set { companyShow = value; LblCompany.Visible = value; RqTxtCompany.Visible = value; }
         }
 
         /// <summary>第二个仓库（调入仓库）</summary>
