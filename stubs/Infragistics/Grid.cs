@@ -1024,8 +1024,12 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellMouseClick += (s, e) =>
             {
                 var c = e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.Button == MouseButtons.Left ? CellAt(e.RowIndex, e.ColumnIndex) : null;
-                if (c != null && c.Column.Style == ColumnStyle.EditButton && !view.ReadOnly && e.X >= view.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Width - EditButtonWidth - 1)
-                    OnClickCellButton(new CellEventArgs(c));
+                if (c == null || c.Column.Style != ColumnStyle.EditButton || view.ReadOnly || e.X < view.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Width - EditButtonWidth - 1) return;
+                // An edit the click began, with nothing typed, ends first: its text would be stored over what the handler sets.
+                var cur = view.CurrentCell;
+                if (view.IsCurrentCellInEditMode && cur.RowIndex == e.RowIndex && cur.ColumnIndex == e.ColumnIndex && Equals(cur.EditedFormattedValue, cur.FormattedValue))
+                    Quietly(() => { view.CancelEdit(); view.EndEdit(); });
+                OnClickCellButton(new CellEventArgs(c));
             };
             view.CellFormatting += (s, e) =>
             {
