@@ -315,7 +315,7 @@ END //
 -- (-4 when not); then a 销售出库单 per warehouse (made by the bill: CreatedType 2, SourceID) books it out
 -- through StorageStockChange, each line's months as the user split them, over the goods' stock rows
 -- (batches) in their order, and is audited; the order lines count it as sent, and the bill links to
--- those bills and to its orders. p_Result 0 when done (the caller rolls back otherwise).
+-- those bills (and they to it) and to its orders. p_Result 0 when done (the caller rolls back otherwise).
 CREATE PROCEDURE SalesDeliverAudit(IN p_BillID BIGINT, IN p_UserID BIGINT, OUT p_Result INT)
 main: BEGIN
   DECLARE v_done INT DEFAULT 0;
@@ -390,6 +390,8 @@ main: BEGIN
     UPDATE WareHouseBill SET BillStatus = 2, Auditby = v_user, AuditDate = NOW() WHERE ObjectID = v_out;
     INSERT INTO RelatedBill (MType, MID, SType, SID, SBillCode, SBillType, CreateUserID)
     SELECT 4, p_BillID, '出入库单', v_out, BillCode, '销售出库', p_UserID FROM WareHouseBill WHERE ObjectID = v_out;
+    INSERT INTO RelatedBill (MType, MID, SType, SID, SBillCode, SBillType, CreateUserID)
+    SELECT 3, v_out, '订单发货', ObjectID, BillCode, '订单发货', p_UserID FROM DeliverBill WHERE ObjectID = p_BillID;
   END LOOP;
   CLOSE cur;
   UPDATE SellOrderDetail od JOIN (SELECT SellOrderDetailID, SUM(FactAmount) AS Amount FROM DeliverBillDetail

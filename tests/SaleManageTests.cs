@@ -174,6 +174,24 @@ namespace Tests
         }
 
         [Fact]
+        public void DeliveryAuditTakesTheMonthTheUserChoseFromTheGoodsBatch()
+        {
+            long line = OrderLine("9002"), wh = (long)Number("select min(WareHouseID) from WareHouseBatch");
+            string goods = " where WareHouseID = " + wh + " and CommodityID = " + Number("select CommodityID from SellOrderDetail where ObjectID = " + line);
+            string oldest = SysConvert.TryToString(DatabaseHelper.ExecuteScalar("select min(Name) from WareHouseBatch" + goods));
+            string newest = SysConvert.TryToString(DatabaseHelper.ExecuteScalar("select max(Name) from WareHouseBatch" + goods));
+            Func<string, decimal> month = name => Number("select Amount from WareHouseBatch" + goods + " and Name = '" + name + "'");
+            decimal older = month(oldest), newer = month(newest), stock = Number("select sum(StorageAmount) from WareHouseInventory" + goods);
+            Assert.NotEqual(oldest, newest);
+
+            long bill = DeliverBillDAO.DeliverBillAndDetailAdd(new DeliverBillInfo(), Rows(line, newest, 3), 1);
+            Assert.Equal(new[] { older, newer - 3 }, new[] { month(oldest), month(newest) });
+            Assert.Equal(stock - 3, Number("select sum(StorageAmount) from WareHouseInventory" + goods));
+            Assert.Equal(DatabaseHelper.ExecuteScalar("select min(BatchNumber) from WareHouseInventory" + goods + " and StorageAmount > 0"),
+                DatabaseHelper.ExecuteScalar("select d.BatchNumber from WareHouseBill b join WareHouseBillDetail d on d.WareHouseBillID = b.ObjectID where b.BillType = -4 and b.SourceID = " + bill));
+        }
+
+        [Fact]
         public void DeliveryIsRefusedForShortStockFrozenOrSpentOrdersAndStaleEdits()
         {
             long line = OrderLine("9003"), order = (long)Number("select SellOrderID from SellOrderDetail where ObjectID = " + line);
