@@ -171,6 +171,11 @@ namespace Tests
             Assert.Equal(before - line.FactAmount, Number(stock));
             Assert.Equal(line.FactAmount, Number("select sum(d.Amount) from WareHouseBill b join WareHouseBillDetail d on d.WareHouseBillID = b.ObjectID where b.BillType = -4 and b.SourceID = " + bill));
             Assert.Equal(2, Number("select count(*) from RelatedBill where MType = 4 and MID = " + bill));
+
+            // its 销售出库单 (the link's bill) opens with the order's customer
+            StorageManage.StorageManageModule._context = context;
+            var sellBill = new SellBillForm((long)Number("select ObjectID from WareHouseBill where BillType = -4 and SourceID = " + bill));
+            Assert.Equal(line.ContactUnit.UName, ((ReferenceQueryTextBox)Member(sellBill, "RqTxtCompany")).Text);
         }
 
         [Fact]
