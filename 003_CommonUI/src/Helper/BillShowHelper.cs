@@ -23,6 +23,8 @@ namespace CommonUI.Helper
             // A receipt confirmation shares its delivery bill's ID: it opens as that delivery bill.
             { EnumReceiptType.收货确认, "DeliverBillForm" },
             { EnumReceiptType.销售订单, "CancelBillForm" },
+            // A frozen order (分销解冻查询, 订单解冻查询) opens as the sell order it holds back.
+            { EnumReceiptType.经销商冻结单, "CancelBillForm" },
             { EnumReceiptType.报损出库, "StockLoseForm" },
             { EnumReceiptType.报溢入库, "StockSpillForm" },
             { EnumReceiptType.盘点单, "CountingBillForm" },

@@ -14,7 +14,6 @@ using Infragistics.Win.UltraWinGrid;
 using System.Drawing.Printing;
 using Purchase.DAO;
 using Purchase.Model;
-using DataAccess;
 using CommonUI.Model;
 using System.Data.SqlClient;
 using CommonUI.DAO;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Windows.Forms;
@@ -36,6 +37,31 @@ namespace Purchase.SelectService
             {
                 return dig.SelectItem;
             }
+            return null;
+        }
+
+        public object SelectSingleItem(string keyword, string kaUnitType)
+        {
+            return null;
+        }
+
+        public object SelectSingleItemTwo(string keyword, string word)
+        {
+            return null;
+        }
+
+        public object SelectSingleItemTwo(string keyword, string word, string kaUnitType)
+        {
+            return null;
+        }
+
+        public List<object> SelectMultiItems()
+        {
+            return null;
+        }
+
+        public List<object> SelectMultiItems(string keyword)
+        {
             return null;
         }
 
