@@ -13,7 +13,9 @@ namespace DBLibrary
     /// login form or a franchiser's IP gives (host or host:port). User, password and database
     /// name come from the program's config (appSettings DbUser, DbPassword, DbName).
     /// A T-SQL "exec [dbo.]Name args" runs as "CALL Name(args)", and so does "Name args", which
-    /// T-SQL takes as a procedure call when it opens the batch; other statements run as they are.
+    /// T-SQL takes as a procedure call when it opens the batch (SystemDao's cache check and
+    /// UserInfoDAO's CRMpGet_PopedomOIDByID send it so); values handed beside the text bind in order
+    /// to the procedure's parameters after those the text names. Other statements run as they are.
     /// </summary>
     public static class DatabaseHelper
     {
@@ -55,10 +57,15 @@ namespace DBLibrary
         /// <summary>Every result set of the statement as a table, in order; null when it fails.</summary>
         public static DataSet GetTableNoName(string sql)
         {
+            return GetTableNoName(sql, new object[0]);
+        }
+
+        public static DataSet GetTableNoName(string sql, params object[] values)
+        {
             try
             {
                 using (var conn = Open())
-                using (var cmd = BuildCommand(conn, sql))
+                using (var cmd = BuildCommand(conn, sql, values))
                 {
                     var ds = new DataSet();
                     new MySqlDataAdapter(cmd).Fill(ds);
@@ -78,8 +85,13 @@ namespace DBLibrary
 
         public static object ExecuteScalar(string sql)
         {
+            return ExecuteScalar(sql, new object[0]);
+        }
+
+        public static object ExecuteScalar(string sql, params object[] values)
+        {
             using (var conn = Open())
-            using (var cmd = BuildCommand(conn, sql))
+            using (var cmd = BuildCommand(conn, sql, values))
             {
                 return cmd.ExecuteScalar();
             }
@@ -87,8 +99,13 @@ namespace DBLibrary
 
         public static int ExecSql(string sql)
         {
+            return ExecSql(sql, new object[0]);
+        }
+
+        public static int ExecSql(string sql, params object[] values)
+        {
             using (var conn = Open())
-            using (var cmd = BuildCommand(conn, sql))
+            using (var cmd = BuildCommand(conn, sql, values))
             {
                 return cmd.ExecuteNonQuery();
             }
@@ -104,7 +121,7 @@ namespace DBLibrary
         private static readonly Regex execPattern = new Regex(@"^\s*(?:exec(?:ute)?\s+|(?!(?:select|insert|update|delete|call|create|drop|alter|set|with|show|truncate|replace|begin|declare|use|grant|if)\b))((?:\[?\w+\]?\.)?\[?\w+\]?)(.*?)[\s;]*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private static readonly Regex argPattern = new Regex(@"\G\s*(?:@(\w+)\s*=\s*)?(N?'(?:[^']|'')*'|[^,]*?)\s*(?:,|$)", RegexOptions.Singleline);
 
-        private static MySqlCommand BuildCommand(MySqlConnection conn, string sql)
+        private static MySqlCommand BuildCommand(MySqlConnection conn, string sql, object[] given)
         {
             var cmd = conn.CreateCommand();
             Match exec = execPattern.Match(sql);
@@ -126,6 +143,12 @@ namespace DBLibrary
                     throw new ArgumentException("Procedure " + procedure + " has no parameter for " + arg.Value.Trim());
                 values[index] = Literal(arg.Groups[2].Value);
                 if (arg.Index + arg.Length >= args.Length) break;
+            }
+            foreach (object value in given)
+            {
+                if (position >= parameters.Count)
+                    throw new ArgumentException("Procedure " + procedure + " takes " + parameters.Count + " values");
+                values[position++] = value;
             }
             var text = new StringBuilder("CALL ").Append(procedure).Append('(');
             for (int i = 0; i < values.Length; i++)

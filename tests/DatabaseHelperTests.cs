@@ -39,6 +39,14 @@ namespace Tests
         }
 
         [Fact]
+        public void ValuesBesideTheTextBindInOrderAsTheyAre()
+        {
+            DataSet ds = DatabaseHelper.GetTableNoName("exec T_Echo", "it's", 5);
+            Assert.Equal("it's", ds.Tables[0].Rows[0]["Name"]);
+            Assert.Equal(6, Convert.ToInt32(ds.Tables[1].Rows[0]["Next"]));
+        }
+
+        [Fact]
         public void ScalarOfGetdateIsTheServerTime()
         {
             var now = Convert.ToDateTime(DatabaseHelper.ExecuteScalar("select getdate();"));

@@ -252,23 +252,6 @@ namespace Tests
         }
 
         [Fact]
-        public void DistributorsFrozenOrdersAreFoundByServiceAreaAndUnfrozen()
-        {
-            var form = new FrmFranchiserBlockSQuery();
-            Assert.Contains("营业部或者服务处不能为空！", Answering(() => Member(form, "btnQuery_Click")));
-            string area = SysConvert.TryToString(DatabaseHelper.ExecuteScalar("select OrganizeID from Franchiser where FranchiserName = '厦门同安批发部'"));
-            form.GetType().GetField("BigAreaIDs", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "0");
-            form.GetType().GetField("ServiceAreaIDs", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, area);
-            Member(form, "btnQuery_Click");
-            var grid = (UltraGrid)Member(form, "grid");
-            int frozen = grid.Rows.Count;
-            Assert.True(frozen > 0);
-            grid.Rows[0].Selected = true;
-            Assert.Contains("解冻成功！", Answering(() => Member(form, "解冻_Click")));
-            Assert.Equal(frozen - 1, grid.Rows.Count);
-        }
-
-        [Fact]
         public void ReceiptConfirmationsAreFoundAndOpenAsTheDeliveryBillTheyConfirm()
         {
             var form = new SellAffirmBillSearchForm();

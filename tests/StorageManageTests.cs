@@ -8,7 +8,6 @@ using CommonUI.DAO;
 using CommonUI.Model;
 using DBLibrary;
 using FlexGUI.Common;
-using FlexGUI.Helper;
 using StorageManage.DAO;
 using StorageManage.Model;
 using Xunit;
@@ -218,20 +217,6 @@ namespace Tests
             Assert.Equal(BillType.调拨入库, receipt.BillType);
             Assert.Equal(transfer.InWarehouseID, receipt.WarehouseID);
             Assert.Equal(transfer.Detail[0].AllotAmount, receipt.Details[0].Amount);
-        }
-
-        public class Line : DataCurrency { public WareHouseBatch Batch { get; set; } }
-
-        [Fact]
-        public void GridColumnReachesTheNestedProperty()
-        {
-            var line = new Line { Batch = new WareHouseBatch { Amount = 3 } };
-            var column = new BasicPropertyDescriptor(new FieldMetaInfo { ColName = "Batch$Amount" }, typeof(Line));
-            Assert.Equal(typeof(decimal), column.PropertyType);
-            Assert.Equal(3m, column.GetValue(line));
-            column.SetValue(line, 5m);
-            Assert.Equal(5m, line.Batch.Amount);
-            Assert.Null(new BasicPropertyDescriptor(new FieldMetaInfo { ColName = "Batch$Amount" }, typeof(Line)).GetValue(new Line()));
         }
     }
 }

@@ -253,7 +253,7 @@ namespace CommonUI.Common
     public enum StructureType
     {
         Commodity = 0,
-        Contact = 1,
+        Contact = 1
     }
 
     /// <summary>
@@ -298,7 +298,7 @@ namespace CommonUI.Common
         [Description("客户")]
         客户 = 2,
         [Description("商品")]
-        商品 = 3,
+        商品 = 3
     }
 
     /// <summary>

@@ -1,10 +1,12 @@
-using System;
+using System.ComponentModel;
+using System.Windows.Forms;
 using CommonInterface;
 using CommonUI;
 using ReportPrinter;
+using CommonUI.Authorization;
+using Infragistics.Win.UltraWinGrid;
+using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows.Forms;
 using CommonUI.Common;
 using CommonUI.DAO;
 using CommonUI.Model;
@@ -14,8 +16,6 @@ using FlexGUI.Interface;
 using FlexGUI.Service;
 using StorageManage.DAO;
 using StorageManage.Model;
-using CommonUI.Authorization;
-using Infragistics.Win.UltraWinGrid;
 namespace StorageManage.Forms
 {
     [Auth(FunctionKey = "06FA8815-CAA2-4183-912C-C93FEDE30AF3", FunctionSummary = "库房盘点查看", FunctionDesc = "库房盘点查看")]
