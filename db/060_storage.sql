@@ -232,12 +232,18 @@ DELIMITER //
 
 -- ---------------------------------------------------------------- helpers
 
+-- Field i (from 1) of a detail row (fields joined by %@#), NULL when it is empty or missing.
+CREATE FUNCTION StorageField(p_row LONGTEXT, i INT) RETURNS LONGTEXT DETERMINISTIC
+BEGIN
+  RETURN NULLIF(IF(i > 1 + (LENGTH(p_row) - LENGTH(REPLACE(p_row, '%@#', ''))) / 3, '',
+           SUBSTRING_INDEX(SUBSTRING_INDEX(p_row, '%@#', i), '%@#', -1)), '');
+END //
+
 -- The detail string as the temporary table tmp_rows (RowNo, f1..f17), empty fields as NULL.
 CREATE PROCEDURE StorageParseRows(IN p_rows LONGTEXT)
 BEGIN
   DECLARE v_row LONGTEXT;
   DECLARE v_n INT DEFAULT 0;
-  DECLARE i INT;
   DROP TEMPORARY TABLE IF EXISTS tmp_rows;
   CREATE TEMPORARY TABLE tmp_rows (RowNo INT, f1 VARCHAR(200), f2 VARCHAR(200), f3 VARCHAR(200), f4 VARCHAR(200),
     f5 VARCHAR(200), f6 VARCHAR(200), f7 VARCHAR(200), f8 VARCHAR(200), f9 VARCHAR(200), f10 VARCHAR(200),
@@ -247,17 +253,10 @@ BEGIN
     SET v_row = SUBSTRING_INDEX(p_rows, '@@@', 1);
     SET p_rows = IF(LOCATE('@@@', p_rows) > 0, SUBSTRING(p_rows, LOCATE('@@@', p_rows) + 3), '');
     SET v_n = v_n + 1;
-    INSERT INTO tmp_rows (RowNo) VALUES (v_n);
-    SET i = 1;
-    WHILE i <= 17 DO
-      SET @v = NULLIF(IF(i > 1 + (LENGTH(v_row) - LENGTH(REPLACE(v_row, '%@#', ''))) / 3, '',
-                 SUBSTRING_INDEX(SUBSTRING_INDEX(v_row, '%@#', i), '%@#', -1)), '');
-      SET @sql = CONCAT('UPDATE tmp_rows SET f', i, ' = ? WHERE RowNo = ', v_n);
-      PREPARE s FROM @sql;
-      EXECUTE s USING @v;
-      DEALLOCATE PREPARE s;
-      SET i = i + 1;
-    END WHILE;
+    INSERT INTO tmp_rows VALUES (v_n, StorageField(v_row, 1), StorageField(v_row, 2), StorageField(v_row, 3), StorageField(v_row, 4),
+      StorageField(v_row, 5), StorageField(v_row, 6), StorageField(v_row, 7), StorageField(v_row, 8), StorageField(v_row, 9),
+      StorageField(v_row, 10), StorageField(v_row, 11), StorageField(v_row, 12), StorageField(v_row, 13), StorageField(v_row, 14),
+      StorageField(v_row, 15), StorageField(v_row, 16), StorageField(v_row, 17));
   END WHILE;
 END //
 

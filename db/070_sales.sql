@@ -204,10 +204,13 @@ BEGIN
   SELECT ObjectID FROM DeliverBill WHERE BillDate BETWEEN p_From AND p_To ORDER BY BillDate, ObjectID;
 END //
 
--- The delivery lines the queries show: one row per order line, warehouse and stock month.
-CREATE PROCEDURE SalesDeliverLines(IN p_Where VARCHAR(1000))
+-- The delivery lines the queries show: one row per order line, warehouse and stock month; those of bill
+-- p_BillID, line p_ObjectID, code containing p_BillCode, dated p_From..p_To, of salesman p_BusinessManID,
+-- status p_Status, goods p_CommodityID, warehouse p_WareHouseID (NULL or 0: any).
+CREATE PROCEDURE SalesDeliverLines(IN p_BillID BIGINT, IN p_ObjectID BIGINT, IN p_BillCode VARCHAR(50), IN p_From DATETIME,
+  IN p_To DATETIME, IN p_BusinessManID BIGINT, IN p_Status INT, IN p_CommodityID BIGINT, IN p_WareHouseID BIGINT)
 BEGIN
-  SET @sql = CONCAT('SELECT dd.ObjectID, dd.DeliverBillID, dd.SellOrderDetailID, dd.WareHouseID, w.CName AS WareHouse, w.BatchFlag, w.QualityFlag,
+  SELECT dd.ObjectID, dd.DeliverBillID, dd.SellOrderDetailID, dd.WareHouseID, w.CName AS WareHouse, w.BatchFlag, w.QualityFlag,
          dd.PositionManageID, dd.ProductionDate, dd.SellAmount, IF(d.BillStatus = 1, od.SendedAmount, dd.SendedAmount) AS SendedAmount,
          IF(d.BillStatus = 1, od.SellAmount - od.SendedAmount - od.CancelAmount, dd.OughtAmount) AS OughtAmount, dd.FactAmount, dd.IsFlag,
          dd.ProductDate, dd.ShelfLife, dd.ShelfLifeUnit, dd.Invalidate, dd.Description, dd.CommodityShape, dd.KeyWord1, dd.KeyWord2,
@@ -216,14 +219,17 @@ BEGIN
          o.ContactID, c.UName AS `ContactUnit$UName`, c.Tel AS `ContactUnit$Tel`, od.CommodityID, cm.CommodityCode, cm.CommodityName,
          od.CommodityUOM, cm.CommodityUOM AS `Commodity$CommodityUOM`, o.DeliveryPoint, d.ObjectID AS `DeliverBill$ObjectID`,
          d.BillCode AS `DeliverBill$BillCode`, d.BillDate AS `DeliverBill$BillDate`, d.BusinessMan AS `DeliverBill$BusinessMan`,
-         IF(d.BillStatus = 2, ''已审核'', ''编辑'') AS `DeliverBill$StatusDesc`
+         IF(d.BillStatus = 2, '已审核', '编辑') AS `DeliverBill$StatusDesc`
     FROM DeliverBillDetail dd JOIN DeliverBill d ON d.ObjectID = dd.DeliverBillID
     JOIN SellOrderDetail od ON od.ObjectID = dd.SellOrderDetailID JOIN SellOrder o ON o.ObjectID = od.SellOrderID
     LEFT JOIN WareHouse w ON w.ObjectID = dd.WareHouseID LEFT JOIN ContactUnit c ON c.ObjectID = o.ContactID
-    LEFT JOIN Commodity cm ON cm.ObjectID = od.CommodityID WHERE ', p_Where, ' ORDER BY d.BillDate, dd.DeliverBillID, dd.ObjectID');
-  PREPARE s FROM @sql;
-  EXECUTE s;
-  DEALLOCATE PREPARE s;
+    LEFT JOIN Commodity cm ON cm.ObjectID = od.CommodityID
+   WHERE (p_BillID IS NULL OR dd.DeliverBillID = p_BillID) AND (p_ObjectID IS NULL OR dd.ObjectID = p_ObjectID)
+     AND d.BillCode LIKE CONCAT('%', IFNULL(p_BillCode, ''), '%')
+     AND (p_From IS NULL OR d.BillDate >= p_From) AND (p_To IS NULL OR d.BillDate <= p_To)
+     AND (IFNULL(p_BusinessManID, 0) = 0 OR d.BusinessManID = p_BusinessManID) AND (IFNULL(p_Status, 0) = 0 OR d.BillStatus = p_Status)
+     AND (IFNULL(p_CommodityID, 0) = 0 OR od.CommodityID = p_CommodityID) AND (IFNULL(p_WareHouseID, 0) = 0 OR dd.WareHouseID = p_WareHouseID)
+   ORDER BY d.BillDate, dd.DeliverBillID, dd.ObjectID;
 END //
 
 -- exec CRMpGet_DeliverBillByOID_New ObjectID → the bill, its lines.
@@ -232,13 +238,13 @@ BEGIN
   SELECT ObjectID, BillCode, BillDate, BillStatus, IF(BillStatus = 2, '已审核', '编辑') AS StatusDesc, BusinessManID, BusinessMan,
          Description, PrincipalID, Principal, Auditby, AuditDate, CreateUserID, ModifyDate
     FROM DeliverBill WHERE ObjectID = p_ObjectID;
-  CALL SalesDeliverLines(CONCAT('dd.DeliverBillID = ', p_ObjectID));
+  CALL SalesDeliverLines(p_ObjectID, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL);
 END //
 
 -- exec CRMpGet_DeliverBillDetailByID ObjectID → one delivery line.
 CREATE PROCEDURE CRMpGet_DeliverBillDetailByID(IN p_ObjectID BIGINT)
 BEGIN
-  CALL SalesDeliverLines(CONCAT('dd.ObjectID = ', p_ObjectID));
+  CALL SalesDeliverLines(NULL, p_ObjectID, NULL, NULL, NULL, NULL, NULL, NULL, NULL);
 END //
 
 -- exec CRMpGet_DeliverBillDetail_Query 'code', BusinessManID, 'from', 'to', status, CommodityID, WareHouseID, uid
@@ -246,12 +252,7 @@ END //
 CREATE PROCEDURE CRMpGet_DeliverBillDetail_Query(IN p_BillCode VARCHAR(50), IN p_BusinessManID BIGINT, IN p_From DATETIME,
   IN p_To DATETIME, IN p_Status INT, IN p_CommodityID BIGINT, IN p_WareHouseID BIGINT, IN p_UserID BIGINT)
 BEGIN
-  CALL SalesDeliverLines(CONCAT('d.BillCode LIKE ', QUOTE(CONCAT('%', IFNULL(p_BillCode, ''), '%')),
-    ' AND d.BillDate BETWEEN ', QUOTE(p_From), ' AND ', QUOTE(p_To),
-    IF(p_BusinessManID > 0, CONCAT(' AND d.BusinessManID = ', p_BusinessManID), ''),
-    IF(p_Status > 0, CONCAT(' AND d.BillStatus = ', p_Status), ''),
-    IF(p_CommodityID > 0, CONCAT(' AND od.CommodityID = ', p_CommodityID), ''),
-    IF(p_WareHouseID > 0, CONCAT(' AND dd.WareHouseID = ', p_WareHouseID), '')));
+  CALL SalesDeliverLines(NULL, NULL, p_BillCode, p_From, p_To, p_BusinessManID, p_Status, p_CommodityID, p_WareHouseID);
 END //
 
 -- The detail string as the temporary table tmp_sales_rows (RowNo, f1..f28), empty fields as NULL.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using DBLibrary;
 using FlexGUI.Common;
 using Report.Model;
+using StorageManage.DAO;
 
 namespace Report.DAO
 {
@@ -16,9 +17,8 @@ namespace Report.DAO
         /// </summary>
         public static List<DataSaleGoodsList> GetCommodityRank(long contactUnitID, long wareHouseID, DateTime begin, DateTime end, long userID)
         {
-            List<DataSaleGoodsList> list = SaleMonthReportDAO.BuildList<DataSaleGoodsList>(DatabaseHelper.GetTableNoName(
-                string.Format("exec CRMpGet_CommodityRank {0},{1},'{2}','{3}',{4}", contactUnitID, wareHouseID,
-                    SysConvert.DateToString(begin), SysConvert.DateToString(end), userID)));
+            List<DataSaleGoodsList> list = DaoHelper.BuildList<DataSaleGoodsList>(DatabaseHelper.GetTableNoName("exec CRMpGet_CommodityRank",
+                contactUnitID, wareHouseID, SysConvert.DateToString(begin), SysConvert.DateToString(end), userID));
             for (int i = 0; i < list.Count; i++)
                 list[i].Rank = i + 1;
             return list;

@@ -5,6 +5,7 @@ using CommonUI.Authorization;
 using DBLibrary;
 using FlexGUI.Common;
 using SaleManage.Model;
+using StorageManage.DAO;
 
 namespace SaleManage.DAO
 {
@@ -19,8 +20,8 @@ namespace SaleManage.DAO
         public static List<long> GetDeliverBillObjectID(DateTime from, DateTime to)
         {
             List<long> list = new List<long>();
-            DataSet ds = DatabaseHelper.GetTableNoName(string.Format("exec CRMpGet_DeliverBillObjectID '{0}','{1}',{2}",
-                SysConvert.DateToString(from), SysConvert.DateToString(to), AuthHelper.currentUser.ObjectID));
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_DeliverBillObjectID",
+                SysConvert.DateToString(from), SysConvert.DateToString(to), AuthHelper.currentUser.ObjectID);
             if (ds != null)
                 foreach (DataRow row in ds.Tables[0].Rows)
                     list.Add(SysConvert.TryToInt64(row[0]));
@@ -33,13 +34,13 @@ namespace SaleManage.DAO
         /// </summary>
         public static DeliverBillInfo GetDeliverBillByObjectID_New(long ObjectID)
         {
-            DataSet ds = DatabaseHelper.GetTableNoName(string.Format("exec CRMpGet_DeliverBillByOID_New {0}", ObjectID));
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_DeliverBillByOID_New", ObjectID);
             if (ds == null || ds.Tables[0].Rows.Count == 0)
                 return new DeliverBillInfo();
-            DeliverBillInfo bill = SaleDaoHelper.Build<DeliverBillInfo>(ds.Tables[0].Rows[0]);
+            DeliverBillInfo bill = DaoHelper.Build<DeliverBillInfo>(ds.Tables[0].Rows[0]);
             foreach (DataRow row in ds.Tables[1].Rows)
             {
-                DeliverBillDetailInfo line = SaleDaoHelper.Build<DeliverBillDetailInfo>(row);
+                DeliverBillDetailInfo line = DaoHelper.Build<DeliverBillDetailInfo>(row);
                 DeliverBillDetailInfo same = bill.Detail.Find(d => d.SellOrderDetailID == line.SellOrderDetailID && d.WareHouseID == line.WareHouseID);
                 if (same == null)
                 {
@@ -64,11 +65,9 @@ namespace SaleManage.DAO
         /// </summary>
         public static string DeliverBillAndDetailEdit(DeliverBillInfo bill, string update, string add, int audit, string deleteIDs)
         {
-            string sql = string.Format("exec CRM_DeliverBill_Edit {0},'{1}',{2},'{3}','{4}',{5},'{6}','{7}',{8},'{9}'",
-                bill.ObjectID, SaleDaoHelper.SqlText(bill.Description), bill.BusinessManID, SaleDaoHelper.SqlText(bill.BusinessMan),
-                SysConvert.DateToString(bill.ModifyDate), AuthHelper.currentUser.ObjectID, SaleDaoHelper.SqlText(update),
-                SaleDaoHelper.SqlText(add), audit, SaleDaoHelper.SqlText(deleteIDs));
-            return SysConvert.TryToString(DatabaseHelper.ExecuteScalar(sql));
+            return SysConvert.TryToString(DatabaseHelper.ExecuteScalar("exec CRM_DeliverBill_Edit",
+                bill.ObjectID, bill.Description, bill.BusinessManID, bill.BusinessMan,
+                SysConvert.DateToString(bill.ModifyDate), AuthHelper.currentUser.ObjectID, update, add, audit, deleteIDs));
         }
 
         /// <summary>
@@ -77,12 +76,10 @@ namespace SaleManage.DAO
         /// </summary>
         public static long DeliverBillAndDetailAdd(DeliverBillInfo bill, string add, int audit)
         {
-            string sql = string.Format("exec CRM_DeliverBill_Add '{0}','{1}',{2},'{3}',{4},'{5}',{6},{7},{8},'{9}',{10}",
-                SaleDaoHelper.SqlText(bill.BillCode), SaleDaoHelper.SqlText(bill.Description), bill.BusinessManID,
-                SaleDaoHelper.SqlText(bill.BusinessMan), bill.PrincipalID, SaleDaoHelper.SqlText(bill.Principal),
+            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_DeliverBill_Add",
+                bill.BillCode, bill.Description, bill.BusinessManID, bill.BusinessMan, bill.PrincipalID, bill.Principal,
                 AuthHelper.currentUser.ObjectID, AuthHelper.currentUser.FranchiserID, AuthHelper.currentUser.AccountID,
-                SaleDaoHelper.SqlText(add), audit);
-            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(sql));
+                add, audit));
         }
     }
 }

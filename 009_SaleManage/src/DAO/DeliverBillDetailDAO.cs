@@ -1,6 +1,7 @@
 using DBLibrary;
 using System.Data;
 using SaleManage.Model;
+using StorageManage.DAO;
 
 namespace SaleManage.DAO
 {
@@ -14,8 +15,8 @@ namespace SaleManage.DAO
         /// </summary>
         public static DeliverBillDetailInfo GetDeliverBillDetailByID(long ObjectID)
         {
-            DataSet ds = DatabaseHelper.GetTableNoName(string.Format("exec CRMpGet_DeliverBillDetailByID {0}", ObjectID));
-            return ds == null || ds.Tables[0].Rows.Count == 0 ? new DeliverBillDetailInfo() : SaleDaoHelper.Build<DeliverBillDetailInfo>(ds.Tables[0].Rows[0]);
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_DeliverBillDetailByID", ObjectID);
+            return ds == null || ds.Tables[0].Rows.Count == 0 ? new DeliverBillDetailInfo() : DaoHelper.Build<DeliverBillDetailInfo>(ds.Tables[0].Rows[0]);
         }
     }
 }

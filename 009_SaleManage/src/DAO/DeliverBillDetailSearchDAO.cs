@@ -3,6 +3,7 @@ using CommonUI.Model;
 using DBLibrary;
 using FlexGUI.Common;
 using SaleManage.Model;
+using StorageManage.DAO;
 
 namespace SaleManage.DAO
 {
@@ -16,10 +17,9 @@ namespace SaleManage.DAO
         /// </summary>
         public static List<DeliverBillDetailInfo> QueryAOGAffirmDetailSearchInfo(DeliverBillSearchParams param)
         {
-            string sql = string.Format("exec CRMpGet_DeliverBillDetail_Query '{0}',{1},'{2}','{3}',{4},{5},{6},{7}",
-                SaleDaoHelper.SqlText(param.BillCode), param.BusinessManID, SysConvert.DateToString(param.BenginDateTime),
-                SysConvert.DateToString(param.EndDateTime), (int)param.BillStatus, param.CommodityID, param.WareHouseID, param.CurrentUserID);
-            return SaleDaoHelper.BuildList<DeliverBillDetailInfo>(DatabaseHelper.GetTableNoName(sql));
+            return DaoHelper.BuildList<DeliverBillDetailInfo>(DatabaseHelper.GetTableNoName("exec CRMpGet_DeliverBillDetail_Query",
+                param.BillCode, param.BusinessManID, SysConvert.DateToString(param.BenginDateTime),
+                SysConvert.DateToString(param.EndDateTime), (int)param.BillStatus, param.CommodityID, param.WareHouseID, param.CurrentUserID));
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using DBLibrary;
 using FlexGUI.Common;
 using SaleManage.Model;
+using StorageManage.DAO;
 
 namespace SaleManage.DAO
 {
@@ -16,9 +17,8 @@ namespace SaleManage.DAO
         /// </summary>
         public static List<FranchiserBlockSInfo> QueryFranchiserBlockSInfo(string serviceAreaIDs, string billCode, DateTime from, DateTime to)
         {
-            string sql = string.Format("exec CRMpGet_FranchiserBlockS_Query '{0}','{1}','{2}','{3}'", SaleDaoHelper.SqlText(serviceAreaIDs),
-                SaleDaoHelper.SqlText(billCode), SysConvert.DateToString(from), SysConvert.DateToString(to));
-            return SaleDaoHelper.BuildList<FranchiserBlockSInfo>(DatabaseHelper.GetTableNoName(sql));
+            return DaoHelper.BuildList<FranchiserBlockSInfo>(DatabaseHelper.GetTableNoName("exec CRMpGet_FranchiserBlockS_Query", serviceAreaIDs,
+                billCode, SysConvert.DateToString(from), SysConvert.DateToString(to)));
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace SaleManage.DAO
         /// </summary>
         public static long CancelBlock(string billIDs)
         {
-            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(string.Format("exec CRM_FranchiserBlockS_Cancel '{0}'", SaleDaoHelper.SqlText(billIDs))));
+            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_FranchiserBlockS_Cancel", billIDs));
         }
     }
 }

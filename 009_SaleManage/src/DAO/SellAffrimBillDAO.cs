@@ -4,6 +4,7 @@ using CommonUI.Model;
 using DBLibrary;
 using FlexGUI.Common;
 using SaleManage.Model;
+using StorageManage.DAO;
 
 namespace SaleManage.DAO
 {
@@ -17,11 +18,10 @@ namespace SaleManage.DAO
         /// </summary>
         public static List<SellAffirmBillInfo> QuerySellAffrimBill(SellAffirmBillSearchParams param)
         {
-            string sql = string.Format("exec CRMpGet_SellAffirmBill_Query '{0}',{1},{2},{3},'{4}','{5}',{6},{7}",
-                SaleDaoHelper.SqlText(param.BillCode), param.BusinessManID, param.PrincipalID, param.AuditID,
+            return DaoHelper.BuildList<SellAffirmBillInfo>(DatabaseHelper.GetTableNoName("exec CRMpGet_SellAffirmBill_Query",
+                param.BillCode, param.BusinessManID, param.PrincipalID, param.AuditID,
                 SysConvert.DateToString(param.BenginDateTime), SysConvert.DateToString(param.EndDateTime), (int)param.BillStatus,
-                AuthHelper.currentUser.ObjectID);
-            return SaleDaoHelper.BuildList<SellAffirmBillInfo>(DatabaseHelper.GetTableNoName(sql));
+                AuthHelper.currentUser.ObjectID));
         }
     }
 }

@@ -3,6 +3,7 @@ using CommonUI.Model;
 using DBLibrary;
 using FlexGUI.Common;
 using SaleManage.Model;
+using StorageManage.DAO;
 
 namespace SaleManage.DAO
 {
@@ -16,11 +17,10 @@ namespace SaleManage.DAO
         /// </summary>
         public static List<SellAffirmBillDetailInfo> QuerySellAffirmDetailSearch(SellAffirmBillSearchParams param)
         {
-            string sql = string.Format("exec CRMpGet_SellAffirmBillDetail_Query '{0}',{1},{2},{3},'{4}','{5}',{6},{7},{8},{9}",
-                SaleDaoHelper.SqlText(param.BillCode), param.BusinessManID, param.PrincipalID, param.AuditID,
+            return DaoHelper.BuildList<SellAffirmBillDetailInfo>(DatabaseHelper.GetTableNoName("exec CRMpGet_SellAffirmBillDetail_Query",
+                param.BillCode, param.BusinessManID, param.PrincipalID, param.AuditID,
                 SysConvert.DateToString(param.BenginDateTime), SysConvert.DateToString(param.EndDateTime), (int)param.BillStatus,
-                param.CommodityID, param.WareHouseID, param.CurrentUserID);
-            return SaleDaoHelper.BuildList<SellAffirmBillDetailInfo>(DatabaseHelper.GetTableNoName(sql));
+                param.CommodityID, param.WareHouseID, param.CurrentUserID));
         }
     }
 }

@@ -6,6 +6,7 @@ using CommonUI.Model;
 using DBLibrary;
 using FlexGUI.Common;
 using SaleManage.Model;
+using StorageManage.DAO;
 
 namespace SaleManage.DAO
 {
@@ -20,7 +21,7 @@ namespace SaleManage.DAO
         public static List<long> GetDeliverBillObjectID(long SellOrderID)
         {
             List<long> list = new List<long>();
-            DataSet ds = DatabaseHelper.GetTableNoName(string.Format("exec CRMpGet_DeliverBillIDBySellOrder {0}", SellOrderID));
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_DeliverBillIDBySellOrder", SellOrderID);
             if (ds != null)
                 foreach (DataRow row in ds.Tables[0].Rows)
                     list.Add(SysConvert.TryToInt64(row[0]));
@@ -32,11 +33,11 @@ namespace SaleManage.DAO
         /// </summary>
         public static SellOrderInfo GetSellOrderByObjectID_ForCancel(long ObjectID)
         {
-            DataSet ds = DatabaseHelper.GetTableNoName(string.Format("exec CRMpGet_SellOrderByOID_ForCancel {0}", ObjectID));
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_SellOrderByOID_ForCancel", ObjectID);
             if (ds == null || ds.Tables[0].Rows.Count == 0)
                 return new SellOrderInfo();
-            SellOrderInfo order = SaleDaoHelper.Build<SellOrderInfo>(ds.Tables[0].Rows[0]);
-            order.Detail = SaleDaoHelper.BuildList<SellOrderDetailInfo>(ds, 1);
+            SellOrderInfo order = DaoHelper.Build<SellOrderInfo>(ds.Tables[0].Rows[0]);
+            order.Detail = DaoHelper.BuildList<SellOrderDetailInfo>(ds, 1);
             return order;
         }
 
@@ -45,7 +46,7 @@ namespace SaleManage.DAO
         /// </summary>
         public static Result CancelAmountSellOrder(long ObjectID)
         {
-            DataSet ds = DatabaseHelper.GetTableNoName(string.Format("exec CRM_SellOrder_CancelAmount {0},{1}", ObjectID, AuthHelper.currentUser.ObjectID));
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRM_SellOrder_CancelAmount", ObjectID, AuthHelper.currentUser.ObjectID);
             Result result = new Result();
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
@@ -61,11 +62,10 @@ namespace SaleManage.DAO
         /// </summary>
         public static List<SellOrderDetailSearchInfo> QuerySellOrderDetail(SellOrderSearchParams param, string keyword, bool toDeliver)
         {
-            string sql = string.Format("exec CRMpGet_SellOrderDetail_Query '{0}',{1},{2},'{3}','{4}',{5},{6},{7}",
-                SaleDaoHelper.SqlText(keyword), param.CommodityID, param.ContactUnit == null ? 0 : param.ContactUnit.ObjectID,
+            return DaoHelper.BuildList<SellOrderDetailSearchInfo>(DatabaseHelper.GetTableNoName("exec CRMpGet_SellOrderDetail_Query",
+                keyword, param.CommodityID, param.ContactUnit == null ? 0 : param.ContactUnit.ObjectID,
                 SysConvert.DateToString(param.BeginDate), SysConvert.DateToString(param.EndDate), (int)param.Status,
-                toDeliver ? 1 : 0, AuthHelper.currentUser.ObjectID);
-            return SaleDaoHelper.BuildList<SellOrderDetailSearchInfo>(DatabaseHelper.GetTableNoName(sql));
+                toDeliver ? 1 : 0, AuthHelper.currentUser.ObjectID));
         }
     }
 }

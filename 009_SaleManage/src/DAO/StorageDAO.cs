@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using DBLibrary;
 using SaleManage.Model;
+using StorageManage.DAO;
 
 namespace SaleManage.DAO
 {
@@ -16,9 +17,8 @@ namespace SaleManage.DAO
         /// </summary>
         public static List<DataListProduct> GetStorageAmount(long SellOrderDetailID, long DeliverBillID, long WareHouseID, long CommodityID, long UserID, string batchs)
         {
-            string sql = string.Format("exec CRMpGet_DeliverStorageAmount {0},{1},{2},{3},{4},'{5}'", SellOrderDetailID, DeliverBillID,
-                WareHouseID, CommodityID, UserID, SaleDaoHelper.SqlText(batchs));
-            return SaleDaoHelper.BuildList<DataListProduct>(DatabaseHelper.GetTableNoName(sql));
+            return DaoHelper.BuildList<DataListProduct>(DatabaseHelper.GetTableNoName("exec CRMpGet_DeliverStorageAmount", SellOrderDetailID, DeliverBillID,
+                WareHouseID, CommodityID, UserID, batchs));
         }
     }
 }

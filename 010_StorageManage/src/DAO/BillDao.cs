@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Text;
 using CommonUI.Common;
 using CommonUI.DAO;
 using CommonUI.Model;
@@ -23,13 +22,11 @@ namespace StorageManage.DAO
         /// </summary>
         public static List<WareHouseBillInfo> QueryWareHouseBillInfo(WareHouseBillInfo param)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_WareHouseBill_Query '{0}',{1},'{2}','{3}',{4},{5},'{6}','{7}','{8}',{9},{10}",
-                DaoHelper.SqlText(param.BillCode), (int)param.BillType, SysConvert.DateToString(param.QueryStartDate),
+            return DaoHelper.BuildList<WareHouseBillInfo>(DatabaseHelper.GetTableNoName("exec CRMpGet_WareHouseBill_Query",
+                param.BillCode, (int)param.BillType, SysConvert.DateToString(param.QueryStartDate),
                 SysConvert.DateToString(param.QueryEndDate), param.WarehouseID, (int)param.BillStatus,
-                DaoHelper.SqlText(param.Contact == null ? "" : param.Contact.UName), DaoHelper.SqlText(param.Principal),
-                DaoHelper.SqlText(param.Auditby), param.QueryShowAllBill ? 1 : 0, param.UserID);
-            return DaoHelper.BuildList<WareHouseBillInfo>(DatabaseHelper.GetTableNoName(sb.ToString()));
+                param.Contact == null ? "" : param.Contact.UName, param.Principal,
+                param.Auditby, param.QueryShowAllBill ? 1 : 0, param.UserID));
         }
 
         /// <summary>
@@ -37,9 +34,7 @@ namespace StorageManage.DAO
         /// </summary>
         public static WareHouseBillInfo GetWareHouseBillByObjectID(long ObjectID, BillType? billType)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_WareHouseBillByOID {0},{1}", ObjectID, billType.HasValue ? ((int)billType.Value).ToString() : "null");
-            DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_WareHouseBillByOID", ObjectID, billType.HasValue ? (object)(int)billType.Value : null);
             if (ds == null || ds.Tables[0].Rows.Count == 0)
                 return null;
             WareHouseBillInfo bill = DaoHelper.Build<WareHouseBillInfo>(ds.Tables[0].Rows[0]);
@@ -56,10 +51,8 @@ namespace StorageManage.DAO
         /// </summary>
         public static List<long> GetWareHouseBillObjectID(BillType billType, DateTime begin, DateTime end, long userID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_WareHouseBillObjectID {0},'{1}','{2}',{3}", (int)billType, SysConvert.DateToString(begin), SysConvert.DateToString(end), userID);
             List<long> list = new List<long>();
-            DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_WareHouseBillObjectID", (int)billType, SysConvert.DateToString(begin), SysConvert.DateToString(end), userID);
             if (ds != null)
                 foreach (DataRow row in ds.Tables[0].Rows)
                     list.Add(SysConvert.TryToInt64(row[0]));
@@ -73,13 +66,10 @@ namespace StorageManage.DAO
         /// </summary>
         public static long WareHouseBillSave(WareHouseBillInfo bill, string details, long userID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRM_WareHouseBill_Save {0},'{1}',{2},'{3}',{4},{5},{6},'{7}','{8}','{9}',{10},'{11}'",
-                bill.ObjectID, DaoHelper.SqlText(bill.BillCode), (int)bill.BillType, SysConvert.DateToString(bill.BillDate),
+            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_WareHouseBill_Save",
+                bill.ObjectID, bill.BillCode, (int)bill.BillType, SysConvert.DateToString(bill.BillDate),
                 bill.WarehouseID, bill.InWarehouseID, bill.Contact == null ? 0 : bill.Contact.ObjectID,
-                DaoHelper.SqlText(bill.Reason), DaoHelper.SqlText(bill.Memo), DaoHelper.SqlText(bill.Principal), userID,
-                DaoHelper.SqlText(details));
-            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(sb.ToString()));
+                bill.Reason, bill.Memo, bill.Principal, userID, details));
         }
 
         /// <summary>
@@ -88,13 +78,13 @@ namespace StorageManage.DAO
         /// </summary>
         public static long AuditWareHouseBill(long ObjectID, long userID)
         {
-            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(string.Format("exec CRM_WareHouseBill_Audit {0},{1}", ObjectID, userID)));
+            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_WareHouseBill_Audit", ObjectID, userID));
         }
 
         /// <summary>删除未审核的出入库单。0 OK; -1 no such bill, -2 audited already.</summary>
         public static long DelWareHouseBill(long ObjectID)
         {
-            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(string.Format("exec CRM_WareHouseBill_Del {0}", ObjectID)));
+            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_WareHouseBill_Del", ObjectID));
         }
 
         /// <summary>
@@ -112,9 +102,7 @@ namespace StorageManage.DAO
         /// </summary>
         public static List<WareHouseAlarmInfo> QueryWareHouseAlarmInfo(string goodName, long WareHouseID, bool showHistory, long userID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_WareHouseAlarm_Query '{0}',{1},{2},{3}", DaoHelper.SqlText(goodName), WareHouseID, showHistory ? 1 : 0, userID);
-            return DaoHelper.BuildList<WareHouseAlarmInfo>(DatabaseHelper.GetTableNoName(sb.ToString()));
+            return DaoHelper.BuildList<WareHouseAlarmInfo>(DatabaseHelper.GetTableNoName("exec CRMpGet_WareHouseAlarm_Query", goodName, WareHouseID, showHistory ? 1 : 0, userID));
         }
 
         /// <summary>
@@ -122,10 +110,8 @@ namespace StorageManage.DAO
         /// </summary>
         public static List<LedgerSearchInfo> QueryLedger(long WareHouseID, long CommodityID, string batchNumber, DateTime begin, DateTime end)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_WareHouseLedger {0},{1},'{2}','{3}','{4}'", WareHouseID, CommodityID, DaoHelper.SqlText(batchNumber),
-                SysConvert.DateToString(begin), SysConvert.DateToString(end));
-            return DaoHelper.BuildList<LedgerSearchInfo>(DatabaseHelper.GetTableNoName(sb.ToString()));
+            return DaoHelper.BuildList<LedgerSearchInfo>(DatabaseHelper.GetTableNoName("exec CRMpGet_WareHouseLedger", WareHouseID, CommodityID, batchNumber,
+                SysConvert.DateToString(begin), SysConvert.DateToString(end)));
         }
 
         /// <summary>
@@ -133,10 +119,8 @@ namespace StorageManage.DAO
         /// </summary>
         public static List<AllotBillInfo> QueryAllotBill(string billCode, DateTime begin, DateTime end, long principalID, int billStatus, long userID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_AllotBill_Query '{0}','{1}','{2}',{3},{4},{5}", DaoHelper.SqlText(billCode), SysConvert.DateToString(begin),
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_AllotBill_Query", billCode, SysConvert.DateToString(begin),
                 SysConvert.DateToString(end), principalID, billStatus, userID);
-            DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
             List<AllotBillInfo> bills = DaoHelper.BuildList<AllotBillInfo>(ds);
             foreach (AllotBillDetailInfo detail in DaoHelper.BuildList<AllotBillDetailInfo>(ds, 1))
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Text;
 using CommonUI.Model;
 using DBLibrary;
 using FlexGUI.Common;
@@ -19,10 +18,8 @@ namespace StorageManage.DAO
         /// </summary>
         public static List<long> GetCountingBillObjectID(DateTime start, DateTime end, int def)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_CountingBillObjectID '{0}','{1}',{2}", SysConvert.DateToString(start), SysConvert.DateToString(end), def);
             List<long> list = new List<long>();
-            DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_CountingBillObjectID", SysConvert.DateToString(start), SysConvert.DateToString(end), def);
             if (ds != null)
                 foreach (DataRow row in ds.Tables[0].Rows)
                     list.Add(SysConvert.TryToInt64(row[0]));
@@ -34,7 +31,7 @@ namespace StorageManage.DAO
         /// </summary>
         public static CountingBillInfo GetCountingBillByObjectID_Temp(long ObjectID)
         {
-            DataSet ds = DatabaseHelper.GetTableNoName(string.Format("exec CRMpGet_CountingBillByOID {0}", ObjectID));
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_CountingBillByOID", ObjectID);
             if (ds == null || ds.Tables[0].Rows.Count == 0)
                 return new CountingBillInfo();
             CountingBillInfo bill = DaoHelper.Build<CountingBillInfo>(ds.Tables[0].Rows[0]);
@@ -47,9 +44,7 @@ namespace StorageManage.DAO
         /// </summary>
         public static List<CountingBillInfo> QueryCountingBill(string keyword, long userID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_CountingBill_Query '{0}',{1}", DaoHelper.SqlText(keyword), userID);
-            return DaoHelper.BuildList<CountingBillInfo>(DatabaseHelper.GetTableNoName(sb.ToString()));
+            return DaoHelper.BuildList<CountingBillInfo>(DatabaseHelper.GetTableNoName("exec CRMpGet_CountingBill_Query", keyword, userID));
         }
 
         /// <summary>
@@ -57,9 +52,7 @@ namespace StorageManage.DAO
         /// </summary>
         public static List<CountingBillDetailInfo> GetCountingCommodity(long WareHouseID, bool allCommodity)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_CountingCommodity {0},{1}", WareHouseID, allCommodity ? 1 : 0);
-            return DaoHelper.BuildList<CountingBillDetailInfo>(DatabaseHelper.GetTableNoName(sb.ToString()));
+            return DaoHelper.BuildList<CountingBillDetailInfo>(DatabaseHelper.GetTableNoName("exec CRMpGet_CountingCommodity", WareHouseID, allCommodity ? 1 : 0));
         }
 
         /// <summary>
@@ -69,12 +62,9 @@ namespace StorageManage.DAO
         /// </summary>
         public static long CountingBillSave(CountingBillInfo bill, string details, long userID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRM_CountingBill_Save {0},'{1}','{2}',{3},'{4}','{5}','{6}','{7}',{8},'{9}'",
-                bill.ObjectID, DaoHelper.SqlText(bill.BillCode), SysConvert.DateToString(bill.BillDate), bill.WareHouseID,
-                DaoHelper.SqlText(bill.CountType), DaoHelper.SqlText(bill.CountCom), DaoHelper.SqlText(bill.Description),
-                DaoHelper.SqlText(bill.Principal), userID, DaoHelper.SqlText(details));
-            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(sb.ToString()));
+            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_CountingBill_Save",
+                bill.ObjectID, bill.BillCode, SysConvert.DateToString(bill.BillDate), bill.WareHouseID,
+                bill.CountType, bill.CountCom, bill.Description, bill.Principal, userID, details));
         }
 
         /// <summary>
@@ -83,13 +73,13 @@ namespace StorageManage.DAO
         /// </summary>
         public static long AuditCountingBill(long ObjectID, long userID)
         {
-            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(string.Format("exec CRM_CountingBill_Audit {0},{1}", ObjectID, userID)));
+            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_CountingBill_Audit", ObjectID, userID));
         }
 
         /// <summary>删除未审核的盘点单。0 OK; -1 no such bill, -2 audited already.</summary>
         public static long DelCountingBill(long ObjectID)
         {
-            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(string.Format("exec CRM_CountingBill_Del {0}", ObjectID)));
+            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_CountingBill_Del", ObjectID));
         }
 
         /// <summary>
@@ -98,9 +88,7 @@ namespace StorageManage.DAO
         /// </summary>
         public static Result StorageBatchAdd(long WareHouseID, string rows, long UserID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRM_StorageBatch_Add {0},'{1}',{2}", WareHouseID, DaoHelper.SqlText(rows), UserID);
-            DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRM_StorageBatch_Add", WareHouseID, rows, UserID);
             if (ds == null || ds.Tables[0].Rows.Count == 0)
                 return new Result { Flag = -1, Msg = "数据库执行错误，请联系管理员" };
             return new Result { Flag = SysConvert.TryToInt32(ds.Tables[0].Rows[0][0]), Msg = SysConvert.TryToString(ds.Tables[0].Rows[0][1]) };

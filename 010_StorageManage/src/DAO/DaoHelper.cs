@@ -7,11 +7,12 @@ using FlexGUI.Common;
 namespace StorageManage.DAO
 {
     /// <summary>
-    /// Turns the rows the storage procedures return into models: a column fills the model's
-    /// property of the same name, any other column goes into the model's ValueDict under its
-    /// name (the grids show both; "Commodity$CommodityName" and the like are such columns).
+    /// Turns the rows the storage, sales and report procedures return into models: a column fills the
+    /// model's property of the same name, a column "Owner$Name" the property Name of the model's Owner
+    /// (when it has one) and, like any column without a property, goes into the model's ValueDict
+    /// under its name (the grids show both; "Commodity$CommodityName" and the like are such columns).
     /// </summary>
-    internal static class DaoHelper
+    public static class DaoHelper
     {
         public static T Build<T>(DataRow row) where T : DataCurrency, new()
         {
@@ -19,13 +20,17 @@ namespace StorageManage.DAO
             foreach (DataColumn column in row.Table.Columns)
             {
                 object value = row[column] is DBNull ? null : row[column];
-                PropertyInfo property = typeof(T).GetProperty(column.ColumnName);
-                if (property == null || !property.CanWrite)
+                object target = info;
+                string[] path = column.ColumnName.Split('$');
+                if (path.Length == 2)
                 {
-                    info.ValueDict[column.ColumnName] = value;
-                    continue;
+                    PropertyInfo owner = typeof(T).GetProperty(path[0]);
+                    target = owner == null ? null : owner.GetValue(info, null);
                 }
-                if (value == null)
+                PropertyInfo property = target == null ? null : target.GetType().GetProperty(path.Length == 2 ? path[1] : column.ColumnName);
+                if (path.Length == 2 || property == null || !property.CanWrite)
+                    info.ValueDict[column.ColumnName] = value;
+                if (property == null || !property.CanWrite || value == null)
                     continue;
                 Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
                 if (type.IsEnum)
@@ -37,7 +42,7 @@ namespace StorageManage.DAO
                     value = value is DateTime ? SysConvert.DateToString((DateTime)value) : value.ToString();
                 else
                     value = Convert.ChangeType(value, type);
-                property.SetValue(info, value, null);
+                property.SetValue(target, value, null);
             }
             return info;
         }
@@ -49,12 +54,6 @@ namespace StorageManage.DAO
                 foreach (DataRow row in ds.Tables[table].Rows)
                     list.Add(Build<T>(row));
             return list;
-        }
-
-        /// <summary>单引号加倍，以便放进 '...'</summary>
-        public static string SqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
         }
 
         /// <summary>明细串：行以 @@@ 相连，列以 %@# 相连（存储过程按这两个记号拆开）</summary>

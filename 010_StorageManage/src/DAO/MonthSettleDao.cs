@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Text;
 using DBLibrary;
 using FlexGUI.Common;
 using StorageManage.Model;
@@ -16,9 +15,7 @@ namespace StorageManage.DAO
         /// <summary>一个仓库一个月（"MM"）的月结结果</summary>
         public static List<MonthSettleInfo> MonthSettleSearch(long WareHouseID, string year, string month)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_MonthSettle_Search {0},'{1}','{2}'", WareHouseID, DaoHelper.SqlText(year), DaoHelper.SqlText(month));
-            return DaoHelper.BuildList<MonthSettleInfo>(DatabaseHelper.GetTableNoName(sb.ToString()));
+            return DaoHelper.BuildList<MonthSettleInfo>(DatabaseHelper.GetTableNoName("exec CRMpGet_MonthSettle_Search", WareHouseID, year, month));
         }
 
         /// <summary>
@@ -28,10 +25,8 @@ namespace StorageManage.DAO
         /// </summary>
         public static DataSet AuditMonthSettle(string year, string month, long WareHouseID, DateTime begin, DateTime end, long userID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRM_MonthSettle_Audit '{0}','{1}',{2},'{3}','{4}',{5}", DaoHelper.SqlText(year), DaoHelper.SqlText(month),
+            return DatabaseHelper.GetTableNoName("exec CRM_MonthSettle_Audit", year, month,
                 WareHouseID, SysConvert.DateToString(begin), SysConvert.DateToString(end), userID);
-            return DatabaseHelper.GetTableNoName(sb.ToString());
         }
 
         /// <summary>The rows of every table as month-close results.</summary>
@@ -49,13 +44,13 @@ namespace StorageManage.DAO
         /// </summary>
         public static DataSet GetLastMonthSettleByWareID(long WareHouseID)
         {
-            return DatabaseHelper.GetTableNoName(string.Format("exec CRMpGet_MonthSettle_Last {0}", WareHouseID));
+            return DatabaseHelper.GetTableNoName("exec CRMpGet_MonthSettle_Last", WareHouseID);
         }
 
         /// <summary>仓库最早单据的录单日期，[0][0]；空：仓库没有单据</summary>
         public static DataSet GetBillLasterTime(long WareHouseID)
         {
-            return DatabaseHelper.GetTableNoName(string.Format("exec CRMpGet_WareHouseBill_FirstTime {0}", WareHouseID));
+            return DatabaseHelper.GetTableNoName("exec CRMpGet_WareHouseBill_FirstTime", WareHouseID);
         }
 
         /// <summary>
@@ -64,9 +59,7 @@ namespace StorageManage.DAO
         /// </summary>
         public static long DelMonthSettle(long WareHouseID, string year, string month, long userID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRM_MonthSettle_Del {0},'{1}','{2}',{3}", WareHouseID, DaoHelper.SqlText(year), DaoHelper.SqlText(month), userID);
-            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(sb.ToString()));
+            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_MonthSettle_Del", WareHouseID, year, month, userID));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using DBLibrary;
 using FlexGUI.Common;
 
@@ -16,10 +15,8 @@ namespace StorageManage.DAO
         /// </summary>
         public static long WareHouseInitiaByWareID(string year, string month, long WareHouseID, DateTime begin, DateTime end, long userID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRM_WareHouse_Initia '{0}','{1}',{2},'{3}','{4}',{5}", DaoHelper.SqlText(year), DaoHelper.SqlText(month),
-                WareHouseID, SysConvert.DateToString(begin), SysConvert.DateToString(end), userID);
-            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(sb.ToString()));
+            return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_WareHouse_Initia", year, month,
+                WareHouseID, SysConvert.DateToString(begin), SysConvert.DateToString(end), userID));
         }
     }
 }
