@@ -252,6 +252,17 @@ namespace Tests
         }
 
         [Fact]
+        public void DeliveryLineSearchOpensTheBillOfADoubleClickedRow()
+        {
+            var form = new DeliverBillDetailSearchForm();
+            Member(form, "flexButton3_Click");
+            var grid = (UltraGrid)Member(form, "grid");
+            UltraGridRow row = grid.ActiveRow = grid.Rows[grid.Rows.Count - 1];
+            typeof(UltraGrid).GetMethod("OnDoubleClickRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DoubleClickRowEventArgs(row) });
+            Assert.Equal(((DeliverBillDetailInfo)row.ListObject).DeliverBillID, (long)Member(context.Shown, "CurrentBillObjectID"));
+        }
+
+        [Fact]
         public void ReceiptConfirmationsAreFoundAndOpenAsTheDeliveryBillTheyConfirm()
         {
             var form = new SellAffirmBillSearchForm();

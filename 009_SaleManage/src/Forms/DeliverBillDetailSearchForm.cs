@@ -380,6 +380,7 @@ namespace SaleManage.Forms
             // 
             this.grid.DisplayLayout.ForceSerialization = true;
             this.grid.Size = new System.Drawing.Size(963, 369);
+            this.grid.DoubleClickRow += new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(this.grid_DoubleClickRow);
             this.grid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.grid_MouseDown);
             // 
             // splitContainer1
