@@ -16,10 +16,14 @@ namespace DBLibrary
     /// T-SQL takes as a procedure call when it opens the batch (SystemDao's cache check and
     /// UserInfoDAO's CRMpGet_PopedomOIDByID send it so); values handed beside the text bind in order
     /// to the procedure's parameters after those the text names. Other statements run as they are.
+    /// A procedure that gives a result code, as a T-SQL procedure's RETURN does, declares it as its
+    /// last parameter, OUT RETURN_VALUE INT: the caller binds no value to it, and ExecSql gives that
+    /// code instead of the rows changed.
     /// </summary>
     public static class DatabaseHelper
     {
         private static string connectionString;
+        private const string ReturnValue = "RETURN_VALUE";
         private static readonly Dictionary<string, List<string>> procedureParameters = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
 
         public static void initial(string address)
@@ -107,7 +111,12 @@ namespace DBLibrary
             using (var conn = Open())
             using (var cmd = BuildCommand(conn, sql, values))
             {
-                return cmd.ExecuteNonQuery();
+                int rows = cmd.ExecuteNonQuery();
+                if (!cmd.CommandText.EndsWith("@" + ReturnValue + ")"))
+                    return rows;
+                cmd.CommandText = "SELECT @" + ReturnValue;
+                cmd.Parameters.Clear();
+                return Convert.ToInt32(cmd.ExecuteScalar());
             }
         }
 
@@ -133,6 +142,9 @@ namespace DBLibrary
             string name = exec.Groups[1].Value.Replace("[", "").Replace("]", "");
             string procedure = name.Substring(name.LastIndexOf('.') + 1);
             List<string> parameters = ParametersOf(conn, procedure);
+            bool returns = parameters.Count > 0 && string.Equals(parameters[parameters.Count - 1], ReturnValue, StringComparison.OrdinalIgnoreCase);
+            if (returns)
+                parameters = parameters.GetRange(0, parameters.Count - 1);
             var values = new object[parameters.Count];
             int position = 0;
             string args = exec.Groups[2].Value.Trim();
@@ -156,6 +168,8 @@ namespace DBLibrary
                 text.Append(i == 0 ? "@p" : ",@p").Append(i);
                 cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
             }
+            if (returns)
+                text.Append(values.Length == 0 ? "@" : ",@").Append(ReturnValue);
             cmd.CommandText = text.Append(')').ToString();
             return cmd;
         }

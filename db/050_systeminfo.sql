@@ -169,17 +169,20 @@ END //
 
 -- UserInfoDAO.ApplyLoginNameForUser (ApplyUserForm for a person without a login): exec
 -- CRM_ApplyLoginNameForUser ObjectID,'LoginName','Name','Sex','Birthday','Mobile','Address',uid,F,A
--- Gives the person the login name (waiting for activation) unless the name is taken.
+-- Gives the person the login name (waiting for activation) unless the name is taken. Its result code
+-- (RETURN_VALUE, what ExecSql gives): 0 applied, -2 no such person, -1 not applied (the name empty or
+-- taken, or the person has a login name already).
 CREATE PROCEDURE CRM_ApplyLoginNameForUser(
   IN ObjectID BIGINT, IN LoginName VARCHAR(50), IN Name VARCHAR(50), IN Sex VARCHAR(10), IN Birthday VARCHAR(20),
   IN MobilePhone VARCHAR(50), IN HomeAddress VARCHAR(200), IN ModifyUserID BIGINT, IN FranchiserID BIGINT,
-  IN AccountID BIGINT)
+  IN AccountID BIGINT, OUT RETURN_VALUE INT)
 BEGIN
   UPDATE UserInfo u
   SET u.UserName = LoginName, u.Sex = Sex, u.Birthday = Birthday, u.MobilePhone = MobilePhone,
       u.HomeAddress = HomeAddress, u.Flag = 0, u.ModifyUserID = ModifyUserID, u.ModifyDate = NOW()
   WHERE u.ObjectID = ObjectID AND COALESCE(u.UserName, '') = '' AND COALESCE(LoginName, '') <> ''
     AND NOT EXISTS (SELECT 1 FROM UserInfoView v WHERE v.UserName = LoginName);
+  SET RETURN_VALUE = IF(ROW_COUNT() > 0, 0, IF(EXISTS (SELECT 1 FROM UserInfo u WHERE u.ObjectID = ObjectID), -1, -2));
 END //
 
 -- ---------------------------------------------------------------- roles and rights

@@ -45,6 +45,31 @@ namespace Tests
             typeof(SystemInfoModule).GetField("_context", Any).SetValue(null, new CrmClientTests.Context());
         }
 
+        /// <summary>Runs act, answering its message boxes with OK; gives what they said.</summary>
+        static string Answering(Action act)
+        {
+            var said = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                    if (box == null)
+                        return;
+                    said.AddRange(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
+                    box.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                act();
+            }
+            return string.Join("|", said);
+        }
+
+        static object Scalar(string sql)
+        {
+            return DBLibrary.DatabaseHelper.ExecuteScalar(sql);
+        }
+
         static List<string> MenusAtLogin(string user)
         {
             UserInfo info = UserInfoDAO.CheckUserGetServerIP(user, user, "", "");
@@ -200,6 +225,24 @@ namespace Tests
             Assert.Equal("00:16:3E:CC:00:01", ((DataTable)Call(dao, "QueryUserOldMacAddress", "clerk")).Rows[0][0]);
             Assert.Equal(0, update("clerk", "00:16:3E:AA:BB:01")); // demo_user's
             Assert.Equal(2, update("nobody", "00:16:3E:CC:00:02"));
+        }
+
+        [Fact]
+        public void ApplyingATakenLoginNameIsRefusedAndAFreeOneIsApplied()
+        {
+            AsAdmin();
+            int id = UserInfoDAO.CreateNewUser(new UserInfo { Name = "钱申请", Sex = "男", CreateUserID = 1 });
+            Func<string, string> apply = login =>
+            {
+                var form = new SystemInfo.Forms.ApplyUserForm(new SystemInfo.Model.CreateUser { ObjectID = id, Name = "钱申请", Birthday = new DateTime(1990, 1, 1) });
+                form.Show();
+                ((Control)Get(form, "TxtLoginName")).Text = login;
+                return Answering(() => Call(form, "ApplyUserForm_BtnCommitClick", null, EventArgs.Empty));
+            };
+            Assert.Contains("未申请成功，请联系管理员！", apply("clerk"));
+            Assert.Equal("", Scalar("select ifnull(UserName, '') from UserInfo where ObjectID = " + id));
+            Assert.Contains("账号申请成功，请等待激活。", apply("qian"));
+            Assert.Equal("qian", Scalar("select UserName from UserInfo where ObjectID = " + id));
         }
 
         [Fact]
