@@ -246,6 +246,25 @@ namespace Tests
         }
 
         [Fact]
+        public void UnbindingAMacLeavesTheOtherBound()
+        {
+            AsAdmin();
+            var form = new SystemInfo.Forms.UserMacSetForm();
+            form.Show();
+            ((Control)Get(form, "txt_LoginName")).Text = "clerk";
+            foreach (string mac in new[] { "00:16:3E:CC:00:11", "00:16:3E:CC:00:12" })
+            {
+                ((Control)Get(form, "txt_NewMAC")).Text = mac;
+                Call(form, "btn_addMac_Click", null, EventArgs.Empty);
+            }
+            Answering(() => Call(form, "btn_Confirm_Click", null, EventArgs.Empty));
+            typeof(DataGridView).GetMethod("OnCellContentClick", Any).Invoke(Get(form, "dataGridView1"), new object[] { new DataGridViewCellEventArgs(2, 0) });
+            Assert.Contains("修改成功！", Answering(() => Call(form, "btn_Confirm_Click", null, EventArgs.Empty)));
+            Assert.Equal("00:16:3E:CC:00:12", Scalar("select NewMac from UserInfo where UserName = 'clerk'"));
+            form.Close();
+        }
+
+        [Fact]
         public void HiddenCountingBillsAreSavedAndTheFilterFollowsThem()
         {
             AsAdmin();

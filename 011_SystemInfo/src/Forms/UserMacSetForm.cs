@@ -137,7 +137,7 @@ namespace SystemInfo.Forms
             {
                 // Rows in dt are only ever added, never accepted, so deleting one through the grid
                 // drops it from dt and Confirm no longer sends it.
-                this.dataGridView1.Rows.RemoveAt(e.RowIndex);
+                ((DataRowView)this.dataGridView1.Rows[e.RowIndex].DataBoundItem).Delete();
             }
         }
 
