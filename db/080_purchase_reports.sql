@@ -36,6 +36,20 @@ BEGIN
   CALL ReportSalesByGoods(v_from, LAST_DAY(v_from), 0, 0);
 END //
 
+-- exec CRMpGet_CostPrice 'from', 'to' (商品销售成本): each line of the audited, uncancelled orders dated
+-- p_From..p_To (whole days): the goods sold to the customer by the salesman, the money (amount × price),
+-- the cost at the goods' reference cost price (Commodity.Price, 参考成本价) and the profit.
+CREATE PROCEDURE CRMpGet_CostPrice(IN p_From DATETIME, IN p_To DATETIME)
+BEGIN
+  SELECT o.BillDate AS Date, CONCAT('销售【', cm.CommodityName, '】给【', IFNULL(c.UName, ''), '】:', IFNULL(o.BusinessMan, '')) AS Sumary,
+         od.SellAmount * od.SalePrice AS Price, od.SellAmount * cm.Price AS Cost, od.SellAmount * (od.SalePrice - cm.Price) AS Profit,
+         c.UName AS Company
+    FROM SellOrderDetail od JOIN SellOrder o ON o.ObjectID = od.SellOrderID JOIN Commodity cm ON cm.ObjectID = od.CommodityID
+    LEFT JOIN ContactUnit c ON c.ObjectID = o.ContactID
+   WHERE o.BillStatus = 2 AND o.IsCancel = 0 AND o.BillDate >= DATE(p_From) AND o.BillDate < DATE(p_To) + INTERVAL 1 DAY
+   ORDER BY o.BillDate, od.ObjectID;
+END //
+
 DELIMITER ;
 
 -- ---------------------------------------------------------------- seed rows

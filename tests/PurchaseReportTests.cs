@@ -120,8 +120,28 @@ namespace Tests
 
             var titles = Menu(new ReportModule(), "报表管理(&R)", context).Select(key => { MenuHelper.AllAuthMenuFuc[key](null, null); return context.Shown.Text; });
             Assert.Equal(new[] { "商品销售排行", "销售月报", "商品销售成本", "盘点单查询" }, titles);
-            Click(context.Shown = new CostPrice(), "flexButton1_Click");
-            Assert.Equal(3, Rows<DataCostPrice>(context.Shown).Count);
+        }
+
+        [Fact]
+        public void SalesCostIsEachAuditedOrderLineOfTheDatesAtTheGoodsReferenceCost()
+        {
+            var form = new CostPrice();
+            DateTime month = DateTime.Today.AddDays(1 - DateTime.Today.Day);
+            Get<FlexDateTimePicker>(form, "flexDateTimePicker1").Value = month;
+            Click(form, "flexButton1_Click");
+            List<DataCostPrice> rows = Rows<DataCostPrice>(form);
+            string lines = " from SellOrderDetail od join SellOrder o on o.ObjectID = od.SellOrderID join Commodity c on c.ObjectID = od.CommodityID"
+                + " where o.BillStatus = 2 and o.IsCancel = 0 and o.BillDate >= '" + month.ToString("yyyy-MM-dd") + "'";
+            Assert.Equal(SysConvert.TryToInt32(DatabaseHelper.ExecuteScalar("select count(*)" + lines)), rows.Count);
+            Assert.Equal(SysConvert.TryToDecimal(DatabaseHelper.ExecuteScalar("select sum(od.SellAmount * od.SalePrice)" + lines)), rows.Sum(r => r.Price));
+            Assert.Equal(SysConvert.TryToDecimal(DatabaseHelper.ExecuteScalar("select sum(od.SellAmount * c.Price)" + lines)), rows.Sum(r => r.Cost));
+            Assert.All(rows, r => Assert.Equal(r.Price - r.Cost, r.Profit));
+            Assert.Contains(rows, r => r.Sumary == "销售【可乐】给【思明便利店】:李业务" && r.Company == "思明便利店");
+
+            Get<FlexDateTimePicker>(form, "flexDateTimePicker1").Value = new DateTime(2011, 10, 1);
+            Get<FlexDateTimePicker>(form, "flexDateTimePicker2").Value = new DateTime(2011, 10, 31);
+            Click(form, "flexButton1_Click");
+            Assert.Empty(Rows<DataCostPrice>(form));
         }
 
         [Fact]

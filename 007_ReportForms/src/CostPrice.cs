@@ -73,7 +73,7 @@ namespace Report.Forms
 
         private void flexButton1_Click(object sender, EventArgs e)
         {
-            DemoAddData();    //组装数据
+            lst = CostPriceDAO.GetCostPrice(flexDateTimePicker1.DateTime, flexDateTimePicker2.DateTime);
             GridFormater.SetGridDefaultStyle(grid);//设置表格样式
             // Fields must be loaded before DataBinding, which passes them to the binding and
             // column styling; until the first click they are null.

@@ -11,7 +11,7 @@ namespace StorageManage.DAO
     /// property of the same name, any other column goes into the model's ValueDict under its
     /// name (the grids show both; "Commodity$CommodityName" and the like are such columns).
     /// </summary>
-    internal static class DaoHelper
+    public static class DaoHelper
     {
         public static T Build<T>(DataRow row) where T : DataCurrency, new()
         {
