@@ -50,6 +50,24 @@ BEGIN
    ORDER BY o.BillDate, od.ObjectID;
 END //
 
+-- exec CRMpGet_CheckBillSearch 'code', WareHouseID, PrincipalID, AuditID, BillStatus (0: any), 'from', 'to' (盘点单查询):
+-- 010's counting bills (db/060_storage.sql) whose code has the text, of the warehouse, made and audited by the users
+-- (their names, as the bill keeps them), in the state, entered p_From..p_To (whole days); CRMpGet_CountingBill_Query's
+-- columns.
+CREATE PROCEDURE CRMpGet_CheckBillSearch(IN p_BillCode VARCHAR(50), IN p_WareHouseID BIGINT, IN p_PrincipalID BIGINT,
+  IN p_AuditID BIGINT, IN p_BillStatus INT, IN p_From DATETIME, IN p_To DATETIME)
+BEGIN
+  SELECT b.ObjectID, b.BillCode, b.BillDate, b.WareHouseID, w.CName AS `WareHouse$CName`, b.CountType, b.CountCom, b.Principal,
+         b.BillStatus, b.Auditby, b.AuditDate, b.Description
+    FROM CountingBill b JOIN WareHouse w ON w.ObjectID = b.WareHouseID
+   WHERE b.BillCode LIKE CONCAT('%', IFNULL(p_BillCode, ''), '%') AND (p_WareHouseID = 0 OR b.WareHouseID = p_WareHouseID)
+     AND (p_PrincipalID = 0 OR b.Principal = (SELECT Name FROM UserInfo WHERE ObjectID = p_PrincipalID))
+     AND (p_AuditID = 0 OR b.Auditby = (SELECT Name FROM UserInfo WHERE ObjectID = p_AuditID))
+     AND (p_BillStatus = 0 OR b.BillStatus = p_BillStatus)
+     AND b.BillDate >= DATE(p_From) AND b.BillDate < DATE(p_To) + INTERVAL 1 DAY
+   ORDER BY b.BillDate, b.ObjectID;
+END //
+
 DELIMITER ;
 
 -- ---------------------------------------------------------------- seed rows

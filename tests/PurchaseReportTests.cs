@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CommonInterface;
 using CommonUI.Authorization;
+using CommonUI.Common;
 using CommonUI.Helper;
 using CommonUI.Model;
 using DBLibrary;
@@ -23,6 +24,7 @@ using Report.Model;
 using SaleManage;
 using SaleManage.Forms;
 using SaleManage.Model;
+using StorageManage.Model;
 using Xunit;
 
 namespace Tests
@@ -142,6 +144,41 @@ namespace Tests
             Get<FlexDateTimePicker>(form, "flexDateTimePicker2").Value = new DateTime(2011, 10, 31);
             Click(form, "flexButton1_Click");
             Assert.Empty(Rows<DataCostPrice>(form));
+        }
+
+        [Fact]
+        public void CountingBillSearchFindsTheBillsByEachConditionAndOpensOne()
+        {
+            StorageManage.StorageManageModule._context = context;
+            var form = new CheckBillSearch();
+            Func<string, List<CountingBillInfo>> query = where =>
+            {
+                Click(form, "flexButton3_Click");
+                List<CountingBillInfo> bills = Rows<CountingBillInfo>(form);
+                Assert.Equal(SysConvert.TryToInt32(DatabaseHelper.ExecuteScalar("select count(*) from CountingBill where BillDate >= '"
+                    + DateTime.Today.AddDays(1 - DateTime.Today.Day).ToString("yyyy-MM-dd") + "' and " + where)), bills.Count);
+                return bills;
+            };
+            CountingBillInfo first = query("1 = 1")[0];
+            Get<FlexComboBox>(form, "flexComboBox1").Text = first.BillCode;
+            Assert.Equal(first.ObjectID, query("BillCode = '" + first.BillCode + "'").Single().ObjectID);
+            Get<FlexComboBox>(form, "flexComboBox1").Text = "";
+            Get<FlexComboBox>(form, "flexComboBox2").Value = SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("select ObjectID from WareHouse where Code = 'CK002'"));
+            Assert.NotEmpty(query("WareHouseID = (select ObjectID from WareHouse where Code = 'CK002')"));
+            Get<FlexComboBox>(form, "flexComboBox2").SelectedIndex = 0;
+            Get<ReferenceQueryTextBox>(form, "referenceQueryTextBox1").Value = "1"; // 审核人 系统管理员
+            Assert.NotEmpty(query("Auditby = '系统管理员'"));
+            Get<ReferenceQueryTextBox>(form, "referenceQueryTextBox1").Value = null;
+            Get<ReferenceQueryTextBox>(form, "referenceQueryTextBox2").Value = "2"; // 制单人 李业务
+            Assert.Empty(query("Principal = '李业务'"));
+
+            UltraGrid grid = Get<UltraGrid>(form, "grid");
+            Get<ReferenceQueryTextBox>(form, "referenceQueryTextBox2").Value = "1";
+            Get<FlexComboBox>(form, "flexComboBox3").Value = BillStatusType.编辑;
+            UltraGridRow row = grid.Rows[query("Principal = '系统管理员' and BillStatus = 1").Count - 1];
+            typeof(UltraGrid).GetMethod("OnDoubleClickRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DoubleClickRowEventArgs(row) });
+            context.Shown.Show();
+            Assert.Equal(((CountingBillInfo)row.ListObject).BillCode, Get<FlexTextBox>(context.Shown, "TxtBillCode").Text);
         }
 
         [Fact]

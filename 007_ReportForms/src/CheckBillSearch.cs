@@ -1,6 +1,19 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using CommonUI.Common;
+using CommonUI.DAO;
+using CommonUI.Helper;
+using CommonUI.Model;
+using FlexGUI.Common;
 using FlexGUI.Controls;
+using FlexGUI.Helper;
+using FlexGUI.Service;
+using Infragistics.Win.UltraWinGrid;
+using Report.DAO;
+using StorageManage.Model;
 
 namespace Report.Forms
 {
@@ -29,9 +42,45 @@ namespace Report.Forms
             private System.ComponentModel.IContainer components = null;
             
 
+            private List<CountingBillInfo> lst = new List<CountingBillInfo>();
+            private List<FieldMetaInfo> fields = null;
+
             public CheckBillSearch()
             {
                 InitializeComponent();
+                DateTime now = PublicDAO.GetSvcTime();
+                flexDateTimePicker1.Value = new DateTime(now.Year, now.Month, 1);
+                flexDateTimePicker2.Value = now.Date;
+                BindingAuthWareHouse(flexComboBox2, ReportModule._context.CurrentUser);
+                BindingBillStatus(flexComboBox3);
+                SetUserSelector(referenceQueryTextBox2);
+                SetUserSelector(referenceQueryTextBox1);
+                GridFormater.SetGridDefaultStyle(grid);
+                GridFormater.SetFilterUI(grid);
+                // 010's counting bill picker shows the same rows.
+                fields = FieldMetaService.LoadFieldsInfo("CountingBillSearch.xml");
+                DataBinding();
+            }
+
+            private void DataBinding()
+            {
+                grid.DataSource = new BindingObjects<CountingBillInfo>(new BindingList<CountingBillInfo>(lst), fields);
+                GridFormater.ChangeColumnStyle(grid, fields);
+            }
+
+            private void flexButton3_Click(object sender, EventArgs e)
+            {
+                lst = CheckBillSearchDAO.QueryCountingBill(flexComboBox1.Text.Trim(), SysConvert.TryToInt64(flexComboBox2.Value),
+                    SysConvert.TryToInt64(referenceQueryTextBox2.Value), SysConvert.TryToInt64(referenceQueryTextBox1.Value),
+                    (BillStatusType)flexComboBox3.Value, flexDateTimePicker1.DateTime, flexDateTimePicker2.DateTime);
+                DataBinding();
+            }
+
+            private void grid_DoubleClickRow(object sender, DoubleClickRowEventArgs e)
+            {
+                if (e.Row.ListObject == null)
+                    return;
+                BillShowHelper.ShowBill(EnumReceiptType.盘点单, (e.Row.ListObject as CountingBillInfo).ObjectID);
             }
 
             protected override void Dispose(bool disposing)
@@ -122,6 +171,7 @@ namespace Report.Forms
                 // 
                 this.grid.DisplayLayout.ForceSerialization = true;
                 this.grid.Size = new System.Drawing.Size(1071, 336);
+                this.grid.DoubleClickRow += new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(this.grid_DoubleClickRow);
                 this.splitContainer1.Location = new System.Drawing.Point(0, 27);
                 this.splitContainer1.Size = new System.Drawing.Size(1071, 401);
                 this.splitContainer1.SplitterDistance = 61;
@@ -176,6 +226,7 @@ namespace Report.Forms
                 this.flexButton3.TabIndex = 27;
                 this.flexButton3.Text = "查    询";
                 this.flexButton3.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
+                this.flexButton3.Click += new System.EventHandler(this.flexButton3_Click);
                 // 
                 // flexDateTimePicker2
                 // 
