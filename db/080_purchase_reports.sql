@@ -36,6 +36,38 @@ BEGIN
   CALL ReportSalesByGoods(v_from, LAST_DAY(v_from), 0, 0);
 END //
 
+-- exec CRMpGet_CostPrice 'from', 'to' (商品销售成本): each line of the audited, uncancelled orders dated
+-- p_From..p_To (whole days): the goods sold to the customer by the salesman, the money (amount × price),
+-- the cost at the goods' reference cost price (Commodity.Price, 参考成本价) and the profit.
+CREATE PROCEDURE CRMpGet_CostPrice(IN p_From DATETIME, IN p_To DATETIME)
+BEGIN
+  SELECT o.BillDate AS Date, CONCAT('销售【', cm.CommodityName, '】给【', IFNULL(c.UName, ''), '】:', IFNULL(o.BusinessMan, '')) AS Sumary,
+         od.SellAmount * od.SalePrice AS Price, od.SellAmount * cm.Price AS Cost, od.SellAmount * (od.SalePrice - cm.Price) AS Profit,
+         c.UName AS Company
+    FROM SellOrderDetail od JOIN SellOrder o ON o.ObjectID = od.SellOrderID JOIN Commodity cm ON cm.ObjectID = od.CommodityID
+    LEFT JOIN ContactUnit c ON c.ObjectID = o.ContactID
+   WHERE o.BillStatus = 2 AND o.IsCancel = 0 AND o.BillDate >= DATE(p_From) AND o.BillDate < DATE(p_To) + INTERVAL 1 DAY
+   ORDER BY o.BillDate, od.ObjectID;
+END //
+
+-- exec CRMpGet_CheckBillSearch 'code', WareHouseID, PrincipalID, AuditID, BillStatus (0: any), 'from', 'to' (盘点单查询):
+-- 010's counting bills (db/060_storage.sql) whose code has the text, of the warehouse, made and audited by the users
+-- (their names, as the bill keeps them), in the state, entered p_From..p_To (whole days); CRMpGet_CountingBill_Query's
+-- columns.
+CREATE PROCEDURE CRMpGet_CheckBillSearch(IN p_BillCode VARCHAR(50), IN p_WareHouseID BIGINT, IN p_PrincipalID BIGINT,
+  IN p_AuditID BIGINT, IN p_BillStatus INT, IN p_From DATETIME, IN p_To DATETIME)
+BEGIN
+  SELECT b.ObjectID, b.BillCode, b.BillDate, b.WareHouseID, w.CName AS `WareHouse$CName`, b.CountType, b.CountCom, b.Principal,
+         b.BillStatus, b.Auditby, b.AuditDate, b.Description
+    FROM CountingBill b JOIN WareHouse w ON w.ObjectID = b.WareHouseID
+   WHERE b.BillCode LIKE CONCAT('%', IFNULL(p_BillCode, ''), '%') AND (p_WareHouseID = 0 OR b.WareHouseID = p_WareHouseID)
+     AND (p_PrincipalID = 0 OR b.Principal = (SELECT Name FROM UserInfo WHERE ObjectID = p_PrincipalID))
+     AND (p_AuditID = 0 OR b.Auditby = (SELECT Name FROM UserInfo WHERE ObjectID = p_AuditID))
+     AND (p_BillStatus = 0 OR b.BillStatus = p_BillStatus)
+     AND b.BillDate >= DATE(p_From) AND b.BillDate < DATE(p_To) + INTERVAL 1 DAY
+   ORDER BY b.BillDate, b.ObjectID;
+END //
+
 DELIMITER ;
 
 -- ---------------------------------------------------------------- seed rows
