@@ -803,12 +803,12 @@ UPDATE YLEnterpriseSetting SET Value1 = 1, Value2 = 'http://127.0.0.1:@@PHOTO_PO
 -- clerk, a plain user with the role 业务员, the salesman of BaseInfo's 车销一号仓 and 思明便利店; both
 -- password = user name. People without a login: 王新人, and the salesman 李娜 for the 业务员 pickers.
 INSERT INTO UserInfo (ObjectID, CreateUserID, ModifyUserID, UserName, PassWord, FranchiserID, AccountID, Flag, IsAdmin, Name,
-                      Sex, MobilePhone, UserProv, UserCity, NewMac, Description) VALUES
- (2, -1, -1, 'clerk', EncodePassword('clerk'), 1, 1, 1, 0, '李业务', '男', '13800000002', '福建', '厦门', '', '业务员'),
- (3, -1, -1, NULL, NULL, 1, 1, 0, 0, '王新人', '女', '13800000003', '福建', '厦门', '', NULL),
- (5, 1, 1, NULL, NULL, 1, 1, 1, 0, '李娜', '女', '13800000005', '福建', '厦门', '', '业务员'),
+                      Sex, MobilePhone, UserProv, UserCity, NewMac, Description, Birthday) VALUES
+ (2, -1, -1, 'clerk', EncodePassword('clerk'), 1, 1, 1, 0, '李业务', '男', '13800000002', '福建', '厦门', '', '业务员', '1988-03-12'),
+ (3, -1, -1, NULL, NULL, 1, 1, 0, 0, '王新人', '女', '13800000003', '福建', '厦门', '', NULL, '1995-06-01'),
+ (5, 1, 1, NULL, NULL, 1, 1, 1, 0, '李娜', '女', '13800000005', '福建', '厦门', '', '业务员', '1990-10-20'),
  (13661, -1, -1, 'demo_user', EncodePassword('demo_user'), 1, 1, 1, 1, '演示管理员', '男', '13800013661', '福建', '厦门',
-  '00:16:3E:AA:BB:01,00:16:3E:AA:BB:02', NULL);
+  '00:16:3E:AA:BB:01,00:16:3E:AA:BB:02', NULL, '1980-01-01');
 
 INSERT INTO RoleInfo (ObjectID, CreateUserID, RoleName, GroupName, `Describe`, IsFlag, Description, FranchiserID, AccountID) VALUES
  (2, -1, '业务员', '销售', '查看报表、系统编码', 0, '', 1, 1),
