@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Globalization;
 using System.Linq;
-using System.Text;
 using CommonInterface;
 using CommonUI.Authorization;
 using CommonUI.Common;
@@ -21,11 +19,6 @@ namespace BaseInfo.DAO
     /// </summary>
     public class Commodity
     {
-        private static string EscapeSql(object value)
-        {
-            return value == null ? null : value.ToString().Replace("'", "''");
-        }
-
         /// <summary>
         /// The input history GoodsModify offers: five lists of distinct non-empty texts, in this
         /// order: brand, category, scale, origin, maker.
@@ -111,9 +104,7 @@ namespace BaseInfo.DAO
         /// </summary>
         public static long DelCommodity(string ids)
         {
-            StringBuilder strsql = new StringBuilder();
-            strsql.AppendFormat("exec CRM_Commodity_Del '{0}'", EscapeSql(ids));
-            long result = DatabaseHelper.ExecuteScalar(strsql.ToString()).TryToInt64();
+            long result = DatabaseHelper.ExecuteScalar("exec CRM_Commodity_Del", ids).TryToInt64();
             if (result == 0)
             {
                 CacheHelper.ResetCacheTime(EnumCacheType.CommodityInfo);
@@ -128,26 +119,28 @@ namespace BaseInfo.DAO
         /// </summary>
         public static string SaveContactUnit(CommodityInfo info, int state, Image picture, long UserID)
         {
-            StringBuilder strsql = new StringBuilder();
-            string values = string.Format(CultureInfo.InvariantCulture,
-                "'{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}',{8},'{9}',{10},'{11}',{12},{13},'{14}','{15}',{16},{17},{18},{19},'{20}','{21}',{22},'{23}',{24}",
-                EscapeSql(info.Brand), EscapeSql(info.CommoditySort), EscapeSql(info.CommodityCode), EscapeSql(info.CommodityName),
-                EscapeSql(info.CommodityNickName), EscapeSql(info.ScaleName), EscapeSql(info.BarCode), EscapeSql(info.CommodityUOM),
-                info.Volume, EscapeSql(info.VolumeUnit), info.Weight, EscapeSql(info.WeightUnit), info.Price, info.SalePrice,
-                EscapeSql(info.Enterprise), EscapeSql(info.ProductorAddr), info.MinSafetyStock, info.MaxSafetyStock,
-                info.PurchaseLeadTime, info.ShelfLife, EscapeSql(info.ShelfLifeUnit), EscapeSql(info.Supplier), info.Conversion,
-                EscapeSql(info.Description), info.ClassID);
+            string strsql;
+            List<object> values = new List<object>
+            {
+                info.Brand, info.CommoditySort, info.CommodityCode, info.CommodityName,
+                info.CommodityNickName, info.ScaleName, info.BarCode, info.CommodityUOM,
+                info.Volume, info.VolumeUnit, info.Weight, info.WeightUnit, info.Price, info.SalePrice,
+                info.Enterprise, info.ProductorAddr, info.MinSafetyStock, info.MaxSafetyStock,
+                info.PurchaseLeadTime, info.ShelfLife, info.ShelfLifeUnit, info.Supplier, info.Conversion,
+                info.Description, info.ClassID
+            };
             if (state == 1)
             {
-                strsql.AppendFormat("exec CRM_Commodity_Update {0},{1},'{2}',{3}", info.ObjectID, values,
-                    info.ModifyDate.DateToString(), UserID);
+                strsql = "exec CRM_Commodity_Update";
+                values.Insert(0, info.ObjectID);
+                values.AddRange(new object[] { info.ModifyDate.DateToString(), UserID });
             }
             else
             {
-                strsql.AppendFormat("exec CRM_Commodity_ADD {0},{1},{2},{3}", values, UserID,
-                    AuthHelper.currentUser.FranchiserID, AuthHelper.currentUser.AccountID);
+                strsql = "exec CRM_Commodity_ADD";
+                values.AddRange(new object[] { UserID, AuthHelper.currentUser.FranchiserID, AuthHelper.currentUser.AccountID });
             }
-            string result = DatabaseHelper.ExecuteScalar(strsql.ToString()).TryToString();
+            string result = DatabaseHelper.ExecuteScalar(strsql, values.ToArray()).TryToString();
             if (result.Length > 2 || result.TryToInt64() > 0)
             {
                 CacheHelper.ResetCacheTime(EnumCacheType.CommodityInfo);

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Globalization;
-using System.Text;
 using CommonUI.Authorization;
 using CommonUI.DAO;
 using CommonUI.Helper;
@@ -16,11 +14,6 @@ namespace BaseInfo.DAO
     /// </summary>
     public class ContactUnit
     {
-        private static string EscapeSql(object value)
-        {
-            return value == null ? null : value.ToString().Replace("'", "''");
-        }
-
         /// <summary>
         /// Adds the unit under the class node (ObjectID 0; the unit then takes its new ObjectID
         /// and ModifyDate) or saves it. Add gives the new ObjectID; edit gives the new ModifyDate,
@@ -32,28 +25,31 @@ namespace BaseInfo.DAO
             {
                 info.ClassID = structure.ObjectID;
             }
-            string values = string.Format(CultureInfo.InvariantCulture,
-                "{0},{1},'{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}','{19}','{20}','{21}',{22},{23},'{24}','{25}','{26}',{27},'{28}','{29}','{30}',{31},'{32}','{33}','{34}','{35}',{36}",
-                info.ClassID, (int)info.UnitType, EscapeSql(info.UName), EscapeSql(info.Code), EscapeSql(info.TaxNo), EscapeSql(info.Tel),
-                EscapeSql(info.Fax), EscapeSql(info.WebAddr), EscapeSql(info.ZipCode), EscapeSql(info.Linkman1), EscapeSql(info.Linkman1Rank),
-                EscapeSql(info.Linkman1Phone), EscapeSql(info.Linkman2), EscapeSql(info.Linkman2Rank), EscapeSql(info.Linkman2Phone),
-                EscapeSql(info.Linkman3), EscapeSql(info.Linkman3Rank), EscapeSql(info.Linkman3Phone), EscapeSql(info.Legalrepresent),
-                EscapeSql(info.Address), EscapeSql(info.Bank), EscapeSql(info.LineCode), info.Longitude, info.Latitude,
-                EscapeSql(info.Description), EscapeSql(info.CustomerName), EscapeSql(info.ChannelName), info.adscriptionManID,
-                EscapeSql(info.adscriptionMan), EscapeSql(info.LiscenseNO), EscapeSql(info.CustomerGrade), info.CountyID,
-                EscapeSql(info.Street), EscapeSql(info.RouteCode), EscapeSql(info.KAUnitType), EscapeSql(info.KaSystem), info.ChannelId);
-            StringBuilder strsql = new StringBuilder();
+            List<object> values = new List<object>
+            {
+                info.ClassID, (int)info.UnitType, info.UName, info.Code, info.TaxNo, info.Tel,
+                info.Fax, info.WebAddr, info.ZipCode, info.Linkman1, info.Linkman1Rank,
+                info.Linkman1Phone, info.Linkman2, info.Linkman2Rank, info.Linkman2Phone,
+                info.Linkman3, info.Linkman3Rank, info.Linkman3Phone, info.Legalrepresent,
+                info.Address, info.Bank, info.LineCode, info.Longitude, info.Latitude,
+                info.Description, info.CustomerName, info.ChannelName, info.adscriptionManID,
+                info.adscriptionMan, info.LiscenseNO, info.CustomerGrade, info.CountyID,
+                info.Street, info.RouteCode, info.KAUnitType, info.KaSystem, info.ChannelId
+            };
+            string strsql;
             if (info.ObjectID == 0)
             {
-                strsql.AppendFormat("exec CRM_ContactUnit_ADD {0},{1},{2},{3}", values, AuthHelper.currentUser.ObjectID,
-                    AuthHelper.currentUser.FranchiserID, AuthHelper.currentUser.AccountID);
+                strsql = "exec CRM_ContactUnit_ADD";
+                values.AddRange(new object[] { AuthHelper.currentUser.ObjectID,
+                    AuthHelper.currentUser.FranchiserID, AuthHelper.currentUser.AccountID });
             }
             else
             {
-                strsql.AppendFormat("exec CRM_ContactUnit_Update {0},{1},'{2}',{3}", info.ObjectID, values,
-                    info.ModifyDate.DateToString(), AuthHelper.currentUser.ObjectID);
+                strsql = "exec CRM_ContactUnit_Update";
+                values.Insert(0, info.ObjectID);
+                values.AddRange(new object[] { info.ModifyDate.DateToString(), AuthHelper.currentUser.ObjectID });
             }
-            string result = DatabaseHelper.ExecuteScalar(strsql.ToString()).TryToString();
+            string result = DatabaseHelper.ExecuteScalar(strsql, values.ToArray()).TryToString();
             if (result.Length > 2 || result.TryToInt64() > 0)
             {
                 CacheHelper.ResetCacheTime(EnumCacheType.CotactUnitInfo);
@@ -73,9 +69,7 @@ namespace BaseInfo.DAO
         /// </summary>
         public static long ContactUnitDelete(string ids)
         {
-            StringBuilder strsql = new StringBuilder();
-            strsql.AppendFormat("exec CRM_ContactUnit_Del '{0}'", EscapeSql(ids));
-            long result = DatabaseHelper.ExecuteScalar(strsql.ToString()).TryToInt64();
+            long result = DatabaseHelper.ExecuteScalar("exec CRM_ContactUnit_Del", ids).TryToInt64();
             if (result == 0)
             {
                 CacheHelper.ResetCacheTime(EnumCacheType.CotactUnitInfo);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Text;
 using DBLibrary;
 using FlexGUI.Common;
 using CommonUI.Authorization;
@@ -59,9 +58,7 @@ namespace CommonUI.DAO
                 return list;
             }
 
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_ConvertStandardByCID {0}", CommodityID);
-            DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_ConvertStandardByCID", CommodityID);
             if (ds != null && ds.Tables.Count > 0)
             {
                 foreach (DataRow dr in ds.Tables[0].Rows)
@@ -77,11 +74,9 @@ namespace CommonUI.DAO
         /// </summary>
         public static long AddConvertStandard(ConvertStandardInfo info)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRM_ConvertStandard_ADD {0},'{1}',{2},'{3}','{4}',{5},{6},{7}",
-                info.CommodityID, SqlText(info.MUnit), info.Proportion, SqlText(info.CommodityUOM), SqlText(info.Description),
-                info.CreateUserID, AuthHelper.currentUser.FranchiserID, AuthHelper.currentUser.AccountID);
-            long result = SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(sb.ToString()));
+            long result = SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_ConvertStandard_ADD",
+                info.CommodityID, info.MUnit, info.Proportion, info.CommodityUOM, info.Description,
+                info.CreateUserID, AuthHelper.currentUser.FranchiserID, AuthHelper.currentUser.AccountID));
             if (result > 0)
             {
                 CacheHelper.ResetCacheTime(EnumCacheType.ConvertStandardInfo);
@@ -94,11 +89,9 @@ namespace CommonUI.DAO
         /// </summary>
         public static string UpdateConvertStandard(ConvertStandardInfo info)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRM_ConvertStandard_Update {0},'{1}',{2},'{3}','{4}',{5},'{6}'",
-                info.ObjectID, SqlText(info.MUnit), info.Proportion, SqlText(info.CommodityUOM), SqlText(info.Description),
-                AuthHelper.currentUser.ObjectID, SysConvert.DateToString(info.ModifyDate));
-            string result = SysConvert.TryToString(DatabaseHelper.ExecuteScalar(sb.ToString()));
+            string result = SysConvert.TryToString(DatabaseHelper.ExecuteScalar("exec CRM_ConvertStandard_Update",
+                info.ObjectID, info.MUnit, info.Proportion, info.CommodityUOM, info.Description,
+                AuthHelper.currentUser.ObjectID, SysConvert.DateToString(info.ModifyDate)));
             if (result.Length > 2)
             {
                 info.ModifyDate = SysConvert.TryToDateTime(result);
@@ -112,22 +105,12 @@ namespace CommonUI.DAO
         /// </summary>
         public static long DelConvertStandard(long ObjectID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRM_ConvertStandard_Del {0}", ObjectID);
-            long result = SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(sb.ToString()));
+            long result = SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_ConvertStandard_Del", ObjectID));
             if (result >= 0)
             {
                 CacheHelper.ResetCacheTime(EnumCacheType.ConvertStandardInfo);
             }
             return result;
-        }
-
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Text;
 using DBLibrary;
 using FlexGUI.Common;
 using CommonUI.Authorization;
@@ -28,9 +27,7 @@ namespace CommonUI.DAO
                 return info;
             }
 
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_DataDictionaryByKeyWord '{0}',{1}", SqlText(KeyWord), AuthHelper.currentUser.ObjectID);
-            DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_DataDictionaryByKeyWord", KeyWord, AuthHelper.currentUser.ObjectID);
             if (ds != null && ds.Tables.Count > 0)
             {
                 foreach (DataRow dr in ds.Tables[0].Rows)
@@ -92,14 +89,6 @@ namespace CommonUI.DAO
                 info.Detail.Add(detail);
             }
             return info;
-        }
-
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
     }
 }

@@ -16,7 +16,7 @@ namespace CommonUI.DAO
         public static List<DisplayRoute> GetDisplayRoute()
         {
             List<DisplayRoute> lstDisplayRoute = new List<DisplayRoute>();
-            DataSet dsReturn = DatabaseHelper.GetTableNoName("EXEC CRM_DisplayPolicy_GetRoute " + AuthHelper.currentUser.UserID.ToString());
+            DataSet dsReturn = DatabaseHelper.GetTableNoName("EXEC CRM_DisplayPolicy_GetRoute", AuthHelper.currentUser.UserID);
             // A null dataset returns null, but no rows returns an empty list; callers must handle
             // both.
             if (dsReturn == null)

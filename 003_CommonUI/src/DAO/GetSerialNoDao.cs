@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.Text;
 using DBLibrary;
 using FlexGUI.Common;
 using CommonUI.Authorization;
@@ -18,9 +17,7 @@ namespace CommonUI.DAO
         /// </summary>
         public static bool IsExistNO(EnumReceiptType type)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_BillCodeExist '{0}',{1}", SqlText(Identify(type)), AuthHelper.currentUser.ObjectID);
-            return SysConvert.TryToInt32(DatabaseHelper.ExecuteScalar(sb.ToString())) > 0;
+            return SysConvert.TryToInt32(DatabaseHelper.ExecuteScalar("exec CRMpGet_BillCodeExist", Identify(type), AuthHelper.currentUser.ObjectID)) > 0;
         }
 
         /// <summary>
@@ -29,9 +26,7 @@ namespace CommonUI.DAO
         /// </summary>
         public static string GetNoOccupySerialNO(EnumReceiptType type)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_BillCode_NoOccupySerialNO '{0}',{1}", SqlText(Identify(type)), AuthHelper.currentUser.ObjectID);
-            return SysConvert.TryToString(DatabaseHelper.ExecuteScalar(sb.ToString()));
+            return SysConvert.TryToString(DatabaseHelper.ExecuteScalar("exec CRMpGet_BillCode_NoOccupySerialNO", Identify(type), AuthHelper.currentUser.ObjectID));
         }
 
         /// <summary>
@@ -40,9 +35,7 @@ namespace CommonUI.DAO
         /// </summary>
         public static string GetOccupySerialNO(EnumReceiptType type)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRM_BillCode_OccupySerialNO '{0}',{1}", SqlText(Identify(type)), AuthHelper.currentUser.ObjectID);
-            return SysConvert.TryToString(DatabaseHelper.ExecuteScalar(sb.ToString()));
+            return SysConvert.TryToString(DatabaseHelper.ExecuteScalar("exec CRM_BillCode_OccupySerialNO", Identify(type), AuthHelper.currentUser.ObjectID));
         }
 
         /// <summary>
@@ -60,14 +53,6 @@ namespace CommonUI.DAO
                 }
             }
             return type.ToString();
-        }
-
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Data;
-using System.Text;
 using DBLibrary;
 using CommonUI.Authorization;
 using CommonUI.Common;
@@ -19,9 +18,7 @@ namespace CommonUI.DAO
         /// </summary>
         public static DataSet GetRelateBill(BillRelateType type, long ObjectID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_RelateBill {0},{1},{2}", (int)type, ObjectID, AuthHelper.currentUser.ObjectID);
-            return DatabaseHelper.GetTableNoName(sb.ToString());
+            return DatabaseHelper.GetTableNoName("exec CRMpGet_RelateBill", (int)type, ObjectID, AuthHelper.currentUser.ObjectID);
         }
     }
 }

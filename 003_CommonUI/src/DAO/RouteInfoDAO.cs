@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Text;
 using DBLibrary;
 using FlexGUI.Common;
 using CommonUI.Authorization;
@@ -52,9 +51,7 @@ namespace CommonUI.DAO
             List<RouteInfo> list = CacheHelper.GetCacheList<RouteInfo>();
             if (list.Count == 0)
             {
-                StringBuilder sb = new StringBuilder();
-                sb.AppendFormat("exec CRMpGet_RouteInfo_All {0}", AuthHelper.currentUser.ObjectID);
-                DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
+                DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_RouteInfo_All", AuthHelper.currentUser.ObjectID);
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     foreach (DataRow dr in ds.Tables[0].Rows)

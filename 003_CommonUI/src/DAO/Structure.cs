@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Text;
 using DBLibrary;
 using FlexGUI.Common;
 using CommonUI.Authorization;
@@ -56,9 +55,7 @@ namespace CommonUI.DAO
             List<StructureInfo> list = CacheHelper.GetCacheList<StructureInfo>().FindAll(i => (long)i.StructureID == type);
             if (list.Count == 0)
             {
-                StringBuilder sb = new StringBuilder();
-                sb.AppendFormat("exec CRMpGet_Structure {0},{1}", type, AuthHelper.currentUser.ObjectID);
-                DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
+                DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_Structure", type, AuthHelper.currentUser.ObjectID);
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     foreach (DataRow dr in ds.Tables[0].Rows)
@@ -110,11 +107,9 @@ namespace CommonUI.DAO
         /// </summary>
         public static long StructureAdd(StructureInfo info)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRM_Structure_ADD '{0}',{1},{2},{3},{4},{5},{6},{7}",
-                SqlText(info.ObjectName), info.PObjectID, info.RObjectID, (int)info.StructureID, info.ClassType,
-                AuthHelper.currentUser.ObjectID, AuthHelper.currentUser.FranchiserID, AuthHelper.currentUser.AccountID);
-            long result = SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(sb.ToString()));
+            long result = SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_Structure_ADD",
+                info.ObjectName, info.PObjectID, info.RObjectID, (int)info.StructureID, info.ClassType,
+                AuthHelper.currentUser.ObjectID, AuthHelper.currentUser.FranchiserID, AuthHelper.currentUser.AccountID));
             if (result > 0)
             {
                 CacheHelper.ResetCacheTime(EnumCacheType.StructureInfo);
@@ -131,11 +126,9 @@ namespace CommonUI.DAO
         /// </summary>
         public static string StructureEdit(StructureInfo info)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRM_Structure_Update {0},'{1}',{2},{3},{4},'{5}'",
-                info.ObjectID, SqlText(info.ObjectName), info.PObjectID, info.RObjectID,
-                AuthHelper.currentUser.ObjectID, SysConvert.DateToString(info.ModifyDate));
-            string result = SysConvert.TryToString(DatabaseHelper.ExecuteScalar(sb.ToString()));
+            string result = SysConvert.TryToString(DatabaseHelper.ExecuteScalar("exec CRM_Structure_Update",
+                info.ObjectID, info.ObjectName, info.PObjectID, info.RObjectID,
+                AuthHelper.currentUser.ObjectID, SysConvert.DateToString(info.ModifyDate)));
             if (result.Length > 2)
             {
                 CacheHelper.ResetCacheTime(EnumCacheType.StructureInfo);
@@ -148,9 +141,7 @@ namespace CommonUI.DAO
         /// </summary>
         public static long StructureDelete(long ObjectID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRM_Structure_Del {0}", ObjectID);
-            long result = SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(sb.ToString()));
+            long result = SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("exec CRM_Structure_Del", ObjectID));
             if (result >= 0)
             {
                 CacheHelper.ResetCacheTime(EnumCacheType.StructureInfo);
@@ -164,22 +155,12 @@ namespace CommonUI.DAO
         /// </summary>
         public static StructureInfo GetStructureByObjectID(long ObjectID)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_StructureByID {0}", ObjectID);
-            DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_StructureByID", ObjectID);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 return BuildStructure(ds.Tables[0].Rows[0]);
             }
             return CacheHelper.TryGetCacheItem<StructureInfo>(ObjectID);
-        }
-
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Text;
 using DBLibrary;
 using FlexGUI.Common;
 using CommonUI.Authorization;
@@ -62,9 +61,7 @@ namespace CommonUI.DAO
                 return info;
             }
 
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("exec CRMpGet_SystemParmByKeyWord {0},{1}", (int)type, AuthHelper.currentUser.ObjectID);
-            DataSet ds = DatabaseHelper.GetTableNoName(sb.ToString());
+            DataSet ds = DatabaseHelper.GetTableNoName("exec CRMpGet_SystemParmByKeyWord", (int)type, AuthHelper.currentUser.ObjectID);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 return BuildSystemParmInfo(ds.Tables[0].Rows[0]);
