@@ -553,7 +553,8 @@ DELIMITER ;
 -- ---------------------------------------------------------------- seed rows: enough to see each list filled
 
 -- Class trees: 商品 with two custom classes; 往来单位 with its three kinds (ClassType 1 供货单位,
--- 2 分销客户, 3 下游售点).
+-- 2 分销客户, 3 下游售点); the suppliers stand in 供应商 below 供货单位 and the distribution customers
+-- in 客户 below 分销客户, the classes SystemInfo's 数据权限 finds by name.
 INSERT INTO Structure (ObjectID, ObjectName, PObjectID, StructureID, ClassType, FranchiserID, AccountID) VALUES
  (1001, '商品', -1, 0, 0, 1, 1),
  (1002, '饮品', 1001, 0, 0, 1, 1),
@@ -561,7 +562,9 @@ INSERT INTO Structure (ObjectID, ObjectName, PObjectID, StructureID, ClassType, 
  (1101, '往来单位', -1, 1, 0, 1, 1),
  (1102, '供货单位', 1101, 1, 1, 1, 1),
  (1103, '分销客户', 1101, 1, 2, 1, 1),
- (1104, '下游售点', 1101, 1, 3, 1, 1);
+ (1104, '下游售点', 1101, 1, 3, 1, 1),
+ (1105, '供应商', 1102, 1, 1, 1, 1),
+ (1106, '客户', 1103, 1, 2, 1, 1);
 
 -- The stock (db/060_storage.sql) keeps 矿泉水, 饼干, 可乐 and 方便面; a stock outside the safety
 -- stock (MinSafetyStock, MaxSafetyStock; 0: none) raises an alarm.
@@ -613,8 +616,8 @@ INSERT INTO ChannelInfo (ObjectID, ObjectName, ObjectClassCode, PObjectID, Class
 
 INSERT INTO ContactUnit (ObjectID, ClassID, UnitType, UName, Code, CustomerName, Tel, Linkman1, Linkman1Phone, Address,
                          CountyID, CustomerGrade, FranchiserID, AccountID) VALUES
- (1, 1102, 0, '晨光乳业', 'GYS001', '广州晨光乳业有限公司', '020-80000001', '陈经理', '13900000001', '广州市天河区', 440106, '', 1, 1),
- (2, 1103, 1, '湖里分销', 'FX001', '厦门湖里食品分销部', '0592-5000001', '林经理', '13900000002', '厦门市湖里区', 350206, 'A', 1, 1);
+ (1, 1105, 0, '晨光乳业', 'GYS001', '广州晨光乳业有限公司', '020-80000001', '陈经理', '13900000001', '广州市天河区', 440106, '', 1, 1),
+ (2, 1106, 1, '湖里分销', 'FX001', '厦门湖里食品分销部', '0592-5000001', '林经理', '13900000002', '厦门市湖里区', 350206, 'A', 1, 1);
 -- The salesman of 思明便利店 and of the 车销一号仓 is 李业务 (UserInfo 2, the login clerk, db/050_systeminfo.sql).
 INSERT INTO ContactUnit (ObjectID, ClassID, UnitType, UName, Code, CustomerName, Tel, Address, CountyID, CustomerGrade,
                          ChannelId, ChannelName, adscriptionManID, adscriptionMan, FranchiserID, AccountID)

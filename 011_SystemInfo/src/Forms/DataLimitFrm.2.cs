@@ -99,8 +99,8 @@ namespace SystemInfo.Forms
             listWareHouse = WareHouseDAO.GetAllWareHouse(AuthHelper.currentUser);//获取仓库列表
             // Suppliers and customers come from the same contact unit table and are told apart by
             // the class looked up by name, so these names must match the stored class names.
-            listSupplier = GetContactUnitByKind("供应商");//获取供应商列表
-            listClient = GetContactUnitByKind("客户");//获取客户列表
+            listSupplier = ContactUnitDAO.GetContactUnitByClassIDEx(ContactUnitDAO.GetContactUnitObjectID("供应商"));//获取供应商列表
+            listClient = ContactUnitDAO.GetContactUnitByClassIDEx(ContactUnitDAO.GetContactUnitObjectID("客户"));//获取客户列表
             listCommodity = CommodityDAO.GetAllCommodity();//获取商品列表
             InitialCommodityTree();//初始化商品树
 

@@ -635,31 +635,6 @@ namespace SystemInfo.Forms
         }
 
         /// <summary>
-        /// Whether a class is, below the root, one of BaseInfo's kinds of contact unit that ChName
-        /// names, as FrmContactCom reads them: 供应商 the 供货单位 (ClassType 1), 客户 the 分销客户 and
-        /// 下游售点 (ClassType 2 and 3).
-        /// </summary>
-        private static bool IsKind(List<StructureInfo> classes, StructureInfo li, string ChName)
-        {
-            return classes.Exists(r => r.PObjectID == -1 && r.ObjectID == li.PObjectID)
-                && (ChName == "供应商" ? li.ClassType == 1 : li.ClassType == 2 || li.ClassType == 3);
-        }
-
-        /// <summary>
-        /// The contact units of the kind ChName (供应商 or 客户), of all its classes.
-        /// </summary>
-        private static List<ContactUnitInfo> GetContactUnitByKind(string ChName)
-        {
-            List<StructureInfo> classes = CommonUI.DAO.Structure.GetAllStructure(1);
-            List<ContactUnitInfo> list = new List<ContactUnitInfo>();
-            foreach (StructureInfo li in classes.FindAll(c => IsKind(classes, c, ChName)))
-            {
-                list.AddRange(ContactUnitDAO.GetContactUnitByClassIDEx(li.ObjectID));
-            }
-            return list;
-        }
-
-        /// <summary>
         /// 初始化往来单位权限视图
         /// </summary>
         /// <param name="ChName">往来单位类型</param>
@@ -705,10 +680,9 @@ namespace SystemInfo.Forms
             UltraTreeNode tmpnode;
             foreach (StructureInfo li in strlist)
             {
-                // A child is kept if its own name equals ChName or it is of the kind ChName, or if
-                // the parent's name equals ChName. In the last case, all of that parent's children
-                // are included.
-                if ((li.PObjectID == node.ObjectID && (li.ObjectName == ChName || IsKind(strlist, li, ChName))) || (li.PObjectID == node.ObjectID && ChName == node.ObjectName))
+                // A child is kept if its own name equals ChName, or if the parent's name equals
+                // ChName. In the second case, all of that parent's children are included.
+                if ((li.PObjectID == node.ObjectID && li.ObjectName == ChName) || (li.PObjectID == node.ObjectID && ChName == node.ObjectName))
                 {
                     tmpnode = parentNode.Nodes.Add(li.ObjectName);
                     string headStr = li.ObjectName;

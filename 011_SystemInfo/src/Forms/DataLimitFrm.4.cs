@@ -50,11 +50,14 @@ namespace SystemInfo.Forms
                 return;
             }
             (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).SupplierList.RemoveRange(0, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).SupplierList.Count);
-            // The root node "往来单位" has no supplier class of its own, so its click lists the
-            // suppliers of every supplier class. Other nodes use their own ObjectID.
+            // The root node "往来单位" has no supplier class of its own, so its click is mapped to the
+            // supplier category's ID. Other nodes use their own ObjectID.
             long ObjectId = structureInfo.ObjectID;
-            (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).SupplierList = structureInfo.ObjectName == "往来单位"
-                ? GetContactUnitByKind("供应商") : ContactUnitDAO.GetContactUnitByClassIDEx(ObjectId);
+            if (structureInfo.ObjectName == "往来单位")
+            {
+                ObjectId = ContactUnitDAO.GetContactUnitObjectID("供应商");
+            }
+            (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).SupplierList = ContactUnitDAO.GetContactUnitByClassIDEx(ObjectId);
             // Restores earlier choices by copying DataAuthID, Check and CheckChanged from
             // userCache for each matching ObjectID. Suppliers not found in the cache keep the
             // values loaded from the DAO. This is a nested scan, so 200 loaded against 1,000
@@ -99,9 +102,12 @@ namespace SystemInfo.Forms
             }
             (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).ClientList.RemoveRange(0, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).ClientList.Count);
             long ObjectId = structureInfo.ObjectID;
-            // The root node lists the customers of every customer class, mirroring the supplier tree.
-            (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).ClientList = structureInfo.ObjectName == "往来单位"
-                ? GetContactUnitByKind("客户") : ContactUnitDAO.GetContactUnitByClassIDEx(ObjectId);
+            // The root node is mapped to the customer category, mirroring the supplier tree.
+            if (structureInfo.ObjectName == "往来单位")
+            {
+                ObjectId = ContactUnitDAO.GetContactUnitObjectID("客户");
+            }
+            (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).ClientList = ContactUnitDAO.GetContactUnitByClassIDEx(ObjectId);
             // Restores the ticks from userCache.ClientList by ObjectID, so moving between
             // categories does not lose choices already made.
             foreach (ContactUnitInfo temp1 in (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).ClientList)
