@@ -18,7 +18,9 @@ namespace Infragistics.Win
         public ValueListItem(object dataValue) : this(dataValue, dataValue == null ? "" : dataValue.ToString()) { }
         public ValueListItem(object dataValue, string displayText) { DataValue = dataValue; DisplayText = displayText; }
         public object DataValue { get; set; }
-        public string DisplayText { get; set; }
+        // Without a text of its own, the item shows its DataValue.
+        string displayText;
+        public string DisplayText { get { return displayText ?? (DataValue == null ? null : DataValue.ToString()); } set { displayText = value; } }
         public object Tag { get; set; }
         // For an item of a data-bound combo: the bound object and its index in the data source.
         public object ListObject { get; set; }

@@ -1,6 +1,8 @@
 // Stand-in for the Infragistics NetAdvantage controls: the data grid (Infragistics.Win.UltraWinGrid).
 // UltraGrid hosts a DataGridView docked Fill; bands and columns come from the bound list's item
 // properties, rows and cells wrap the DataGridView's rows and read/write through the properties.
+// An expanded row shows its child band's rows in a grid of their own under its cells; the filter
+// row is a row of boxes above the column headers.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -156,7 +158,8 @@ namespace Infragistics.Win.UltraWinGrid
         public AllowMultiCellOperation AllowMultiCellOperations { get; set; }
         public string TemplateAddRowPrompt { get; set; }
         public SupportDataErrorInfo SupportDataErrorInfo { get; set; }
-        public FilterUIType FilterUIType { get; set; }
+        FilterUIType filterUIType;
+        public FilterUIType FilterUIType { get { return filterUIType; } set { filterUIType = value; changed?.Invoke(); } }
         public FilterEvaluationTrigger FilterEvaluationTrigger { get; set; }
         public FilterOperatorLocation FilterOperatorLocation { get; set; }
         public FilterOperatorDefaultValue FilterOperatorDefaultValue { get; set; }
@@ -398,7 +401,7 @@ namespace Infragistics.Win.UltraWinGrid
             DataGridViewColumn vc;
             if (style == ColumnStyle.Button) vc = new DataGridViewButtonColumn();
             else if (style == ColumnStyle.CheckBox || style == ColumnStyle.TriStateCheckBox || (style == ColumnStyle.Default && t == typeof(bool)))
-                vc = new DataGridViewCheckBoxColumn { ThreeState = style == ColumnStyle.TriStateCheckBox, CellTemplate = t != typeof(bool) && (t.IsPrimitive || t == typeof(decimal)) ? new NumberCheckBoxCell() : new DataGridViewCheckBoxCell() };
+                vc = new DataGridViewCheckBoxColumn { ThreeState = style == ColumnStyle.TriStateCheckBox, CellTemplate = t != typeof(bool) && (t.IsPrimitive || t == typeof(decimal)) ? new NumberCheckBoxCell() : new CheckBoxCell() };
             else if (style == ColumnStyle.Image || (style == ColumnStyle.Default && typeof(Image).IsAssignableFrom(t))) vc = new DataGridViewImageColumn();
             else vc = new DataGridViewTextBoxColumn();
             vc.Name = Key;
@@ -419,9 +422,20 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
+    // A check box cell whose box (what a click toggles) is in the top part of an expanded row, as it is drawn there.
+    class CheckBoxCell : DataGridViewCheckBoxCell
+    {
+        protected override Rectangle GetContentBounds(Graphics graphics, DataGridViewCellStyle cellStyle, int rowIndex)
+        {
+            var r = base.GetContentBounds(graphics, cellStyle, rowIndex);
+            if (DataGridView != null && Size.Height > DataGridView.RowTemplate.Height) r.Y = (DataGridView.RowTemplate.Height - r.Height) / 2;
+            return r;
+        }
+    }
+
     // A check box over a 0/1 number (CheckEditor shows it checked or not): Mono's cell draws and
     // toggles bool values only, so this one shows the number as a bool and stores a bool as 1 or 0.
-    class NumberCheckBoxCell : DataGridViewCheckBoxCell
+    class NumberCheckBoxCell : CheckBoxCell
     {
         protected override object GetValue(int rowIndex)
         {
@@ -437,6 +451,28 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
+    // A drop-down cell over a ValueList: it lists the items' texts, shows a value as its item's text and stores
+    // the chosen item's value (Mono's combo cell ignores ValueMember and DisplayMember).
+    class ValueListCell : DataGridViewComboBoxCell
+    {
+        List<KeyValuePair<object, string>> entries = new List<KeyValuePair<object, string>>();
+        public ValueListCell() { }
+        internal ValueListCell(List<KeyValuePair<object, string>> entries) { this.entries = entries; foreach (var e in entries) Items.Add(e.Value); }
+        public override object Clone() { var c = (ValueListCell)base.Clone(); c.entries = entries; return c; }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            foreach (var e in entries) if (Equals(e.Key, value)) return e.Value;
+            return value == null || value is DBNull ? "" : value.ToString();
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            foreach (var e in entries) if (Equals(e.Value, formattedValue)) return e.Key;
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+    }
+
     public class RowsCollection : IEnumerable<UltraGridRow>
     {
         readonly Func<int> count;
@@ -447,9 +483,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get { if (index < 0 || index >= count()) throw new ArgumentOutOfRangeException("index"); return at(index); }
         }
-        // The grid neither filters nor groups rows: all its rows.
-        public UltraGridRow[] GetFilteredInNonGroupByRows() { return new List<UltraGridRow>(this).ToArray(); }
-        public int VisibleRowCount { get { int n = 0; foreach (var r in this) if (!r.Hidden) n++; return n; } }
+        // The grid doesn't group rows: its rows that the filter row leaves.
+        public UltraGridRow[] GetFilteredInNonGroupByRows() { return new List<UltraGridRow>(this).FindAll(r => !r.IsFilteredOut).ToArray(); }
+        public int VisibleRowCount { get { int n = 0; foreach (var r in this) if (!r.Hidden && !r.IsFilteredOut) n++; return n; } }
         // Position of the row (the same row or one over the same item) in this collection, or -1.
         public int IndexOf(UltraGridRow row)
         {
@@ -497,7 +533,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand Band { get; }
         public RowsCollection Rows { get; }
         // The child list: the band's last list property read on the parent row's item.
-        IList List()
+        internal IList List()
         {
             var o = ParentRow.ListObject;
             var pd = Band.Accessors.Length == 0 ? null : Band.Accessors[Band.Accessors.Length - 1];
@@ -556,7 +592,7 @@ namespace Infragistics.Win.UltraWinGrid
         public CellsCollection Cells { get { return cells ?? (cells = new CellsCollection(this)); } }
         public bool Hidden
         {
-            get { return ViewRow != null ? !ViewRow.Visible : hidden; }
+            get { return ViewRow != null ? !ViewRow.Visible && !IsFilteredOut : hidden; }
             set { hidden = value; if (InView) ((UltraGrid)Grid).SetRowHidden(ViewRow, value); }
         }
         public bool Selected
@@ -573,8 +609,8 @@ namespace Infragistics.Win.UltraWinGrid
             get { var g = Grid as UltraGrid; return g != null && ViewRow != null && g.ActiveRow != null && g.ActiveRow.ViewRow == ViewRow; }
             set { if (value) Activate(); }
         }
-        // The grid doesn't filter rows itself.
-        public bool IsFilteredOut { get { return false; } }
+        // True for a row of the grid's view that the filter row hides.
+        public bool IsFilteredOut { get { var g = Grid as UltraGrid; return g != null && InView && g.IsFilteredOut(ViewRow); } }
         public object GetCellValue(string columnKey) { return Cells[columnKey].Value; }
         public object GetCellValue(UltraGridColumn column) { return Cells[column].Value; }
         // Colours shown on the row's cells; kept with the row's item, so they survive the view re-creating rows.
@@ -583,11 +619,14 @@ namespace Infragistics.Win.UltraWinGrid
             get { return Grid.StateOf(this).Appearance; }
             set { Grid.SetRowAppearance(this, value); }
         }
-        // The rows of each child band under this row (the grid shows band 0 only).
+        // The rows of each child band under this row; a row of the grid's band 0 shows them while expanded.
         public ChildBandsCollection ChildBands { get { return childBands ?? (childBands = new ChildBandsCollection(this)); } }
-        public void ExpandAll() { }
-        // The grid shows band 0 only: a row keeps its expanded state, and has no parent row.
-        public bool Expanded { get; set; }
+        public void ExpandAll() { Expanded = true; }
+        public bool Expanded
+        {
+            get { return Grid.StateOf(this).Expanded; }
+            set { Grid.StateOf(this).Expanded = value; (Grid as UltraGrid)?.ShowChildRows(); }
+        }
         public UltraGridRow ParentRow { get { return null; } }
         // Commits the row's pending edits to its item.
         public bool Update() { return Grid.UpdateRow(this); }
@@ -630,6 +669,8 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 var vr = Row.ViewRow; var vc = Column.ViewColumn;
+                // (A child band's row is a row of its own grid, which has a column of the key.)
+                if (vr != null && vc == null && vr.DataGridView != null && vr.Index >= 0 && vr.DataGridView.Columns.Contains(Column.Key)) return vr.Cells[Column.Key];
                 return vr != null && vc != null && vc.DataGridView == vr.DataGridView && vr.Index >= 0 ? vr.Cells[vc.Index] : null;
             }
         }
@@ -720,6 +761,9 @@ namespace Infragistics.Win.UltraWinGrid
         internal class RowState
         {
             public Appearance Appearance;
+            public bool Expanded;
+            // The grid showing the row's child rows, while the row is expanded.
+            public UltraGrid Child;
             public readonly Dictionary<UltraGridColumn, EmbeddableEditorBase> Editors = new Dictionary<UltraGridColumn, EmbeddableEditorBase>();
         }
         readonly Dictionary<object, RowState> rowStates = new Dictionary<object, RowState>();
@@ -878,11 +922,26 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
+    // The grid's view. Mono's own, when its new row becomes current, drops that row with what is typed into it
+    // and adds empty items, one for each added: the grid adds the one item itself. Without a binding context
+    // for a moment (NoBindingContext), Mono's view hides even the row under the currency manager's position.
+    class GridView : DataGridView
+    {
+        internal Action UserAddedRow;
+        internal bool NoBindingContext;
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e) { UserAddedRow?.Invoke(); }
+        public override BindingContext BindingContext { get { return NoBindingContext ? null : base.BindingContext; } set { base.BindingContext = value; } }
+    }
+
     public class UltraGrid : UltraGridBase
     {
-        readonly DataGridView view;
+        readonly GridView view;
         readonly Dictionary<DataGridViewRow, UltraGridRow> rowCache = new Dictionary<DataGridViewRow, UltraGridRow>();
         readonly HashSet<object> hiddenItems = new HashSet<object>();
+        readonly HashSet<object> filteredItems = new HashSet<object>();
+        readonly Dictionary<string, string> filterTexts = new Dictionary<string, string>();
+        readonly Dictionary<string, TextBox> filterBoxes = new Dictionary<string, TextBox>();
+        Panel filterRow;
         readonly RowsCollection rows;
         int quiet;
         bool posChangePending, updating, changeRaised, rehiding, userDeletePending;
@@ -893,10 +952,16 @@ namespace Infragistics.Win.UltraWinGrid
         UltraGridCell cancelled;
         object cancelledValue;
         readonly HashSet<DataGridViewRow> dirtyRows = new HashSet<DataGridViewRow>();
+        readonly List<UltraGrid> childGrids = new List<UltraGrid>();
+        // The item added for the new-line row, until its row is left or the grid's data committed.
+        object newLineItem;
+        bool newLineTouched;
+        // For a grid showing a row's child rows: the band they belong to.
+        UltraGridBand childBand;
 
         public UltraGrid()
         {
-            view = new DataGridView
+            view = new GridView
             {
                 Dock = DockStyle.Fill,
                 AutoGenerateColumns = false,
@@ -909,6 +974,7 @@ namespace Infragistics.Win.UltraWinGrid
             Controls.Add(view);
             rows = new RowsCollection(ViewRowCount, i => Wrap(view.Rows[i]));
             view.CellBeginEdit += (s, e) => { var c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) { c.Original = c.Value; c.HasOriginal = true; } };
+            view.UserAddedRow = NewLineRowEntered;
             view.EditingControlShowing += (s, e) =>
             {
                 DetachEditingControl();
@@ -932,18 +998,11 @@ namespace Infragistics.Win.UltraWinGrid
                 }));
             };
             view.CellEndEdit += (s, e) => { DetachEditingControl(); RestoreCancelled(); };
-            view.CurrentCellDirtyStateChanged += (s, e) =>
-            {
-                if (!view.IsCurrentCellDirty || !(view.CurrentCell is DataGridViewCheckBoxCell)) return;
-                var cc = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
-                if (cc != null && !AllowUpdate(cc, view.CurrentCell.EditedFormattedValue)) { Quietly(() => view.CancelEdit()); return; }
-                RaiseCellChange();
-                view.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            };
             view.CellValueChanged += (s, e) =>
             {
                 if (cancelled != null && cancelled.Row.ViewRow == view.Rows[e.RowIndex] && cancelled.Column.ViewColumn == view.Columns[e.ColumnIndex]) { RestoreCancelled(); return; }
                 if (quiet == 0 && e.RowIndex >= 0 && e.RowIndex < view.Rows.Count) dirtyRows.Add(view.Rows[e.RowIndex]);
+                if (quiet == 0 && e.RowIndex >= 0 && e.RowIndex < view.Rows.Count && view.Rows[e.RowIndex].DataBoundItem == newLineItem) newLineTouched = true;
                 // Handlers that commit (UpdateData) make the view store the value again: ignore that.
                 if (quiet > 0 || updating) return;
                 var c = CellAt(e.RowIndex, e.ColumnIndex);
@@ -972,6 +1031,7 @@ namespace Infragistics.Win.UltraWinGrid
             };
             view.CellContentClick += (s, e) =>
             {
+                if (e.ColumnIndex >= 0 && view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) { CheckBoxClicked(); return; }
                 if (e.ColumnIndex < 0 || !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;
                 var c = CellAt(e.RowIndex, e.ColumnIndex);
                 if (c != null) OnClickCellButton(new CellEventArgs(c));
@@ -995,6 +1055,17 @@ namespace Infragistics.Win.UltraWinGrid
                 if (e.RowIndex < 0 || e.RowIndex >= view.Rows.Count) return;
                 var vr = view.Rows[e.RowIndex];
                 if (dirtyRows.Remove(vr) && !vr.IsNewRow) OnAfterRowUpdate(new RowEventArgs(Wrap(vr)));
+            };
+            // (Mono raises RowLeave for a move within the row too.)
+            view.RowLeave += (s, e) =>
+            {
+                if (newLineItem == null || !IsHandleCreated || e.RowIndex < 0 || e.RowIndex >= view.Rows.Count || view.Rows[e.RowIndex].DataBoundItem != newLineItem) return;
+                var item = newLineItem;
+                BeginInvoke((Action)(() =>
+                {
+                    var cur = view.CurrentRow;
+                    if (newLineItem == item && (cur == null || cur.DataBoundItem != item)) LeaveNewLine();
+                }));
             };
             view.CellDoubleClick += (s, e) =>
             {
@@ -1052,6 +1123,8 @@ namespace Infragistics.Win.UltraWinGrid
                 rowCache.Clear();
                 dirtyRows.Clear();
                 ReapplyCellEditors();
+                ShowChildRows();
+                ApplyFilter();
                 if (hiddenItems.Count == 0 || rehiding) return;
                 rehiding = true;
                 try
@@ -1078,6 +1151,8 @@ namespace Infragistics.Win.UltraWinGrid
             view.MouseUp += (s, e) => OnMouseUp(e);
             view.MouseMove += (s, e) => OnMouseMove(e);
             view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
+            view.CellPainting += PaintExpandedRowCell;
+            view.Paint += (s, e) => { PlaceChildGrids(); PlaceFilterBoxes(); };
         }
 
         public event InitializeLayoutEventHandler InitializeLayout;
@@ -1178,7 +1253,7 @@ namespace Infragistics.Win.UltraWinGrid
                     catch (Exception) { v = item.DataValue; }
                     entries.Add(new KeyValuePair<object, string>(v, item.DisplayText));
                 }
-                target = new DataGridViewComboBoxCell { DataSource = entries, ValueMember = "Key", DisplayMember = "Value", DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton };
+                target = new ValueListCell(entries) { DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton };
             }
             else if (vr.Cells[vc.Index] is DataGridViewComboBoxCell && vc.CellTemplate != null) target = (DataGridViewCell)vc.CellTemplate.Clone();
             else return;
@@ -1308,14 +1383,14 @@ namespace Infragistics.Win.UltraWinGrid
         // Commits pending changes to the data source; a cell being typed into stays in edit.
         public void UpdateData()
         {
+            foreach (var child in childGrids) child.UpdateData();
             if (view.IsCurrentCellInEditMode && view.EditingControl == null) view.EndEdit();
-            // A check box clicked just now (CellChange) is still only dirty under Mono: take its value.
-            if (view.IsCurrentCellDirty && view.CurrentCell is DataGridViewCheckBoxCell) view.CommitEdit(DataGridViewDataErrorContexts.Commit);
             var ctx = view.BindingContext;
             if (DataSource != null && ctx != null) (ctx[DataSource, DataMember] as CurrencyManager)?.EndCurrentEdit();
             // The active row's changes are committed: AfterRowUpdate, as on leaving the row.
             var cur = view.CurrentRow;
             if (cur != null && dirtyRows.Remove(cur) && !cur.IsNewRow) OnAfterRowUpdate(new RowEventArgs(Wrap(cur)));
+            LeaveNewLine();
         }
 
         public bool PerformAction(UltraGridAction action)
@@ -1371,6 +1446,28 @@ namespace Infragistics.Win.UltraWinGrid
 
         const int EditButtonWidth = 18;
 
+        // The new-line row became current: the row of an item added for it takes its place; the item goes
+        // again when its row is left (or the grid's data committed) with nothing entered.
+        void NewLineRowEntered()
+        {
+            int col = view.CurrentCell != null ? view.CurrentCell.ColumnIndex : FirstVisibleColumn();
+            var row = AddNewRow();
+            if (row == null || !row.InView) return;
+            newLineItem = row.ListObject;
+            newLineTouched = false;
+            if (col >= 0) try { view.CurrentCell = row.ViewRow.Cells[col]; } catch (InvalidOperationException) { }
+        }
+
+        void LeaveNewLine()
+        {
+            var item = newLineItem;
+            if (item == null || view.IsCurrentCellInEditMode && view.CurrentRow.DataBoundItem == item) return;
+            newLineItem = null;
+            var cm = Manager;
+            int i = newLineTouched || cm == null ? -1 : cm.List.IndexOf(item);
+            if (i >= 0) cm.RemoveAt(i);
+        }
+
         internal UltraGridRow AddNewRow()
         {
             var cm = DataSource == null || view.BindingContext == null ? null : view.BindingContext[DataSource, DataMember] as CurrencyManager;
@@ -1422,8 +1519,12 @@ namespace Infragistics.Win.UltraWinGrid
                 view.Columns.Clear();
                 rowCache.Clear();
                 dirtyRows.Clear();
+                foreach (var child in childGrids) child.Dispose();
+                childGrids.Clear();
                 ClearRowStates();
                 hiddenItems.Clear();
+                filteredItems.Clear();
+                newLineItem = null;
                 BuildBands();
                 if (DisplayLayout.Bands.Count == 0) return;
                 foreach (var col in DisplayLayout.Bands[0].Columns)
@@ -1458,6 +1559,14 @@ namespace Infragistics.Win.UltraWinGrid
             view.SelectionMode = click == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
             view.EditMode = click == CellClickAction.RowSelect ? DataGridViewEditMode.EditProgrammatically : DataGridViewEditMode.EditOnKeystrokeOrF2;
             view.MultiSelect = selectRows != SelectType.Single && selectRows != SelectType.SingleAutoDrag && selectRows != SelectType.None;
+            foreach (var child in childGrids) child.DisplayLayout.Override.AllowUpdate = Resolve(child.childBand, x => x.AllowUpdate, layout);
+            var filterUI = b0 != null && b0.Override.FilterUIType != FilterUIType.Default ? b0.Override.FilterUIType : o.FilterUIType;
+            if (filterUI == FilterUIType.FilterRow && filterRow == null)
+            {
+                filterRow = new Panel { Dock = DockStyle.Top, Height = new TextBox().PreferredHeight };
+                Controls.Add(filterRow);
+            }
+            if (filterRow != null) filterRow.Visible = filterUI == FilterUIType.FilterRow;
             var sortable = o.HeaderClickAction != HeaderClickAction.Select;
             foreach (DataGridViewColumn vc in view.Columns)
                 if (!(vc is DataGridViewButtonColumn)) vc.SortMode = sortable ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
@@ -1487,16 +1596,96 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var key = ItemKey(vr.DataBoundItem);
             if (key != null) { if (hidden) hiddenItems.Add(key); else hiddenItems.Remove(key); }
-            if (vr.Visible != hidden) return;
-            try { vr.Visible = !hidden; }
+            ShowRow(vr);
+        }
+
+        // A row shows unless the code hid it or the filter row filters it out.
+        void ShowRow(DataGridViewRow vr)
+        {
+            var key = ItemKey(vr.DataBoundItem);
+            bool visible = key == null || !hiddenItems.Contains(key) && !filteredItems.Contains(key);
+            if (vr.Visible == visible) return;
+            try { vr.Visible = visible; }
             catch (InvalidOperationException)
             {
                 // The row under the currency manager's position can't be hidden while bound.
-                var cm = (CurrencyManager)view.BindingContext[DataSource, DataMember];
                 view.CurrentCell = null;
-                cm.SuspendBinding();
-                vr.Visible = !hidden;
-                cm.ResumeBinding();
+                view.NoBindingContext = true;
+                try { vr.Visible = visible; }
+                finally { view.NoBindingContext = false; }
+            }
+        }
+
+        internal bool IsFilteredOut(DataGridViewRow vr) { var key = ItemKey(vr.DataBoundItem); return key != null && filteredItems.Contains(key); }
+
+        // The filter row (FilterUIType FilterRow): a box above each shown column; a row stays while each
+        // column's text matches the box's (by the column's or the layout's default operator, Contains if none).
+        void PlaceFilterBoxes()
+        {
+            if (filterRow == null || !filterRow.Visible) return;
+            var used = new HashSet<TextBox>();
+            foreach (DataGridViewColumn vc in view.Columns)
+            {
+                var r = vc.Visible ? view.GetColumnDisplayRectangle(vc.Index, false) : Rectangle.Empty;
+                if (r.IsEmpty) continue;
+                TextBox box;
+                if (!filterBoxes.TryGetValue(vc.Name, out box))
+                {
+                    string key = vc.Name;
+                    box = new TextBox { BorderStyle = BorderStyle.FixedSingle };
+                    string text;
+                    if (filterTexts.TryGetValue(key, out text)) box.Text = text;
+                    box.TextChanged += (s, e) => { filterTexts[key] = ((TextBox)s).Text; ApplyFilter(); };
+                    filterBoxes[key] = box;
+                    filterRow.Controls.Add(box);
+                }
+                var back = DisplayLayout.Override.FilterRowAppearance.BackColor;
+                if (!back.IsEmpty) box.BackColor = back;
+                var bounds = new Rectangle(r.X, 0, r.Width, filterRow.Height);
+                if (box.Bounds != bounds) box.Bounds = bounds;
+                box.Visible = true;
+                used.Add(box);
+            }
+            foreach (var box in filterBoxes.Values) if (!used.Contains(box)) box.Visible = false;
+        }
+
+        void ApplyFilter()
+        {
+            if (DisplayLayout.Bands.Count == 0 || rehiding || filteredItems.Count == 0 && !new List<string>(filterTexts.Values).Exists(t => t.Length > 0)) return;
+            var band = DisplayLayout.Bands[0];
+            rehiding = true;
+            try
+            {
+                for (int i = 0; i < ViewRowCount(); i++)
+                {
+                    var vr = view.Rows[i];
+                    var key = ItemKey(vr.DataBoundItem);
+                    if (key == null) continue;
+                    bool match = true;
+                    foreach (var f in filterTexts)
+                    {
+                        var col = f.Value.Length == 0 ? null : band.Columns.Find(f.Key);
+                        if (col != null && !Matches(col, col.FormatValue(col.Descriptor.GetValue(vr.DataBoundItem)), f.Value)) { match = false; break; }
+                    }
+                    if (match) filteredItems.Remove(key); else filteredItems.Add(key);
+                    ShowRow(vr);
+                }
+            }
+            finally { rehiding = false; }
+        }
+
+        bool Matches(UltraGridColumn col, string text, string filter)
+        {
+            var op = col.FilterOperatorDefaultValue;
+            if (op == FilterOperatorDefaultValue.Default) op = col.Band.Override.FilterOperatorDefaultValue;
+            if (op == FilterOperatorDefaultValue.Default) op = DisplayLayout.Override.FilterOperatorDefaultValue;
+            var c = StringComparison.CurrentCultureIgnoreCase;
+            switch (op)
+            {
+                case FilterOperatorDefaultValue.Equals: return string.Equals(text, filter, c);
+                case FilterOperatorDefaultValue.StartsWith: return text.StartsWith(filter, c);
+                case FilterOperatorDefaultValue.EndsWith: return text.EndsWith(filter, c);
+                default: return text.IndexOf(filter, c) >= 0;
             }
         }
 
@@ -1514,12 +1703,123 @@ namespace Infragistics.Win.UltraWinGrid
             try { view.CurrentCell = target; } catch (InvalidOperationException) { }
         }
 
+        // An expanded row of band 0 shows the rows of its first shown child band in a grid of their own,
+        // placed in the lower part of the row (made as much taller) and raising this grid's cell events.
+        internal void ShowChildRows()
+        {
+            UltraGridBand band = null;
+            foreach (var b in DisplayLayout.Bands)
+                if (b.Index > 0 && b.ParentBand == DisplayLayout.Bands[0] && !b.Hidden) { band = b; break; }
+            for (int i = 0; i < ViewRowCount(); i++)
+            {
+                var vr = view.Rows[i];
+                var st = FindState(vr.DataBoundItem);
+                if (st == null) continue;
+                bool show = band != null && st.Expanded && new UltraGridChildBand(Wrap(vr), band).List().Count > 0;
+                if (show && st.Child == null) st.Child = CreateChildGrid(Wrap(vr), band);
+                if (!show && st.Child != null) { childGrids.Remove(st.Child); st.Child.Dispose(); st.Child = null; }
+                int height = view.RowTemplate.Height + (show ? st.Child.Height : 0);
+                if (vr.Height != height) Quietly(() => vr.Height = height);
+            }
+            PlaceChildGrids();
+        }
+
+        UltraGrid CreateChildGrid(UltraGridRow row, UltraGridBand band)
+        {
+            var child = new UltraGrid { childBand = band, Visible = false };
+            child.view.ScrollBars = ScrollBars.None;
+            child.DisplayLayout.Override.RowSelectors = DefaultableBoolean.False;
+            child.DisplayLayout.Override.AllowUpdate = Resolve(band, x => x.AllowUpdate, DisplayLayout);
+            view.Controls.Add(child);
+            childGrids.Add(child);
+            child.view.DefaultCellStyle.SelectionBackColor = child.view.DefaultCellStyle.BackColor;
+            child.view.DefaultCellStyle.SelectionForeColor = child.view.DefaultCellStyle.ForeColor;
+            child.DataSource = new UltraGridChildBand(row, band).List();
+            var columns = new List<UltraGridColumn>(band.Columns);
+            columns.Sort((a, b) => a.Header.VisiblePosition.CompareTo(b.Header.VisiblePosition));
+            int position = 0;
+            foreach (var col in columns)
+            {
+                var c = child.DisplayLayout.Bands[0].Columns.Find(col.Key);
+                if (c == null) continue;
+                c.Style = col.Style;
+                c.Format = col.Format;
+                c.CellActivation = col.CellActivation;
+                c.Width = col.Width;
+                c.Hidden = col.Hidden;
+                c.Header.Caption = col.Header.Caption;
+                c.Header.VisiblePosition = position++;
+            }
+            child.DisplayLayout.Bands[0].ColHeadersVisible = band.ColHeadersVisible;
+            child.CellChange += (s, e) => OnCellChange(new CellEventArgs(ChildCell(e.Cell, band)));
+            child.AfterCellUpdate += (s, e) => OnAfterCellUpdate(new CellEventArgs(ChildCell(e.Cell, band)));
+            child.BeforeCellUpdate += (s, e) =>
+            {
+                var a = new BeforeCellUpdateEventArgs(ChildCell(e.Cell, band), e.NewValue);
+                OnBeforeCellUpdate(a);
+                e.Cancel = a.Cancel;
+            };
+            var cv = child.view;
+            int width = 2;
+            foreach (DataGridViewColumn vc in cv.Columns) if (vc.Visible) width += vc.Width;
+            child.Size = new Size(width, (cv.ColumnHeadersVisible ? cv.ColumnHeadersHeight : 0) + cv.Rows.GetRowsHeight(DataGridViewElementStates.Visible) + 2);
+            return child;
+        }
+
+        // A cell of a child grid as a cell of this grid's child band.
+        UltraGridCell ChildCell(UltraGridCell cell, UltraGridBand band)
+        {
+            return new UltraGridRow(this, band, cell.Row.ViewRow, cell.Row.ListObject, cell.Row.Index).Cells[band.Columns[cell.Column.Key]];
+        }
+
+        void PlaceChildGrids()
+        {
+            if (childGrids.Count == 0) return;
+            int x = view.RowHeadersVisible ? view.RowHeadersWidth : 0;
+            for (int i = 0; i < ViewRowCount(); i++)
+            {
+                var vr = view.Rows[i];
+                var st = FindState(vr.DataBoundItem);
+                if (st == null || st.Child == null) continue;
+                var r = vr.Visible ? view.GetRowDisplayRectangle(i, false) : Rectangle.Empty;
+                if (r.IsEmpty) { st.Child.Visible = false; continue; }
+                var bounds = new Rectangle(r.X + x, r.Bottom - st.Child.Height, st.Child.Width, st.Child.Height);
+                if (st.Child.Bounds != bounds) st.Child.Bounds = bounds;
+                st.Child.Visible = true;
+            }
+        }
+
+        // An expanded row's cells show in its top part, above its child rows.
+        void PaintExpandedRowCell(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= view.Rows.Count) return;
+            var st = FindState(view.Rows[e.RowIndex].DataBoundItem);
+            if (st == null || st.Child == null) return;
+            var selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            using (var back = new SolidBrush(selected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
+                e.Graphics.FillRectangle(back, e.CellBounds);
+            using (var line = new Pen(view.GridColor))
+                e.Graphics.DrawRectangle(line, e.CellBounds.Left - 1, e.CellBounds.Top - 1, e.CellBounds.Width, e.CellBounds.Height);
+            var top = new Rectangle(e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width, e.CellBounds.Height - st.Child.Height);
+            if (view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+            {
+                var state = Equals(e.FormattedValue, true) || Equals(e.FormattedValue, CheckState.Checked) ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal
+                    : Equals(e.FormattedValue, CheckState.Indeterminate) ? System.Windows.Forms.VisualStyles.CheckBoxState.MixedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal;
+                CheckBoxRenderer.DrawCheckBox(e.Graphics, new Point(top.X + (top.Width - 13) / 2, top.Y + (top.Height - 13) / 2), state);
+            }
+            else
+                TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, top,
+                    selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
+        }
+
         internal override void SetCellValue(UltraGridCell cell, object value)
         {
             if (!AllowUpdate(cell, value)) return;
             base.SetCellValue(cell, value);
             var vr = cell.Row.ViewRow;
             if (vr != null && vr.DataGridView == view && vr.Index >= 0) view.InvalidateRow(vr.Index);
+            if (cell.Row.Band.Index > 0) view.Invalidate(true);
             OnAfterCellUpdate(new CellEventArgs(cell));
         }
 
@@ -1532,6 +1832,16 @@ namespace Infragistics.Win.UltraWinGrid
             if (cell == null) return;
             changeRaised = true;
             OnCellChange(new CellEventArgs(cell));
+        }
+
+        // Mono toggles a clicked check box in the cell's edit only (no dirty-state notice): CellChange sees the
+        // new state in the cell's Text (its Value once the handler calls UpdateData), then the edit is stored.
+        void CheckBoxClicked()
+        {
+            if (!view.IsCurrentCellInEditMode) return;
+            RaiseCellChange();
+            if (view.IsCurrentCellInEditMode) view.EndEdit();
+            changeRaised = false;
         }
 
         void EditingListSelect(object sender, EventArgs e)
