@@ -276,5 +276,62 @@ namespace Tests
             Call(rules, "TimeAndMessageSetParmEdit", rule);
             Assert.Equal("请及时发货", Get(((IList)Call(rules, "GetTimeAndMessageSetParm"))[0], "ControlParam2"));
         }
+
+        static void CopyGridFields(params string[] files)
+        {
+            string fields = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GridFields");
+            Directory.CreateDirectory(fields);
+            foreach (string file in files) File.Copy(Path.Combine(fields, "../../GridFields", file), Path.Combine(fields, file), true);
+        }
+
+        [Fact]
+        public void RoleManagementGivesTheRoleOneRightOfAModuleAndItsUserSeesJustThatEntryAtTheNextLogin()
+        {
+            AsAdmin();
+            CopyGridFields("ModuleAuth.xml", "RoleAuth.xml");
+            var form = new SystemInfo.Forms.RoleManageFrm();
+            form.Show();
+            var roles = (Infragistics.Win.UltraWinListView.UltraListView)Get(form, "flexListViewEx1");
+            roles.SelectedItems.Add(roles.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Single(i => ((RoleInfo)i.Tag).RoleName == "业务员"), true);
+            var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Get(form, "grid");
+            var module = grid.Rows.Single(r => ((MenuPopedomInfo)r.ListObject).MenuName == "基础信息模块");
+            Assert.True(module.Expanded);
+            var check = module.ChildBands[0].Rows.Single(r => ((MenuPopedomInfo)r.ListObject).MenuName == "商品品项查看").Cells["Check"];
+            check.Value = true;
+            Call(form, "grid_CellChange", grid, new Infragistics.Win.UltraWinGrid.CellEventArgs(check));
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (box != null) { timer.Stop(); box.Close(); }
+            };
+            timer.Start();
+            Call(form, "flexToolbarsManager1_ToolClick", null, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("Save")));
+            form.Close();
+
+            List<string> menus = MenusAtLogin("clerk");
+            Assert.Contains("49432088-48E3-4d19-A850-057C47CB9FD7", menus); // 商品品项查看
+            Assert.DoesNotContain("4C463612-ACF2-4AF8-9016-2D3066F88031", menus); // 商品品项编辑, of the same module
+        }
+
+        [Fact]
+        public void DataDictionaryEntryTypedIntoTheNewLineRowIsAddedAndSaved()
+        {
+            AsAdmin();
+            CopyGridFields("Diction.xml");
+            Func<DataRow[]> weights = () => SystemInfo.Dao.DataDictionaryDao.ReadDataDictionaryDetail().Tables[0].Select("ID = 1"); // 重量单位
+            int count = weights().Length;
+            var form = new SystemInfo.Dictionary();
+            form.Show();
+            var view = ((Control)Get(form, "DgvDictionary")).Controls.OfType<DataGridView>().Single();
+            view.CurrentCell = view.Rows[view.NewRowIndex].Cells["DisplayName"];
+            view.BeginEdit(true);
+            view.EditingControl.Text = "吨";
+            view.EndEdit();
+            Call(form, "BtnSave_Click", null, EventArgs.Empty);
+
+            Assert.Equal(count + 1, weights().Length);
+            Assert.Contains(weights(), r => r["DisplayName"].Equals("吨"));
+        }
     }
 }
