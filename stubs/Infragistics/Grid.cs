@@ -1781,8 +1781,9 @@ namespace Infragistics.Win.UltraWinGrid
                 var vr = view.Rows[i];
                 var st = FindState(vr.DataBoundItem);
                 if (st == null || st.Child == null) continue;
+                // (Mono gives a row scrolled out of view no height.)
                 var r = vr.Visible ? view.GetRowDisplayRectangle(i, false) : Rectangle.Empty;
-                if (r.IsEmpty) { st.Child.Visible = false; continue; }
+                if (r.Height == 0) { st.Child.Visible = false; continue; }
                 var bounds = new Rectangle(r.X + x, r.Bottom - st.Child.Height, st.Child.Width, st.Child.Height);
                 if (st.Child.Bounds != bounds) st.Child.Bounds = bounds;
                 st.Child.Visible = true;
