@@ -377,7 +377,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DataDictionaryEntryTypedIntoTheNewLineRowIsAddedAndSaved()
+        public void DataDictionaryEntryEditedAndOneTypedIntoTheNewLineRowAreSaved()
         {
             AsAdmin();
             CopyGridFields("Diction.xml");
@@ -386,14 +386,21 @@ namespace Tests
             var form = new SystemInfo.Dictionary();
             form.Show();
             var view = ((Control)Get(form, "DgvDictionary")).Controls.OfType<DataGridView>().Single();
-            view.CurrentCell = view.Rows[view.NewRowIndex].Cells["DisplayName"];
-            view.BeginEdit(true);
-            view.EditingControl.Text = "吨";
-            view.EndEdit();
+            Action<DataGridViewCell, string> type = (cell, text) =>
+            {
+                view.CurrentCell = cell;
+                Application.DoEvents();
+                view.BeginEdit(true);
+                view.EditingControl.Text = text;
+                view.EndEdit();
+            };
+            type(view.Rows[0].Cells["Description"], "克");
+            type(view.Rows[view.NewRowIndex].Cells["DisplayName"], "吨");
             Call(form, "BtnSave_Click", null, EventArgs.Empty);
 
             Assert.Equal(count + 1, weights().Length);
             Assert.Contains(weights(), r => r["DisplayName"].Equals("吨"));
+            Assert.Contains(weights(), r => r["DisplayName"].Equals("g") && r["Description"].Equals("克"));
         }
     }
 }

@@ -1056,15 +1056,19 @@ namespace Infragistics.Win.UltraWinGrid
                 var vr = view.Rows[e.RowIndex];
                 if (dirtyRows.Remove(vr) && !vr.IsNewRow) OnAfterRowUpdate(new RowEventArgs(Wrap(vr)));
             };
-            // (Mono raises RowLeave for a move within the row too.)
+            // (Mono raises RowLeave for a move within the row too, and no RowValidated: a row left with
+            // changes raises AfterRowUpdate here.)
             view.RowLeave += (s, e) =>
             {
-                if (newLineItem == null || !IsHandleCreated || e.RowIndex < 0 || e.RowIndex >= view.Rows.Count || view.Rows[e.RowIndex].DataBoundItem != newLineItem) return;
+                if (!IsHandleCreated || e.RowIndex < 0 || e.RowIndex >= view.Rows.Count) return;
+                var left = view.Rows[e.RowIndex];
                 var item = newLineItem;
                 BeginInvoke((Action)(() =>
                 {
                     var cur = view.CurrentRow;
-                    if (newLineItem == item && (cur == null || cur.DataBoundItem != item)) LeaveNewLine();
+                    if (cur == left) return;
+                    if (dirtyRows.Remove(left) && !left.IsNewRow) OnAfterRowUpdate(new RowEventArgs(Wrap(left)));
+                    if (item != null && newLineItem == item && left.DataBoundItem == item && (cur == null || cur.DataBoundItem != item)) LeaveNewLine();
                 }));
             };
             view.CellDoubleClick += (s, e) =>
