@@ -80,7 +80,7 @@ namespace Tests
         /// Runs act, answering the modal windows it opens as a user would with OK (a message box, 数量明细,
         /// the order-line picker on its first line); gives what they said.
         /// </summary>
-        static string Answering(Action act)
+        internal static string Answering(Action act)
         {
             var said = new List<string>();
             using (var timer = new Timer { Interval = 100 })

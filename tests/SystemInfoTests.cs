@@ -45,26 +45,6 @@ namespace Tests
             typeof(SystemInfoModule).GetField("_context", Any).SetValue(null, new CrmClientTests.Context());
         }
 
-        /// <summary>Runs act, answering its message boxes with OK; gives what they said.</summary>
-        static string Answering(Action act)
-        {
-            var said = new List<string>();
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                    if (box == null)
-                        return;
-                    said.AddRange(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
-                    box.DialogResult = DialogResult.OK;
-                };
-                timer.Start();
-                act();
-            }
-            return string.Join("|", said);
-        }
-
         static object Scalar(string sql)
         {
             return DBLibrary.DatabaseHelper.ExecuteScalar(sql);
@@ -237,7 +217,7 @@ namespace Tests
                 var form = new SystemInfo.Forms.ApplyUserForm(new SystemInfo.Model.CreateUser { ObjectID = id, Name = "钱申请", Birthday = new DateTime(1990, 1, 1) });
                 form.Show();
                 ((Control)Get(form, "TxtLoginName")).Text = login;
-                return Answering(() => Call(form, "ApplyUserForm_BtnCommitClick", null, EventArgs.Empty));
+                return SaleManageTests.Answering(() => Call(form, "ApplyUserForm_BtnCommitClick", null, EventArgs.Empty));
             };
             Assert.Contains("未申请成功，请联系管理员！", apply("clerk"));
             Assert.Equal("", Scalar("select ifnull(UserName, '') from UserInfo where ObjectID = " + id));
@@ -257,9 +237,9 @@ namespace Tests
                 ((Control)Get(form, "txt_NewMAC")).Text = mac;
                 Call(form, "btn_addMac_Click", null, EventArgs.Empty);
             }
-            Answering(() => Call(form, "btn_Confirm_Click", null, EventArgs.Empty));
+            SaleManageTests.Answering(() => Call(form, "btn_Confirm_Click", null, EventArgs.Empty));
             typeof(DataGridView).GetMethod("OnCellContentClick", Any).Invoke(Get(form, "dataGridView1"), new object[] { new DataGridViewCellEventArgs(2, 0) });
-            Assert.Contains("修改成功！", Answering(() => Call(form, "btn_Confirm_Click", null, EventArgs.Empty)));
+            Assert.Contains("修改成功！", SaleManageTests.Answering(() => Call(form, "btn_Confirm_Click", null, EventArgs.Empty)));
             Assert.Equal("00:16:3E:CC:00:12", Scalar("select NewMac from UserInfo where UserName = 'clerk'"));
             form.Close();
         }
@@ -361,14 +341,7 @@ namespace Tests
             var check = module.ChildBands[0].Rows.Single(r => ((MenuPopedomInfo)r.ListObject).MenuName == "商品品项查看").Cells["Check"];
             check.Value = true;
             Call(form, "grid_CellChange", grid, new Infragistics.Win.UltraWinGrid.CellEventArgs(check));
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (box != null) { timer.Stop(); box.Close(); }
-            };
-            timer.Start();
-            Call(form, "flexToolbarsManager1_ToolClick", null, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("Save")));
+            SaleManageTests.Answering(() => Call(form, "flexToolbarsManager1_ToolClick", null, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("Save"))));
             form.Close();
 
             List<string> menus = MenusAtLogin("clerk");
