@@ -179,6 +179,20 @@ namespace Tests
         }
 
         [Fact]
+        public void QuantityDetailKeepsItsGridLayoutWhenItSpreadsAndResetsTheAmount()
+        {
+            var months = new List<DataListProduct> { new DataListProduct { ProductionDate = "2026-09", SellAmount = 235.0000m }, new DataListProduct { ProductionDate = "2026-11", SellAmount = 20.0000m } };
+            var form = new CommonUI.BaseForm.DateListForm(months, 2, 240);
+            form.Show();
+            var grid = (UltraGrid)Member(form, "grid");
+            Assert.Equal(new[] { "235", "5" }, grid.Rows.Select(r => r.Cells["Amount"].Text));
+            Member(form, "btn_Reset_Click");
+            Assert.Equal(AllowAddNew.No, grid.DisplayLayout.Bands[0].Override.AllowAddNew);
+            Assert.Equal(new[] { "235", "20" }, grid.Rows.Select(r => r.Cells["SellAmount"].Text));
+            form.Close();
+        }
+
+        [Fact]
         public void DeliveryAuditTakesTheMonthTheUserChoseFromTheGoodsBatch()
         {
             long line = OrderLine("9002"), wh = (long)Number("select min(WareHouseID) from WareHouseBatch");

@@ -214,7 +214,8 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGridBand
     {
         bool colHeadersVisible = true;
-        internal readonly PropertyDescriptor[] Accessors;
+        internal PropertyDescriptor[] Accessors;
+        internal string ListName;
         internal UltraGridBand(UltraGridLayout layout, string key, int index, UltraGridBand parent, PropertyDescriptor[] accessors)
         {
             Layout = layout; Key = key; Index = index; ParentBand = parent; Accessors = accessors;
@@ -223,7 +224,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public UltraGridLayout Layout { get; }
         public string Key { get; }
-        public int Index { get; }
+        public int Index { get; internal set; }
         public UltraGridBand ParentBand { get; }
         public ColumnsCollection Columns { get; }
         public SummarySettingsCollection Summaries { get; } = new SummarySettingsCollection();
@@ -314,7 +315,7 @@ namespace Infragistics.Win.UltraWinGrid
         int width = 100;
         bool hidden;
         internal DataGridViewColumn ViewColumn;
-        internal readonly PropertyDescriptor Descriptor;
+        internal PropertyDescriptor Descriptor;
 
         internal UltraGridColumn(UltraGridBand band, PropertyDescriptor descriptor, int index)
         {
@@ -326,7 +327,7 @@ namespace Infragistics.Win.UltraWinGrid
         public string Key { get; }
         // A column reads as its key.
         public override string ToString() { return Key; }
-        public int Index { get; }
+        public int Index { get; internal set; }
         public ColumnHeader Header { get; }
         public Type DataType { get { return Descriptor.PropertyType; } }
         public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
@@ -865,31 +866,43 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         // Builds band 0 from the list's item properties and a child band for each list-valued property.
+        // A band of the same key and list under the same parent as before is kept with its settings, and
+        // so are its columns whose key stays.
         protected void BuildBands()
         {
+            var old = new List<UltraGridBand>(DisplayLayout.Bands);
             DisplayLayout.Bands.ClearSilently();
             if (dataSource == null) return;
             var cm = (BindingContext ?? new BindingContext())[dataSource, dataMember] as CurrencyManager;
-            if (cm != null) AddBand(cm, null, new PropertyDescriptor[0], dataMember);
+            if (cm != null) AddBand(cm, null, new PropertyDescriptor[0], dataMember, old);
         }
 
-        void AddBand(CurrencyManager cm, UltraGridBand parent, PropertyDescriptor[] accessors, string key)
+        void AddBand(CurrencyManager cm, UltraGridBand parent, PropertyDescriptor[] accessors, string key, List<UltraGridBand> old)
         {
             if (accessors.Length > 3) return;
-            var band = new UltraGridBand(DisplayLayout, key, DisplayLayout.Bands.Count, parent, accessors);
+            var typed = cm.List as ITypedList;
+            var name = typed != null ? typed.GetListName(accessors.Length == 0 ? null : accessors)
+                : (accessors.Length == 0 ? ListBindingHelper.GetListItemType(cm.List) : ItemType(accessors[accessors.Length - 1].PropertyType)).FullName;
+            var band = old.Find(b => b.Key == key && b.ParentBand == parent && b.ListName == name);
+            var columns = band == null ? new List<UltraGridColumn>() : new List<UltraGridColumn>(band.Columns);
+            if (band == null) band = new UltraGridBand(DisplayLayout, key, DisplayLayout.Bands.Count, parent, accessors) { ListName = name };
+            else { band.Index = DisplayLayout.Bands.Count; band.Accessors = accessors; band.Columns.ClearSilently(); }
             DisplayLayout.Bands.AddSilently(band);
             var children = new List<PropertyDescriptor>();
             foreach (PropertyDescriptor pd in ItemProperties(cm, accessors))
             {
-                if (IsChildList(pd)) children.Add(pd);
-                else band.Columns.AddSilently(new UltraGridColumn(band, pd, band.Columns.Count));
+                if (IsChildList(pd)) { children.Add(pd); continue; }
+                var col = columns.Find(c => c.Key == pd.Name);
+                if (col == null) col = new UltraGridColumn(band, pd, band.Columns.Count);
+                else { col.Descriptor = pd; col.Index = band.Columns.Count; }
+                band.Columns.AddSilently(col);
             }
             foreach (var pd in children)
             {
                 var next = new PropertyDescriptor[accessors.Length + 1];
                 accessors.CopyTo(next, 0);
                 next[accessors.Length] = pd;
-                AddBand(cm, band, next, pd.Name);
+                AddBand(cm, band, next, pd.Name, old);
             }
         }
 
@@ -1519,6 +1532,8 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 // The list may have changed under the view (items moved): an edit in progress would land on another item.
                 if (view.IsCurrentCellInEditMode) view.CancelEdit();
+                var shown = new List<DataGridViewColumn>();
+                foreach (DataGridViewColumn vc in view.Columns) shown.Add(vc);
                 view.DataSource = null;
                 view.Columns.Clear();
                 rowCache.Clear();
@@ -1531,9 +1546,15 @@ namespace Infragistics.Win.UltraWinGrid
                 newLineItem = null;
                 BuildBands();
                 if (DisplayLayout.Bands.Count == 0) return;
-                foreach (var col in DisplayLayout.Bands[0].Columns)
+                // Columns kept from the last binding keep their place and width; new ones come after them.
+                var columns = new List<UltraGridColumn>(DisplayLayout.Bands[0].Columns);
+                Func<UltraGridColumn, int> at = c => { int i = shown.IndexOf(c.ViewColumn); return i >= 0 ? i : shown.Count + c.Index; };
+                columns.Sort((a, b) => at(a).CompareTo(at(b)));
+                foreach (var col in columns)
                 {
+                    var old = col.ViewColumn;
                     col.ViewColumn = col.CreateViewColumn();
+                    if (old != null) col.ViewColumn.Width = old.Width;
                     view.Columns.Add(col.ViewColumn);
                 }
                 ApplySettings();
