@@ -25,19 +25,6 @@ namespace Tests
 {
     public class BaseInfoTests
     {
-        class Context : IPlugInContext
-        {
-            public Form Shown;
-            public void ShowMdiWindow(Form form) { Shown = form; }
-            public void ShowMdiWindowEx(Form form) { Shown = form; }
-            public Form Main { get { return null; } }
-            public string CurrentUserName { get { return "admin"; } }
-            public long CurrentUserID { get { return 1; } }
-            public IUserInfo CurrentUser { get { return AuthHelper.currentUser; } }
-            public bool IsMacRight { get { return true; } }
-            public string StyleFile { get; set; }
-        }
-
         // The seeded administrator, as the login leaves it (the server time drives the cache), and
         // the field layouts that the forms' grids show, where the program has them.
         static void Admin()
@@ -64,7 +51,7 @@ namespace Tests
             Admin();
             var manager = new FlexToolbarsManager();
             manager.Toolbars.Add(new UltraToolbar("MenuBar") { IsMainMenuBar = true });
-            var context = new Context();
+            var context = new CrmClientTests.Context();
             var module = new BaseInfoModule();
             module.Initial(context);
             module.RegisterMenu(manager);

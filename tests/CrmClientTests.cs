@@ -57,8 +57,8 @@ namespace Tests
             public void ShowMdiWindow(Form form) { Shown = form; }
             public void ShowMdiWindowEx(Form form) { Shown = form; }
             public Form Main { get { return null; } }
-            public string CurrentUserName { get { return ""; } }
-            public long CurrentUserID { get { return 0; } }
+            public string CurrentUserName { get { return AuthHelper.currentUser == null ? "" : AuthHelper.currentUser.Name; } }
+            public long CurrentUserID { get { return AuthHelper.currentUser == null ? 0 : AuthHelper.currentUser.ObjectID; } }
             public IUserInfo CurrentUser { get { return AuthHelper.currentUser; } }
             public bool IsMacRight { get { return true; } }
             public string StyleFile { get; set; }

@@ -32,20 +32,7 @@ namespace Tests
     /// <summary>Purchase (006) and ReportForms (007) on the seeded sell orders (db/070_sales.sql, db/080_purchase_reports.sql).</summary>
     public class PurchaseReportTests
     {
-        class Context : IPlugInContext
-        {
-            public Form Shown;
-            public void ShowMdiWindow(Form form) { Shown = form; }
-            public void ShowMdiWindowEx(Form form) { Shown = form; }
-            public Form Main { get { return null; } }
-            public string CurrentUserName { get { return "系统管理员"; } }
-            public long CurrentUserID { get { return 1; } }
-            public IUserInfo CurrentUser { get { return AuthHelper.currentUser; } }
-            public bool IsMacRight { get { return true; } }
-            public string StyleFile { get; set; }
-        }
-
-        readonly Context context = new Context();
+        readonly CrmClientTests.Context context = new CrmClientTests.Context();
 
         // The seeded administrator, the modules' context as the main window hands it on, the grids' field layouts.
         public PurchaseReportTests()

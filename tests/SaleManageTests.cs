@@ -26,20 +26,7 @@ namespace Tests
     /// <summary>SaleManage (009) on the seeded sell orders, delivery bills and stock (db/070_sales.sql).</summary>
     public class SaleManageTests
     {
-        class Context : IPlugInContext
-        {
-            public Form Shown;
-            public void ShowMdiWindow(Form form) { Shown = form; }
-            public void ShowMdiWindowEx(Form form) { Shown = form; }
-            public Form Main { get { return null; } }
-            public string CurrentUserName { get { return "系统管理员"; } }
-            public long CurrentUserID { get { return 1; } }
-            public IUserInfo CurrentUser { get { return AuthHelper.currentUser; } }
-            public bool IsMacRight { get { return true; } }
-            public string StyleFile { get; set; }
-        }
-
-        readonly Context context = new Context();
+        readonly CrmClientTests.Context context = new CrmClientTests.Context();
 
         // The seeded administrator as the login leaves it, the module's context, and the field layouts the grids show.
         public SaleManageTests()
