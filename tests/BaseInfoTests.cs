@@ -85,12 +85,12 @@ namespace Tests
             Assert.Equal("-2", Commodity.SaveContactUnit(saved, 1, null, 1));
             Assert.Equal("测试果汁", Commodity.GetCommodityByKeywordAuth("T-1", 1).Single().CommodityName);
 
-            DatabaseHelper.ExecSql("INSERT INTO WareHouseInventory (WareHouseID, CommodityID, StorageAmount) VALUES (1, " + id + ", 5)");
+            Db.Exec("INSERT INTO WareHouseInventory (WareHouseID, CommodityID, StorageAmount) VALUES (1, @0, 5)", id);
             Assert.Equal(-1, Commodity.DelCommodity(id.ToString()));
-            DatabaseHelper.ExecSql("DELETE FROM WareHouseInventory WHERE CommodityID = " + id);
-            DatabaseHelper.ExecSql("INSERT INTO WareHouseBillDetail (WareHouseBillID, CommodityID) VALUES (0, " + id + ")");
+            Db.Exec("DELETE FROM WareHouseInventory WHERE CommodityID = @0", id);
+            Db.Exec("INSERT INTO WareHouseBillDetail (WareHouseBillID, CommodityID) VALUES (0, @0)", id);
             Assert.Equal(-1, Commodity.DelCommodity(id.ToString()));
-            DatabaseHelper.ExecSql("DELETE FROM WareHouseBillDetail WHERE CommodityID = " + id);
+            Db.Exec("DELETE FROM WareHouseBillDetail WHERE CommodityID = @0", id);
             DatabaseHelper.ExecSql("UPDATE Commodity SET PCenterID = 9 WHERE ObjectID = 4");
             Assert.Equal(-3, Commodity.DelCommodity(id + ",4"));
             Assert.Equal(0, Commodity.DelCommodity(id.ToString()));
@@ -144,10 +144,10 @@ namespace Tests
             Assert.True(WareHouse.IsBusinessManUsed(salesman, 1));
             Assert.False(WareHouse.IsBusinessManUsed(salesman, added.ObjectID));
             Assert.True(WareHouse.HasVerifed(added.ObjectID));
-            DatabaseHelper.ExecSql("INSERT INTO WareHouseBill (ObjectID, BillCode, BillType, BillDate, WareHouseID) VALUES (0, 'T-BILL', -1, NOW(), " + added.ObjectID + ")");
+            Db.Exec("INSERT INTO WareHouseBill (ObjectID, BillCode, BillType, BillDate, WareHouseID) VALUES (0, 'T-BILL', -1, NOW(), @0)", added.ObjectID);
             Assert.False(WareHouse.HasVerifed(added.ObjectID));
             DatabaseHelper.ExecSql("DELETE FROM WareHouseBill WHERE ObjectID = 0");
-            DatabaseHelper.ExecSql("INSERT INTO WareHouseInventory (WareHouseID, CommodityID) VALUES (" + added.ObjectID + ", 1)");
+            Db.Exec("INSERT INTO WareHouseInventory (WareHouseID, CommodityID) VALUES (@0, 1)", added.ObjectID);
             Assert.False(WareHouse.HasVerifed(added.ObjectID));
         }
 

@@ -120,10 +120,10 @@ namespace Tests
             Click(form, "flexButton1_Click");
             List<DataCostPrice> rows = Rows<DataCostPrice>(form);
             string lines = " from SellOrderDetail od join SellOrder o on o.ObjectID = od.SellOrderID join Commodity c on c.ObjectID = od.CommodityID"
-                + " where o.BillStatus = 2 and o.IsCancel = 0 and o.BillDate >= '" + month.ToString("yyyy-MM-dd") + "'";
-            Assert.Equal(SysConvert.TryToInt32(DatabaseHelper.ExecuteScalar("select count(*)" + lines)), rows.Count);
-            Assert.Equal(SysConvert.TryToDecimal(DatabaseHelper.ExecuteScalar("select sum(od.SellAmount * od.SalePrice)" + lines)), rows.Sum(r => r.Price));
-            Assert.Equal(SysConvert.TryToDecimal(DatabaseHelper.ExecuteScalar("select sum(od.SellAmount * c.Price)" + lines)), rows.Sum(r => r.Cost));
+                + " where o.BillStatus = 2 and o.IsCancel = 0 and o.BillDate >= @0";
+            Assert.Equal(SysConvert.TryToInt32(Db.Scalar("select count(*)" + lines, month)), rows.Count);
+            Assert.Equal(SysConvert.TryToDecimal(Db.Scalar("select sum(od.SellAmount * od.SalePrice)" + lines, month)), rows.Sum(r => r.Price));
+            Assert.Equal(SysConvert.TryToDecimal(Db.Scalar("select sum(od.SellAmount * c.Price)" + lines, month)), rows.Sum(r => r.Cost));
             Assert.All(rows, r => Assert.Equal(r.Price - r.Cost, r.Profit));
             Assert.Contains(rows, r => r.Sumary == "销售【可乐】给【思明便利店】:李业务" && r.Company == "思明便利店");
 
@@ -138,31 +138,31 @@ namespace Tests
         {
             StorageManage.StorageManageModule._context = context;
             var form = new CheckBillSearch();
-            Func<string, List<CountingBillInfo>> query = where =>
+            Func<string, object, List<CountingBillInfo>> query = (where, value) =>
             {
                 Click(form, "flexButton3_Click");
                 List<CountingBillInfo> bills = Rows<CountingBillInfo>(form);
-                Assert.Equal(SysConvert.TryToInt32(DatabaseHelper.ExecuteScalar("select count(*) from CountingBill where BillDate >= '"
-                    + DateTime.Today.AddDays(1 - DateTime.Today.Day).ToString("yyyy-MM-dd") + "' and " + where)), bills.Count);
+                Assert.Equal(SysConvert.TryToInt32(Db.Scalar("select count(*) from CountingBill where BillDate >= @0 and " + where,
+                    DateTime.Today.AddDays(1 - DateTime.Today.Day), value)), bills.Count);
                 return bills;
             };
-            CountingBillInfo first = query("1 = 1")[0];
+            CountingBillInfo first = query("1 = 1", null)[0];
             Get<FlexComboBox>(form, "flexComboBox1").Text = first.BillCode;
-            Assert.Equal(first.ObjectID, query("BillCode = '" + first.BillCode + "'").Single().ObjectID);
+            Assert.Equal(first.ObjectID, query("BillCode = @1", first.BillCode).Single().ObjectID);
             Get<FlexComboBox>(form, "flexComboBox1").Text = "";
             Get<FlexComboBox>(form, "flexComboBox2").Value = SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("select ObjectID from WareHouse where Code = 'CK002'"));
-            Assert.NotEmpty(query("WareHouseID = (select ObjectID from WareHouse where Code = 'CK002')"));
+            Assert.NotEmpty(query("WareHouseID = (select ObjectID from WareHouse where Code = 'CK002')", null));
             Get<FlexComboBox>(form, "flexComboBox2").SelectedIndex = 0;
             Get<ReferenceQueryTextBox>(form, "referenceQueryTextBox1").Value = "1"; // 审核人 系统管理员
-            Assert.NotEmpty(query("Auditby = '系统管理员'"));
+            Assert.NotEmpty(query("Auditby = '系统管理员'", null));
             Get<ReferenceQueryTextBox>(form, "referenceQueryTextBox1").Value = null;
             Get<ReferenceQueryTextBox>(form, "referenceQueryTextBox2").Value = "2"; // 制单人 李业务
-            Assert.Empty(query("Principal = '李业务'"));
+            Assert.Empty(query("Principal = '李业务'", null));
 
             UltraGrid grid = Get<UltraGrid>(form, "grid");
             Get<ReferenceQueryTextBox>(form, "referenceQueryTextBox2").Value = "1";
             Get<FlexComboBox>(form, "flexComboBox3").Value = BillStatusType.编辑;
-            UltraGridRow row = grid.Rows[query("Principal = '系统管理员' and BillStatus = 1").Count - 1];
+            UltraGridRow row = grid.Rows[query("Principal = '系统管理员' and BillStatus = 1", null).Count - 1];
             typeof(UltraGrid).GetMethod("OnDoubleClickRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DoubleClickRowEventArgs(row) });
             context.Shown.Show();
             Assert.Equal(((CountingBillInfo)row.ListObject).BillCode, Get<FlexTextBox>(context.Shown, "TxtBillCode").Text);

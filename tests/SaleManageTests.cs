@@ -9,7 +9,6 @@ using CommonUI.Authorization;
 using CommonUI.Common;
 using CommonUI.Helper;
 using CommonUI.Model;
-using DBLibrary;
 using FlexGUI;
 using FlexGUI.Common;
 using FlexGUI.Controls;
@@ -96,7 +95,7 @@ namespace Tests
             typeof(UltraGrid).GetMethod("OnClickCellButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new CellEventArgs(cell) });
         }
 
-        static decimal Number(string sql) { return SysConvert.TryToDecimal(DatabaseHelper.ExecuteScalar(sql)); }
+        static decimal Number(string sql, params object[] values) { return SysConvert.TryToDecimal(Db.Scalar(sql, values)); }
 
         /// <summary>A delivery line as DeliverBillForm sends it: one order line, the first warehouse holding stock, one month.</summary>
         static string Rows(long orderLine, string month, decimal amount)
@@ -107,7 +106,7 @@ namespace Tests
 
         static long OrderLine(string orderCode)
         {
-            return (long)Number("select min(od.ObjectID) from SellOrderDetail od join SellOrder o on o.ObjectID = od.SellOrderID where o.BillCode like '%" + orderCode + "'");
+            return (long)Number("select min(od.ObjectID) from SellOrderDetail od join SellOrder o on o.ObjectID = od.SellOrderID where o.BillCode like concat('%', @0)", orderCode);
         }
 
         [Fact]
@@ -148,20 +147,20 @@ namespace Tests
             Assert.Equal(line.FactAmount, line.BatchProductAmount.Sum(b => b.Amount));
             Assert.Equal(0, line.RemainAmount);
             Assert.Equal(1, line.IsFlag);
-            string stock = "select sum(Amount) from WareHouseBatch where WareHouseID = " + line.WareHouseID + " and CommodityID = " + line.CommodityID;
-            decimal before = Number(stock);
+            string stock = "select sum(Amount) from WareHouseBatch where WareHouseID = @0 and CommodityID = @1";
+            decimal before = Number(stock, line.WareHouseID, line.CommodityID);
 
             Assert.Contains("审核成功！", Answering(() => Member(form, "BtnCommitToolClick")));
             long bill = (long)Member(form, "CurrentBillObjectID");
-            Assert.Equal(2, Number("select BillStatus from DeliverBill where ObjectID = " + bill));
-            Assert.Equal(line.SendedAmount + line.FactAmount, Number("select SendedAmount from SellOrderDetail where ObjectID = " + line.SellOrderDetailID));
-            Assert.Equal(before - line.FactAmount, Number(stock));
-            Assert.Equal(line.FactAmount, Number("select sum(d.Amount) from WareHouseBill b join WareHouseBillDetail d on d.WareHouseBillID = b.ObjectID where b.BillType = -4 and b.SourceID = " + bill));
-            Assert.Equal(2, Number("select count(*) from RelatedBill where MType = 4 and MID = " + bill));
+            Assert.Equal(2, Number("select BillStatus from DeliverBill where ObjectID = @0", bill));
+            Assert.Equal(line.SendedAmount + line.FactAmount, Number("select SendedAmount from SellOrderDetail where ObjectID = @0", line.SellOrderDetailID));
+            Assert.Equal(before - line.FactAmount, Number(stock, line.WareHouseID, line.CommodityID));
+            Assert.Equal(line.FactAmount, Number("select sum(d.Amount) from WareHouseBill b join WareHouseBillDetail d on d.WareHouseBillID = b.ObjectID where b.BillType = -4 and b.SourceID = @0", bill));
+            Assert.Equal(2, Number("select count(*) from RelatedBill where MType = 4 and MID = @0", bill));
 
             // its 销售出库单 (the link's bill) opens with the order's customer
             StorageManage.StorageManageModule._context = context;
-            var sellBill = new SellBillForm((long)Number("select ObjectID from WareHouseBill where BillType = -4 and SourceID = " + bill));
+            var sellBill = new SellBillForm((long)Number("select ObjectID from WareHouseBill where BillType = -4 and SourceID = @0", bill));
             Assert.Equal(line.ContactUnit.UName, ((ReferenceQueryTextBox)Member(sellBill, "RqTxtCompany")).Text);
         }
 
@@ -183,39 +182,40 @@ namespace Tests
         public void DeliveryAuditTakesTheMonthTheUserChoseFromTheGoodsBatch()
         {
             long line = OrderLine("9002"), wh = (long)Number("select min(WareHouseID) from WareHouseBatch");
-            string goods = " where WareHouseID = " + wh + " and CommodityID = " + Number("select CommodityID from SellOrderDetail where ObjectID = " + line);
-            string oldest = SysConvert.TryToString(DatabaseHelper.ExecuteScalar("select min(Name) from WareHouseBatch" + goods));
-            string newest = SysConvert.TryToString(DatabaseHelper.ExecuteScalar("select max(Name) from WareHouseBatch" + goods));
-            Func<string, decimal> month = name => Number("select Amount from WareHouseBatch" + goods + " and Name = '" + name + "'");
-            decimal older = month(oldest), newer = month(newest), stock = Number("select sum(StorageAmount) from WareHouseInventory" + goods);
+            const string goods = " where WareHouseID = @0 and CommodityID = @1";
+            decimal commodity = Number("select CommodityID from SellOrderDetail where ObjectID = @0", line);
+            string oldest = SysConvert.TryToString(Db.Scalar("select min(Name) from WareHouseBatch" + goods, wh, commodity));
+            string newest = SysConvert.TryToString(Db.Scalar("select max(Name) from WareHouseBatch" + goods, wh, commodity));
+            Func<string, decimal> month = name => Number("select Amount from WareHouseBatch" + goods + " and Name = @2", wh, commodity, name);
+            decimal older = month(oldest), newer = month(newest), stock = Number("select sum(StorageAmount) from WareHouseInventory" + goods, wh, commodity);
             Assert.NotEqual(oldest, newest);
 
             long bill = DeliverBillDAO.DeliverBillAndDetailAdd(new DeliverBillInfo(), Rows(line, newest, 3), 1);
             Assert.Equal(new[] { older, newer - 3 }, new[] { month(oldest), month(newest) });
-            Assert.Equal(stock - 3, Number("select sum(StorageAmount) from WareHouseInventory" + goods));
-            Assert.Equal(DatabaseHelper.ExecuteScalar("select min(BatchNumber) from WareHouseInventory" + goods + " and StorageAmount > 0"),
-                DatabaseHelper.ExecuteScalar("select d.BatchNumber from WareHouseBill b join WareHouseBillDetail d on d.WareHouseBillID = b.ObjectID where b.BillType = -4 and b.SourceID = " + bill));
+            Assert.Equal(stock - 3, Number("select sum(StorageAmount) from WareHouseInventory" + goods, wh, commodity));
+            Assert.Equal(Db.Scalar("select min(BatchNumber) from WareHouseInventory" + goods + " and StorageAmount > 0", wh, commodity),
+                Db.Scalar("select d.BatchNumber from WareHouseBill b join WareHouseBillDetail d on d.WareHouseBillID = b.ObjectID where b.BillType = -4 and b.SourceID = @0", bill));
         }
 
         [Fact]
         public void DeliveryIsRefusedForShortStockFrozenOrSpentOrdersAndStaleEdits()
         {
-            long line = OrderLine("9003"), order = (long)Number("select SellOrderID from SellOrderDetail where ObjectID = " + line);
+            long line = OrderLine("9003"), order = (long)Number("select SellOrderID from SellOrderDetail where ObjectID = @0", line);
             string month = DateTime.Now.ToString("yyyy-MM");
-            DatabaseHelper.ExecSql("insert into FranchiserBlockS (SellOrderID) values (" + order + ")");
+            Db.Exec("insert into FranchiserBlockS (SellOrderID) values (@0)", order);
             Assert.Equal(-6, DeliverBillDAO.DeliverBillAndDetailAdd(new DeliverBillInfo(), Rows(line, month, 1), 1));
-            DatabaseHelper.ExecSql("update FranchiserBlockS set IsCancel = 1 where SellOrderID = " + order);
+            Db.Exec("update FranchiserBlockS set IsCancel = 1 where SellOrderID = @0", order);
             Assert.Equal(-4, DeliverBillDAO.DeliverBillAndDetailAdd(new DeliverBillInfo(), Rows(line, "1999-01", 1), 1));
             long saved = DeliverBillDAO.DeliverBillAndDetailAdd(new DeliverBillInfo(), Rows(line, month, 1), 0);
             Assert.True(saved > 0);
 
             // what another line may take of a month leaves out what the saved bill and the form's other lines hold
-            long wh = (long)Number("select WareHouseID from DeliverBillDetail where DeliverBillID = " + saved);
-            long goods = (long)Number("select CommodityID from SellOrderDetail where ObjectID = " + line);
-            string oldest = SysConvert.TryToString(DatabaseHelper.ExecuteScalar("select min(Name) from WareHouseBatch where WareHouseID = " + wh + " and CommodityID = " + goods));
-            decimal free = Number("select Amount from WareHouseBatch where WareHouseID = " + wh + " and CommodityID = " + goods + " and Name = '" + oldest + "'")
+            long wh = (long)Number("select WareHouseID from DeliverBillDetail where DeliverBillID = @0", saved);
+            long goods = (long)Number("select CommodityID from SellOrderDetail where ObjectID = @0", line);
+            string oldest = SysConvert.TryToString(Db.Scalar("select min(Name) from WareHouseBatch where WareHouseID = @0 and CommodityID = @1", wh, goods));
+            decimal free = Number("select Amount from WareHouseBatch where WareHouseID = @0 and CommodityID = @1 and Name = @2", wh, goods, oldest)
                 - Number("select ifnull(sum(dd.FactAmount), 0) from DeliverBillDetail dd join DeliverBill d on d.ObjectID = dd.DeliverBillID join SellOrderDetail od on od.ObjectID = dd.SellOrderDetailID"
-                         + " where d.BillStatus = 1 and dd.WareHouseID = " + wh + " and od.CommodityID = " + goods + " and dd.ProductionDate = '" + oldest + "'");
+                         + " where d.BillStatus = 1 and dd.WareHouseID = @0 and od.CommodityID = @1 and dd.ProductionDate = @2", wh, goods, oldest);
             DataListProduct first = StorageDAO.GetStorageAmount(0, 0, wh, goods, 1, line + "," + oldest + ",3;").First();
             Assert.Equal(oldest, first.ProductionDate);
             Assert.Equal(Math.Max(0, free - 3), first.SellAmount);
@@ -225,7 +225,7 @@ namespace Tests
             Assert.Equal("-2", DeliverBillDAO.DeliverBillAndDetailEdit(bill, "", "", 1, ""));
             Assert.Equal(0, SellOrderDAO.CancelAmountSellOrder(order).Flag);
 
-            DatabaseHelper.ExecSql("update SellOrderDetail set SendedAmount = SellAmount where ObjectID = " + line);
+            Db.Exec("update SellOrderDetail set SendedAmount = SellAmount where ObjectID = @0", line);
             Assert.Equal(-3, DeliverBillDAO.DeliverBillAndDetailAdd(new DeliverBillInfo(), Rows(line, month, 1), 1));
         }
 
@@ -235,7 +235,7 @@ namespace Tests
             long order = (long)Number("select ObjectID from SellOrder where BillCode like '%9005'");
             var form = new CancelBillForm(order);
             Assert.Contains("保存成功！", Answering(() => Member(form, "save")));
-            Assert.Equal(20, Number("select min(CancelAmount) from SellOrderDetail where SellOrderID = " + order));
+            Assert.Equal(20, Number("select min(CancelAmount) from SellOrderDetail where SellOrderID = @0", order));
             Assert.Equal(BillStatusType.已取消, SellOrderDAO.GetSellOrderByObjectID_ForCancel(order).BillStatus);
             Assert.Equal(0, SellOrderDAO.CancelAmountSellOrder(order).Flag);
         }

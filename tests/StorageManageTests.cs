@@ -23,12 +23,12 @@ namespace Tests
             AuthHelper.currentUser = new UserInfo { ObjectID = 1, Name = "系统管理员", IsAdministrator = true };
         }
 
-        static long Id(string sql) { return SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(sql)); }
-        static long WareHouse(string name) { return Id("select ObjectID from WareHouse where CName = '" + name + "'"); }
-        static long Commodity(string name) { return Id("select ObjectID from Commodity where CommodityName = '" + name + "'"); }
+        static long Id(string sql, object value) { return SysConvert.TryToInt64(Db.Scalar(sql, value)); }
+        static long WareHouse(string name) { return Id("select ObjectID from WareHouse where CName = @0", name); }
+        static long Commodity(string name) { return Id("select ObjectID from Commodity where CommodityName = @0", name); }
         static decimal Stock(long wh, long cid)
         {
-            return SysConvert.TryToDecimal(DatabaseHelper.ExecuteScalar("select sum(StorageAmount) from WareHouseInventory where WareHouseID = " + wh + " and CommodityID = " + cid));
+            return SysConvert.TryToDecimal(Db.Scalar("select sum(StorageAmount) from WareHouseInventory where WareHouseID = @0 and CommodityID = @1", wh, cid));
         }
         /// <summary>Detail lines as the forms pass them: fields joined by %@#, lines by @@@.</summary>
         static string Rows(params object[][] rows) { return string.Join("@@@", rows.Select(r => string.Join("%@#", r))); }

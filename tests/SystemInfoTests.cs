@@ -45,11 +45,6 @@ namespace Tests
             typeof(SystemInfoModule).GetField("_context", Any).SetValue(null, new CrmClientTests.Context());
         }
 
-        static object Scalar(string sql)
-        {
-            return DBLibrary.DatabaseHelper.ExecuteScalar(sql);
-        }
-
         static List<string> MenusAtLogin(string user)
         {
             UserInfo info = UserInfoDAO.CheckUserGetServerIP(user, user, "", "");
@@ -220,9 +215,9 @@ namespace Tests
                 return SaleManageTests.Answering(() => Call(form, "ApplyUserForm_BtnCommitClick", null, EventArgs.Empty));
             };
             Assert.Contains("未申请成功，请联系管理员！", apply("clerk"));
-            Assert.Equal("", Scalar("select ifnull(UserName, '') from UserInfo where ObjectID = " + id));
+            Assert.Equal("", Db.Scalar("select ifnull(UserName, '') from UserInfo where ObjectID = @0", id));
             Assert.Contains("账号申请成功，请等待激活。", apply("qian"));
-            Assert.Equal("qian", Scalar("select UserName from UserInfo where ObjectID = " + id));
+            Assert.Equal("qian", Db.Scalar("select UserName from UserInfo where ObjectID = @0", id));
         }
 
         [Fact]
@@ -240,7 +235,7 @@ namespace Tests
             SaleManageTests.Answering(() => Call(form, "btn_Confirm_Click", null, EventArgs.Empty));
             typeof(DataGridView).GetMethod("OnCellContentClick", Any).Invoke(Get(form, "dataGridView1"), new object[] { new DataGridViewCellEventArgs(2, 0) });
             Assert.Contains("修改成功！", SaleManageTests.Answering(() => Call(form, "btn_Confirm_Click", null, EventArgs.Empty)));
-            Assert.Equal("00:16:3E:CC:00:12", Scalar("select NewMac from UserInfo where UserName = 'clerk'"));
+            Assert.Equal("00:16:3E:CC:00:12", Db.Scalar("select NewMac from UserInfo where UserName = 'clerk'"));
             form.Close();
         }
 
