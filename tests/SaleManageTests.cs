@@ -119,12 +119,10 @@ namespace Tests
             module.Initial(context);
             module.RegisterMenu(manager);
             var entries = ((PopupMenuTool)manager.Toolbars["MenuBar"].Tools["MainMenu_销售管理(&X)"]).Tools.Cast<ToolBase>().ToList();
-            Assert.Equal(new[] { "销售订单", "订单发货查看", "订单发货明细查询", "分销解冻查询", "收货确认查询", "收货确认明细查询", "销售出库单查看", "销售退货查看" },
+            Assert.Equal(new[] { "订单发货查看", "订单发货明细查询", "分销解冻查询", "收货确认查询", "收货确认明细查询", "销售出库单查看", "销售退货查看" },
                 entries.Select(t => t.SharedProps.Caption));
 
             MenuHelper.AllAuthMenuFuc[entries[0].Key](null, null);
-            Assert.Equal("销售订单", context.Shown.Text);
-            MenuHelper.AllAuthMenuFuc[entries[1].Key](null, null);
             Assert.True(((DeliverBillForm)context.Shown).BillList.Count >= 2);
         }
 

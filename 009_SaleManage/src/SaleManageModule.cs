@@ -22,7 +22,6 @@ namespace SaleManage
             FlexToolbarsManager toolbarsManager = flexToolbarsManager as FlexToolbarsManager;
             PopupMenuTool parent = MenuHelper.RegisterMainMenu(toolbarsManager, "销售管理(&X)");
             System.Drawing.Image image = Properties.Resources.销售管理;
-            MenuHelper.RegisterChildMenu<SaleOrderForm>(m_context, toolbarsManager, parent, "销售订单", false, true, image);
             MenuHelper.RegisterChildMenu<DeliverBillForm>(m_context, toolbarsManager, parent, "订单发货查看", false, true, image);
             MenuHelper.RegisterChildMenu<DeliverBillDetailSearchForm>(m_context, toolbarsManager, parent, "订单发货明细查询", false, true, image);
             MenuHelper.RegisterChildMenu<FrmFranchiserBlockSQuery>(m_context, toolbarsManager, parent, "分销解冻查询", false, true, image);
