@@ -1060,22 +1060,25 @@ SELECT '库存', v.k, v.n, v.i, '0', v.m FROM (
   SELECT 9, '盘点单过滤条件', '-1', '-1 本月，0 本周，N 最近N张') v
  WHERE NOT EXISTS (SELECT 1 FROM SystemParm p WHERE p.KeyWord = v.k);
 
--- The menu rights of StorageManage (010): every [Auth] FunctionKey, given to the administrators' role.
+-- The menu rights of StorageManage (010): the module (its class carries no key: the GUID is checked by
+-- nothing) and every [Auth] FunctionKey under it, given to the administrators' role.
+INSERT INTO MenuPopedom (ObjectID, CreateUserID, GUID, MenuName, Memo, Decribe, PMenuID, Flag, Description) VALUES
+ (100, -1, '1FCCEE0D-0AFD-4E9C-A651-6A153CC417C2', '库存管理模块', 'StorageManage.StorageManageModule', '库存管理模块', 0, 0, '');
 INSERT INTO MenuPopedom (CreateUserID, GUID, MenuName, Memo, Decribe, PMenuID, Flag, Description) VALUES
- (-1, 'C456F963-5D89-4ea7-A531-F36D5A9C337B', '出入库单据查询', 'StorageManage.BillSearchForm', '出入库单据查询', 0, 0, ''),
- (-1, '422BB1F6-05FF-4506-A893-3A24622961FE', '库存查询', 'StorageManage.StorageSearchBatchListForm', '库存查询', 0, 0, ''),
- (-1, '5D2B1C6B-504B-4fa1-B651-9207D32C19F6', '库存报警', 'StorageManage.StorageWarmForm', '库存报警', 0, 0, ''),
- (-1, '792AFF15-B626-4A66-AB77-99D89095C765', '库存月结查询', 'StorageManage.Forms.MonthSettleForm', '库存月结查询', 0, 0, ''),
- (-1, '6DB87CDA-5CA4-4532-A2D8-C3B13DC918A4', '库房盘点编辑', 'StorageManage.Forms.CountingBillForm.EditRight, StorageManage.Forms.MonthSettleForm.EditRight', '库房盘点编辑、仓库月结编辑', 0, 0, ''),
- (-1, '333B54A1-1B67-45E3-BAD5-0E27F1EF69D6', '库房盘点审核', 'StorageManage.Forms.CountingBillForm.AuditRight, StorageManage.Forms.MonthSettleForm.AuditRight', '库房盘点审核、仓库月结取消', 0, 0, ''),
- (-1, '06FA8815-CAA2-4183-912C-C93FEDE30AF3', '库房盘点查看', 'StorageManage.Forms.CountingBillForm', '库房盘点查看', 0, 0, ''),
- (-1, '8FE46B18-DA00-4F77-9042-BA071325EB0A', '盘点出入库单查看', 'StorageManage.Forms.CountingForm', '盘点出入库单查看', 0, 0, ''),
- (-1, '9942D149-9003-4b08-BAE5-91A5CDC28736', '库房报损查看', 'StorageManage.Forms.StockLoseForm', '库房报损查看', 0, 0, ''),
- (-1, '41C96632-F10B-4A7F-A67A-8ED2D21CB5B6', '库房报损编辑', 'StorageManage.Forms.StockLoseForm.EditRight', '库房报损编辑', 0, 0, ''),
- (-1, 'D0E4827D-F50F-4E6E-8B24-57EDFC733D4B', '库房报损审核', 'StorageManage.Forms.StockLoseForm.AuditRight', '库房报损审核', 0, 0, ''),
- (-1, '33E08F43-3A3B-4d8e-BC2E-73EC36862CAC', '库房报溢查看', 'StorageManage.Forms.StockSpillForm', '库房报溢查看', 0, 0, ''),
- (-1, 'E633A7E2-A8D6-4A52-A364-5FAB2671BB5F', '库房报溢编辑', 'StorageManage.Forms.StockSpillForm.EditRight', '库房报溢编辑', 0, 0, ''),
- (-1, '9F127394-5089-4222-879A-92A8E829FB31', '库房报溢审核', 'StorageManage.Forms.StockSpillForm.AuditRight', '库房报溢审核', 0, 0, ''),
- (-1, 'EBA46268-FD03-4B7B-BACE-51C532F2ADC4', '调拨出入单查看', 'StorageManage.Forms.StorageSendURLForm', '调拨出入单查看', 0, 0, '');
+ (-1, 'C456F963-5D89-4ea7-A531-F36D5A9C337B', '出入库单据查询', 'StorageManage.BillSearchForm', '出入库单据查询', 100, 0, ''),
+ (-1, '422BB1F6-05FF-4506-A893-3A24622961FE', '库存查询', 'StorageManage.StorageSearchBatchListForm', '库存查询', 100, 0, ''),
+ (-1, '5D2B1C6B-504B-4fa1-B651-9207D32C19F6', '库存报警', 'StorageManage.StorageWarmForm', '库存报警', 100, 0, ''),
+ (-1, '792AFF15-B626-4A66-AB77-99D89095C765', '库存月结查询', 'StorageManage.Forms.MonthSettleForm', '库存月结查询', 100, 0, ''),
+ (-1, '6DB87CDA-5CA4-4532-A2D8-C3B13DC918A4', '库房盘点编辑', 'StorageManage.Forms.CountingBillForm.EditRight, StorageManage.Forms.MonthSettleForm.EditRight', '库房盘点编辑、仓库月结编辑', 100, 0, ''),
+ (-1, '333B54A1-1B67-45E3-BAD5-0E27F1EF69D6', '库房盘点审核', 'StorageManage.Forms.CountingBillForm.AuditRight, StorageManage.Forms.MonthSettleForm.AuditRight', '库房盘点审核、仓库月结取消', 100, 0, ''),
+ (-1, '06FA8815-CAA2-4183-912C-C93FEDE30AF3', '库房盘点查看', 'StorageManage.Forms.CountingBillForm', '库房盘点查看', 100, 0, ''),
+ (-1, '8FE46B18-DA00-4F77-9042-BA071325EB0A', '盘点出入库单查看', 'StorageManage.Forms.CountingForm', '盘点出入库单查看', 100, 0, ''),
+ (-1, '9942D149-9003-4b08-BAE5-91A5CDC28736', '库房报损查看', 'StorageManage.Forms.StockLoseForm', '库房报损查看', 100, 0, ''),
+ (-1, '41C96632-F10B-4A7F-A67A-8ED2D21CB5B6', '库房报损编辑', 'StorageManage.Forms.StockLoseForm.EditRight', '库房报损编辑', 100, 0, ''),
+ (-1, 'D0E4827D-F50F-4E6E-8B24-57EDFC733D4B', '库房报损审核', 'StorageManage.Forms.StockLoseForm.AuditRight', '库房报损审核', 100, 0, ''),
+ (-1, '33E08F43-3A3B-4d8e-BC2E-73EC36862CAC', '库房报溢查看', 'StorageManage.Forms.StockSpillForm', '库房报溢查看', 100, 0, ''),
+ (-1, 'E633A7E2-A8D6-4A52-A364-5FAB2671BB5F', '库房报溢编辑', 'StorageManage.Forms.StockSpillForm.EditRight', '库房报溢编辑', 100, 0, ''),
+ (-1, '9F127394-5089-4222-879A-92A8E829FB31', '库房报溢审核', 'StorageManage.Forms.StockSpillForm.AuditRight', '库房报溢审核', 100, 0, ''),
+ (-1, 'EBA46268-FD03-4B7B-BACE-51C532F2ADC4', '调拨出入单查看', 'StorageManage.Forms.StorageSendURLForm', '调拨出入单查看', 100, 0, '');
 INSERT INTO Role_Re_MenuPopedom (CreateUserID, RoleID, MenuPopedomID, Flag, Description, FranchiserID, AccountID)
 SELECT -1, 1, m.ObjectID, 0, '', 1, 1 FROM MenuPopedom m WHERE m.Memo LIKE 'StorageManage.%' ORDER BY m.ObjectID;

@@ -637,3 +637,22 @@ SET @rows = (SELECT GROUP_CONCAT(CONCAT_WS('%@#', 0, od.ObjectID, @wh, 0, @m, od
   FROM SellOrderDetail od JOIN SellOrder o ON o.ObjectID = od.SellOrderID WHERE o.BillCode LIKE '%9002'
    AND od.CommodityID = (SELECT MIN(CommodityID) FROM WareHouseBatch WHERE WareHouseID = @wh));
 CALL CRM_DeliverBill_Add('', '', @man, @manName, @admin, @adminName, @admin, 1, 1, @rows, 0);
+
+-- The menu rights of SaleManage (009): the module (its class carries no key: the GUID is checked by nothing)
+-- and every [Auth] FunctionKey under it, given to the administrators' role.
+INSERT INTO MenuPopedom (ObjectID, CreateUserID, GUID, MenuName, Memo, Decribe, PMenuID, Flag, Description) VALUES
+ (200, -1, 'F5476908-1819-4FE9-90D5-9A26C3AD3FB5', '销售管理模块', 'SaleManage.SaleManageModule', '销售管理模块', 0, 0, '');
+INSERT INTO MenuPopedom (CreateUserID, GUID, MenuName, Memo, Decribe, PMenuID, Flag, Description) VALUES
+ (-1, '393005DB-AABC-4f9a-BB44-59A3BCB69BB3', '订单发货查看', 'SaleManage.Forms.DeliverBillForm', '订单发货查看', 200, 0, ''),
+ (-1, 'A408EB13-1E74-43D7-972C-9AAFBFACEA07', '订单发货编辑', 'SaleManage.Forms.DeliverBillForm.EditRight, SaleManage.Forms.CancelBillForm.EditRight', '订单发货编辑、订单取消编辑', 200, 0, ''),
+ (-1, '196631C1-8786-444D-9D18-637E920CAA2A', '订单发货审核', 'SaleManage.Forms.DeliverBillForm.AuditRight', '订单发货审核', 200, 0, ''),
+ (-1, '393005DB-AABC-4f9a-BB44-59A3BCB69BE3', '订单取消查看', 'SaleManage.Forms.CancelBillForm', '订单取消查看', 200, 0, ''),
+ (-1, '505FA43A-E9DC-49F0-975A-2DC8BA3F7884', '订单发货明细查询', 'SaleManage.Forms.DeliverBillDetailSearchForm', '订单发货明细查询', 200, 0, ''),
+ (-1, 'DD8A2C5D-1AFC-4392-A7A4-5DE359BC6F7F', '收货确认查询', 'SaleManage.Forms.SellAffirmBillSearchForm', '收货确认查询', 200, 0, ''),
+ (-1, '67A7D9A8-2A66-43BA-806A-897614A47366', '收货确认明细查询', 'SaleManage.Forms.SellAffirmBillDetailSearchForm', '收货确认明细查询', 200, 0, ''),
+ (-1, 'F356D1C7-0C24-4967-AFA5-139D55F72431', '销售出库单查看', 'SaleManage.Forms.SellBillForm', '销售出库单查看', 200, 0, ''),
+ (-1, '74B610A4-3678-4872-A711-DE274FBBF8F2', '销售退货查看', 'SaleManage.Forms.SellReturnForm', '销售退货查看', 200, 0, ''),
+ (-1, 'CD9C7109-0FC3-43D9-9095-3777C64F30DA', '销售退货编辑', 'SaleManage.Forms.SellReturnForm.EditRight', '销售退货编辑', 200, 0, ''),
+ (-1, '3BEB7646-16CB-4185-9F7F-6D7F0813EFC9', '销售退货审核', 'SaleManage.Forms.SellReturnForm.AuditRight', '销售退货审核', 200, 0, '');
+INSERT INTO Role_Re_MenuPopedom (CreateUserID, RoleID, MenuPopedomID, Flag, Description, FranchiserID, AccountID)
+SELECT -1, 1, m.ObjectID, 0, '', 1, 1 FROM MenuPopedom m WHERE m.Memo LIKE 'SaleManage.%' ORDER BY m.ObjectID;

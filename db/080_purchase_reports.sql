@@ -106,9 +106,12 @@ SELECT d.ObjectID, od.ObjectID, w.ObjectID, DATE_FORMAT(o.BillDate, '%Y-%m'), od
   JOIN WareHouse w ON w.Code = IF(o.BillCode LIKE '%8004', 'CK002', 'CK001')
  WHERE o.BillCode LIKE 'XS______800_' ORDER BY od.ObjectID;
 
--- The menu rights of the reports (007): their [Auth] FunctionKeys, given to the administrators' role.
+-- The menu rights of the reports (007): the module (its class carries no key: the GUID is checked by
+-- nothing) and their [Auth] FunctionKeys under it, given to the administrators' role.
+INSERT INTO MenuPopedom (ObjectID, CreateUserID, GUID, MenuName, Memo, Decribe, PMenuID, Flag, Description) VALUES
+ (300, -1, '782EAD69-73F9-4384-97BC-ECA43962BF5C', '报表管理模块', 'Report.ReportModule', '报表管理模块', 0, 0, '');
 INSERT INTO MenuPopedom (CreateUserID, GUID, MenuName, Memo, Decribe, PMenuID, Flag, Description) VALUES
- (-1, 'B9CBF554-2108-461A-8865-6A9290B07895', '商品销售排行查询', 'Report.Forms.SaleGoodsList', '商品销售排行查询', 0, 0, ''),
- (-1, '8BF1A897-6AF1-4182-9FFA-AB843B9AB54B', '销售月报查询', 'Report.Forms.SaleMonthReport', '销售月报查询', 0, 0, '');
+ (-1, 'B9CBF554-2108-461A-8865-6A9290B07895', '商品销售排行查询', 'Report.Forms.SaleGoodsList', '商品销售排行查询', 300, 0, ''),
+ (-1, '8BF1A897-6AF1-4182-9FFA-AB843B9AB54B', '销售月报查询', 'Report.Forms.SaleMonthReport', '销售月报查询', 300, 0, '');
 INSERT INTO Role_Re_MenuPopedom (CreateUserID, RoleID, MenuPopedomID, Flag, Description, FranchiserID, AccountID)
 SELECT -1, 1, m.ObjectID, 0, '', 1, 1 FROM MenuPopedom m WHERE m.Memo LIKE 'Report.%' ORDER BY m.ObjectID;

@@ -91,7 +91,7 @@ namespace Tests
             return Rows<SellOrderDetailSearchInfo>((SaleDetailSearch)context.Shown);
         }
 
-        static List<string> Menu(CPlugIn module, string caption, IPlugInContext context)
+        internal static List<string> Menu(CPlugIn module, string caption, IPlugInContext context)
         {
             var manager = new FlexToolbarsManager();
             manager.Toolbars.Add(new UltraToolbar("MenuBar") { IsMainMenuBar = true });

@@ -327,7 +327,7 @@ namespace Tests
         }
 
         [Fact]
-        public void RoleManagementGivesTheRoleOneRightOfAModuleAndItsUserSeesJustThatEntryAtTheNextLogin()
+        public void RoleManagementGivesTheRoleOneRightOfEachModuleAndItsUserSeesJustThoseEntriesAtTheNextLogin()
         {
             AsAdmin();
             CopyGridFields("ModuleAuth.xml", "RoleAuth.xml");
@@ -336,17 +336,27 @@ namespace Tests
             var roles = (Infragistics.Win.UltraWinListView.UltraListView)Get(form, "flexListViewEx1");
             roles.SelectedItems.Add(roles.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Single(i => ((RoleInfo)i.Tag).RoleName == "业务员"), true);
             var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Get(form, "grid");
-            var module = grid.Rows.Single(r => ((MenuPopedomInfo)r.ListObject).MenuName == "基础信息模块");
-            Assert.True(module.Expanded);
-            var check = module.ChildBands[0].Rows.Single(r => ((MenuPopedomInfo)r.ListObject).MenuName == "商品品项查看").Cells["Check"];
-            check.Value = true;
-            Call(form, "grid_CellChange", grid, new Infragistics.Win.UltraWinGrid.CellEventArgs(check));
+            // module row, right, the module's menu, the one entry the right gives
+            string[][] rights = {
+                new[] { "基础信息模块", "商品品项查看", "基础信息(&B)", "BaseInfo.Forms.FrmGoods" },
+                new[] { "库存管理模块", "库房报损查看", "库存管理(&S)", "StorageManage.Forms.StockLoseForm" },
+                new[] { "销售管理模块", "销售退货查看", "销售管理(&X)", "SaleManage.Forms.SellReturnForm" },
+                new[] { "报表管理模块", "商品销售排行查询", "报表管理(&R)", "Report.Forms.SaleGoodsList" } };
+            foreach (string[] right in rights)
+            {
+                var module = grid.Rows.Single(r => ((MenuPopedomInfo)r.ListObject).MenuName == right[0]);
+                Assert.True(module.Expanded);
+                var check = module.ChildBands[0].Rows.Single(r => ((MenuPopedomInfo)r.ListObject).MenuName == right[1]).Cells["Check"];
+                check.Value = true;
+                Call(form, "grid_CellChange", grid, new Infragistics.Win.UltraWinGrid.CellEventArgs(check));
+            }
             SaleManageTests.Answering(() => Call(form, "flexToolbarsManager1_ToolClick", null, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("Save"))));
             form.Close();
 
-            List<string> menus = MenusAtLogin("clerk");
-            Assert.Contains("49432088-48E3-4d19-A850-057C47CB9FD7", menus); // 商品品项查看
-            Assert.DoesNotContain("4C463612-ACF2-4AF8-9016-2D3066F88031", menus); // 商品品项编辑, of the same module
+            AuthHelper.currentUser = UserInfoDAO.CheckUserGetServerIP("clerk", "clerk", "", "");
+            CommonInterface.CPlugIn[] modules = { new BaseInfo.BaseInfoModule(), new StorageManage.StorageManageModule(), new SaleManage.SaleManageModule(), new Report.ReportModule() };
+            for (int i = 0; i < rights.Length; i++)
+                Assert.Equal(new[] { rights[i][3] }, PurchaseReportTests.Menu(modules[i], rights[i][2], new CrmClientTests.Context()));
         }
 
         [Fact]
