@@ -301,8 +301,8 @@ END //
 
 -- SystemDao.GetUserOrdersAuth (from GetMyWorkInfo): exec CRMpGet_OrderMenuPopeDom uid
 -- → OrderName (the bill names BuildMyWorkRow matches), EditAuth, AuditAuth, SearchAuth (1/0).
--- The bill forms' rights are not in MenuPopedom yet, so an administrator (IsAdmin 1) has all
--- of them and anyone else none.
+-- It looks at the administrator's flag only, not at the bill forms' rights in MenuPopedom: an
+-- administrator (IsAdmin 1) has all of them and anyone else none.
 CREATE PROCEDURE CRMpGet_OrderMenuPopeDom(IN UserID BIGINT)
 BEGIN
   DECLARE a INT;
