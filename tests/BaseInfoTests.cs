@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -45,18 +46,23 @@ namespace Tests
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
+        // The 基础信息 menu's entries, as the main window registers them.
+        static List<ToolBase> Menu(CrmClientTests.Context context)
+        {
+            var manager = new FlexToolbarsManager();
+            manager.Toolbars.Add(new UltraToolbar("MenuBar") { IsMainMenuBar = true });
+            var module = new BaseInfoModule();
+            module.Initial(context);
+            module.RegisterMenu(manager);
+            return ((PopupMenuTool)manager.Toolbars["MenuBar"].Tools["MainMenu_基础信息(&B)"]).Tools.Cast<ToolBase>().ToList();
+        }
+
         [Fact]
         public void BaseInfoMenuOpensGoodsContactUnitsAndWarehousesWithTheirData()
         {
             Admin();
-            var manager = new FlexToolbarsManager();
-            manager.Toolbars.Add(new UltraToolbar("MenuBar") { IsMainMenuBar = true });
             var context = new CrmClientTests.Context();
-            var module = new BaseInfoModule();
-            module.Initial(context);
-            module.RegisterMenu(manager);
-
-            var entries = ((PopupMenuTool)manager.Toolbars["MenuBar"].Tools["MainMenu_基础信息(&B)"]).Tools.Cast<ToolBase>().ToList();
+            var entries = Menu(context);
             Assert.Equal(new[] { "商品品项", "往来单位", "仓库信息" }, entries.Select(t => t.SharedProps.Caption));
 
             MenuHelper.AllAuthMenuFuc[entries[0].Key](null, null);
@@ -67,6 +73,38 @@ namespace Tests
             Assert.Equal(new[] { "供货单位", "分销客户", "下游售点" }, kinds);
             MenuHelper.AllAuthMenuFuc[entries[2].Key](null, null);
             Assert.Contains(Field<List<WareHouseInfo>>(context.Shown, "list"), w => w.CName == "总仓");
+        }
+
+        [Fact]
+        public void AGoodsRowRightClickedUnderTheFilterRowIsTheOneItsMenuEdits()
+        {
+            Admin();
+            var context = new CrmClientTests.Context();
+            MenuHelper.AllAuthMenuFuc[Menu(context)[0].Key](null, null);
+            var form = (FrmGoods)context.Shown;
+            form.Show();
+            FlexDataGridView grid = form.dgvGoods;
+            DataGridView rows = grid.Controls.OfType<DataGridView>().Single(); // below the filter row
+            Rectangle second = rows.GetRowDisplayRectangle(1, false);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(rows, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, second.Y + second.Height / 2, 0) });
+            Application.DoEvents();
+
+            string edited = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                timer.Stop();
+                edited = Field<FlexTextBox>(dialog, "TxtCommodityCode").Text;
+                dialog.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<ContextMenuStrip>(form, "contextMenuStrip2"),
+                new object[] { new ToolStripItemClickedEventArgs(Field<ToolStripMenuItem>(form, "miEditGood")) });
+            Assert.Equal(((CommodityInfo)grid.Rows[1].ListObject).CommodityCode, edited);
+            form.Close();
         }
 
         [Fact]

@@ -1151,9 +1151,11 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 finally { rehiding = false; }
             };
+            // The view's mouse events reach the grid's code in the grid's coordinates (a filter row puts the view lower).
+            Func<MouseEventArgs, MouseEventArgs> at = e => new MouseEventArgs(e.Button, e.Clicks, e.X + view.Left, e.Y + view.Top, e.Delta);
             view.MouseClick += (s, e) =>
             {
-                OnMouseClick(e);
+                OnMouseClick(at(e));
                 if (view.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.TopLeftHeader
                     && DisplayLayout.Override.RowSelectorHeaderStyle == RowSelectorHeaderStyle.ColumnChooserButton)
                     OnBeforeColumnChooserDisplayed(new BeforeColumnChooserDisplayedEventArgs());
@@ -1164,10 +1166,10 @@ namespace Infragistics.Win.UltraWinGrid
             view.Click += (s, e) => OnClick(e);
             view.DoubleClick += (s, e) => OnDoubleClick(e);
             // A right click selects the cell under it first; the grid's code sees the press after that.
-            view.MouseDown += (s, e) => { if (e.Button == MouseButtons.Right) BeginInvoke((Action)(() => OnMouseDown(e))); else OnMouseDown(e); };
-            view.MouseUp += (s, e) => OnMouseUp(e);
-            view.MouseMove += (s, e) => OnMouseMove(e);
-            view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
+            view.MouseDown += (s, e) => { e = at(e); if (e.Button == MouseButtons.Right) BeginInvoke((Action)(() => OnMouseDown(e))); else OnMouseDown(e); };
+            view.MouseUp += (s, e) => OnMouseUp(at(e));
+            view.MouseMove += (s, e) => OnMouseMove(at(e));
+            view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(at(e));
             view.CellPainting += PaintExpandedRowCell;
             view.Paint += (s, e) => { PlaceChildGrids(); PlaceFilterBoxes(); };
         }
