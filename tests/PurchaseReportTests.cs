@@ -169,6 +169,27 @@ namespace Tests
         }
 
         [Fact]
+        public void CountingBillSearchQueriesTheStateItShowsAfterItsListWasClosedWithEscape()
+        {
+            var form = new CheckBillSearch();
+            form.Show();
+            Get<FlexComboBox>(form, "flexComboBox3").Value = BillStatusType.编辑;
+            var states = (ComboBox)Get<FlexComboBox>(form, "flexComboBox3").Controls[0];
+            states.DroppedDown = true;
+            foreach (int key in new[] { 0x100, 0x102, 0x101 }) // Escape down, its character, up
+            {
+                Message m = Message.Create(states.Handle, key, (IntPtr)Keys.Escape, IntPtr.Zero);
+                states.WindowTarget.OnMessage(ref m);
+            }
+            Click(form, "flexButton3_Click");
+            List<CountingBillInfo> bills = Rows<CountingBillInfo>(form);
+            Assert.Equal(Convert.ToInt32(Db.Scalar("select count(*) from CountingBill where BillStatus = 1 and BillDate >= @0",
+                DateTime.Today.AddDays(1 - DateTime.Today.Day))), bills.Count);
+            Assert.All(bills, b => Assert.Equal(BillStatusType.编辑, b.BillStatus));
+            form.Close();
+        }
+
+        [Fact]
         public void FrozenOrdersAreFoundByServiceAreaAndCodeOpenedAsTheOrderAndUnfrozen()
         {
             DatabaseHelper.ExecSql("insert into FranchiserBlockS (SellOrderID, BlockReason) select ObjectID, '超出信用额度' from SellOrder where BillCode like '%9005'");

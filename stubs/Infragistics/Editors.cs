@@ -245,7 +245,9 @@ namespace Infragistics.Win.UltraWinEditors
             combo.TextChanged += (s, e) => OnTextChanged(e);
             combo.KeyDown += (s, e) => OnKeyDown(e);
             combo.KeyUp += (s, e) => OnKeyUp(e);
-            combo.KeyPress += (s, e) => OnKeyPress(e);
+            // Mono's combo lets go of its item, unseen, on any key its text box gets: Escape and Enter, which type
+            // nothing, don't reach it, and the combo keeps the item it shows.
+            combo.KeyPress += (s, e) => { OnKeyPress(e); if (e.KeyChar == (char)Keys.Escape || e.KeyChar == (char)Keys.Enter) e.Handled = true; };
         }
 
         public event EventHandler ValueChanged;
