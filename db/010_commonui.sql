@@ -356,30 +356,36 @@ BEGIN
   END IF;
 END //
 
--- exec CRM_BillCode_OccupySerialNO 'Identify', uid → the next code, taken (LastBillHead and
--- LastSerialNO move on; ModifyDate stays, so ReceiptSet's edits are not refused); '' when no rule.
-CREATE PROCEDURE CRM_BillCode_OccupySerialNO(IN p_Identify VARCHAR(50), IN p_UserID BIGINT)
+-- Takes the next code of bill p_Identify's rule into p_Code (LastBillHead and LastSerialNO move on; ModifyDate
+-- stays, so ReceiptSet's edits are not refused); p_Code stays as given when the bill has no rule with a serial
+-- number. The rule's row stays locked until the caller's transaction ends, which also gives the serial back.
+CREATE PROCEDURE BillCodeOccupy(IN p_Identify VARCHAR(50), IN p_UserID BIGINT, INOUT p_Code VARCHAR(200))
 BEGIN
   DECLARE v_id BIGINT;
   DECLARE v_last VARCHAR(100);
   DECLARE v_no BIGINT;
   DECLARE v_len INT;
   DECLARE v_head VARCHAR(200);
-  START TRANSACTION;
   SELECT ObjectID, LastBillHead, LastSerialNO INTO v_id, v_last, v_no
     FROM BillCode WHERE Identify = p_Identify ORDER BY ObjectID LIMIT 1 FOR UPDATE;
   SELECT MAX(Length) INTO v_len FROM BillCodeDetail WHERE CodeID = v_id AND BType = '流水号';
-  IF v_id IS NULL OR v_len IS NULL THEN
-    COMMIT;
-    SELECT '';
-  ELSE
+  IF v_id IS NOT NULL AND v_len IS NOT NULL THEN
     SET v_head = BillCodeHead(v_id);
     IF v_head <> IFNULL(v_last, '') THEN SET v_no = 0; END IF;
     SET v_no = IFNULL(v_no, 0) + 1;
     UPDATE BillCode SET LastBillHead = v_head, LastSerialNO = v_no WHERE ObjectID = v_id;
-    COMMIT;
-    SELECT CONCAT(v_head, IF(CHAR_LENGTH(v_no) >= v_len, CAST(v_no AS CHAR), LPAD(v_no, v_len, '0')));
+    SET p_Code = CONCAT(v_head, IF(CHAR_LENGTH(v_no) >= v_len, CAST(v_no AS CHAR), LPAD(v_no, v_len, '0')));
   END IF;
+END //
+
+-- exec CRM_BillCode_OccupySerialNO 'Identify', uid → the next code, taken; '' when no rule.
+CREATE PROCEDURE CRM_BillCode_OccupySerialNO(IN p_Identify VARCHAR(50), IN p_UserID BIGINT)
+BEGIN
+  DECLARE v_code VARCHAR(200) DEFAULT '';
+  START TRANSACTION;
+  CALL BillCodeOccupy(p_Identify, p_UserID, v_code);
+  COMMIT;
+  SELECT v_code;
 END //
 
 -- ---------------------------------------------------------------- RouteInfoDAO, DisplayRouteDAO

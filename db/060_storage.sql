@@ -681,7 +681,8 @@ BEGIN
    ORDER BY c.CommodityCode, i.BatchNumber;
 END //
 
--- exec CRM_CountingBill_Save ObjectID (0: new), 'code', 'date', WareHouseID, 'count type', 'count com',
+-- exec CRM_CountingBill_Save ObjectID (0: new), 'code' (a new bill's: the form's preview of 盘点单's rule, whose
+-- next code is taken and stored; '' or taken: the next PDyyyyMMddnnn), 'date', WareHouseID, 'count type', 'count com',
 -- 'description', 'principal', uid, 'lines' (CommodityID, BatchNumber, AccountAmount, ActualAmount1..6,
 -- ActualAmountTitle1..6, Price, Memo) → the bill's ID; -1 no such bill, -2 audited already.
 CREATE PROCEDURE CRM_CountingBill_Save(IN p_ObjectID BIGINT, IN p_BillCode VARCHAR(50), IN p_BillDate DATETIME, IN p_WareHouseID BIGINT,
@@ -695,6 +696,8 @@ main: BEGIN
     IF v_status IS NULL THEN SELECT -1; LEAVE main; END IF;
     IF v_status = 2 THEN SELECT -2; LEAVE main; END IF;
   END IF;
+  START TRANSACTION;
+  IF v_id = 0 AND IFNULL(p_BillCode, '') <> '' THEN CALL BillCodeOccupy('盘点单', p_UserID, p_BillCode); END IF;
   IF IFNULL(p_BillCode, '') = '' OR EXISTS (SELECT 1 FROM CountingBill WHERE BillCode = p_BillCode AND ObjectID <> v_id) THEN
     SET p_BillCode = StorageBillCode('PD', p_BillDate);
   END IF;
@@ -714,6 +717,7 @@ main: BEGIN
   SELECT v_id, f1, IFNULL(f2, ''), IFNULL(f3, 0), IFNULL(f4, 0), IFNULL(f5, 0), IFNULL(f6, 0), IFNULL(f7, 0), IFNULL(f8, 0), IFNULL(f9, 0),
          f10, f11, f12, f13, f14, f15, IFNULL(f16, 0), f17 FROM tmp_rows ORDER BY RowNo;
   DROP TEMPORARY TABLE tmp_rows;
+  COMMIT;
   SELECT v_id;
 END //
 

@@ -413,7 +413,8 @@ main: BEGIN
   SET p_Result = 0;
 END //
 
--- exec CRM_DeliverBill_Add 'code' ('': the next FHyyyyMMddnnn), 'description', BusinessManID, 'BusinessMan',
+-- exec CRM_DeliverBill_Add 'code' (the form's preview of 订单发货's rule: the rule's next code is taken and stored,
+-- or the code as given when there is no rule; '': the next FHyyyyMMddnnn), 'description', BusinessManID, 'BusinessMan',
 -- PrincipalID, 'Principal', uid, FranchiserID, AccountID, 'rows', audit (1: audit at once) → the new bill's
 -- ID; -2 failed, -3 an order line has nothing left to send, -4 stock short, -5 order cancelled,
 -- -6 order frozen, -7 order voided (nothing is stored then).
@@ -432,11 +433,13 @@ main: BEGIN
               WHERE od.SellAmount - od.SendedAmount - od.CancelAmount <= 0) THEN SELECT -3; LEAVE main; END IF;
   SET v_r = SalesOrderRefusal();
   IF v_r < 0 THEN SELECT v_r; LEAVE main; END IF;
+  START TRANSACTION;
   IF IFNULL(p_BillCode, '') = '' THEN
     SET p_BillCode = CONCAT('FH', DATE_FORMAT(NOW(), '%Y%m%d'), LPAD(1 + (SELECT COUNT(*) FROM DeliverBill
                        WHERE BillCode LIKE CONCAT('FH', DATE_FORMAT(NOW(), '%Y%m%d'), '%')), 3, '0'));
+  ELSE
+    CALL BillCodeOccupy('订单发货', p_UserID, p_BillCode);
   END IF;
-  START TRANSACTION;
   INSERT INTO DeliverBill (BillCode, BillDate, BillStatus, BusinessManID, BusinessMan, Description, PrincipalID, Principal,
                            CreateUserID, ModifyUserID, FranchiserID, AccountID)
   VALUES (p_BillCode, NOW(), 1, IFNULL(p_BusinessManID, 0), p_BusinessMan, p_Description, IFNULL(p_PrincipalID, 0), p_Principal,

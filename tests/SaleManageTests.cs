@@ -166,6 +166,30 @@ namespace Tests
         }
 
         [Fact]
+        public void TwoDeliveryBillsInARowTakeSuccessiveCodesOfTheirRuleAndBothAudit()
+        {
+            var form = new DeliverBillForm();
+            form.Show();
+            var grid = (UltraGrid)Member(form, "grid");
+            var code = (FlexTextBox)Member(form, "TxtBillCode");
+            var codes = new List<string>();
+            for (int i = 0; i < 2; i++)
+            {
+                Member(form, "BtnAddToolClick");
+                string shown = code.Text;
+                Answering(() => ClickButton(grid, 0, "BillCode"));
+                Answering(() => ClickButton(grid, 0, "FactAmount"));
+                Assert.Contains("审核成功！", Answering(() => Member(form, "BtnCommitToolClick")));
+                Assert.Equal(shown, code.Text);
+                Assert.Equal(code.Text, Db.Scalar("select BillCode from DeliverBill where BillStatus = 2 and ObjectID = @0", Member(form, "CurrentBillObjectID")));
+                codes.Add(code.Text);
+            }
+            long last = Convert.ToInt64(Db.Scalar("select LastSerialNO from BillCode where Identify = @0", "订单发货"));
+            string head = "FH" + DateTime.Now.ToString("yyyyMM");
+            Assert.Equal(new[] { head + (last - 1).ToString("0000"), head + last.ToString("0000") }, codes);
+        }
+
+        [Fact]
         public void QuantityDetailKeepsItsGridLayoutWhenItSpreadsAndResetsTheAmount()
         {
             var months = new List<DataListProduct> { new DataListProduct { ProductionDate = "2026-09", SellAmount = 235.0000m }, new DataListProduct { ProductionDate = "2026-11", SellAmount = 20.0000m } };
