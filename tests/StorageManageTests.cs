@@ -2,13 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using CommonUI.Authorization;
+using CommonUI.BaseForm;
 using CommonUI.Common;
 using CommonUI.DAO;
 using CommonUI.Model;
 using DBLibrary;
 using FlexGUI.Common;
+using Infragistics.Win.UltraWinToolbars;
+using StorageManage;
 using StorageManage.DAO;
+using StorageManage.Forms;
 using StorageManage.Model;
 using Xunit;
 
@@ -217,6 +223,49 @@ namespace Tests
             Assert.Equal(BillType.调拨入库, receipt.BillType);
             Assert.Equal(transfer.InWarehouseID, receipt.WarehouseID);
             Assert.Equal(transfer.Detail[0].AllotAmount, receipt.Details[0].Amount);
+        }
+
+        [Fact]
+        public void AUserOpensAListedBillOfAWarehouseNotInHisListWhole()
+        {
+            // clerk holds no warehouse in 数据权限, as seeded
+            UserInfo clerk = UserInfoDAO.CheckUserGetServerIP("clerk", "clerk", "", "");
+            UserInfoDAO.GetDataPopedomList(clerk);
+            clerk.CurrentSvcTime = DateTime.Now; // as the login leaves it
+            clerk.StartUpTimesWhenLogin = Environment.TickCount;
+            AuthHelper.currentUser = clerk;
+            StorageManageModule._context = new CrmClientTests.Context();
+            SystemInfoTests.CopyGridFields("GridStockLose.xml", "GridStockSpill.xml", "PanDianGrid.xml", "CountingBillExNew.xml");
+            Action<BaseBillForm, string> click = (bills, key) => typeof(BaseBillForm).GetMethod("flexToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(bills, new object[] { null, new ToolClickEventArgs(new ButtonTool(key)) });
+            // 库房报损单 (the warehouse combo's value went back as null) and 库房报溢单 (its columns asked the combo's item)
+            foreach (InOutBillBaseForm form in new InOutBillBaseForm[] { new StockLoseForm(), new StockSpillForm() })
+            {
+                form.Show();
+                click(form, "btnFirst");
+                WareHouseBillInfo stored = BillDao.GetWareHouseBillByObjectID(form.BillList[0], null), shown = (WareHouseBillInfo)form.BindItem;
+                Assert.DoesNotContain(WareHouseDAO.GetAuthWareHouse(clerk), w => w.ObjectID == stored.WarehouseID);
+                Func<string, string> text = name => ((Control)typeof(InOutBillBaseForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Text;
+                Assert.Equal(stored.BillCode, text("TxtBillCode"));
+                Assert.Equal(stored.BillStatus.ToString(), text("TxtBillState"));
+                Assert.Equal(stored.Principal, text("TxtOperator"));
+                Assert.Equal(stored.WarehouseID, shown.WarehouseID);
+                Assert.NotEmpty(shown.Details);
+                Assert.Equal(stored.Details.Count, shown.Details.Count);
+                form.Close();
+            }
+
+            // 库存盘点单, each bill from 第一张 on (the unaudited ones asked the warehouse's batch flag of no item)
+            var counting = new CountingBillForm();
+            counting.Show();
+            for (int i = 0; i < counting.BillList.Count; i++)
+            {
+                click(counting, i == 0 ? "btnFirst" : "btnNext");
+                var bill = (CountingBillInfo)counting.BindItem;
+                Assert.Equal(Db.Scalar("select BillCode from CountingBill where ObjectID = @0", counting.BillList[i]), bill.BillCode);
+                Assert.Equal(SysConvert.TryToInt64(Db.Scalar("select WareHouseID from CountingBill where ObjectID = @0", counting.BillList[i])), bill.WareHouseID);
+            }
+            counting.Close();
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -314,7 +315,7 @@ namespace Tests
             Assert.Equal("请及时发货", Get(((IList)Call(rules, "GetTimeAndMessageSetParm"))[0], "ControlParam2"));
         }
 
-        static void CopyGridFields(params string[] files)
+        internal static void CopyGridFields(params string[] files)
         {
             string fields = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GridFields");
             Directory.CreateDirectory(fields);
@@ -336,7 +337,19 @@ namespace Tests
                 new[] { "基础信息模块", "商品品项查看", "基础信息(&B)", "BaseInfo.Forms.FrmGoods" },
                 new[] { "库存管理模块", "库房报损查看", "库存管理(&S)", "StorageManage.Forms.StockLoseForm" },
                 new[] { "销售管理模块", "销售退货查看", "销售管理(&X)", "SaleManage.Forms.SellReturnForm" },
-                new[] { "报表管理模块", "商品销售排行查询", "报表管理(&R)", "Report.Forms.SaleGoodsList" } };
+                new[] { "报表管理模块", "销售月报查询", "报表管理(&R)", "Report.Forms.SaleMonthReport" } };
+            // the scroll bar's thumb dragged to the end shows the last module's last right
+            var bar = grid.Controls.OfType<VScrollBar>().Single();
+            bar.Value = bar.Maximum - bar.LargeChange + 1;
+            Application.DoEvents();
+            var views = new List<DataGridView>();
+            Action<Control> find = null;
+            find = c => { foreach (Control child in c.Controls) { if (child is DataGridView) views.Add((DataGridView)child); find(child); } };
+            find(grid);
+            var lastView = views.Single(v => v.Rows.Cast<DataGridViewRow>().Any(r => ((MenuPopedomInfo)r.DataBoundItem).MenuName == "销售月报查询"));
+            var lastRow = lastView.Rows.Cast<DataGridViewRow>().Single(r => ((MenuPopedomInfo)r.DataBoundItem).MenuName == "销售月报查询");
+            Rectangle shown = grid.RectangleToScreen(grid.ClientRectangle), last = lastView.RectangleToScreen(lastView.GetRowDisplayRectangle(lastRow.Index, false));
+            Assert.True(lastView.Visible && last.Height > 0 && last.Top >= shown.Top && last.Bottom <= shown.Bottom, last + " outside " + shown);
             foreach (string[] right in rights)
             {
                 var module = grid.Rows.Single(r => ((MenuPopedomInfo)r.ListObject).MenuName == right[0]);

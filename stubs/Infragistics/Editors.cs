@@ -234,6 +234,9 @@ namespace Infragistics.Win.UltraWinEditors
     {
         readonly ComboBox combo = new ComboBox { Dock = DockStyle.Fill };
         DropDownStyle dropDownStyle;
+        // A Value that no item holds (a bill's warehouse the user may not choose) stays the Value until the user picks or types.
+        object unlisted;
+        bool settingValue;
 
         public UltraComboEditor()
         {
@@ -241,8 +244,8 @@ namespace Infragistics.Win.UltraWinEditors
             Size = new Size(144, combo.PreferredHeight);
             Items = new ValueListItemsCollection(combo.Items, Wrap);
             combo.DropDown += (s, e) => { var c = new CancelEventArgs(); BeforeDropDown?.Invoke(this, c); if (c.Cancel) combo.DroppedDown = false; };
-            combo.SelectedIndexChanged += (s, e) => { SelectionChanged?.Invoke(this, e); ValueChanged?.Invoke(this, e); };
-            combo.TextChanged += (s, e) => OnTextChanged(e);
+            combo.SelectedIndexChanged += (s, e) => { if (!settingValue) unlisted = null; SelectionChanged?.Invoke(this, e); ValueChanged?.Invoke(this, e); };
+            combo.TextChanged += (s, e) => { if (!settingValue) unlisted = null; OnTextChanged(e); };
             combo.KeyDown += (s, e) => OnKeyDown(e);
             combo.KeyUp += (s, e) => OnKeyUp(e);
             // Mono's combo lets go of its item, unseen, on any key its text box gets: Escape and Enter, which type
@@ -274,6 +277,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
             get
             {
+                if (unlisted != null && combo.SelectedIndex < 0) return unlisted;
                 if (combo.DataSource != null) return string.IsNullOrEmpty(combo.ValueMember) ? combo.SelectedItem : combo.SelectedValue;
                 var item = combo.SelectedItem as ValueListItem;
                 if (item != null) return item.DataValue;
@@ -281,18 +285,26 @@ namespace Infragistics.Win.UltraWinEditors
             }
             set
             {
-                if (combo.DataSource != null)
-                {
-                    if (value == null) combo.SelectedIndex = -1;
-                    else if (string.IsNullOrEmpty(combo.ValueMember)) combo.SelectedItem = value;
-                    else combo.SelectedValue = value;
-                    return;
-                }
-                for (int i = 0; i < combo.Items.Count; i++)
-                    if (Equals(((ValueListItem)combo.Items[i]).DataValue, value)) { combo.SelectedIndex = i; return; }
-                combo.SelectedIndex = -1;
-                if (value != null && combo.DropDownStyle == ComboBoxStyle.DropDown) combo.Text = value.ToString();
+                unlisted = value;
+                settingValue = true;
+                try { SetValue(value); }
+                finally { settingValue = false; }
+                if (combo.SelectedIndex >= 0) unlisted = null;
             }
+        }
+        void SetValue(object value)
+        {
+            if (combo.DataSource != null)
+            {
+                if (value == null) combo.SelectedIndex = -1;
+                else if (string.IsNullOrEmpty(combo.ValueMember)) combo.SelectedItem = value;
+                else combo.SelectedValue = value;
+                return;
+            }
+            for (int i = 0; i < combo.Items.Count; i++)
+                if (Equals(((ValueListItem)combo.Items[i]).DataValue, value)) { combo.SelectedIndex = i; return; }
+            combo.SelectedIndex = -1;
+            if (value != null && combo.DropDownStyle == ComboBoxStyle.DropDown) combo.Text = value.ToString();
         }
         public override string Text { get { return combo.Text; } set { combo.Text = value; } }
         public DropDownStyle DropDownStyle

@@ -944,6 +944,11 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool NoBindingContext;
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e) { UserAddedRow?.Invoke(); }
         public override BindingContext BindingContext { get { return NoBindingContext ? null : base.BindingContext; } set { base.BindingContext = value; } }
+        // The wheel, where the grid moves the view itself (Wheel true). It reaches the focused control: a click
+        // gives the view the focus (Mono's doesn't take it while no form is active, as after a message box).
+        internal Func<int, bool> Wheel;
+        protected override void OnMouseWheel(MouseEventArgs e) { if (Wheel == null || !Wheel(e.Delta)) base.OnMouseWheel(e); }
+        protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); if (!ContainsFocus) Focus(); }
     }
 
     public class UltraGrid : UltraGridBase
@@ -966,6 +971,9 @@ namespace Infragistics.Win.UltraWinGrid
         object cancelledValue;
         readonly HashSet<DataGridViewRow> dirtyRows = new HashSet<DataGridViewRow>();
         readonly List<UltraGrid> childGrids = new List<UltraGrid>();
+        // Mono's view shows whole rows from its top one, so rows made tall by their child rows can't all be scrolled to:
+        // while child rows show, the view is as tall as all its rows and moves under this scroll bar, by pixels.
+        VScrollBar rowsBar;
         // The item added for the new-line row, until its row is left or the grid's data committed.
         object newLineItem;
         bool newLineTouched;
@@ -1171,7 +1179,9 @@ namespace Infragistics.Win.UltraWinGrid
             view.MouseMove += (s, e) => OnMouseMove(at(e));
             view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(at(e));
             view.CellPainting += PaintExpandedRowCell;
-            view.Paint += (s, e) => { PlaceChildGrids(); PlaceFilterBoxes(); };
+            view.Paint += (s, e) => { PlaceChildGrids(); PlaceFilterBoxes(); PlaceRows(); };
+            view.Wheel = ScrollRows;
+            Resize += (s, e) => PlaceRows();
         }
 
         public event InitializeLayoutEventHandler InitializeLayout;
@@ -1749,12 +1759,54 @@ namespace Infragistics.Win.UltraWinGrid
                 if (vr.Height != height) Quietly(() => vr.Height = height);
             }
             PlaceChildGrids();
+            PlaceRows();
+        }
+
+        void PlaceRows()
+        {
+            bool tall = childGrids.Count > 0;
+            if (rowsBar == null)
+            {
+                if (!tall) return;
+                rowsBar = new VScrollBar { Dock = DockStyle.Right, Visible = false };
+                rowsBar.ValueChanged += (s, e) => PlaceRows();
+                Controls.Add(rowsBar);
+            }
+            if (rowsBar.Visible != tall)
+            {
+                rowsBar.Visible = tall;
+                view.ScrollBars = tall ? ScrollBars.Horizontal : ScrollBars.Both;
+                view.Dock = tall ? DockStyle.None : DockStyle.Fill;
+                if (filterRow != null) filterRow.BringToFront();
+            }
+            if (!tall) return;
+            int top = filterRow != null && filterRow.Visible ? filterRow.Bottom : 0, room = Math.Max(1, ClientSize.Height - top), width = ClientSize.Width - rowsBar.Width;
+            int height = (view.ColumnHeadersVisible ? view.ColumnHeadersHeight : 0) + view.Rows.GetRowsHeight(DataGridViewElementStates.Visible) + 2;
+            if ((view.RowHeadersVisible ? view.RowHeadersWidth : 0) + view.Columns.GetColumnsWidth(DataGridViewElementStates.Visible) > width)
+                height += SystemInformation.HorizontalScrollBarHeight;
+            rowsBar.Enabled = height > room;
+            rowsBar.LargeChange = room;
+            rowsBar.SmallChange = view.RowTemplate.Height;
+            rowsBar.Maximum = Math.Max(height, room) - 1;
+            int value = Math.Min(rowsBar.Value, Math.Max(0, height - room));
+            if (rowsBar.Value != value) { rowsBar.Value = value; return; }
+            var bounds = new Rectangle(0, top - value, width, Math.Max(height, room));
+            if (view.Bounds != bounds) view.Bounds = bounds;
+        }
+
+        // The wheel over the view or its child rows: three rows a notch.
+        bool ScrollRows(int delta)
+        {
+            if (rowsBar == null || !rowsBar.Visible) return false;
+            rowsBar.Value = Math.Max(0, Math.Min(rowsBar.Maximum - rowsBar.LargeChange + 1, rowsBar.Value - delta / 120 * 3 * view.RowTemplate.Height));
+            return true;
         }
 
         UltraGrid CreateChildGrid(UltraGridRow row, UltraGridBand band)
         {
             var child = new UltraGrid { childBand = band, Visible = false };
             child.view.ScrollBars = ScrollBars.None;
+            child.view.Wheel = ScrollRows;
             child.DisplayLayout.Override.RowSelectors = DefaultableBoolean.False;
             child.DisplayLayout.Override.AllowUpdate = Resolve(band, x => x.AllowUpdate, DisplayLayout);
             view.Controls.Add(child);

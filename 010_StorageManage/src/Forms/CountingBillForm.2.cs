@@ -715,10 +715,10 @@ namespace StorageManage.Forms
             //单据已生效且无明细数据时或（已生效）盘点方式为静态已库房盘点单参数为准
             if (!(CountingBill.BillStatus == BillStatusType.已审核))
             {
-                // Reading BatchFlag assumes the selected item holds a WareHouseInfo. For
+                // The warehouse as DataBinding took it (none when the user may not choose it). For
                 // warehouses with BatchFlag 0, a dynamic count type is locked and any other type
                 // stays editable. Approved bills (toapprove) are left as they were set.
-                if ((CboStorage.SelectedItem.ListObject as WareHouseInfo).BatchFlag == 0)
+                if (selectware.BatchFlag == 0)
                 {
                     if (CboCountType.Text == BillCountType.Dynamic.ToString())
                     {

@@ -86,12 +86,11 @@ namespace StorageManage.Forms
         /// </summary>
         protected override void IsDisplayCol()
         {
-            // Needs a selected item whose ListObject is a WareHouseInfo; otherwise the cast gives
-            // null and the property access throws.
-            if ((CobStorage1.SelectedItem.ListObject as WareHouseInfo).BatchFlag == 1)
+            // The warehouse selected in CobStorage1 (none when the bill's isn't in the user's list).
+            if (BatchFlagBool)
             {
                 grid.DisplayLayout.Bands[0].Columns["BatchNumber"].Hidden = false;
-                if ((CobStorage1.SelectedItem.ListObject as WareHouseInfo).QualityFlag == 1)
+                if (QualityFlagBool)
                 {
                     this.grid.DisplayLayout.Bands[0].Columns["ProductDateTime"].Hidden = false;
                     this.grid.DisplayLayout.Bands[0].Columns["QualityAss"].Hidden = false;

@@ -77,11 +77,11 @@ namespace StorageManage.Forms
 
         /// <summary>
         /// Column visibility follows the selected warehouse: flag value 1 shows the columns, any
-        /// other value hides them. Assumes a WareHouseInfo item is selected.
+        /// other value (or no warehouse selected) hides them.
         /// </summary>
         protected override void IsDisplayCol()
         {
-            if ((((CobStorage1).SelectedItem.ListObject as WareHouseInfo).BatchFlag) == 1)
+            if (BatchFlagBool)
             {
                 this.grid.DisplayLayout.Bands[0].Columns["BatchNumber"].Hidden = false;
                 // Batch number is picked from a list rather than typed when batches are tracked.
@@ -93,7 +93,7 @@ namespace StorageManage.Forms
             }
 
 
-            if ((((CobStorage1).SelectedItem.ListObject as WareHouseInfo).QualityFlag) == 1)
+            if (QualityFlagBool)
             {
                 this.grid.DisplayLayout.Bands[0].Columns["ProductDateTime"].Hidden = false;
                 this.grid.DisplayLayout.Bands[0].Columns["QualityAss"].Hidden = false;

@@ -84,14 +84,14 @@ namespace StorageManage.Forms
 
         protected override void IsDisplayCol()
         {
-            // Assumes a WareHouseInfo is selected in CobStorage1; an empty or other selection
-            // makes the cast null and throws here. Only a flag of exactly 1 counts as on.
-            if (((this.CobStorage1.SelectedItem.ListObject as WareHouseInfo).BatchFlag == 1))
+            // The warehouse selected in CobStorage1 (none when the bill's isn't in the user's list).
+            // Only a flag of exactly 1 counts as on.
+            if (BatchFlagBool)
             {
                 this.grid.DisplayLayout.Bands[0].Columns["BatchNumber"].Hidden = false;
                 // Shelf-life columns appear only when the warehouse has both batch and quality
                 // flags on; quality without batch still hides them.
-                if (((this.CobStorage1.SelectedItem.ListObject as WareHouseInfo).QualityFlag == 1))
+                if (QualityFlagBool)
                 {
                     this.grid.DisplayLayout.Bands[0].Columns["ProductDateTime"].Hidden = false;
                     this.grid.DisplayLayout.Bands[0].Columns["QualityAss"].Hidden = false;
