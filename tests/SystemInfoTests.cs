@@ -342,11 +342,7 @@ namespace Tests
             var bar = grid.Controls.OfType<VScrollBar>().Single();
             bar.Value = bar.Maximum - bar.LargeChange + 1;
             Application.DoEvents();
-            var views = new List<DataGridView>();
-            Action<Control> find = null;
-            find = c => { foreach (Control child in c.Controls) { if (child is DataGridView) views.Add((DataGridView)child); find(child); } };
-            find(grid);
-            var lastView = views.Single(v => v.Rows.Cast<DataGridViewRow>().Any(r => ((MenuPopedomInfo)r.DataBoundItem).MenuName == "销售月报查询"));
+            var lastView = SaleManageTests.All(grid).OfType<DataGridView>().Single(v => v.Rows.Cast<DataGridViewRow>().Any(r => ((MenuPopedomInfo)r.DataBoundItem).MenuName == "销售月报查询"));
             var lastRow = lastView.Rows.Cast<DataGridViewRow>().Single(r => ((MenuPopedomInfo)r.DataBoundItem).MenuName == "销售月报查询");
             Rectangle shown = grid.RectangleToScreen(grid.ClientRectangle), last = lastView.RectangleToScreen(lastView.GetRowDisplayRectangle(lastRow.Index, false));
             Assert.True(lastView.Visible && last.Height > 0 && last.Top >= shown.Top && last.Bottom <= shown.Bottom, last + " outside " + shown);
