@@ -74,6 +74,7 @@ namespace BaseInfo.Forms
             InitialChannelTree();
            
             _PublicNode = this.flexTreeView1.ActiveNode;
+            if (_PublicNode != null)
                 _PublicNode.Selected = true;
             DataBinding();
         }
@@ -99,11 +100,11 @@ namespace BaseInfo.Forms
                 // in the list is never shown.
                 if (info.PObjectID == -1)//先选出整理中的一级节点（顶节点）
                 {
-                    // Root nodes get no Key, unlike child nodes. Their key is therefore not an
-                    // ObjectID, and selecting a root gets whatever the conversion at the
-                    // AfterSelect handler makes of it.
+                    // Root nodes get their ObjectID as Key, like child nodes, so the AfterSelect
+                    // handler loads the selected category.
                     UltraTreeNode node = this.flexTreeView1.Nodes.Add(info.ObjectName);
                     node.Tag = info;
+                    node.Key = info.ObjectID.ToString();
                     AddNotes(node);
                     this.flexTreeView1.ExpandAll();
                 }
