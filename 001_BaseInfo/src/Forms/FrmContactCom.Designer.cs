@@ -932,6 +932,12 @@ namespace BaseInfo.Forms
             {
                 dStructure.Tag = 0;
             }
+            else if (publicnote.FullPath.StartsWith("往来单位\\分销客户"))
+            {
+                dStructure.Tag = 2;
+                FlexGUI.Service.MessageService.ShowWarningOK("分销客户暂不支持新增单位！");
+                return;
+            }
             else
             {
                 dStructure.Tag = 1;
@@ -1509,7 +1515,9 @@ namespace BaseInfo.Forms
                     }
                 case "编辑单位":
                     {
-                        if (dgvContactCom.Selected.Rows.Count == 0 && dgvContactCom.ActiveRow == null)
+                        if (dgvContactCom.ActiveRow == null && dgvContactCom.Selected.Rows.Count == 1)
+                            dgvContactCom.Selected.Rows[0].Activate();
+                        if (dgvContactCom.ActiveRow == null)
                         {
                             FlexGUI.Service.MessageService.ShowInformation("请选择一个往来单位进行编辑！");
                             return;
@@ -1775,6 +1783,7 @@ namespace BaseInfo.Forms
                     cust = CommonUI.DAO.ContactUnitDAO.GetContactUnitObjectID(sInfo.ObjectName);
                     list = CommonUI.DAO.ContactUnitDAO.GetContactUnitByClassID(cust, CommonUI.Authorization.AuthHelper.currentUser.ObjectID, CommonUI.Authorization.AuthHelper.currentUser);
                     int num = GetGridType();
+                    DataBinding();
                     SetGrid(num);
                 }
                 return;
