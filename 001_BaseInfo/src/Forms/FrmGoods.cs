@@ -618,26 +618,13 @@ namespace BaseInfo.Forms
             else
             {
                 Trvdatabind();
-                node = flexTreeView1.ActiveNode;
-                brand = "";
-                sort = "";
+                node = flexTreeView2.ActiveNode;
                 node.Selected = true;
-                if (node.Parent != null && node.Parent.Text == "商品")
-                {
-                    brand = node.Text.Trim();
-                }
+                // Custom classes load by ClassID, as flexTreeView2_AfterSelect does.
+                if (node.Text == "商品")
+                    list = CommodityDAO.GetAuthCommodity((IUserInfo)AuthHelper.currentUser);
                 else
-                {
-                    if (node.Text == "商品")
-                    {
-                        list = CommodityDAO.GetAuthCommodity((IUserInfo)AuthHelper.currentUser);
-                        DataBinding();
-                        return;
-                    }
-                    brand = node.Parent.Text.Trim();
-                    sort = node.Text.Trim();
-                }
-                list = BaseInfo.DAO.Commodity.GetCommodityByBrandSort(brand, sort, BaseInfoModule._context.CurrentUserID, BaseInfoModule._context.CurrentUser);
+                    list = BaseInfo.DAO.Commodity.GetCommodityByClassID((node.Tag as StructureInfo).ObjectID, AuthHelper.currentUser.ObjectID, AuthHelper.currentUser);
                 DataBinding();
             }
         }
@@ -650,6 +637,11 @@ namespace BaseInfo.Forms
             commodity = new CommodityInfo();
             if (flexTabControl1.ActiveTab.Key == "自定义分类")
             {
+                if (flexTreeView2.SelectedNodes.Count == 0)
+                {
+                    MessageService.ShowWarningOK("请选择一个分类！");
+                    return;
+                }
                 commodity.ClassID = (flexTreeView2.SelectedNodes[0].Tag as StructureInfo).ObjectID;
                 modify = new GoodsModify(commodity, EditState);
                 if (modify.ShowDialog() == DialogResult.OK)
