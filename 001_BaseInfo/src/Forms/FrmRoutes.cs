@@ -122,6 +122,9 @@ namespace BaseInfo.Forms
             if (row == null)
                 return;
             this.grid.ActiveRow = row;
+            // Double-clicks on a cell are handled by dgvUser_DoubleClickCell.
+            if (element.GetContext(typeof(UltraGridCell)) != null)
+                return;
             if (e.Button == System.Windows.Forms.MouseButtons.Left)//如果单击左键
             {
                 if (row.ListObject != null && row.Index >= 0 && !row.IsAddRow)//没有双击有空行的地方
