@@ -1437,6 +1437,8 @@ namespace BaseInfo.Forms.SubForms
             {
                 SetCity(SysConvert.TryToInt64(CboProvince.Value));
                 CboCity.Text = "";
+                CboCounty.DataSource = null;
+                CboCounty.Text = "";
             }
         }
 
