@@ -247,6 +247,7 @@ namespace BaseInfo.Forms.SubForms
                         {
                             list = ConvertStandardDAO.GetConvertStandardInfoByCommodityID(((CommodityInfo)BindItem).ObjectID);
                             DataBinding();
+                            return;
                         }
                         else
                         {
@@ -267,7 +268,8 @@ namespace BaseInfo.Forms.SubForms
                     {
                         ((ConvertStandardInfo)item.ListObject).CommodityID = ((CommodityInfo)BindItem).ObjectID;
                     }
-                    result2 = ConvertStandardDAO.AddConvertStandard((ConvertStandardInfo)item.ListObject);
+                    if (((ConvertStandardInfo)item.ListObject).CommodityID > 0)
+                        result2 = ConvertStandardDAO.AddConvertStandard((ConvertStandardInfo)item.ListObject);
                     if (result2 > 0)
                         n1++;
                 }
