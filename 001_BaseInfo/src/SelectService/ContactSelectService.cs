@@ -17,6 +17,7 @@ namespace BaseInfo.SelectService
         private string _ChName = "往来单位";
         private string _ChNameb = "往来单位";
         private static ContactSelectDialog dig = null;
+        private static bool digSellModel = false;
         private static ContactSelectDialog blurrydig = null;
         public string ChName
         {
@@ -44,11 +45,11 @@ namespace BaseInfo.SelectService
 
         public object SelectSingleItem()
         {
-            // The dialog is rebuilt only when none exists or its form's ChName differs from this
-            // service's ChName. IsSellModel is read only while building, so changing it alone does
-            // not rebuild.
-            if (dig == null || _ChName != (dig.frm as FrmContactCom).ChName)
+            // The dialog is rebuilt only when none exists, its form's ChName differs from this
+            // service's ChName, or it was built with a different IsSellModel.
+            if (dig == null || _ChName != (dig.frm as FrmContactCom).ChName || digSellModel != IsSellModel)
             {
+                digSellModel = IsSellModel;
                 if (IsSellModel)
                 {
                     dig = new ContactSelectDialog(false, ChName, IsSellModel);
