@@ -73,6 +73,7 @@ namespace BaseInfo.SelectService.SelectDialog
                 }
             }
             GridFormater.AutoSizeAllCol(grid);
+            grid.MouseDoubleClick -= new MouseEventHandler(grid_MouseDoubleClick);
             grid.MouseDoubleClick += new MouseEventHandler(grid_MouseDoubleClick);
         }
 
