@@ -69,6 +69,7 @@ namespace BaseInfo.SelectService.SelectDialog
             GridFormater.ChangeColumnStyle(grid, fields);
             GridFormater.SetColDefaultOperation(grid, FilterOperatorDefaultValue.Contains);
 
+            grid.MouseDoubleClick -= new MouseEventHandler(grid_MouseDoubleClick);
             grid.MouseDoubleClick += new MouseEventHandler(grid_MouseDoubleClick);
         }
 
