@@ -73,12 +73,12 @@ namespace BaseInfo.SelectService.SelectDialog
         protected System.Collections.Generic.List<CommonUI.Model.UserInfo> list = new System.Collections.Generic.List<CommonUI.Model.UserInfo>();
         /// <summary>
         /// Replaces the list with the keyword matches and preselects the first row, so SelectItem
-        /// has a value at once when anything matched. If the lookup returns null, DataBinding
-        /// leaves the previous rows bound.
+        /// has a value at once when anything matched. If the lookup returns null, the list is
+        /// treated as empty and no rows stay bound.
         /// </summary>
         public void Query(string keyword)
         {
-            list = CommonUI.Model.UserInfo.GetUsersByKeyWord(keyword);
+            list = CommonUI.Model.UserInfo.GetUsersByKeyWord(keyword) ?? new System.Collections.Generic.List<CommonUI.Model.UserInfo>();
             DataBinding();
             if (grid.Rows.Count > 0)
                 grid.Rows[0].Selected = true;
