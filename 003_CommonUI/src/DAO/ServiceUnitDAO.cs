@@ -29,17 +29,17 @@ namespace CommonUI.DAO
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
                     ServiceUnitInfo temp = new ServiceUnitInfo();
-                    // The null check never skips a column. A DBNull ObjectID makes Convert.ToInt64
-                    // throw InvalidCastException, while a DBNull OrgName becomes an empty string.
-                    if (ds.Tables[0].Rows[i]["ObjectID"] != null)
+                    // ID columns holding DBNull are skipped and keep their default value, while a
+                    // DBNull OrgName becomes an empty string.
+                    if (ds.Tables[0].Rows[i]["ObjectID"] != null && ds.Tables[0].Rows[i]["ObjectID"] != DBNull.Value)
                     {
                         temp.ObjectID = Convert.ToInt64(ds.Tables[0].Rows[i]["ObjectID"]);
                     }
-                    if (ds.Tables[0].Rows[i]["PersonGroupID"] != null)
+                    if (ds.Tables[0].Rows[i]["PersonGroupID"] != null && ds.Tables[0].Rows[i]["PersonGroupID"] != DBNull.Value)
                     {
                         temp.PersonGroupID = Convert.ToInt64(ds.Tables[0].Rows[i]["PersonGroupID"]);
                     }
-                    if (ds.Tables[0].Rows[i]["ParentGroupID"] != null)
+                    if (ds.Tables[0].Rows[i]["ParentGroupID"] != null && ds.Tables[0].Rows[i]["ParentGroupID"] != DBNull.Value)
                     {
                         temp.ParentGroupID = Convert.ToInt64(ds.Tables[0].Rows[i]["ParentGroupID"]);
                     }
