@@ -174,9 +174,9 @@ namespace CommonUI.DAO
                         }
                         else
                         {
-                            if (CacheHelper.Cache[type].CacheInfos.ContainsKey(SysConvert.TryToInt64(dr["ObjectID"])))
+                            if (CacheHelper.Cache[type].CacheInfos.ContainsKey(SysConvert.TryToInt64(dr[type == EnumCacheType.SystemParmInfo ? "KeyWord" : "ObjectID"])))
                             {
-                                CacheHelper.Cache[type].CacheInfos.Remove(SysConvert.TryToInt64(dr["ObjectID"]));
+                                CacheHelper.Cache[type].CacheInfos.Remove(SysConvert.TryToInt64(dr[type == EnumCacheType.SystemParmInfo ? "KeyWord" : "ObjectID"]));
                             }
                         }
                       
@@ -556,7 +556,7 @@ namespace CommonUI.DAO
                 string name = PublicDAO.GetMachineName();
                 // The local IP and machine name are stored with the entry, along with the current
                 // user's franchiser, account and name.
-                sb.AppendFormat("EXEC CRM_OperateLog_ADD {0},{1},{2},{3},'{4}','{5}',{6},{7},'{8}','{9}','{10}'", info.UserID, (int)info.OperateType, (int)info.TargetType, info.TargetID, EscapeSql(info.TargetCode), EscapeSql(info.Description), AuthHelper.currentUser.FranchiserID,AuthHelper.currentUser.AccountID,AuthHelper.currentUser.Name,ip,name);
+                sb.AppendFormat("EXEC CRM_OperateLog_ADD {0},{1},{2},{3},'{4}','{5}',{6},{7},'{8}','{9}','{10}'", info.UserID, (int)info.OperateType, (int)info.TargetType, info.TargetID, EscapeSql(info.TargetCode), EscapeSql(info.Description), AuthHelper.currentUser.FranchiserID,AuthHelper.currentUser.AccountID,EscapeSql(AuthHelper.currentUser.Name),ip,name);
                 // Returns whatever the procedure sends back, converted to long.
                 returnValue = SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar(SysConvert.TryToString(sb)));
                 return returnValue;
