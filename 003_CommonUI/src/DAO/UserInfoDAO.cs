@@ -1106,15 +1106,15 @@ namespace CommonUI.DAO
                 return true;
             else
             {
-                foreach (var item in dicFileMd5Values.Keys)
+                foreach (var item in dic.Keys)
                 {
-                    if(dic.ContainsKey(item))
+                    if(dicFileMd5Values.ContainsKey(item))
                     {
                         if(dicFileMd5Values[item].Count < dic[item].Count)
                             return true;
-                        foreach(var value in dicFileMd5Values[item])
+                        foreach(var value in dic[item])
                         {
-                            if(dic[item].Contains(value))
+                            if(dicFileMd5Values[item].Contains(value))
                             {}
                             else
                             {
