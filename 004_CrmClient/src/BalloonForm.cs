@@ -95,6 +95,7 @@ namespace CrmClient
             this.flexLabel9 = new FlexGUI.Controls.FlexLabel();
             this.lblStartstation = new FlexGUI.Controls.FlexLabel();
             this.checkDatatimer = new System.Windows.Forms.Timer(this.components);
+            this.label1 = new System.Windows.Forms.Label();
             this.flexPanel1.ClientArea.SuspendLayout();
             this.flexPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DtpUpdateTime)).BeginInit();
