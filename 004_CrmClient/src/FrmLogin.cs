@@ -127,8 +127,8 @@ namespace CrmClient
                         "\r\n当前版本："+ FlexGUI.FlexGUIGlobal.Instance.CurrentVersion + "，更新版本："+ info.Franchiser.Version);
                 // A program started with a backslash in its path gets the wrong base folder under Mono.
                 string fileName = Path.Combine(System.Windows.Forms.Application.StartupPath, "WebUpdateClient.exe");
-                // If the updater executable is missing, nothing happens on this path. The form
-                // stays disabled and no error text is shown.
+                // If the updater executable is missing, an error text is shown and the form is
+                // enabled again.
                 if (System.IO.File.Exists(fileName))
                 {
                     // The saved custom grid fields are cleared before updating.
@@ -157,6 +157,12 @@ namespace CrmClient
                         CrmClient.Classes.CApplication.userOption.HistoryUsers.Add(info.UserName);
                         this.DialogResult = DialogResult.Yes;
                     }
+                }
+                else
+                {
+                    this.labelErr.Text = "未找到升级程序，请联系管理员!";
+                    this.Enabled = true;
+                    DatabaseHelper.initial(CrmClient.Classes.CApplication.userOption.DbServiceUrl);
                 }
             }
             else
