@@ -105,13 +105,14 @@ namespace CrmClient
 
         private void openwritemessage(SaveFileDialog sfd)
         {
-            Stream myStream;
-            myStream = sfd.OpenFile();
-            // The system ANSI code page is used both here and in the width measure below, so the
-            // padding matches the bytes written.
-            StreamWriter sw = new StreamWriter(myStream, System.Text.Encoding.Default);
+            Stream myStream = null;
+            StreamWriter sw = null;
             try
             {
+                myStream = sfd.OpenFile();
+                // The system ANSI code page is used both here and in the width measure below, so the
+                // padding matches the bytes written.
+                sw = new StreamWriter(myStream, System.Text.Encoding.Default);
                 int count = dtInfo.Columns.Count;
                 string head = string.Empty;
                 for (int i = 0; i < count; i++)
@@ -144,8 +145,8 @@ namespace CrmClient
             }
             finally
             {
-                sw.Close();
-                myStream.Close();
+                if (sw != null) sw.Close();
+                if (myStream != null) myStream.Close();
             }
         }
 
