@@ -91,8 +91,8 @@ namespace CrmClient
                 string hostName = "";
                 hostName = System.Net.Dns.GetHostName();
                 Version ver = Environment.OSVersion.Version;
-                // The IP is read only on Windows versions 5.1/5.2 and 6.1. On every other version
-                // IP stays "" and the login record is written with an empty address.
+                // Versions 5.1/5.2 and 6.1 keep their own address choice. Every other version uses
+                // the first IPv4 host address, or the first address if there is no IPv4 one.
                 if (ver.Major == 5 && (ver.Minor == 1 || ver.Minor == 2))//XP 2003
                 {
                     System.Net.IPHostEntry address = System.Net.Dns.GetHostEntry(hostName);
@@ -104,6 +104,20 @@ namespace CrmClient
                     // On 6.1 the second host address is preferred when there is more than one, and
                     // the first is used otherwise.
                     IP = address.AddressList.Length > 1 ? address.AddressList[1].ToString() : address.AddressList[0].ToString();
+                }
+                else
+                {
+                    System.Net.IPHostEntry address = System.Net.Dns.GetHostEntry(hostName);
+                    foreach (System.Net.IPAddress a in address.AddressList)
+                    {
+                        if (a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+                        {
+                            IP = a.ToString();
+                            break;
+                        }
+                    }
+                    if (IP == "" && address.AddressList.Length > 0)
+                        IP = address.AddressList[0].ToString();
                 }
                 string nowTime = DateTime.Now.ToString();
                 string version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
