@@ -41,7 +41,7 @@ namespace CrmClient
                     {
                         // Only a copy started from the same executable path counts; a same-named
                         // program elsewhere on disk is ignored.
-                        if (singleton.MainModule.FileName == item.MainModule.FileName)
+                        if (IsSameExecutable(singleton, item))
                         {
                             // A copy that is still shutting down gets up to 2 seconds to exit
                             // before this start is refused.
@@ -160,6 +160,19 @@ namespace CrmClient
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
             ExceptionHandler.HandleException(e.Exception);
+        }
+
+        // A process whose main module cannot be read is not treated as a copy of this program.
+        private static bool IsSameExecutable(Process current, Process other)
+        {
+            try
+            {
+                return current.MainModule.FileName == other.MainModule.FileName;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
     }
 }
