@@ -55,7 +55,15 @@ namespace FlexGUI.Common
             }
             // Content equality compares the binary-serialized forms, so two objects are equal only
             // if every serialized field matches, including audit fields and flags.
-            return this.SerializeToString(this) == this.SerializeToString(right);
+            return Convert.ToBase64String(this.SerializeToBytes(this)) == Convert.ToBase64String(this.SerializeToBytes(right));
+        }
+
+        byte[] SerializeToBytes(object obj)
+        {
+            MemoryStream stream = new MemoryStream();
+            System.Runtime.Serialization.IFormatter f = new BinaryFormatter();
+            f.Serialize(stream, obj);
+            return stream.ToArray();
         }
 
         public string SerializeToString()
