@@ -27,7 +27,7 @@ namespace FlexGUI.Common
                 var items2Bind = ProcedureParams.Substring(ProcedureParams.IndexOf('(') + 1, ProcedureParams.Length - Name.Length - 2).Split(',');
 
                 foreach (var item in items2Bind)
-                    ProcedureArgs.Add(item.Split('=')[0], item.Split('=')[1]);
+                    ProcedureArgs.Add(item.Split('=')[0], item.Contains("=") ? item.Split('=')[1] : "{" + item + "}");
             }
         }
 
