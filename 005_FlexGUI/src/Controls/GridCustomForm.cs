@@ -183,8 +183,8 @@ namespace FlexGUI.Controls
         private void SetPGrid(FlexDataGridView pgrid)
         {
             // For each position j, the inner loop finds the column shown at j, so fields receives
-            // each band's columns in visible order. Example: positions 0, 1, 2 are inserted at 0,
-            // 1, 2.
+            // each band's columns in visible order. Example: positions 0, 1, 2 are appended in
+            // that order after any earlier band's columns.
             for (var i = 0; i < pgrid.DisplayLayout.Bands.Count; i++)
             {
                 var band = pgrid.DisplayLayout.Bands[i];
@@ -197,7 +197,7 @@ namespace FlexGUI.Controls
                             if (band.Columns[k].Header.VisiblePosition == j)
                             {
                                 var column = band.Columns[k];
-                                fields.Insert(column.Header.VisiblePosition, new FieldMetaInfo
+                                fields.Add(new FieldMetaInfo
                                 {
                                     ToolTipText = i.ToString(),
                                     ColType = "▲",
@@ -293,8 +293,8 @@ namespace FlexGUI.Controls
             {
                 var pgridrow = e.Cell.Row.ListObject as FieldMetaInfo;
                 int index = fields.IndexOf(pgridrow);
-                // The first row cannot move up, and returning here also skips the save below.
-                if (index == 0)
+                // The first row of its band cannot move up, and returning here also skips the save below.
+                if (index == 0 || fields[index - 1].ToolTipText != pgridrow.ToolTipText)
                     return;
                 fields.Remove(pgridrow);
                 fields.Insert(index - 1, pgridrow);
@@ -310,8 +310,8 @@ namespace FlexGUI.Controls
             {
                 var pgridrow = e.Cell.Row.ListObject as FieldMetaInfo;
                 int index = fields.IndexOf(pgridrow);
-                // The last row cannot move down, and returning here also skips the save below.
-                if (index == fields.Count - 1)
+                // The last row of its band cannot move down, and returning here also skips the save below.
+                if (index == fields.Count - 1 || fields[index + 1].ToolTipText != pgridrow.ToolTipText)
                     return;
                 fields.Remove(pgridrow);
                 fields.Insert(index + 1, pgridrow);
@@ -351,9 +351,8 @@ namespace FlexGUI.Controls
             {
                 foreach (FieldMetaInfo list in lists[i])
                 {
-                    // The band index is read from editor row i, where i indexes DefaultFields, so
-                    // an editor row must exist for every default band.
-                    int num = SysConvert.TryToInt32((grid.Rows[i].ListObject as FieldMetaInfo).ToolTipText);
+                    // DefaultFields is indexed by band, so i is the band index.
+                    int num = i;
                     // 设置可见性
                     PGrid.DisplayLayout.Bands[num].Columns[lists[i].IndexOf(list)].Hidden = !list.Visible;
                     //设置位置下标
