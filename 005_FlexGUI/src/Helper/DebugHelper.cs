@@ -84,9 +84,9 @@ namespace FlexGUI.Helper
         /// <param name="result"></param>
         public static void UpdateDebugEndInfo(DebugInfo info, DateTime endtime, object result)
         {
-            // Callers may hold null from the begin call; this check skips the update only while
-            // recording is off.
-            if (debugForm != null && Listening && debugForm.Visible)
+            // Callers may hold null from the begin call; this check skips the update while
+            // recording is off or when no entry was recorded.
+            if (info != null && debugForm != null && Listening && debugForm.Visible)
             {
 
                 info.endtime = endtime;
