@@ -40,6 +40,12 @@ namespace Report.Forms
         /// </summary>
         private List<FieldMetaInfo> fields = null;
 
+        /// <summary>
+        /// 当前报表数据所属的年份与月份。
+        /// </summary>
+        private int reportYear;
+        private int reportMonth;
+
 
         /// <summary>
         /// 构造函数。
@@ -111,18 +117,18 @@ namespace Report.Forms
             param.CommodityID = (grid.ActiveRow.ListObject as Report.Model.DataSaleMonthReport).CommodityID;
             param.CommodityName = (grid.ActiveRow.ListObject as Report.Model.DataSaleMonthReport).CommodityName;
             // NudMonth is limited to 1–12 and NudYear to 1900–2050, so this date is always valid.
-            param.BeginDate = new DateTime(SysConvert.TryToInt32(this.NudYear.Value), SysConvert.TryToInt32(this.NudMonth.Value),1);
+            param.BeginDate = new DateTime(reportYear, reportMonth,1);
             if (param.BeginDate.Month == 12)
             {
                 // December has no following month in the same year, so the end date is 1 January
                 // of the next year minus one day. For example, 2011-12 gives 2011-12-31.
-                param.EndDate = new DateTime(SysConvert.TryToInt32(this.NudYear.Value)+1, 1, 1).AddDays(-1);
+                param.EndDate = new DateTime(reportYear+1, 1, 1).AddDays(-1);
             }
             else
             {
                 // The last day of the month is the first of the next month minus one day. For
                 // example, 2011-02 gives 2011-03-01 minus one day, which is 2011-02-28.
-                param.EndDate = new DateTime(SysConvert.TryToInt32(this.NudYear.Value), SysConvert.TryToInt32(this.NudMonth.Value)+1, 1).AddDays(-1);
+                param.EndDate = new DateTime(reportYear, reportMonth+1, 1).AddDays(-1);
             }
             // Only effective orders are searched.
             param.Status = BillStatusType.已审核;
@@ -160,6 +166,9 @@ namespace Report.Forms
                 FlexGUI.Service.StatusBarService.CloseStatusProcessBarAndResetText();
             }
 
+            reportYear = SysConvert.TryToInt32(NudYear.Value);
+            reportMonth = SysConvert.TryToInt32(NudMonth.Value);
+
             //链接显示
             DataBinding();
         }
@@ -172,14 +181,14 @@ namespace Report.Forms
             // This reads ActiveRow, which grid_MouseDown sets to the row under the pointer.
             param.CommodityID = (grid.ActiveRow.ListObject as Report.Model.DataSaleMonthReport).CommodityID;
             param.CommodityName = (grid.ActiveRow.ListObject as Report.Model.DataSaleMonthReport).CommodityName;
-            param.BeginDate = new DateTime(SysConvert.TryToInt32(this.NudYear.Value), SysConvert.TryToInt32(this.NudMonth.Value), 1);
+            param.BeginDate = new DateTime(reportYear, reportMonth, 1);
             if (param.BeginDate.Month == 12)
             {
-                param.EndDate = new DateTime(SysConvert.TryToInt32(this.NudYear.Value) + 1, 1, 1).AddDays(-1);
+                param.EndDate = new DateTime(reportYear + 1, 1, 1).AddDays(-1);
             }
             else
             {
-                param.EndDate = new DateTime(SysConvert.TryToInt32(this.NudYear.Value), SysConvert.TryToInt32(this.NudMonth.Value) + 1, 1).AddDays(-1);
+                param.EndDate = new DateTime(reportYear, reportMonth + 1, 1).AddDays(-1);
             }
             param.Status = BillStatusType.已审核;
             Form queryForm = new SaleManage.SaleDetailSearch(param);
