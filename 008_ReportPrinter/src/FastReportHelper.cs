@@ -69,10 +69,11 @@ namespace ReportPrinter
 			report.Load(FlexGUIGlobal.Instance.PrintTemplateDirectory + fileName);
 
 			// The data source name comes from the first item's ToString(), which by default is the
-			// full type name. An empty list throws here, and an item type that overrides
+			// full type name. An empty list is skipped, and an item type that overrides
 			// ToString() gets a name the template may not know.
-			report.RegisterData(dataList, ReName(dataList[0].ToString()),
-				BOConverterFlags.AllowFields, 2);
+			if (dataList.Count > 0)
+				report.RegisterData(dataList, ReName(dataList[0].ToString()),
+					BOConverterFlags.AllowFields, 2);
 
 			report.Show();
 
@@ -92,11 +93,13 @@ namespace ReportPrinter
 
 			report.Load(FlexGUIGlobal.Instance.PrintTemplateDirectory + fileName);
 
-			report.RegisterData(parentList, ReName(parentList[0].ToString()),
-				BOConverterFlags.AllowFields, 2);
+			if (parentList.Count > 0)
+				report.RegisterData(parentList, ReName(parentList[0].ToString()),
+					BOConverterFlags.AllowFields, 2);
 
-            report.RegisterData(childList, ReName(childList[0].ToString()),
-                BOConverterFlags.AllowFields, 2);
+            if (childList.Count > 0)
+                report.RegisterData(childList, ReName(childList[0].ToString()),
+                    BOConverterFlags.AllowFields, 2);
 
 			report.Show();
 
@@ -118,11 +121,13 @@ namespace ReportPrinter
 
 			report.RegisterData(dt,ReName(dt.TableName));
 
-            report.RegisterData(parentList, ReName(parentList[0].ToString()),
-                BOConverterFlags.AllowFields, 2);
+            if (parentList.Count > 0)
+                report.RegisterData(parentList, ReName(parentList[0].ToString()),
+                    BOConverterFlags.AllowFields, 2);
 
-            report.RegisterData(childList, ReName(childList[0].ToString()),
-                BOConverterFlags.AllowFields, 2);
+            if (childList.Count > 0)
+                report.RegisterData(childList, ReName(childList[0].ToString()),
+                    BOConverterFlags.AllowFields, 2);
 
 			report.Show();
 
@@ -208,8 +213,9 @@ namespace ReportPrinter
 
             report.Load(FlexGUIGlobal.Instance.PrintTemplateDirectory + fileName);
 
-            report.RegisterData(dataList, ReName(dataList[0].ToString()),
-                BOConverterFlags.AllowFields, 2);
+            if (dataList.Count > 0)
+                report.RegisterData(dataList, ReName(dataList[0].ToString()),
+                    BOConverterFlags.AllowFields, 2);
 
             report.Print();
 
@@ -228,11 +234,13 @@ namespace ReportPrinter
 
             report.Load(FlexGUIGlobal.Instance.PrintTemplateDirectory + fileName);
 
-            report.RegisterData(parentList, ReName(parentList[0].ToString()),
-                BOConverterFlags.AllowFields, 2);
+            if (parentList.Count > 0)
+                report.RegisterData(parentList, ReName(parentList[0].ToString()),
+                    BOConverterFlags.AllowFields, 2);
 
-            report.RegisterData(childList, ReName(childList[0].ToString()),
-                BOConverterFlags.AllowFields, 2);
+            if (childList.Count > 0)
+                report.RegisterData(childList, ReName(childList[0].ToString()),
+                    BOConverterFlags.AllowFields, 2);
 
             report.Print();
 
@@ -409,12 +417,8 @@ namespace ReportPrinter
             report.Load(fileFullPath);
             foreach (KeyValuePair<string, object> pair in paramValues)
             {
-                // Each value is added as a new string-typed parameter. A name the template already
-                // defines ends up as a second parameter, not an update of the first.
-                FastReport.Data.Parameter p = new FastReport.Data.Parameter(pair.Key);
-                p.DataType = typeof(string);
-                p.Value = pair.Value;
-                report.Parameters.Add(p);
+                // A name the template already defines has its value updated; any other is added.
+                report.SetParameterValue(pair.Key, pair.Value);
             }
             report.RegisterData(ds);
 
@@ -450,10 +454,7 @@ namespace ReportPrinter
             report.Load(fileFullPath);
             foreach (KeyValuePair<string, object> pair in paramValues)
             {
-                FastReport.Data.Parameter p = new FastReport.Data.Parameter(pair.Key);
-                p.DataType = typeof(string);
-                p.Value = pair.Value;
-                report.Parameters.Add(p);
+                report.SetParameterValue(pair.Key, pair.Value);
             }
             report.RegisterData(ds);
            
@@ -472,8 +473,8 @@ namespace ReportPrinter
         /// <returns></returns>
         public static string Print_ByParameter(System.Data.DataSet ds, List<KeyValuePair<string,object>> paramValues, string paraFileName)
         {
-            // Any exception, including a missing catalogue or a printing error, is swallowed, and
-            // the empty success string comes back anyway.
+            // Any exception, including a missing catalogue or a printing error, is returned as its
+            // message instead of the empty success string.
             try{
                 billcode="";
             Report report = new Report();
@@ -485,13 +486,13 @@ namespace ReportPrinter
             report.Load(fileFullPath);
             foreach (KeyValuePair<string, object> pair in paramValues)
             {
-                // Unlike the preview and export paths, this sets the values of parameters already
+                // As in the preview and export paths, this sets the values of parameters already
                 // defined in the template.
                 report.SetParameterValue(pair.Key, pair.Value);
             }
             report.RegisterData(ds);
             report.Print();
-            }catch{}
+            }catch(Exception ex){ return ex.Message; }
             return "";
         }
         #endregion
