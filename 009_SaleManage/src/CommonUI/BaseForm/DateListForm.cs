@@ -192,7 +192,7 @@ namespace CommonUI.BaseForm
 
                 foreach (DataListProduct d in this.lst)
                 {
-                    if ((this.grid.ActiveCell.Row.ListObject as DataListProduct).ProductionDate == d.ProductionDate)
+                    if (ReferenceEquals(this.grid.ActiveCell.Row.ListObject as DataListProduct, d))
                     {
                         if (sellamount < 0)
                         {
