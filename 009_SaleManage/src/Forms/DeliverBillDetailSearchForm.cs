@@ -29,8 +29,8 @@ namespace SaleManage.Forms
         public DeliverBillDetailSearchForm()
         {
             InitializeComponent();
-            // DropDown style lets the status combo accept typed text as well as list picks.
-            this.flexComboBox3.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            // DropDownList style limits the status combo to list picks.
+            this.flexComboBox3.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 
             ControlDataBind();
             GridFormater.SetGridDefaultStyle(this.grid);
@@ -585,7 +585,7 @@ namespace SaleManage.Forms
             // 
             this.flexComboBox1.BindEvents = null;
             this.flexComboBox1.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Office2010;
-            this.flexComboBox1.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this.flexComboBox1.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             this.flexComboBox1.Location = new System.Drawing.Point(80, 31);
             this.flexComboBox1.Name = "flexComboBox1";
             this.flexComboBox1.Size = new System.Drawing.Size(144, 21);
