@@ -440,7 +440,7 @@ namespace SaleManage.Forms
                 if (e.Cell.Column.Key == "FactAmount")
                 {
                     var info = grid.Rows[e.Cell.Row.Index].ListObject as DeliverBillDetailInfo;
-                    List<DataListProduct> list = null;
+                    List<DataListProduct> list = info.BatchProductAmount == null ? null : new List<DataListProduct>(info.BatchProductAmount);
                     var batchs = "";
                     // This collects the batches already allocated on the other rows with the same
                     // commodity and warehouse, each as "detailID,productionDate,amount;". They are
@@ -477,7 +477,8 @@ namespace SaleManage.Forms
                     else
                     {
                         // Batches already in the list keep their entered amounts and only take the
-                        // new SellAmount. Unknown production dates are appended.
+                        // new SellAmount. Unknown production dates are added, and the list is kept
+                        // oldest first, which the dialog's spreading relies on.
                         foreach (var item in newList)
                         {
                             var update = list.Find(dataList => dataList.ProductionDate == item.ProductionDate);
@@ -488,6 +489,7 @@ namespace SaleManage.Forms
                             }
                             list.Add(item);
                         }
+                        list.Sort((a, b) => string.CompareOrdinal(a.ProductionDate, b.ProductionDate));
                     }
 
                     // The dialog total becomes the row's fact amount. The dialog also receives the
