@@ -182,7 +182,7 @@ namespace SaleManage.Forms
                     return;
                 if (Sfrm == null)
                 {
-                    Sfrm = new ServiceSelectForm("服务处", BigAreaIDs, this.rqtBigArea.Text);
+                    Sfrm = new ServiceSelectForm("服务处", BigAreaIDs, this.rqtServiceArea.Text);
                 }
                 if (Sfrm.ShowDialog() == System.Windows.Forms.DialogResult.Yes)
                 {
