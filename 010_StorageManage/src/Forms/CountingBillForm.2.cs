@@ -647,7 +647,7 @@ namespace StorageManage.Forms
                                 amounts += w.StorageAmount;
                             }
                         }
-                        if (d.ActualAmount != amounts)
+                        if (d.AccountAmount != amounts)
                         {
                             d.AccountAmount = amounts;
                             // Profit is actual minus book. Counting 10 against a book stock of 12
