@@ -40,6 +40,7 @@ namespace StorageManage.Forms
         public StockLoseForm(long ObjectID)
             : base(ObjectID)
         {
+            this.InitializeComponent();
             this.HideLinkLabel();
             this.CompanyShow = false;
             this.StoreageInShow = false;
