@@ -79,7 +79,7 @@ namespace StorageManage.Forms
             // WareHouseBillInfo before binding.
             this.grid.DataSource = new BindingObjects<WareHouseBillDetailInfo>(new BindingList<WareHouseBillDetailInfo>((base.BindItem as WareHouseBillInfo).Details), fields);
             GridFormater.ChangeColumnStyle(this.grid, fields);
-            GridFormater.SetColDefaultOperation(this.grid, FilterOperatorDefaultValue.DoesNotContain);
+            GridFormater.SetColDefaultOperation(this.grid, FilterOperatorDefaultValue.Contains);
         }
 
         protected override void IsDisplayCol()
