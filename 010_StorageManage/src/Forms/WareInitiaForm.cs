@@ -65,7 +65,8 @@ namespace StorageManage.Forms
                 // 23:59:59.
                 if (settleTimeFlag != 0)
                 {
-                    endTime = SysConvert.TryToDateTime(year + "-" + mon+ "-" + settleTimeFlag + " 23:59:59").AddMonths(1);
+                    DateTime nextMonth = SysConvert.TryToDateTime(year + "-" + mon + "-01 23:59:59").AddMonths(1);
+                    endTime = nextMonth.AddDays(Math.Min(settleTimeFlag, DateTime.DaysInMonth(nextMonth.Year, nextMonth.Month)) - 1);
                 }
                 else
                 {
