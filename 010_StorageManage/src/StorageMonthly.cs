@@ -214,9 +214,13 @@ namespace StorageManage
                         }
                     }
                 }
-                if (LsatTime == "-1")
+                if (LsatTime == "-1" || LsatTime == "")
                 {
                     MessageService.ShowWarningOK("获取最近月结时间数据库出错！");
+                    this.LblLastTimeS.Text = "";
+                    this.LblMonthS.Text = "";
+                    this.LblMonthEndS.Text = "";
+                    this.LblMonthStarS.Text = "";
                     return;
                 }
                 // A "-2" means the warehouse has no closing yet. The first period is then based on
