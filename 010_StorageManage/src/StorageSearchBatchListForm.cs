@@ -145,6 +145,11 @@ namespace StorageManage
             try
             {
                 param.Commodity.CommodityName = RqTxtGoodName.Text;
+                if (CobStorage.SelectedItem == null || !(CobStorage.SelectedItem.ListObject is WareHouseInfo))
+                {
+                    MessageService.ShowWarningOK("请选择仓库");
+                    return;
+                }
                 param.WareHouseID = (CobStorage.SelectedItem.ListObject as WareHouseInfo).ObjectID;
                 param.ShowZeroInfo = ckShowAll.Checked;
                 param.UserID = StorageManageModule._context.CurrentUserID;
