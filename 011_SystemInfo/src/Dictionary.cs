@@ -49,6 +49,11 @@ namespace SystemInfo
         /// </summary>
         int DelNum = 0;
 
+        /// <summary>
+        /// ObjectIDs of the rows in the grid delete batch awaiting confirmation.
+        /// </summary>
+        List<long> PendingDelIDs = new List<long>();
+
         #region 私有方法：
         /// <summary> 
         /// Clean up any resources being used.
@@ -508,6 +513,9 @@ namespace SystemInfo
 
         private void DgvDictionary_AfterRowsDeleted(object sender, EventArgs e)
         {
+            DelNum = PendingDelIDs.Count;
+            ListObjectID.AddRange(PendingDelIDs);
+            PendingDelIDs.Clear();
             // After the delete, the most recent IDs beyond the current batch of DelNum are checked
             // against the category's remaining entries. Any still present are dropped from the
             // queue, working backwards until one is missing. For example, with 5 queued and DelNum
@@ -539,17 +547,15 @@ namespace SystemInfo
         private void DgvDictionary_BeforeRowsDeleted(object sender, BeforeRowsDeletedEventArgs e)
         {
             UltraGridRow[] rows = e.Rows;
-            // Records the batch size before matching. Duplicate display names can queue more IDs
-            // than there are rows.
-            DelNum = rows.Length;
+            // Collects the IDs of the rows in this batch; they are queued only once the delete
+            // has actually happened.
+            PendingDelIDs = new List<long>();
             foreach (UltraGridRow row in rows)
             {
-                foreach (CommonUI.Model.DataDictionaryDetail dicti in (this.LstDictionary.SelectedItem as DataDictionary).Detail)
+                CommonUI.Model.DataDictionaryDetail dicti = row.ListObject as CommonUI.Model.DataDictionaryDetail;
+                if (dicti != null)
                 {
-                    if (dicti.DisplayName == row.GetCellValue("DisplayName").ToString())
-                    {
-                        ListObjectID.Add(dicti.ObjectID);
-                    }
+                    PendingDelIDs.Add(dicti.ObjectID);
                 }
             }
         }
