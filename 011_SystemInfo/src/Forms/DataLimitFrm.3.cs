@@ -387,12 +387,15 @@ namespace SystemInfo.Forms
             //点击右键
             if (e.Button == MouseButtons.Right)
             {
+                // Right-click on an unselected item replaces the selection with it, so copying
+                // always takes that user.
+                if (!palette.IsSelected)
+                {
+                    flexListViewEx1.SelectedItems.Clear();
+                    flexListViewEx1.SelectedItems.Add(palette);
+                }
                 //保证list视图的activeitem会随右键作用而变化
                 flexListViewEx1.ActiveItem = palette;
-                // Right-click replaces the selection with the clicked item, so copying always
-                // takes that user.
-                flexListViewEx1.SelectedItems.Clear();
-                flexListViewEx1.SelectedItems.Add(palette);
                 //根据工具栏的显示状态确定右键菜单的项
                 if (flexToolbarsManager1.Visible)
                 {
