@@ -294,12 +294,12 @@ namespace SystemInfo.Forms
                 // only re-syncs FCBContactU1 at the end.
                 if (e.TreeNode.CheckedState == CheckState.Checked)
                 {
-                    if (e.TreeNode == this.FtvContactU1.TopNode)
+                    if (e.TreeNode == this.FtvContactU1.Nodes[0])
                     {
                         // Walks the chain of visible nodes below the top node and gives each one
                         // the top node's state. NextVisibleNode skips the children of collapsed
-                        // nodes, so this loop only reaches nodes that are currently shown.
-                        for (UltraTreeNode node = this.FtvContactU1.TopNode; node.NextVisibleNode != null; node = node.NextVisibleNode)
+                        // nodes; SetSubtreeCheckState below reaches those too.
+                        for (UltraTreeNode node = this.FtvContactU1.Nodes[0]; node.NextVisibleNode != null; node = node.NextVisibleNode)
                         {
                             // Both flags are cleared before every programmatic check change. The
                             // AfterCheck raised by that change then sees isCheckedByMyself false
@@ -308,6 +308,7 @@ namespace SystemInfo.Forms
                             this.isCheckedByMyself = false;
                             node.NextVisibleNode.CheckedState = e.TreeNode.CheckedState;
                         }
+                        SetSubtreeCheckState(e.TreeNode, e.TreeNode.CheckedState);
                         // Checking the top node marks every supplier, so the per-category matching
                         // in CheckNeedSuppliers is not needed. SelectedItems[0] is read without a
                         // count check, so a user must be selected before any check change arrives
@@ -379,7 +380,7 @@ namespace SystemInfo.Forms
                         // suppliers under checked categories are marked, starting from the top
                         // node.
                         node5 = new UltraTreeNode();
-                        node5 = this.FtvContactU1.TopNode;
+                        node5 = this.FtvContactU1.Nodes[0];
                         if (node5.CheckedState == CheckState.Checked)
                         {
                             CheckAllSuppliers(true, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).SupplierList, userCache.SupplierList);
@@ -396,14 +397,15 @@ namespace SystemInfo.Forms
                 }
                 else if (e.TreeNode.CheckedState != CheckState.Indeterminate)
                 {
-                    if (e.TreeNode == this.FtvContactU1.TopNode)
+                    if (e.TreeNode == this.FtvContactU1.Nodes[0])
                     {
-                        for (UltraTreeNode node = this.FtvContactU1.TopNode; node.NextVisibleNode != null; node = node.NextVisibleNode)
+                        for (UltraTreeNode node = this.FtvContactU1.Nodes[0]; node.NextVisibleNode != null; node = node.NextVisibleNode)
                         {
                             this.isManAction = false;
                             this.isCheckedByMyself = false;
                             node.NextVisibleNode.CheckedState = e.TreeNode.CheckedState;
                         }
+                        SetSubtreeCheckState(e.TreeNode, e.TreeNode.CheckedState);
                         CheckAllSuppliers(false, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).SupplierList, userCache.SupplierList);
                         this.gridContactU1.Refresh();
                         this.gridContactU1.UpdateData();
@@ -462,7 +464,7 @@ namespace SystemInfo.Forms
                             }
                         }
                         node5 = new UltraTreeNode();
-                        node5 = this.FtvContactU1.TopNode;
+                        node5 = this.FtvContactU1.Nodes[0];
                         // The top node is fully unchecked only when every category is unchecked,
                         // and then every supplier is cleared at once. Otherwise only the suppliers
                         // under the unchecked categories are cleared.
@@ -483,12 +485,12 @@ namespace SystemInfo.Forms
                 // Mirrors the tree's top node onto FCBContactU1. isCheckedByMan is cleared first
                 // so that the checkbox's own handler can tell this change came from code and not
                 // from the user.
-                if (this.FtvContactU1.TopNode.CheckedState == CheckState.Checked)
+                if (this.FtvContactU1.Nodes[0].CheckedState == CheckState.Checked)
                 {
                     this.isCheckedByMan = false;
                     this.FCBContactU1.CheckState = CheckState.Checked;
                 }
-                else if (this.FtvContactU1.TopNode.CheckedState == CheckState.Indeterminate)
+                else if (this.FtvContactU1.Nodes[0].CheckedState == CheckState.Indeterminate)
                 {
                     this.isCheckedByMan = false;
                     this.FCBContactU1.CheckState = CheckState.Indeterminate;
@@ -498,6 +500,17 @@ namespace SystemInfo.Forms
                     this.isCheckedByMan = false;
                     this.FCBContactU1.CheckState = CheckState.Unchecked;
                 }
+            }
+        }
+
+        private void SetSubtreeCheckState(UltraTreeNode parent, CheckState state)
+        {
+            foreach (UltraTreeNode child in parent.Nodes)
+            {
+                this.isManAction = false;
+                this.isCheckedByMyself = false;
+                child.CheckedState = state;
+                SetSubtreeCheckState(child, state);
             }
         }
         #endregion
