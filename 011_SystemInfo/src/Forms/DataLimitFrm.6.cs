@@ -551,10 +551,9 @@ namespace SystemInfo.Forms
         private void CheckNeedCommodity(bool yesOrNo, UltraTreeNode currentN)
         {
             // Level 1 nodes match by brand name and level 2 nodes by commodity sort, comparing
-            // against the trimmed node text. The cache entry with the same ObjectID is then set to
-            // the value the user's item now holds. Every cache entry with that ObjectID is
-            // assigned, even when the user item did not match, so the cache can be set for items
-            // that were not changed.
+            // against the trimmed node text. For a matched user item, the cache entry with the
+            // same ObjectID is then set to the same value; other cache entries are left as they
+            // were.
             foreach (CommodityInfo commodity in (((UltraListViewItem)flexListViewEx1.SelectedItems[0]).Tag as UserInfo).CommodityList)
             {
                 if (currentN.Level == 1)
@@ -573,7 +572,7 @@ namespace SystemInfo.Forms
                 }
                 foreach (CommodityInfo ucCommodity in userCache.CommodityList)
                 {
-                    if (ucCommodity.ObjectID == commodity.ObjectID)
+                    if (ucCommodity.ObjectID == commodity.ObjectID && ((currentN.Level == 1 && commodity.Brand == currentN.Text.Trim()) || (currentN.Level == 2 && commodity.CommoditySort == currentN.Text.Trim())))
                     {
                         ucCommodity.Check = yesOrNo;
                     }
