@@ -583,9 +583,19 @@ namespace SystemInfo.Forms
                         if (!temp.Check)
                         {
                             temp.Check = true;
+                            foreach (WareHouseInfo w in userCache.WareHouseList)
+                            {
+                                if (w.ObjectID == temp.ObjectID)
+                                {
+                                    w.Check = temp.Check;
+                                    break;
+                                }
+                                else { continue; }
+                            }
                         }
                     }
                     this.gridWareHouse.Refresh();
+                    checkWareHouseByGrid();
                 }
                 else
                 {
@@ -596,9 +606,19 @@ namespace SystemInfo.Forms
                         if (temp.Check)
                         {
                             temp.Check = false;
+                            foreach (WareHouseInfo w in userCache.WareHouseList)
+                            {
+                                if (w.ObjectID == temp.ObjectID)
+                                {
+                                    w.Check = temp.Check;
+                                    break;
+                                }
+                                else { continue; }
+                            }
                         }
                     }
                     this.gridWareHouse.Refresh();
+                    checkWareHouseByGrid();
                 };
             }
         }
