@@ -116,6 +116,7 @@ namespace SystemInfo.Forms
             // 
             this.grid.DisplayLayout.ForceSerialization = true;
             this.grid.Size = new System.Drawing.Size(897, 430);
+            this.grid.DoubleClickCell += new Infragistics.Win.UltraWinGrid.DoubleClickCellEventHandler(this.grid_DoubleClickCell);
             // 
             // splitContainer1
             // 
