@@ -237,7 +237,7 @@ namespace SystemInfo.Forms
             // 
             this.cbFranchiserTypeByTime.BindEvents = null;
             this.cbFranchiserTypeByTime.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Office2010;
-            this.cbFranchiserTypeByTime.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this.cbFranchiserTypeByTime.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             typeAllItem.DataValue = "全部";
             typeDealerItem.DataValue = "经销商";
             typeDistributorItem.DataValue = "配送商";
