@@ -502,9 +502,8 @@ namespace SystemInfo.Forms
                         byte b = 0;
                         if (outNet) b = 1;
 
-                        // Flag 0 appends the write-handler name. The read-handler name is then
-                        // appended after it.
-                        string paraUrlCoded = GetActiveImageServerUrl(0);
+                        // The read-handler name is appended to the bare server address.
+                        string paraUrlCoded = GetActiveImageServer();
                         if (paraUrlCoded == "") return ReadImageState.NonServer;
                         paraUrlCoded = paraUrlCoded + "DataService/ReadFileHandler.ashx";
 
