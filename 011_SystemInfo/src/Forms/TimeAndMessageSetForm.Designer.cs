@@ -358,7 +358,7 @@ namespace SystemInfo.Forms
             // 
             // TimeAndMessageSetForm
             // 
-            this.AcceptButton = this.BtnCancle;
+            this.AcceptButton = this.BtnConfirm;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(440, 399);
