@@ -241,7 +241,8 @@ namespace SystemInfo.Forms
         private bool IsRight(string txt)
         {
             // Returns false when the text fails any check below. It is also called on the display
-            // text "永久开启" and "永久关闭", which contain no commas and so pass.
+            // text "永久开启" and "永久关闭", which contain no commas and so pass; the day range
+            // check only applies to a box whose periodic option is selected.
             bool isRight = true;
             bool isOkRight = true;
             string[] strlist = txt.Split(',');
@@ -260,7 +261,8 @@ namespace SystemInfo.Forms
             // This rejects an empty box while its periodic option is selected, a full-width comma,
             // and a leading or trailing comma. For example, "1,15," gives LastIndexOf 4 and
             // Length-1 4, so it fails. An empty string gives -1 on both sides, so it fails too.
-            if ((RBWareHouseOpen.Checked && TxtWareHouseTime.Text == "") ||( RBPurseOpen.Checked && TxtPurseTime.Text == "")|| txt.IndexOf("，") > -1 || (txt.IndexOf(",")==0)||(txt.LastIndexOf(",")==txt.Length-1))
+            if ((RBWareHouseOpen.Checked && TxtWareHouseTime.Text == "") ||( RBPurseOpen.Checked && TxtPurseTime.Text == "")|| txt.IndexOf("，") > -1 || (txt.IndexOf(",")==0)||(txt.LastIndexOf(",")==txt.Length-1)
+                || (isOkRight == false && ((RBWareHouseOpen.Checked && txt == TxtWareHouseTime.Text) || (RBPurseOpen.Checked && txt == TxtPurseTime.Text))))
             {
                 isRight = false;
             }
