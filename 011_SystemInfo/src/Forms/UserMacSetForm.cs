@@ -156,7 +156,7 @@ namespace SystemInfo.Forms
             }
             // Only '-' becomes ':', so "aa-bb-cc-dd-ee-ff" is stored and checked for duplicates as
             // "aa:bb:cc:dd:ee:ff".
-            string macAdress = this.txt_NewMAC.Text.Replace("-", ":");
+            string macAdress = this.txt_NewMAC.Text.Trim().Replace("-", ":");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 if (dt.Rows[i][1].ToString() == macAdress)
