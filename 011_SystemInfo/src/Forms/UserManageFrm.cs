@@ -1042,7 +1042,7 @@ namespace SystemInfo.Forms
                 return;
                 // Return codes are handled the same way as in the toolbar Delete. Here, though,
                 // users with a login are also sent to DelUserNoLoginName.
-                foreach (UltraListViewItem item in flexListViewEx1.SelectedItems)
+                foreach (UltraListViewItem item in flexListViewEx1.SelectedItems.Cast<UltraListViewItem>().ToList())
                 {
                     int ret = CommonUI.DAO.UserInfoDAO.DelUserNoLoginName(((item.Tag as CommonUI.Model.UserInfo).ObjectID));
                     if (ret == -1)
@@ -1164,7 +1164,7 @@ namespace SystemInfo.Forms
                 Sex = userInfo.Sex,
                 MobilePhone = userInfo.MobilePhone,
                 HomeAddress = userInfo.HomeAddress,
-                Birthday = DateTime.Parse(userInfo.Birthday)
+                Birthday = userInfo.Birthday == null ? new DateTime(1900, 8, 8) : FlexGUI.Common.SysConvert.TryToDateTime(userInfo.Birthday)
             };
             ApplyUserForm af = new ApplyUserForm(cu);
             af.ShowDialog();
