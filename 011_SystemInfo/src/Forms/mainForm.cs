@@ -128,7 +128,7 @@ namespace SystemInfo.Forms
                         if (result.Flag > 0 && PortInfoHelper.curPortInfo.ObjectID == _info.ObjectID)
                         {
                             PortInfoHelper.curPortInfo.WillDeliveryStartDate = startDate;
-                            PortInfoHelper.curPortInfo.WillDeliveryEndDate = startDate;
+                            PortInfoHelper.curPortInfo.WillDeliveryEndDate = endDate;
                         }
                     }
                 }
