@@ -222,6 +222,7 @@ namespace SystemInfo
                         mType.SetValue = (PublicDAO.GetSvcTime().Date.Day.ToString("D2"));
                         mType.IsModified = true;
                         mMainTbl.FollowTbl1.IsModifyLastBillHead = true;
+                        mMainTbl.LastSerialNO = 0;
                         continue;
                     }
                 }
@@ -1221,7 +1222,7 @@ namespace SystemInfo
                 {
                     LblState.Text = "编码超过20位。";
                     (DgvReceipt.ActiveCell.Row.ListObject as ReceiptType).SetValue =
-                        e.Cell.Text.Substring(0, e.Cell.Text.Length - (TxtLook.Text.Length - 20));
+                        e.Cell.Text.Substring(0, Math.Max(0, e.Cell.Text.Length - (TxtLook.Text.Length - 20)));
                     (DgvReceipt.ActiveCell.Row.ListObject as ReceiptType).NameLength =
                         (DgvReceipt.ActiveCell.Row.ListObject as ReceiptType).SetValue.Length.ToString();
                     DataBind();
