@@ -138,6 +138,8 @@ namespace WebUpdateClient
                     catch (Exception)
                     {
                         outputDelegate("下载文件失败！");
+                        wsUp.Dispose();
+                        this.endUpdateDelegate();
                         return;
                     }
                 }
