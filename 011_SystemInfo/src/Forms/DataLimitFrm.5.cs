@@ -26,17 +26,18 @@ namespace SystemInfo.Forms
                 // push down. It skips the cascade but still reaches the "select all" sync below.
                 if (e.TreeNode.CheckedState != CheckState.Indeterminate)
                 {
-                    if (e.TreeNode == this.FtvContactU2.TopNode)
+                    if (e.TreeNode == this.FtvContactU2.Nodes[0])
                     {
-                        // Walks every node after the top in visible order, so only expanded nodes
-                        // are reached. It sets NextVisibleNode rather than node, so the top node
-                        // itself is not set again.
-                        for (UltraTreeNode node = this.FtvContactU2.TopNode; node.NextVisibleNode != null; node = node.NextVisibleNode)
+                        // Walks every node after the top in visible order; SetSubtreeCheckState
+                        // then reaches the children of collapsed nodes. It sets NextVisibleNode
+                        // rather than node, so the top node itself is not set again.
+                        for (UltraTreeNode node = this.FtvContactU2.Nodes[0]; node.NextVisibleNode != null; node = node.NextVisibleNode)
                         {
                             this.isManAction = false;
                             this.isCheckedByMyself = false;
                             node.NextVisibleNode.CheckedState = e.TreeNode.CheckedState;
                         }
+                        SetSubtreeCheckState(e.TreeNode, e.TreeNode.CheckedState);
                         // The top node covers every client, so the whole list is set at once with
                         // no per-node matching.
                         this.CheckAllSuppliers(isChecked, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).ClientList, this.userCache.ClientList);
@@ -102,7 +103,7 @@ namespace SystemInfo.Forms
                         // After the roll-up, the top node shows whether everything is now checked
                         // or cleared. If so, the whole list is updated at once. Otherwise only the
                         // suppliers matched under the top node are set to the new state.
-                        node4 = this.FtvContactU2.TopNode;
+                        node4 = this.FtvContactU2.Nodes[0];
                         if (isChecked)
                         {
                             if (node4.CheckedState == CheckState.Checked)
@@ -137,12 +138,12 @@ namespace SystemInfo.Forms
                 // Mirrors the top node into the "select all" box, including Indeterminate when
                 // only some nodes are checked. isCheckedByMan is cleared before each assignment,
                 // in the same way as the tree flag above.
-                if (this.FtvContactU2.TopNode.CheckedState == CheckState.Checked)
+                if (this.FtvContactU2.Nodes[0].CheckedState == CheckState.Checked)
                 {
                     this.isCheckedByMan = false;
                     this.FCBContactU2.CheckState = CheckState.Checked;
                 }
-                else if (this.FtvContactU2.TopNode.CheckedState == CheckState.Indeterminate)
+                else if (this.FtvContactU2.Nodes[0].CheckedState == CheckState.Indeterminate)
                 {
                     this.isCheckedByMan = false;
                     this.FCBContactU2.CheckState = CheckState.Indeterminate;
@@ -167,15 +168,16 @@ namespace SystemInfo.Forms
                 bool isChecked = e.TreeNode.CheckedState == CheckState.Checked;
                 if (e.TreeNode.CheckedState != CheckState.Indeterminate)
                 {
-                    if (e.TreeNode == this.FtvCommodity.TopNode)
+                    if (e.TreeNode == this.FtvCommodity.Nodes[0])
                     {
-                        // Only visible nodes are reached, as in the supplier tree.
-                        for (UltraTreeNode node = this.FtvCommodity.TopNode; node.NextVisibleNode != null; node = node.NextVisibleNode)
+                        // Visible nodes and then collapsed ones are reached, as in the supplier tree.
+                        for (UltraTreeNode node = this.FtvCommodity.Nodes[0]; node.NextVisibleNode != null; node = node.NextVisibleNode)
                         {
                             this.isManAction = false;
                             this.isCheckedByMyself = false;
                             node.NextVisibleNode.CheckedState = e.TreeNode.CheckedState;
                         }
+                        SetSubtreeCheckState(e.TreeNode, e.TreeNode.CheckedState);
                         // No cache list is passed here, unlike CheckAllSuppliers.
                         this.CheckAllCommodity(isChecked, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).CommodityList);
                         this.gridCommodity.Refresh();
@@ -240,7 +242,7 @@ namespace SystemInfo.Forms
                         // one. The top node is read again here, after the roll-up has changed it.
                         if (isChecked)
                         {
-                            if (this.FtvCommodity.TopNode.CheckedState == CheckState.Checked)
+                            if (this.FtvCommodity.Nodes[0].CheckedState == CheckState.Checked)
                             {
                                 this.CheckAllCommodity(true, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).CommodityList);
                                 this.gridCommodity.Refresh();
@@ -255,7 +257,7 @@ namespace SystemInfo.Forms
                                 this.gridCommodity.UpdateData();
                             }
                         }
-                        else if (this.FtvCommodity.TopNode.CheckedState == CheckState.Unchecked)
+                        else if (this.FtvCommodity.Nodes[0].CheckedState == CheckState.Unchecked)
                         {
                             this.CheckAllCommodity(false, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).CommodityList);
                             this.gridCommodity.Refresh();
@@ -270,12 +272,12 @@ namespace SystemInfo.Forms
                     }
                 }
                 // Keeps the "select all" box in step with the top node, including Indeterminate.
-                if (this.FtvCommodity.TopNode.CheckedState == CheckState.Checked)
+                if (this.FtvCommodity.Nodes[0].CheckedState == CheckState.Checked)
                 {
                     this.isCheckedByMan = false;
                     this.FCBCommodity.CheckState = CheckState.Checked;
                 }
-                else if (this.FtvCommodity.TopNode.CheckedState == CheckState.Indeterminate)
+                else if (this.FtvCommodity.Nodes[0].CheckedState == CheckState.Indeterminate)
                 {
                     this.isCheckedByMan = false;
                     this.FCBCommodity.CheckState = CheckState.Indeterminate;

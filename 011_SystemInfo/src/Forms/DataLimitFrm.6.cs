@@ -32,12 +32,11 @@ namespace SystemInfo.Forms
                 if (e.TreeNode.CheckedState == CheckState.Checked)
                 {
                     // Ticking the top node walks every node below it in display order through
-                    // NextVisibleNode, so only expanded nodes are reached; collapsed descendants
-                    // keep their old state.
-                    if (e.TreeNode == FtvCommodity2.TopNode)
+                    // NextVisibleNode, and SetSubtreeCheckState then reaches collapsed descendants.
+                    if (e.TreeNode == FtvCommodity2.Nodes[0])
                     {
 
-                        UltraTreeNode node = FtvCommodity2.TopNode;
+                        UltraTreeNode node = FtvCommodity2.Nodes[0];
                         while (node.NextVisibleNode != null)
                         {
                             // Both flags are cleared before each assignment so the BeforeCheck
@@ -48,6 +47,7 @@ namespace SystemInfo.Forms
                             node.NextVisibleNode.CheckedState = e.TreeNode.CheckedState;
                             node = node.NextVisibleNode;
                         }
+                        SetSubtreeCheckState(e.TreeNode, e.TreeNode.CheckedState);
                         // The selected user's commodity list and the cached list are both set to
                         // all ticked; this throws if no user is selected in the list view, because
                         // SelectedItems[0] is read without a check.
@@ -130,10 +130,10 @@ namespace SystemInfo.Forms
                 }
                 else if (e.TreeNode.CheckedState == CheckState.Unchecked)
                 {
-                    if (e.TreeNode == FtvCommodity2.TopNode)
+                    if (e.TreeNode == FtvCommodity2.Nodes[0])
                     {
 
-                        UltraTreeNode node = FtvCommodity2.TopNode;
+                        UltraTreeNode node = FtvCommodity2.Nodes[0];
                         while (node.NextVisibleNode != null)
                         {
                             isManAction = false;
@@ -141,6 +141,7 @@ namespace SystemInfo.Forms
                             node.NextVisibleNode.CheckedState = e.TreeNode.CheckedState;
                             node = node.NextVisibleNode;
                         }
+                        SetSubtreeCheckState(e.TreeNode, e.TreeNode.CheckedState);
                         CheckAllCommodity(false, (((UltraListViewItem)flexListViewEx1.SelectedItems[0]).Tag as UserInfo).CommodityList);
                         gridCommodity.Refresh();
                         gridCommodity.UpdateData();
@@ -205,12 +206,12 @@ namespace SystemInfo.Forms
                 // The summary box follows the top node of the other commodity tree, FtvCommodity,
                 // not of this one. isCheckedByMan is cleared so the box's own change handler
                 // treats the update as programmatic.
-                if (FtvCommodity.TopNode.CheckedState == CheckState.Checked)
+                if (FtvCommodity.Nodes[0].CheckedState == CheckState.Checked)
                 {
                     isCheckedByMan = false;
                     FCBCommodity.CheckState = CheckState.Checked;
                 }
-                else if (FtvCommodity.TopNode.CheckedState == CheckState.Indeterminate)
+                else if (FtvCommodity.Nodes[0].CheckedState == CheckState.Indeterminate)
                 {
                     isCheckedByMan = false;
                     FCBCommodity.CheckState = CheckState.Indeterminate;
@@ -587,10 +588,10 @@ namespace SystemInfo.Forms
         /// <param name="state"></param>
         private void CheckTreeNode(FlexTreeView tree, CheckState state)
         {
-            // The new node is discarded at once and replaced by TopNode. Only the top node and the
+            // The new node is discarded at once and replaced by the root. Only the root and the
             // visible nodes after it are set, with flags cleared before each assignment.
             UltraTreeNode node = new UltraTreeNode();
-            node = tree.TopNode;
+            node = tree.Nodes[0];
             isManAction = false;
             isCheckedByMyself = false;
             node.CheckedState = state;
@@ -779,21 +780,21 @@ namespace SystemInfo.Forms
                 foreach (Int64 item in list1)
                 {
                     UltraTreeNode node = new UltraTreeNode();
-                    node = TreeView.TopNode;
+                    node = TreeView.Nodes[0];
                     checkWhenItemSelection(node, item, CheckState.Checked);
                 }
 
                 foreach (Int64 item in list2)
                 {
                     UltraTreeNode node = new UltraTreeNode();
-                    node = TreeView.TopNode;
+                    node = TreeView.Nodes[0];
                     checkWhenItemSelection(node, item, CheckState.Unchecked);
                 }
                 // After the per-class passes, the top node is forced to Indeterminate, because
                 // some but not all units are ticked.
                 isManAction = false;
                 isCheckedByMyself = false;
-                TreeView.TopNode.CheckedState = CheckState.Indeterminate;
+                TreeView.Nodes[0].CheckedState = CheckState.Indeterminate;
 
                 isCheckedByMan = false;
                 if (isCus)

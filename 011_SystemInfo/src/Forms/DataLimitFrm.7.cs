@@ -81,15 +81,15 @@ namespace SystemInfo.Forms
                 // FtvCommodity2 is matched by class ID taken from each node's Key.
                 if (TreeView == FtvCommodity)
                 {
-                    ergodicAllNodes(this.FtvCommodity.TopNode.Nodes, stringCheck);
+                    ergodicAllNodes(this.FtvCommodity.Nodes[0].Nodes, stringCheck);
                 }
                 else
                 {
                     // This guards ergodicAllNodesT, which reads nodes[0] and would fail on a tree
                     // with no child nodes.
-                    if (this.FtvCommodity2.TopNode.Nodes.Count > 0)
+                    if (this.FtvCommodity2.Nodes[0].Nodes.Count > 0)
                     {
-                        ergodicAllNodesT(this.FtvCommodity2.TopNode.Nodes, classIdCheck);
+                        ergodicAllNodesT(this.FtvCommodity2.Nodes[0].Nodes, classIdCheck);
                     }
                 }
                 // The flags are cleared before each CheckedState assignment, so that the change is
@@ -99,7 +99,7 @@ namespace SystemInfo.Forms
                 isCheckedByMyself = false;
                 // In the mixed case the root is forced to Indeterminate, whatever the walk set it
                 // to.
-                TreeView.TopNode.CheckedState = CheckState.Indeterminate;
+                TreeView.Nodes[0].CheckedState = CheckState.Indeterminate;
                 isCheckedByMan = false;
                 FCBCommodity.CheckState = CheckState.Indeterminate;
             }
@@ -113,7 +113,7 @@ namespace SystemInfo.Forms
             // This walks NextVisibleNode only, so children of collapsed nodes are not visited and
             // keep their state.
             UltraTreeNode n = new UltraTreeNode();
-            n = treeView.TopNode;
+            n = treeView.Nodes[0];
             n.CheckedState = CheckState.Unchecked;
             while (n.NextVisibleNode != null)
             {
