@@ -352,6 +352,9 @@ namespace StorageManage
             if (row == null)
                 return;
             grid.ActiveRow = row;
+            // Double-clicks on a cell are handled by dgvGoods_DoubleClickCell.
+            if (element.GetContext(typeof(UltraGridCell)) != null)
+                return;
             if (e.Button == MouseButtons.Left)
             {
                 if (row.ListObject != null && row.Index >= 0 && !row.IsAddRow)

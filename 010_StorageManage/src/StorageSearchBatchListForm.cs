@@ -340,6 +340,9 @@ namespace StorageManage
             UltraGridRow row = (UltraGridRow)element.GetContext(typeof(UltraGridRow));
             if (row == null) return;
             this.grid.ActiveRow = row;
+            // Double-clicks on a cell are handled by dgvContactCom_DoubleClickCell.
+            if (element.GetContext(typeof(UltraGridCell)) != null)
+                return;
             if (e.Button == MouseButtons.Left)
             {
                 // Add-rows and rows without a bound object are ignored, so handlers always find a

@@ -212,6 +212,9 @@ namespace BaseInfo.Forms
             UltraGridRow row = (UltraGridRow)uie.GetContext(typeof(UltraGridRow));
             if (row == null) return;
             dgvChannelInfos.ActiveRow = row;
+            // Double-clicks on a cell are handled by dgvGoods_DoubleClickCell.
+            if (uie.GetContext(typeof(UltraGridCell)) != null)
+                return;
             if (e.Button == MouseButtons.Left)
             {
                 if (row.ListObject != null && row.Index >= 0 && !row.IsAddRow)

@@ -1445,6 +1445,9 @@ namespace BaseInfo.Forms
             Infragistics.Win.UltraWinGrid.UltraGridRow gridRow = (Infragistics.Win.UltraWinGrid.UltraGridRow)(element.GetContext(typeof(Infragistics.Win.UltraWinGrid.UltraGridRow)));
             if (gridRow == null) return;
             dgvContactCom.ActiveRow = gridRow;
+            // Double-clicks on a cell are handled by dgvContactCom_DoubleClickCell.
+            if (element.GetContext(typeof(Infragistics.Win.UltraWinGrid.UltraGridCell)) != null)
+                return;
 
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {

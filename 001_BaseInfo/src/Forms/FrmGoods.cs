@@ -1080,6 +1080,9 @@ namespace BaseInfo.Forms
             UltraGridRow row = (UltraGridRow)element.GetContext(typeof(UltraGridRow));
             if (row == null) return;
             dgvGoods.ActiveRow = row;
+            // Double-clicks on a cell are handled by dgvGoods_DoubleClickCell.
+            if (element.GetContext(typeof(UltraGridCell)) != null)
+                return;
             if (e.Button == MouseButtons.Left)
             {
                 if (row.ListObject != null && row.Index >= 0 && !row.IsAddRow)

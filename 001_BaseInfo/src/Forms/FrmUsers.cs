@@ -144,6 +144,9 @@ namespace BaseInfo.Forms
                 return;
             }
             grid.ActiveRow = rowObject;
+            // Double-clicks on a cell are handled by dgvUser_DoubleClickCell.
+            if (aUIElement.GetContext(typeof(UltraGridCell)) != null)
+                return;
 
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {

@@ -338,8 +338,6 @@ namespace SaleManage.Forms
             //主要为了不是表头
             if (e.Cell.Row.ListObject != null && e.Cell.Row.Index >= 0 && e.Cell.Row.IsAddRow == false)
             {
-                // The callback can be raised both here and from grid_MouseDoubleClick for one
-                // gesture, so a handler may run twice.
                 if ((DoubleClickGridRow != null))
                     DoubleClickGridRow(grid, null);
             }
@@ -361,6 +359,9 @@ namespace SaleManage.Forms
 
             //激活该行,用于移动光标键导致的双击事件不触发
             grid.ActiveRow = myRow;
+            // Double-clicks on a cell are handled by grid_DoubleClickCell.
+            if (myuiElement.GetContext(typeof(UltraGridCell)) != null)
+                return;
 
             if (e.Button == MouseButtons.Left)
             {
