@@ -1212,6 +1212,8 @@ namespace BaseInfo.Forms
                         else if (publicnote.FullPath.StartsWith("往来单位\\分销客户"))
                         {
                             dStructure.Tag = 2;
+                            FlexGUI.Service.MessageService.ShowWarningOK("分销客户暂不支持新增单位！");
+                            return;
                         }
                         else
                         {
@@ -1777,12 +1779,12 @@ namespace BaseInfo.Forms
                 if (path != null)
                 {
                     CommonUI.Model.StructureInfo sInfo = (CommonUI.Model.StructureInfo)path.Tag;
-                    list.RemoveRange(0, list.Count);
                     long cust = sInfo.ObjectID;
                     if (sInfo.PObjectID == -1)
                     {
                         return;
                     }
+                    list.RemoveRange(0, list.Count);
                     cust = CommonUI.DAO.ContactUnitDAO.GetContactUnitObjectID(sInfo.ObjectName);
                     list = CommonUI.DAO.ContactUnitDAO.GetContactUnitByClassID(cust, CommonUI.Authorization.AuthHelper.currentUser.ObjectID, CommonUI.Authorization.AuthHelper.currentUser);
                     int num = GetGridType();
