@@ -123,6 +123,7 @@ namespace BaseInfo.SelectService.SelectDialog
             // Sizing comes last, after the column styles have been applied.
             GridFormater.AutoSizeAllCol(grid);
 
+            grid.MouseDoubleClick -= new MouseEventHandler(grid_MouseDoubleClick);
             grid.MouseDoubleClick += new MouseEventHandler(grid_MouseDoubleClick);
         }
         private void grid_MouseDoubleClick(object sender, MouseEventArgs e)

@@ -16,7 +16,7 @@ namespace BaseInfo.SelectService.SelectDialog
 
         public void Query(string yybID)
         {
-            list = OrganizeDAO.GetFWC(yybID);
+            list = OrganizeDAO.GetFWC(yybID) ?? new System.Collections.Generic.List<CommonUI.Model.Organize>();
             DataBinding();
             if (yybGrid.Rows.Count > 0) yybGrid.Rows[0].Selected = true;
         }

@@ -92,9 +92,9 @@ namespace BaseInfo.SelectService.SelectDialog
 
         public void Query(String yybID, String fwcID)
         {
-            // This replaces the whole list. If it comes back null, DataBinding returns early and
-            // the grid keeps its previous rows.
-            list = CommonUI.Model.Organize.GetFranchiser(yybID, fwcID);
+            // This replaces the whole list. If it comes back null, the list is treated as empty
+            // and no rows stay bound.
+            list = CommonUI.Model.Organize.GetFranchiser(yybID, fwcID) ?? new List<CommonUI.Model.Organize>();
             this.DataBinding();
             // The first row is selected so that SelectItem has a value right after a search that
             // returns rows.

@@ -12,7 +12,7 @@ namespace BaseInfo.SelectService.SelectDialog
 
         public new void Query(string keyword)
         {
-            list = UserInfoDAO.QueryRTDUserByContactID(ContactID, keyword);
+            list = UserInfoDAO.QueryRTDUserByContactID(ContactID, keyword) ?? new System.Collections.Generic.List<CommonUI.Model.UserInfo>();
             DataBinding();
             if (grid.Rows.Count > 0)
                 grid.Rows[0].Selected = true;
