@@ -29,6 +29,14 @@ namespace Report.Forms
         private List<FieldMetaInfo> fields = null;
         private FlexGUI.Interface.ISelectService selectService = null;
 
+        /// <summary>
+        /// 当前报表数据所用的客户与日期。
+        /// </summary>
+        private long queryContactId;
+        private string queryContactName = "";
+        private DateTime queryBeginTime;
+        private DateTime queryEndTime;
+
         private FlexComboBox CobWareHouse;
         private FlexLabel flexLabel3;
         private ContextMenuStrip contextMenuStrip1;
@@ -174,6 +182,10 @@ namespace Report.Forms
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                     FlexGUI.Service.StatusBarService.CloseStatusProcessBarAndResetText();
                 }
+                queryContactId = contractUnitId;
+                queryContactName = this.RqTxtContact.Text;
+                queryBeginTime = dtpBeginTime;
+                queryEndTime = dtpEndTime;
                 if (lst.Count == 0)
                 {
                     // Both branches rebind, so an empty result clears the grid in the same way as
@@ -448,13 +460,13 @@ namespace Report.Forms
             par.CommodityID = (grid.ActiveRow.ListObject as Report.Model.DataSaleGoodsList).CommodityID;
             par.CommodityName = (grid.ActiveRow.ListObject as Report.Model.DataSaleGoodsList).CommodityName;
 
-            // The customer box can be empty, in which case the conversion gives zero and the
+            // The customer of the last query can be empty, in which case the ID is zero and the
             // detail search is opened without a customer.
-            par.ContactUnit.ObjectID = FlexGUI.Common.SysConvert.TryToInt64(RqTxtContact.Value);
-            par.ContactUnit.Name = RqTxtContact.Text;
+            par.ContactUnit.ObjectID = queryContactId;
+            par.ContactUnit.Name = queryContactName;
 
-            DateTime dBeginDate = FlexGUI.Common.SysConvert.TryToDateTime(DtpBeginTime.Value);
-            DateTime dEndDate = FlexGUI.Common.SysConvert.TryToDateTime(DtpEndTime.Value);
+            DateTime dBeginDate = queryBeginTime;
+            DateTime dEndDate = queryEndTime;
 
             par.BeginDate = new DateTime(dBeginDate.Year, dBeginDate.Month, dBeginDate.Day, 0, 0, 0);
             // The end is pushed to 23:59:59 so orders placed during the last selected day fall
@@ -495,7 +507,7 @@ namespace Report.Forms
 
         /// <summary>
         /// Opens the audited sales order details for the double-clicked item, using the customer
-        /// and dates currently on screen, which may differ from those used for the last query.
+        /// and dates of the last query, whose figures the row shows.
         /// </summary>
         private void grid_DoubleClickRow(object sender, DoubleClickRowEventArgs e)
         {
@@ -506,10 +518,10 @@ namespace Report.Forms
             par.CommodityID = (grid.ActiveRow.ListObject as Report.Model.DataSaleGoodsList).CommodityID;
             par.CommodityName = (grid.ActiveRow.ListObject as Report.Model.DataSaleGoodsList).CommodityName;
 
-            par.ContactUnit.ObjectID = FlexGUI.Common.SysConvert.TryToInt64(RqTxtContact.Value);
-            par.ContactUnit.Name = RqTxtContact.Text;
-            DateTime dBeginDate = FlexGUI.Common.SysConvert.TryToDateTime(DtpBeginTime.Value);
-            DateTime dEndDate = FlexGUI.Common.SysConvert.TryToDateTime(DtpEndTime.Value);
+            par.ContactUnit.ObjectID = queryContactId;
+            par.ContactUnit.Name = queryContactName;
+            DateTime dBeginDate = queryBeginTime;
+            DateTime dEndDate = queryEndTime;
 
             par.BeginDate = new DateTime(dBeginDate.Year, dBeginDate.Month, dBeginDate.Day, 0, 0, 0);
             par.EndDate = new DateTime(dEndDate.Year, dEndDate.Month, dEndDate.Day, 23, 59, 59);
