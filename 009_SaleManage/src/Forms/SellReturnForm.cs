@@ -62,6 +62,7 @@ namespace SaleManage.Forms
         public SellReturnForm(long ObjectID)
             : base(ObjectID)
         {
+            InitializeComponent();
             this.HideLinkLabel();
             this.CompanyShow = true;
             this.StoreageInShow = false;

@@ -64,11 +64,12 @@ namespace StorageManage.Forms
             this.RqTxtCompany.Text = "  ";
         }
         /// <summary>
-        /// Opens an existing bill; InitializeComponent is not called here.
+        /// Opens an existing bill.
         /// </summary>
         public StockSpillForm(long ObjectID)
             : base(ObjectID)
         {
+            InitializeComponent();
             base.HideLinkLabel(); 
             base.CompanyShow = false;
             base.StoreageInShow = false;
