@@ -204,7 +204,7 @@ namespace Purchase.Forms
                 {
                     if ( Sfrm == null)
                     {
-                        Sfrm = new ServiceSelectForm("服务处", BigAreaIDs, rqtBigArea.Text);
+                        Sfrm = new ServiceSelectForm("服务处", BigAreaIDs, rqtServiceArea.Text);
 
                     }
                     if (Sfrm.ShowDialog() == DialogResult.Yes)
