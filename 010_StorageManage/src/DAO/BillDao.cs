@@ -88,12 +88,12 @@ namespace StorageManage.DAO
         }
 
         /// <summary>
-        /// 月结日：系统设置“月结时间”的日子（1..28），0 为月末
+        /// 月结日：系统设置“月结时间”的日子（1..28），0 为月末；未设或 -1 为“下月1日”，即 1
         /// </summary>
         public static int GetMonthSettleType()
         {
             SystemParmInfo parm = SystemParmDAO.GetSystemParmByType(SystemOptionType.月结时间);
-            string value = string.IsNullOrEmpty(parm.InstallValue) || parm.InstallValue == "0" ? parm.DefaultValue : parm.InstallValue;
+            string value = string.IsNullOrEmpty(parm.InstallValue) || parm.InstallValue == "-1" ? "1" : parm.InstallValue;
             return SysConvert.TryToInt32(value);
         }
 
