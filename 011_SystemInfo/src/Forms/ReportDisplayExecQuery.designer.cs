@@ -63,6 +63,7 @@ namespace SystemInfo.Forms
             // 
             this.grid.DisplayLayout.ForceSerialization = true;
             this.grid.Size = new System.Drawing.Size(897, 427);
+            this.grid.DoubleClickCell += new Infragistics.Win.UltraWinGrid.DoubleClickCellEventHandler(this.grid_DoubleClickCell);
             // 
             // splitContainer1
             // 
