@@ -48,6 +48,27 @@ namespace Tests
             Assert.Equal(1, AuthHelper.currentUser.IsSuperAdmin);
         }
 
+        [Fact]
+        public void ANewerVersionWithNoUpdaterBesideTheClientEnablesTheLoginAgainWithAMessage()
+        {
+            string updater = System.IO.Path.Combine(Application.StartupPath, "WebUpdateClient.exe");
+            Assert.False(System.IO.File.Exists(updater), updater);
+            Db.Connect();
+            FlexGUI.FlexGUIGlobal.Instance.CurrentVersion = "1.0.0.0";
+            Db.Exec("update Franchiser set Version = '1.0.0.1', Prerequisite = 1");
+            try
+            {
+                FrmLogin login = null;
+                SaleManageTests.Answering(() => login = Login("admin", "admin")); // 当前程序有更新版本 ... 确定
+                Assert.True(login.Enabled);
+                Assert.Equal("未找到升级程序，请联系管理员!", Field<Control>(login, "labelErr").Text);
+            }
+            finally
+            {
+                Db.Exec("update Franchiser set Version = '', Prerequisite = 0");
+            }
+        }
+
         [Auth(FunctionKey = "MENU-FORM")]
         public class MenuForm : Form { }
 

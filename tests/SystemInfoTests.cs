@@ -389,5 +389,45 @@ namespace Tests
             Assert.Contains(weights(), r => r["DisplayName"].Equals("吨"));
             Assert.Contains(weights(), r => r["DisplayName"].Equals("g") && r["Description"].Equals("克"));
         }
+
+        [Fact]
+        public void DictionaryRowKeptAtTheDeletePromptStaysAndADeletedRowTakesNotItsNamesakeAlong()
+        {
+            AsAdmin();
+            CopyGridFields("Diction.xml");
+            Func<DataRow[]> weights = () => SystemInfo.Dao.DataDictionaryDao.ReadDataDictionaryDetail().Tables[0].Select("ID = 1"); // 重量单位
+            for (int i = 0; i < 2; i++)
+                SystemInfo.Dao.DataDictionaryDao.AddDataDictionaryDetail(new DataDictionaryDetail { ID = 1, DisplayName = "担" });
+            try
+            {
+                var form = new SystemInfo.Dictionary();
+                form.Show();
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Get(form, "DgvDictionary");
+                Action<string, DialogResult> delete = (name, answer) =>
+                {
+                    grid.Selected.Rows.Clear();
+                    grid.Rows.First(r => r.GetCellValue("DisplayName").Equals(name)).Selected = true;
+                    var timer = new Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                        if (box != null) { timer.Stop(); box.DialogResult = answer; }
+                    };
+                    timer.Start();
+                    ((ToolStripMenuItem)Get(form, "miDel")).PerformClick(); // the grid's 删除 menu
+                    timer.Dispose();
+                };
+                delete("g", DialogResult.No);
+                delete("担", DialogResult.Yes);
+                Call(form, "BtnSave_Click", null, EventArgs.Empty);
+
+                Assert.Contains(weights(), r => r["DisplayName"].Equals("g"));
+                Assert.Single(weights(), r => r["DisplayName"].Equals("担"));
+            }
+            finally
+            {
+                Db.Exec("delete from DataDictionaryDetail where ID = 1 and DisplayName = '担'");
+            }
+        }
     }
 }
