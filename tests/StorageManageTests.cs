@@ -203,6 +203,43 @@ namespace Tests
         }
 
         [Fact]
+        public void InitializationWith下月1日ClosesTheChosenMonthOnTheFirstOfTheNext()
+        {
+            AuthHelper.currentUser.CurrentSvcTime = DateTime.Now; // the form picks the month before the server's
+            AuthHelper.currentUser.StartUpTimesWhenLogin = Environment.TickCount;
+            StorageManageModule._context = new CrmClientTests.Context();
+            object setting = Db.Scalar("select InstallValue from SystemParm where KeyWord = 3");
+            Db.Exec("update SystemParm set InstallValue = '' where KeyWord = 3"); // 系统设置's 下月1日
+            Db.Exec("insert into WareHouse (CName, Code) values ('测试下月仓', 'CK098')");
+            long empty = WareHouse("测试下月仓");
+            try
+            {
+                var form = new WareInitiaForm(empty);
+                form.Show();
+                Func<string, string> text = name => ((Control)typeof(WareInitiaForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Text;
+                var chosen = new DateTime(int.Parse(text("NudYear")), int.Parse(text("NudMonth")), 1);
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                        if (box != null) box.DialogResult = DialogResult.Yes;
+                    };
+                    timer.Start();
+                    typeof(WareInitiaForm).GetMethod("BtnSearch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                form.Close();
+                Assert.Equal(chosen.AddMonths(1).AddSeconds(86399), (DateTime)Db.Scalar("select EndTime from MonthSettle where WareHouseID = @0", empty));
+            }
+            finally
+            {
+                Db.Exec("update SystemParm set InstallValue = @0 where KeyWord = 3", setting);
+                Db.Exec("delete from MonthSettle where WareHouseID = @0", empty);
+                Db.Exec("delete from WareHouse where ObjectID = @0", empty);
+            }
+        }
+
+        [Fact]
         public void LedgerRunsTheBalanceUpToTheCurrentStock()
         {
             long wh = WareHouse("总仓"), water = Commodity("清泉矿泉水");
@@ -266,6 +303,51 @@ namespace Tests
                 Assert.Equal(SysConvert.TryToInt64(Db.Scalar("select WareHouseID from CountingBill where ObjectID = @0", counting.BillList[i])), bill.WareHouseID);
             }
             counting.Close();
+        }
+
+        [Fact]
+        public void AUserWithoutWarehousesIsAskedForOneBeforeTheStockQuery()
+        {
+            UserInfo clerk = UserInfoDAO.CheckUserGetServerIP("clerk", "clerk", "", ""); // no warehouse in 数据权限
+            UserInfoDAO.GetDataPopedomList(clerk);
+            clerk.CurrentSvcTime = DateTime.Now;
+            clerk.StartUpTimesWhenLogin = Environment.TickCount;
+            AuthHelper.currentUser = clerk;
+            StorageManageModule._context = new CrmClientTests.Context();
+            SystemInfoTests.CopyGridFields("StorageSearchBatchList.xml");
+            var form = new StorageSearchBatchListForm();
+            form.Show();
+            string said = SaleManageTests.Answering(() => typeof(StorageSearchBatchListForm)
+                .GetMethod("BtnSearch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }));
+            Assert.Contains("请选择仓库", said);
+            // no query: its parameters were never filled in
+            Assert.Equal(0, ((WareHouseInventoryInfo)typeof(StorageSearchBatchListForm).GetField("param", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).UserID);
+            form.Close();
+        }
+
+        [Fact]
+        public void AnEditedDynamicCountTakesTheLiveStockAsItsBookAmountWhenOpened()
+        {
+            StorageManageModule._context = new CrmClientTests.Context();
+            SystemInfoTests.CopyGridFields("PanDianGrid.xml", "CountingBillExNew.xml");
+            long wh = WareHouse("车销一号仓"), water = Commodity("清泉矿泉水");
+            decimal stock = Stock(wh, water);
+            var bill = new CountingBillInfo { BillDate = DateTime.Now, WareHouseID = wh, CountType = "动态盘点", CountCom = "选择商品", Principal = "系统管理员" };
+            // booked when the stock was 3 more; counted as it is now
+            long id = CountingBillDao.CountingBillSave(bill, Rows(new object[] { water, "", stock + 3, stock, 0, 0, 0, 0, 0, DateTime.Now.ToString("yyyy-MM"), "", "", "", "", "", 1, "" }), 1);
+            try
+            {
+                var form = new CountingBillForm(id);
+                form.Show();
+                CountingBillDetailInfo line = ((CountingBillInfo)form.BindItem).Detail.Single();
+                Assert.Equal(stock, line.AccountAmount);
+                Assert.Equal(0, line.ProfitAmount);
+                form.Close();
+            }
+            finally
+            {
+                Assert.Equal(0, CountingBillDao.DelCountingBill(id));
+            }
         }
     }
 }
