@@ -136,6 +136,35 @@ namespace Tests
         }
 
         [Fact]
+        public void GoodsTypedWithATakenCodeStoreNoConversionRowOfTheirOwn()
+        {
+            Admin();
+            MenuHelper.AllAuthMenuFuc[Menu(new CrmClientTests.Context())[0].Key](null, null); // 商品品项, the dialog's history
+            const string mode = "UPDATE SystemParm SET InstallValue = @0 WHERE KeyWord = 7"; // 商品编码方式
+            object was = Db.Scalar("SELECT InstallValue FROM SystemParm WHERE KeyWord = 7");
+            Db.Exec(mode, "1"); // 手工输入
+            try
+            {
+                var dialog = new BaseInfo.Forms.SubForms.GoodsModify(new CommodityInfo { ClassID = 1002 }, 0);
+                Field<FlexTextBox>(dialog, "TxtCommodityCode").Text = "SP0001";
+                Field<FlexTextBox>(dialog, "TxtCommodityName").Text = "测试饮料";
+                Field<FlexComboBox>(dialog, "CboCommodityUOM").Text = "瓶";
+                var grid = Field<FlexDataGridView>(dialog, "grid");
+                DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+                view.CurrentCell = view.Rows[view.NewRowIndex].Cells[0]; // the new line, where a conversion is typed
+                grid.ActiveRow.Cells["MUnit"].Value = "箱";
+                grid.ActiveRow.Cells["Proportion"].Value = 24;
+                Assert.Contains("存在相同的商品编码", SaleManageTests.Answering(() => typeof(BaseInfo.Forms.SubForms.GoodsModify)
+                    .GetMethod("GoodsModify_BtnCommitClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty })));
+                Assert.Equal(0L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM ConvertStandard WHERE CommodityID <= 0")));
+            }
+            finally
+            {
+                Db.Exec(mode, was);
+            }
+        }
+
+        [Fact]
         public void ContactUnitsAreAddedUnderTheirClassFoundByKindAndDeleted()
         {
             Admin();

@@ -226,15 +226,18 @@ namespace Tests
             Get<FlexDateTimePicker>(form, "DtpEndTime").Value = DateTime.Today.AddDays(-1);
             Assert.Contains("您输入的开始时间迟于结束时间，请重新输入！", Click(form, "BtnCal_Click"));
 
-            Get<FlexDateTimePicker>(form, "DtpBeginTime").Value = DateTime.Today.AddMonths(-3);
+            var begin = Get<FlexDateTimePicker>(form, "DtpBeginTime");
             var customer = Get<ReferenceQueryTextBox>(form, "RqTxtContact");
-            customer.Value = DatabaseHelper.ExecuteScalar("select ObjectID from ContactUnit where Code = 'FX001'").ToString();
-            customer.Text = "湖里分销";
+            Action<DateTime, string, string> boxes = (from, id, name) => { begin.Value = from; customer.Value = id; customer.Text = name; };
+            string fx001 = DatabaseHelper.ExecuteScalar("select ObjectID from ContactUnit where Code = 'FX001'").ToString();
+            boxes(DateTime.Today.AddMonths(-3), fx001, "湖里分销");
             Click(form, "BtnCal_Click");
             List<DataSaleGoodsList> rank = Rows<DataSaleGoodsList>(form);
             Assert.Equal(Enumerable.Range(1, rank.Count), rank.Select(r => r.Rank));
             Assert.Equal(rank.Select(r => r.Money).OrderByDescending(m => m), rank.Select(r => r.Money));
 
+            // the details are those of the query that gave the row, whatever the boxes show since
+            boxes(DateTime.Today, null, "");
             List<SellOrderDetailSearchInfo> lines = Details(form);
             Assert.All(lines, l => Assert.Equal("湖里分销", l.UName));
             Assert.All(lines, l => Assert.Equal(rank[0].CommodityID, l.CommodityID));
@@ -242,6 +245,7 @@ namespace Tests
             Assert.Equal(rank[0].OrderCount, lines.Select(l => l.SellOrderID).Distinct().Count());
 
             // a warehouse: only the goods it delivered (车销一号仓 sent one order)
+            boxes(DateTime.Today.AddMonths(-3), fx001, "湖里分销");
             var warehouses = Get<FlexComboBox>(form, "CobWareHouse");
             warehouses.Value = SysConvert.TryToInt64(DatabaseHelper.ExecuteScalar("select ObjectID from WareHouse where Code = 'CK002'"));
             Click(form, "BtnCal_Click");
@@ -260,6 +264,7 @@ namespace Tests
             Assert.Equal(5, report.Count);
             Assert.Equal(72m, report.Single(r => r.CommodityName == "晨光纯牛奶").Money);
 
+            Get<FlexNumericUpDown>(form, "NudMonth").Value = DateTime.Today.Month; // after the query: the details stay the report's month
             List<SellOrderDetailSearchInfo> lines = Details(form);
             Assert.All(lines, l => Assert.Equal(month.ToString("yyyy-MM"), l.BillDate.ToString("yyyy-MM")));
             Assert.Equal(report[0].SellAmount, lines.Sum(l => l.SellAmount));

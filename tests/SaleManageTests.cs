@@ -64,9 +64,9 @@ namespace Tests
 
         /// <summary>
         /// Runs act, answering the modal windows it opens as a user would with OK (a message box, 数量明细,
-        /// the order-line picker on its first line); gives what they said.
+        /// the order-line picker on its first line), after fill if given has been at them; gives what they said.
         /// </summary>
-        internal static string Answering(Action act)
+        internal static string Answering(Action act, Action<Form> fill = null)
         {
             var said = new List<string>();
             using (var timer = new Timer { Interval = 100 })
@@ -79,6 +79,7 @@ namespace Tests
                     // (a message box keeps its message in a field of its own, not in a control)
                     said.Add(modal.Text + ":" + string.Join(" ", All(modal).Select(c => c.Text)) + " " + string.Join(" ", modal.GetType()
                         .GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(modal))));
+                    fill?.Invoke(modal);
                     modal.DialogResult = DialogResult.OK;
                 };
                 timer.Start();
@@ -160,6 +161,45 @@ namespace Tests
             StorageManage.StorageManageModule._context = context;
             var sellBill = new SellBillForm((long)Number("select ObjectID from WareHouseBill where BillType = -4 and SourceID = @0", bill));
             Assert.Equal(line.ContactUnit.UName, ((ReferenceQueryTextBox)Member(sellBill, "RqTxtCompany")).Text);
+        }
+
+        [Fact]
+        public void QuantityDetailOpenedAgainShowsTheAmountsEnteredWithTheMonthsOldestFirst()
+        {
+            // the order owes more than the stock holds: 数量明细 spreads nothing, the user enters 2 in the newest month
+            long orderLine = OrderLine("9001");
+            const string more = "update SellOrderDetail set SellAmount = SellAmount + @1 where ObjectID = @0";
+            Db.Exec(more, orderLine, 1000);
+            try
+            {
+                var form = new DeliverBillForm();
+                form.Show();
+                var grid = (UltraGrid)Member(form, "grid");
+                Answering(() => ClickButton(grid, 0, "BillCode"));
+                var shown = new List<string>();
+                Action<Form> months = dialog =>
+                {
+                    if (!(dialog is CommonUI.BaseForm.DateListForm))
+                        return;
+                    var rows = ((UltraGrid)Member(dialog, "grid")).Rows;
+                    if (shown.Count == 0)
+                    {
+                        rows[rows.Count - 1].Cells["Amount"].Activate();
+                        rows[rows.Count - 1].Cells["Amount"].Value = 2m;
+                    }
+                    shown.Add(string.Join(" ", rows.Select(r => ((DataListProduct)r.ListObject).ProductionDate + ":" + ((DataListProduct)r.ListObject).Amount)));
+                };
+                Assert.Contains("库存不足，请重新分配！", Answering(() => ClickButton(grid, 0, "FactAmount"), months));
+                Assert.Contains("库存不足，请重新分配！", Answering(() => ClickButton(grid, 0, "FactAmount"), months));
+                // opened again it shows what was entered, the months oldest first as the first time
+                Assert.Equal(new[] { shown[0], shown[0] }, shown);
+                Assert.Equal(2, ((DeliverBillDetailInfo)grid.Rows[0].ListObject).FactAmount);
+                form.Close();
+            }
+            finally
+            {
+                Db.Exec(more, orderLine, -1000);
+            }
         }
 
         [Fact]
@@ -266,6 +306,17 @@ namespace Tests
         public void DeliveryLineSearchFindsTheLinesAndOpensTheirBill()
         {
             var form = new DeliverBillDetailSearchForm();
+            // text typed into the state and warehouse lists (WM_CHAR) picks nothing: the query runs on what they show
+            form.Show();
+            foreach (string list in new[] { "flexComboBox3", "flexComboBox1" })
+            {
+                var box = (ComboBox)((FlexComboBox)Member(form, list)).Controls[0];
+                foreach (char c in "xy")
+                {
+                    Message m = Message.Create(box.Handle, 0x102, (IntPtr)c, IntPtr.Zero);
+                    box.WindowTarget.OnMessage(ref m);
+                }
+            }
             Member(form, "flexButton3_Click");
             var grid = (UltraGrid)Member(form, "grid");
             Assert.Contains(grid.Rows, r => ((DeliverBillDetailInfo)r.ListObject).DeliverBill.StatusDesc == "已审核");
