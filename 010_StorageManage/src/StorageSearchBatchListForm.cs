@@ -145,6 +145,11 @@ namespace StorageManage
             try
             {
                 param.Commodity.CommodityName = RqTxtGoodName.Text;
+                if (CobStorage.SelectedItem == null || !(CobStorage.SelectedItem.ListObject is WareHouseInfo))
+                {
+                    MessageService.ShowWarningOK("请选择仓库");
+                    return;
+                }
                 param.WareHouseID = (CobStorage.SelectedItem.ListObject as WareHouseInfo).ObjectID;
                 param.ShowZeroInfo = ckShowAll.Checked;
                 param.UserID = StorageManageModule._context.CurrentUserID;
@@ -335,6 +340,9 @@ namespace StorageManage
             UltraGridRow row = (UltraGridRow)element.GetContext(typeof(UltraGridRow));
             if (row == null) return;
             this.grid.ActiveRow = row;
+            // Double-clicks on a cell are handled by dgvContactCom_DoubleClickCell.
+            if (element.GetContext(typeof(UltraGridCell)) != null)
+                return;
             if (e.Button == MouseButtons.Left)
             {
                 // Add-rows and rows without a bound object are ignored, so handlers always find a

@@ -932,6 +932,12 @@ namespace BaseInfo.Forms
             {
                 dStructure.Tag = 0;
             }
+            else if (publicnote.FullPath.StartsWith("往来单位\\分销客户"))
+            {
+                dStructure.Tag = 2;
+                FlexGUI.Service.MessageService.ShowWarningOK("分销客户暂不支持新增单位！");
+                return;
+            }
             else
             {
                 dStructure.Tag = 1;
@@ -1206,6 +1212,8 @@ namespace BaseInfo.Forms
                         else if (publicnote.FullPath.StartsWith("往来单位\\分销客户"))
                         {
                             dStructure.Tag = 2;
+                            FlexGUI.Service.MessageService.ShowWarningOK("分销客户暂不支持新增单位！");
+                            return;
                         }
                         else
                         {
@@ -1439,6 +1447,9 @@ namespace BaseInfo.Forms
             Infragistics.Win.UltraWinGrid.UltraGridRow gridRow = (Infragistics.Win.UltraWinGrid.UltraGridRow)(element.GetContext(typeof(Infragistics.Win.UltraWinGrid.UltraGridRow)));
             if (gridRow == null) return;
             dgvContactCom.ActiveRow = gridRow;
+            // Double-clicks on a cell are handled by dgvContactCom_DoubleClickCell.
+            if (element.GetContext(typeof(Infragistics.Win.UltraWinGrid.UltraGridCell)) != null)
+                return;
 
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
@@ -1509,7 +1520,9 @@ namespace BaseInfo.Forms
                     }
                 case "编辑单位":
                     {
-                        if (dgvContactCom.Selected.Rows.Count == 0 && dgvContactCom.ActiveRow == null)
+                        if (dgvContactCom.ActiveRow == null && dgvContactCom.Selected.Rows.Count == 1)
+                            dgvContactCom.Selected.Rows[0].Activate();
+                        if (dgvContactCom.ActiveRow == null)
                         {
                             FlexGUI.Service.MessageService.ShowInformation("请选择一个往来单位进行编辑！");
                             return;
@@ -1766,15 +1779,16 @@ namespace BaseInfo.Forms
                 if (path != null)
                 {
                     CommonUI.Model.StructureInfo sInfo = (CommonUI.Model.StructureInfo)path.Tag;
-                    list.RemoveRange(0, list.Count);
                     long cust = sInfo.ObjectID;
                     if (sInfo.PObjectID == -1)
                     {
                         return;
                     }
+                    list.RemoveRange(0, list.Count);
                     cust = CommonUI.DAO.ContactUnitDAO.GetContactUnitObjectID(sInfo.ObjectName);
                     list = CommonUI.DAO.ContactUnitDAO.GetContactUnitByClassID(cust, CommonUI.Authorization.AuthHelper.currentUser.ObjectID, CommonUI.Authorization.AuthHelper.currentUser);
                     int num = GetGridType();
+                    DataBinding();
                     SetGrid(num);
                 }
                 return;
