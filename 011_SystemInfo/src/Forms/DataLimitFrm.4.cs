@@ -287,8 +287,7 @@ namespace SystemInfo.Forms
             // it first, so only the first change in a cascade is handled here.
             if (this.isCheckedByMyself)
             {
-                int num3;
-                UltraTreeNode node5;
+                int siblingCount;
                 // Checked and Unchecked are handled by the two mirrored branches. An Indeterminate
                 // state, which SetParentCheckBox can produce on a parent, takes neither branch and
                 // only re-syncs FCBContactU1 at the end.
@@ -323,29 +322,29 @@ namespace SystemInfo.Forms
                         // Anything nested deeper keeps its old state.
                         if (e.TreeNode.Nodes.Count > 0)
                         {
-                            foreach (UltraTreeNode node2 in e.TreeNode.Nodes)
+                            foreach (UltraTreeNode child in e.TreeNode.Nodes)
                             {
                                 this.isManAction = false;
                                 this.isCheckedByMyself = false;
-                                node2.CheckedState = e.TreeNode.CheckedState;
-                                if (node2.Nodes.Count <= 0)
+                                child.CheckedState = e.TreeNode.CheckedState;
+                                if (child.Nodes.Count <= 0)
                                 {
                                     continue;
                                 }
-                                foreach (UltraTreeNode node3 in node2.Nodes)
+                                foreach (UltraTreeNode grandchild in child.Nodes)
                                 {
                                     this.isManAction = false;
                                     this.isCheckedByMyself = false;
-                                    node3.CheckedState = node2.CheckedState;
-                                    if (node3.Nodes.Count <= 0)
+                                    grandchild.CheckedState = child.CheckedState;
+                                    if (grandchild.Nodes.Count <= 0)
                                     {
                                         continue;
                                     }
-                                    foreach (UltraTreeNode node4 in node3.Nodes)
+                                    foreach (UltraTreeNode greatGrandchild in grandchild.Nodes)
                                     {
                                         this.isManAction = false;
                                         this.isCheckedByMyself = false;
-                                        node4.CheckedState = node3.CheckedState;
+                                        greatGrandchild.CheckedState = grandchild.CheckedState;
                                     }
                                 }
                             }
@@ -353,24 +352,24 @@ namespace SystemInfo.Forms
                         // Recomputes each ancestor's check state from its children, from the
                         // nearest parent upward, for up to four levels. The order matters because
                         // each level's count is taken after the level beneath it has been updated.
-                        // num3 is the number of siblings at that level. For example, with 5
+                        // siblingCount is the number of siblings at that level. For example, with 5
                         // sibling categories, the parent is judged against 5.
                         if (e.TreeNode.Parent.Nodes.Count > 0)
                         {
-                            num3 = e.TreeNode.Parent.Nodes.Count;
-                            SetParentCheckBox(e.TreeNode, num3);
+                            siblingCount = e.TreeNode.Parent.Nodes.Count;
+                            SetParentCheckBox(e.TreeNode, siblingCount);
                             if (e.TreeNode.Parent.Parent != null)
                             {
-                                num3 = e.TreeNode.Parent.Parent.Nodes.Count;
-                                SetParentCheckBox(e.TreeNode.Parent, num3);
+                                siblingCount = e.TreeNode.Parent.Parent.Nodes.Count;
+                                SetParentCheckBox(e.TreeNode.Parent, siblingCount);
                                 if (e.TreeNode.Parent.Parent.Parent != null)
                                 {
-                                    num3 = e.TreeNode.Parent.Parent.Parent.Nodes.Count;
-                                    SetParentCheckBox(e.TreeNode.Parent.Parent, num3);
+                                    siblingCount = e.TreeNode.Parent.Parent.Parent.Nodes.Count;
+                                    SetParentCheckBox(e.TreeNode.Parent.Parent, siblingCount);
                                     if (e.TreeNode.Parent.Parent.Parent.Parent != null)
                                     {
-                                        num3 = e.TreeNode.Parent.Parent.Parent.Parent.Nodes.Count;
-                                        SetParentCheckBox(e.TreeNode.Parent.Parent.Parent, num3);
+                                        siblingCount = e.TreeNode.Parent.Parent.Parent.Parent.Nodes.Count;
+                                        SetParentCheckBox(e.TreeNode.Parent.Parent.Parent, siblingCount);
                                     }
                                 }
                             }
@@ -379,9 +378,8 @@ namespace SystemInfo.Forms
                         // it is fully checked, all suppliers are marked. Otherwise only the
                         // suppliers under checked categories are marked, starting from the top
                         // node.
-                        node5 = new UltraTreeNode();
-                        node5 = this.FtvContactU1.Nodes[0];
-                        if (node5.CheckedState == CheckState.Checked)
+                        UltraTreeNode root = this.FtvContactU1.Nodes[0];
+                        if (root.CheckedState == CheckState.Checked)
                         {
                             CheckAllSuppliers(true, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).SupplierList, userCache.SupplierList);
                             this.gridContactU1.Refresh();
@@ -389,7 +387,7 @@ namespace SystemInfo.Forms
                         }
                         else
                         {
-                            CheckNeedSuppliers(node5, true, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).SupplierList, CheckState.Checked, userCache.SupplierList);
+                            CheckNeedSuppliers(root, true, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).SupplierList, CheckState.Checked, userCache.SupplierList);
                             this.gridContactU1.Refresh();
                             this.gridContactU1.UpdateData();
                         }
@@ -414,29 +412,29 @@ namespace SystemInfo.Forms
                     {
                         if (e.TreeNode.Nodes.Count > 0)
                         {
-                            foreach (UltraTreeNode node in e.TreeNode.Nodes)
+                            foreach (UltraTreeNode child in e.TreeNode.Nodes)
                             {
                                 this.isManAction = false;
                                 this.isCheckedByMyself = false;
-                                node.CheckedState = e.TreeNode.CheckedState;
-                                if (node.Nodes.Count <= 0)
+                                child.CheckedState = e.TreeNode.CheckedState;
+                                if (child.Nodes.Count <= 0)
                                 {
                                     continue;
                                 }
-                                foreach (UltraTreeNode node2 in node.Nodes)
+                                foreach (UltraTreeNode grandchild in child.Nodes)
                                 {
                                     this.isManAction = false;
                                     this.isCheckedByMyself = false;
-                                    node2.CheckedState = node.CheckedState;
-                                    if (node2.Nodes.Count <= 0)
+                                    grandchild.CheckedState = child.CheckedState;
+                                    if (grandchild.Nodes.Count <= 0)
                                     {
                                         continue;
                                     }
-                                    foreach (UltraTreeNode node3 in node2.Nodes)
+                                    foreach (UltraTreeNode greatGrandchild in grandchild.Nodes)
                                     {
                                         this.isManAction = false;
                                         this.isCheckedByMyself = false;
-                                        node3.CheckedState = node2.CheckedState;
+                                        greatGrandchild.CheckedState = grandchild.CheckedState;
                                     }
                                 }
                             }
@@ -445,30 +443,29 @@ namespace SystemInfo.Forms
                         // can turn a parent Unchecked or Indeterminate.
                         if (e.TreeNode.Parent.Nodes.Count > 0)
                         {
-                            num3 = e.TreeNode.Parent.Nodes.Count;
-                            SetParentCheckBox(e.TreeNode, num3);
+                            siblingCount = e.TreeNode.Parent.Nodes.Count;
+                            SetParentCheckBox(e.TreeNode, siblingCount);
                             if (e.TreeNode.Parent.Parent != null)
                             {
-                                num3 = e.TreeNode.Parent.Parent.Nodes.Count;
-                                SetParentCheckBox(e.TreeNode.Parent, num3);
+                                siblingCount = e.TreeNode.Parent.Parent.Nodes.Count;
+                                SetParentCheckBox(e.TreeNode.Parent, siblingCount);
                                 if (e.TreeNode.Parent.Parent.Parent != null)
                                 {
-                                    num3 = e.TreeNode.Parent.Parent.Parent.Nodes.Count;
-                                    SetParentCheckBox(e.TreeNode.Parent.Parent, num3);
+                                    siblingCount = e.TreeNode.Parent.Parent.Parent.Nodes.Count;
+                                    SetParentCheckBox(e.TreeNode.Parent.Parent, siblingCount);
                                     if (e.TreeNode.Parent.Parent.Parent.Parent != null)
                                     {
-                                        num3 = e.TreeNode.Parent.Parent.Parent.Parent.Nodes.Count;
-                                        SetParentCheckBox(e.TreeNode.Parent.Parent.Parent, num3);
+                                        siblingCount = e.TreeNode.Parent.Parent.Parent.Parent.Nodes.Count;
+                                        SetParentCheckBox(e.TreeNode.Parent.Parent.Parent, siblingCount);
                                     }
                                 }
                             }
                         }
-                        node5 = new UltraTreeNode();
-                        node5 = this.FtvContactU1.Nodes[0];
+                        UltraTreeNode root = this.FtvContactU1.Nodes[0];
                         // The top node is fully unchecked only when every category is unchecked,
                         // and then every supplier is cleared at once. Otherwise only the suppliers
                         // under the unchecked categories are cleared.
-                        if (node5.CheckedState == CheckState.Unchecked)
+                        if (root.CheckedState == CheckState.Unchecked)
                         {
                             CheckAllSuppliers(false, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).SupplierList, userCache.SupplierList);
                             this.gridContactU1.Refresh();
@@ -476,7 +473,7 @@ namespace SystemInfo.Forms
                         }
                         else
                         {
-                            CheckNeedSuppliers(node5, false, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).SupplierList, CheckState.Unchecked, userCache.SupplierList);
+                            CheckNeedSuppliers(root, false, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).SupplierList, CheckState.Unchecked, userCache.SupplierList);
                             this.gridContactU1.Refresh();
                             this.gridContactU1.UpdateData();
                         }
