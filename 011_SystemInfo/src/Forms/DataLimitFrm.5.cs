@@ -20,7 +20,6 @@ namespace SystemInfo.Forms
             if (this.isCheckedByMyself)
             {
                 int num;
-                UltraTreeNode node4;
                 bool isChecked = e.TreeNode.CheckedState == CheckState.Checked;
                 // An Indeterminate state comes only from the parent roll-up and carries nothing to
                 // push down. It skips the cascade but still reaches the "select all" sync below.
@@ -50,29 +49,29 @@ namespace SystemInfo.Forms
                         {
                             // Pushes the state three levels below the clicked node. Deeper levels
                             // are not reached.
-                            foreach (UltraTreeNode node3 in e.TreeNode.Nodes)
+                            foreach (UltraTreeNode child in e.TreeNode.Nodes)
                             {
                                 this.isManAction = false;
                                 this.isCheckedByMyself = false;
-                                node3.CheckedState = e.TreeNode.CheckedState;
-                                if (node3.Nodes.Count <= 0)
+                                child.CheckedState = e.TreeNode.CheckedState;
+                                if (child.Nodes.Count <= 0)
                                 {
                                     continue;
                                 }
-                                foreach (UltraTreeNode node6 in node3.Nodes)
+                                foreach (UltraTreeNode grandchild in child.Nodes)
                                 {
                                     this.isManAction = false;
                                     this.isCheckedByMyself = false;
-                                    node6.CheckedState = node3.CheckedState;
-                                    if (node6.Nodes.Count <= 0)
+                                    grandchild.CheckedState = child.CheckedState;
+                                    if (grandchild.Nodes.Count <= 0)
                                     {
                                         continue;
                                     }
-                                    foreach (UltraTreeNode node5 in node6.Nodes)
+                                    foreach (UltraTreeNode greatGrandchild in grandchild.Nodes)
                                     {
                                         this.isManAction = false;
                                         this.isCheckedByMyself = false;
-                                        node5.CheckedState = node6.CheckedState;
+                                        greatGrandchild.CheckedState = grandchild.CheckedState;
                                     }
                                 }
                             }
@@ -103,10 +102,10 @@ namespace SystemInfo.Forms
                         // After the roll-up, the top node shows whether everything is now checked
                         // or cleared. If so, the whole list is updated at once. Otherwise only the
                         // suppliers matched under the top node are set to the new state.
-                        node4 = this.FtvContactU2.Nodes[0];
+                        UltraTreeNode root = this.FtvContactU2.Nodes[0];
                         if (isChecked)
                         {
-                            if (node4.CheckedState == CheckState.Checked)
+                            if (root.CheckedState == CheckState.Checked)
                             {
                                 this.CheckAllSuppliers(true, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).ClientList, this.userCache.ClientList);
                                 this.gridContactU2.UpdateData();
@@ -116,12 +115,12 @@ namespace SystemInfo.Forms
                             {
                                 // The top node is passed here, not the clicked node, so the match
                                 // runs over the whole tree.
-                                this.CheckNeedSuppliers(node4, true, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).ClientList, CheckState.Checked, this.userCache.ClientList);
+                                this.CheckNeedSuppliers(root, true, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).ClientList, CheckState.Checked, this.userCache.ClientList);
                                 this.gridContactU2.Refresh();
                                 this.gridContactU2.UpdateData();
                             }
                         }
-                        else if (node4.CheckedState == CheckState.Unchecked)
+                        else if (root.CheckedState == CheckState.Unchecked)
                         {
                             this.CheckAllSuppliers(false, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).ClientList, this.userCache.ClientList);
                             this.gridContactU2.Refresh();
@@ -129,7 +128,7 @@ namespace SystemInfo.Forms
                         }
                         else
                         {
-                            this.CheckNeedSuppliers(node4, false, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).ClientList, CheckState.Unchecked, this.userCache.ClientList);
+                            this.CheckNeedSuppliers(root, false, (this.flexListViewEx1.SelectedItems[0].Tag as UserInfo).ClientList, CheckState.Unchecked, this.userCache.ClientList);
                             this.gridContactU2.Refresh();
                             this.gridContactU2.UpdateData();
                         }
@@ -189,29 +188,29 @@ namespace SystemInfo.Forms
                         // each assignment.
                         if (e.TreeNode.Nodes.Count > 0)
                         {
-                            foreach (UltraTreeNode node3 in e.TreeNode.Nodes)
+                            foreach (UltraTreeNode child in e.TreeNode.Nodes)
                             {
                                 this.isManAction = false;
                                 this.isCheckedByMyself = false;
-                                node3.CheckedState = e.TreeNode.CheckedState;
-                                if (node3.Nodes.Count <= 0)
+                                child.CheckedState = e.TreeNode.CheckedState;
+                                if (child.Nodes.Count <= 0)
                                 {
                                     continue;
                                 }
-                                foreach (UltraTreeNode node6 in node3.Nodes)
+                                foreach (UltraTreeNode grandchild in child.Nodes)
                                 {
                                     this.isManAction = false;
                                     this.isCheckedByMyself = false;
-                                    node6.CheckedState = node3.CheckedState;
-                                    if (node6.Nodes.Count <= 0)
+                                    grandchild.CheckedState = child.CheckedState;
+                                    if (grandchild.Nodes.Count <= 0)
                                     {
                                         continue;
                                     }
-                                    foreach (UltraTreeNode node5 in node6.Nodes)
+                                    foreach (UltraTreeNode greatGrandchild in grandchild.Nodes)
                                     {
                                         this.isManAction = false;
                                         this.isCheckedByMyself = false;
-                                        node5.CheckedState = node6.CheckedState;
+                                        greatGrandchild.CheckedState = grandchild.CheckedState;
                                     }
                                 }
                             }
