@@ -126,8 +126,8 @@ namespace SystemInfo.Forms
             switch (e.Tool.Key)
             {
                 case "保  存":
-                    StringBuilder str1 = new StringBuilder();
-                    StringBuilder str2 = new StringBuilder();
+                    StringBuilder grants = new StringBuilder();
+                    StringBuilder revocations = new StringBuilder();
                     string Result = "";
                     foreach (UltraListViewItem item in flexListViewEx1.Items)
                     {
@@ -143,7 +143,7 @@ namespace SystemInfo.Forms
                                 {
                                     // A revocation needs only the existing DataAuthID. IDs are
                                     // joined with ',', and the trailing comma is removed later.
-                                    str2.Append(wareModel.DataAuthID + ",");
+                                    revocations.Append(wareModel.DataAuthID + ",");
                                 }
                                 else if (wareModel.Check == true)
                                 {
@@ -151,7 +151,7 @@ namespace SystemInfo.Forms
                                     // null fields, franchiser ID and account ID, ended by ';'. The
                                     // type code is 0 here for warehouses; suppliers use 1, clients
                                     // 2 and categories 3.
-                                    str1.Append((item.Tag as CommonUI.Model.UserInfo).ObjectID + ",0," + wareModel.ObjectID + ",null,null,null,null,"
+                                    grants.Append((item.Tag as CommonUI.Model.UserInfo).ObjectID + ",0," + wareModel.ObjectID + ",null,null,null,null,"
                                         + AuthHelper.currentUser.FranchiserID + "," + AuthHelper.currentUser.AccountID + ";");
                                 }
                             }
@@ -164,11 +164,11 @@ namespace SystemInfo.Forms
                             {
                                 if (conUModel.Check == false)
                                 {
-                                    str2.Append(conUModel.DataAuthID + ",");
+                                    revocations.Append(conUModel.DataAuthID + ",");
                                 }
                                 else if (conUModel.Check == true)
                                 {
-                                    str1.Append((item.Tag as CommonUI.Model.UserInfo).ObjectID + ",1," + conUModel.ObjectID + ",null,null,null,null,"
+                                    grants.Append((item.Tag as CommonUI.Model.UserInfo).ObjectID + ",1," + conUModel.ObjectID + ",null,null,null,null,"
                                         + AuthHelper.currentUser.FranchiserID + "," + AuthHelper.currentUser.AccountID + ";");
                                 }
                             }
@@ -181,11 +181,11 @@ namespace SystemInfo.Forms
                             {
                                 if (conUM.Check == false)
                                 {
-                                    str2.Append(conUM.DataAuthID + ",");
+                                    revocations.Append(conUM.DataAuthID + ",");
                                 }
                                 else if (conUM.Check == true)
                                 {
-                                    str1.Append((item.Tag as CommonUI.Model.UserInfo).ObjectID + ",2," + conUM.ObjectID + ",null,null,null,null,"
+                                    grants.Append((item.Tag as CommonUI.Model.UserInfo).ObjectID + ",2," + conUM.ObjectID + ",null,null,null,null,"
                                         + AuthHelper.currentUser.FranchiserID + "," + AuthHelper.currentUser.AccountID + ";");
                                 }
                             }
@@ -198,11 +198,11 @@ namespace SystemInfo.Forms
                             {
                                 if (items.Check == false)
                                 {
-                                    str2.Append(items.DataAuthID + ",");
+                                    revocations.Append(items.DataAuthID + ",");
                                 }
                                 else if (items.Check == true)
                                 {
-                                    str1.Append((item.Tag as CommonUI.Model.UserInfo).ObjectID + ",3," + items.ObjectID + ",null,null,null,null,"
+                                    grants.Append((item.Tag as CommonUI.Model.UserInfo).ObjectID + ",3," + items.ObjectID + ",null,null,null,null,"
                                         + AuthHelper.currentUser.FranchiserID + "," + AuthHelper.currentUser.AccountID + ";");
                                 }
                             }
@@ -212,26 +212,26 @@ namespace SystemInfo.Forms
 
                     // Drops the trailing ';' or ','. An empty builder is set to null instead, so
                     // the check below can tell that nothing changed.
-                    if (str1.Length > 0)
+                    if (grants.Length > 0)
                     {
-                        str1.Remove(str1.Length - 1, 1);
+                        grants.Remove(grants.Length - 1, 1);
                     }
                     else
                     {
-                        str1 = null;
+                        grants = null;
                     }
-                    if (str2.Length > 0)
+                    if (revocations.Length > 0)
                     {
-                        str2.Remove(str2.Length - 1, 1);
+                        revocations.Remove(revocations.Length - 1, 1);
                     }
                     else
                     {
-                        str2 = null;
+                        revocations = null;
                     }
 
                     // Nothing was granted or revoked, so no database call is made and no message
                     // is shown.
-                    if (str1 == null && str2 == null)
+                    if (grants == null && revocations == null)
                     {
                         return;
                     }
@@ -239,7 +239,7 @@ namespace SystemInfo.Forms
                     // Both strings are non-empty at this point only if they had entries. The save
                     // counts as successful only when the result is exactly "0_0". Any other value,
                     // including the "-0_0" that UpdateData returns, is reported as a failure.
-                    Result = UpdateData(FlexGUI.Common.SysConvert.TryToString(str1), FlexGUI.Common.SysConvert.TryToString(str2));
+                    Result = UpdateData(FlexGUI.Common.SysConvert.TryToString(grants), FlexGUI.Common.SysConvert.TryToString(revocations));
                     if (Result == "0_0")
                     {
                         // After a successful save, the current user's data rights and the user
