@@ -754,40 +754,39 @@ namespace SystemInfo.Forms
             }
             else
             {
-                // Class IDs with ticked units go in list1 and those with unticked units in list2.
-                // A class with both kinds appears in both lists. Because the unchecked pass runs
-                // second, it leaves such a class node Indeterminate or Unchecked.
-                List<Int64> list1 = new List<Int64>();
-                List<Int64> list2 = new List<Int64>();
+                // Class IDs with ticked units go in checkedClassIds and those with unticked units
+                // in uncheckedClassIds. A class with both kinds appears in both lists. Because the
+                // unchecked pass runs second, it leaves such a class node Indeterminate or
+                // Unchecked.
+                List<Int64> checkedClassIds = new List<Int64>();
+                List<Int64> uncheckedClassIds = new List<Int64>();
 
                 foreach (var cNode in ContactCacheList)
                 {
                     if (cNode.Check)
                     {
-                        if (!list1.Contains(cNode.ClassID))
+                        if (!checkedClassIds.Contains(cNode.ClassID))
                         {
-                            list1.Add(cNode.ClassID);
+                            checkedClassIds.Add(cNode.ClassID);
                         }
                     }
                     else
                     {
-                        if (!list2.Contains(cNode.ClassID))
+                        if (!uncheckedClassIds.Contains(cNode.ClassID))
                         {
-                            list2.Add(cNode.ClassID);
+                            uncheckedClassIds.Add(cNode.ClassID);
                         }
                     }
                 }
-                foreach (Int64 item in list1)
+                foreach (Int64 item in checkedClassIds)
                 {
-                    UltraTreeNode node = new UltraTreeNode();
-                    node = TreeView.Nodes[0];
+                    UltraTreeNode node = TreeView.Nodes[0];
                     checkWhenItemSelection(node, item, CheckState.Checked);
                 }
 
-                foreach (Int64 item in list2)
+                foreach (Int64 item in uncheckedClassIds)
                 {
-                    UltraTreeNode node = new UltraTreeNode();
-                    node = TreeView.Nodes[0];
+                    UltraTreeNode node = TreeView.Nodes[0];
                     checkWhenItemSelection(node, item, CheckState.Unchecked);
                 }
                 // After the per-class passes, the top node is forced to Indeterminate, because
