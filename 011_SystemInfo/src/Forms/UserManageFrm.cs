@@ -404,10 +404,10 @@ namespace SystemInfo.Forms
             {
                 foreach (var item in this.RoleLst[0].RoleAuthList)
                 {
-                    foreach (var item1 in item.ChildAuthList)
+                    foreach (var child in item.ChildAuthList)
                     {
-                        if (item1.ObjectID == MenuPopedomID)
-                            return item1;
+                        if (child.ObjectID == MenuPopedomID)
+                            return child;
                     }
                 }
                 return null;
@@ -431,11 +431,11 @@ namespace SystemInfo.Forms
                 // The full menu tree stays reachable through RoleLst.
                 this.RoleDetailPopedomLst[count].RoleAuthList = new List<CommonUI.Model.MenuPopedomInfo>();
                 this.RoleDetailPopedomLst[count].Role_Re_MenuPopedomList = null;
-                foreach (var item2 in item.Role_Re_MenuPopedomList)
+                foreach (var relation in item.Role_Re_MenuPopedomList)
                 {
                     // IDs that are not found in the menu tree return null and are skipped, so a
                     // role can end up with fewer permissions than relation rows.
-                    temp = QueryPopedomBaseID(item2.MenuPopedomID);
+                    temp = QueryPopedomBaseID(relation.MenuPopedomID);
                     if (temp != null)
                     {
                         this.RoleDetailPopedomLst[count].RoleAuthList.Add(temp);
@@ -467,20 +467,20 @@ namespace SystemInfo.Forms
                 // cleared.
                 if (row == null || row.ListObject == null)
                 {
-                    foreach (var row3 in grid2.Rows)
+                    foreach (var permissionRow in grid2.Rows)
                     {
-                        row3.Appearance.BackColor = Color.White;
+                        permissionRow.Appearance.BackColor = Color.White;
                     }
-                    foreach (var row2 in grid1.Rows)
+                    foreach (var roleRow in grid1.Rows)
                     {
-                        row2.Appearance.BackColor = Color.White;
+                        roleRow.Appearance.BackColor = Color.White;
                     }
                 }
                 else
                 {
-                    foreach (var row2 in grid1.Rows)
+                    foreach (var roleRow in grid1.Rows)
                     {
-                        row2.Appearance.BackColor = Color.White;
+                        roleRow.Appearance.BackColor = Color.White;
                     }
 
                     // The hovered role is looked up in RoleDetailPopedomLst because only there
@@ -490,12 +490,12 @@ namespace SystemInfo.Forms
                     CommonUI.Model.RoleInfo role = RoleDetailPopedomLst.Find((i) => i.ObjectID == roleID);
                     row.Appearance.BackColor = Color.LightYellow;
 
-                    foreach (var row3 in grid2.Rows)
+                    foreach (var permissionRow in grid2.Rows)
                     {
-                        row3.Appearance.BackColor = Color.White;
+                        permissionRow.Appearance.BackColor = Color.White;
                     }
 
-                    foreach (var row3 in grid2.Rows)
+                    foreach (var permissionRow in grid2.Rows)
                     {
                         // Permissions are highlighted only for a checked role. An unchecked role
                         // contributes nothing to grid2, so there is nothing to match.
@@ -503,8 +503,8 @@ namespace SystemInfo.Forms
                         {
                             foreach (var item in role.RoleAuthList)
                             {
-                                if (item.ObjectID == (row3.ListObject as CommonUI.Model.MenuPopedomInfo).ObjectID)
-                                    row3.Appearance.BackColor = Color.LightYellow;                                                                
+                                if (item.ObjectID == (permissionRow.ListObject as CommonUI.Model.MenuPopedomInfo).ObjectID)
+                                    permissionRow.Appearance.BackColor = Color.LightYellow;                                                                
                             }
                         }
                     }
@@ -1017,11 +1017,11 @@ namespace SystemInfo.Forms
                 else
                 {
                     CommonUI.Model.RoleInfo role;
-                    foreach (var item2 in UserID_RolelstDict[this.CopyUserID])
+                    foreach (var sourceRole in UserID_RolelstDict[this.CopyUserID])
                     {
                         // Each target gets fresh clones, so changing one user's ticks later does
                         // not change the source or other targets.
-                        role = (CommonUI.Model.RoleInfo)item2.Clone(true);
+                        role = (CommonUI.Model.RoleInfo)sourceRole.Clone(true);
                         list_temp.Add(role);
                     }
                     // The target's cached list is replaced, and the change is stored only on the
