@@ -142,49 +142,49 @@ namespace SystemInfo.Forms
                 MessageService.ShowInformation("请输入正确的日期格式!");
                 return;
             }
-            TimeAndMessageSetInfo info = new TimeAndMessageSetInfo();
+            TimeAndMessageSetInfo wareHouseInfo = new TimeAndMessageSetInfo();
             if (RBWareHouseForeverOpen.Checked)
             {
                 // "All" is what gets stored for always open. When loading with Flag 0,
                 // ControlParam1 is not read at all.
-                info.Flag = 0;
-                info.ControlParam1 = "All";
+                wareHouseInfo.Flag = 0;
+                wareHouseInfo.ControlParam1 = "All";
             }
             if (RBWareHouseClose.Checked)
             {
-                info.Flag = 1;
-                info.ControlParam1 = "*";
+                wareHouseInfo.Flag = 1;
+                wareHouseInfo.ControlParam1 = "*";
             }
             if (RBWareHouseOpen.Checked)
             {
-                info.Flag = 1;
-                info.ControlParam1 = TxtWareHouseTime.Text.Trim();
+                wareHouseInfo.Flag = 1;
+                wareHouseInfo.ControlParam1 = TxtWareHouseTime.Text.Trim();
             }
             // ObjectID 1 is stocktaking and 2 is goods receipt. These match the positions 0 and 1
             // used when loading.
-            info.ObjectID = 1;
-            info.ControlParam2 = TxtWareHouseMessage.Text;
-            TimeAndMessageSetParm.TimeAndMessageSetParmEdit(info);
+            wareHouseInfo.ObjectID = 1;
+            wareHouseInfo.ControlParam2 = TxtWareHouseMessage.Text;
+            TimeAndMessageSetParm.TimeAndMessageSetParmEdit(wareHouseInfo);
 
-            TimeAndMessageSetInfo info1 = new TimeAndMessageSetInfo();
+            TimeAndMessageSetInfo purseInfo = new TimeAndMessageSetInfo();
             if (RBPurseForeverOpen.Checked)
             {
-                info1.Flag = 0;
-                info1.ControlParam1 = "All";
+                purseInfo.Flag = 0;
+                purseInfo.ControlParam1 = "All";
             }
             if (RBPurseClose.Checked)
             {
-                info1.Flag = 1;
-                info1.ControlParam1 = "*";
+                purseInfo.Flag = 1;
+                purseInfo.ControlParam1 = "*";
             }
             if (RBPurseOpen.Checked)
             {
-                info1.Flag = 1;
-                info1.ControlParam1 = TxtPurseTime.Text.Trim();
+                purseInfo.Flag = 1;
+                purseInfo.ControlParam1 = TxtPurseTime.Text.Trim();
             }
-            info1.ObjectID = 2;
-            info1.ControlParam2 = TxtPurseMessage.Text;
-            TimeAndMessageSetParm.TimeAndMessageSetParmEdit(info1);
+            purseInfo.ObjectID = 2;
+            purseInfo.ControlParam2 = TxtPurseMessage.Text;
+            TimeAndMessageSetParm.TimeAndMessageSetParmEdit(purseInfo);
 
             // The record loaded earlier is changed in place, so its other fields go back to
             // storage as they were read.
