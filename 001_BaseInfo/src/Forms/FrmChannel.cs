@@ -70,10 +70,9 @@ namespace BaseInfo.Forms
         /// </summary>
         public virtual void GetComByNode()
         {
-            UltraTreeNode _PublicNode = new UltraTreeNode();
             InitialChannelTree();
            
-            _PublicNode = this.flexTreeView1.ActiveNode;
+            UltraTreeNode _PublicNode = this.flexTreeView1.ActiveNode;
             if (_PublicNode != null)
                 _PublicNode.Selected = true;
             DataBinding();
@@ -86,12 +85,12 @@ namespace BaseInfo.Forms
             // Every category is loaded once into strlist, and AddNotes walks that same list for
             // each parent, so the tree costs roughly N×N comparisons for N categories.
             strlist = ChannelInfoDao.GetChannelTypeInfo();//获取所有的节点
-            UltraTreeNode node1 = null;
+            UltraTreeNode previousActiveNode = null;
             // The active node is remembered by key before Nodes.Clear(), so the same category can
             // be selected again after the rebuild.
             if (this.flexTreeView1.ActiveNode != null)
             {
-                node1 = this.flexTreeView1.ActiveNode;
+                previousActiveNode = this.flexTreeView1.ActiveNode;
             }
             this.flexTreeView1.Nodes.Clear();
             foreach (ChannelInfo info in strlist)
@@ -109,12 +108,12 @@ namespace BaseInfo.Forms
                     this.flexTreeView1.ExpandAll();
                 }
             }
-            if (node1 != null)
+            if (previousActiveNode != null)
             {
                 // GetNodeByKey returns null when the saved key is no longer in the rebuilt tree,
                 // and this line then throws.
-                this.flexTreeView1.GetNodeByKey(node1.Key).Selected = true;
-                this.flexTreeView1.ActiveNode = this.flexTreeView1.GetNodeByKey(node1.Key);
+                this.flexTreeView1.GetNodeByKey(previousActiveNode.Key).Selected = true;
+                this.flexTreeView1.ActiveNode = this.flexTreeView1.GetNodeByKey(previousActiveNode.Key);
             }
             else
             {
