@@ -73,11 +73,11 @@ namespace SystemInfo.Forms
             List<Role_Re_MenuPopedomInfo> refList = UserInfoDAO.GetAllRole_Re_MenuPopedomList();
             foreach (RoleInfo item in this.roleList)
             {
-                foreach (MenuPopedomInfo info2 in this.list)
+                foreach (MenuPopedomInfo menuGroup in this.list)
                 {
                     // Each role gets its own deep copy of the menu tree, so ticking items for one
                     // role does not change any other role's list.
-                    MenuPopedomInfo dataObj = (MenuPopedomInfo)info2.Clone(true);
+                    MenuPopedomInfo dataObj = (MenuPopedomInfo)menuGroup.Clone(true);
                     int childscount = dataObj.ChildAuthList.Count;
                     foreach(MenuPopedomInfo child in dataObj.ChildAuthList)
                     { 
