@@ -1,4 +1,4 @@
--- CommonUI (003_CommonUI/src/DAO): the tables and procedures behind Structure, ConvertStandardDAO,
+-- CommonUI (CommonUI/src/DAO): the tables and procedures behind Structure, ConvertStandardDAO,
 -- DataDictionaryDao, SystemParmDAO, GetSerialNoDao, RouteInfoDAO, RelatedBillDAO and DisplayRouteDAO.
 -- Parameters are positional, in the order the DAOs pass them; the result columns are the ones the
 -- DAOs' Build* methods read. "uid" parameters (the current user's ObjectID) are accepted and not used.

@@ -1,4 +1,4 @@
--- BaseInfo (001_BaseInfo) and the CommonUI DAOs its jobs go through: goods, contact units,
+-- BaseInfo and the CommonUI DAOs its jobs go through: goods, contact units,
 -- warehouses, areas, channels, organisations and display policies; the cache check
 -- (CRMpGet_N_CheckCacheValidity) that CacheHelper fills its lists from, for every cached type.
 -- Parameters are positional, in the order the DAOs pass them; result columns are the ones the

@@ -1,4 +1,4 @@
--- 系统配置 (011_SystemInfo): users, roles and their rights (UserManageFrm, ApplyUserForm, RoleManageFrm),
+-- 系统配置 (SystemInfo): users, roles and their rights (UserManageFrm, ApplyUserForm, RoleManageFrm),
 -- bill-number patterns (ReceiptSet), system parameters (SystemFrm), the data dictionary (Dictionary),
 -- the operation log (LogQueryForm), the administrator's tools (FindUserInfoFrm, FindK3ToTELNORIXOrderForm,
 -- TimeAndMessageSetForm, UserMacSetForm, HideStorageOrderForm, MD5ToolForm), the five reports, the

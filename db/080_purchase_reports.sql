@@ -51,7 +51,7 @@ BEGIN
 END //
 
 -- exec CRMpGet_CheckBillSearch 'code', WareHouseID, PrincipalID, AuditID, BillStatus (0: any), 'from', 'to' (盘点单查询):
--- 010's counting bills (db/060_storage.sql) whose code has the text, of the warehouse, made and audited by the users
+-- StorageManage's counting bills (db/060_storage.sql) whose code has the text, of the warehouse, made and audited by the users
 -- (their names, as the bill keeps them), in the state, entered p_From..p_To (whole days); CRMpGet_CountingBill_Query's
 -- columns.
 CREATE PROCEDURE CRMpGet_CheckBillSearch(IN p_BillCode VARCHAR(50), IN p_WareHouseID BIGINT, IN p_PrincipalID BIGINT,

@@ -57,7 +57,7 @@ namespace Report.Forms
                 SetUserSelector(referenceQueryTextBox1);
                 GridFormater.SetGridDefaultStyle(grid);
                 GridFormater.SetFilterUI(grid);
-                // 010's counting bill picker shows the same rows.
+                // StorageManage's counting bill picker shows the same rows.
                 fields = FieldMetaService.LoadFieldsInfo("CountingBillSearch.xml");
                 DataBinding();
             }

@@ -8,7 +8,7 @@ using StorageManage.Model;
 namespace Report.DAO
 {
     /// <summary>
-    /// 盘点单查询：库存盘点单（010 的 CountingBill）
+    /// 盘点单查询：库存盘点单（StorageManage 的 CountingBill）
     /// </summary>
     public class CheckBillSearchDAO
     {
