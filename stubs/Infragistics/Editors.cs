@@ -416,6 +416,17 @@ namespace Infragistics.Win.UltraWinEditors
         public Appearance Appearance { get; set; } = new Appearance();
         public DefaultableBoolean UseOsThemes { get; set; }
         public EmbeddableEditorBase Editor { get { return new CheckEditor(); } }
+
+        // As in the editor it stands for, Click is raised before the click changes the check
+        // (a CheckBox changes it first).
+        protected override void OnClick(EventArgs e)
+        {
+            if (!AutoCheck) { base.OnClick(e); return; }
+            AutoCheck = false;
+            base.OnClick(e);
+            AutoCheck = true;
+            CheckState = CheckState == CheckState.Unchecked ? CheckState.Checked : ThreeState && CheckState == CheckState.Checked ? CheckState.Indeterminate : CheckState.Unchecked;
+        }
     }
 
     // Numeric editor: a NumericUpDown; Value comes back as the NumericType.
