@@ -291,6 +291,15 @@ namespace Tests
             water().Check = false; // the list after the save, with the right just granted
             save();
             Assert.Empty(clerksGoods());
+
+            // 全选 on the warehouse tab ticks every warehouse of the chosen user, in the list that
+            // copying rights takes as well.
+            var users = (Infragistics.Win.UltraWinListView.UltraListView)Get(form, "flexListViewEx1");
+            users.SelectedItems.Clear();
+            users.SelectedItems.Add(users.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Single(i => ((UserInfo)i.Tag).UserName == "clerk"));
+            Call(Get(form, "FCBWareHouse"), "OnClick", EventArgs.Empty);
+            Assert.All(((UserInfo)users.SelectedItems[0].Tag).WareHouseList, w => Assert.True(w.Check));
+            Assert.All(((UserInfo)Get(form, "userCache")).WareHouseList, w => Assert.True(w.Check));
             form.Close();
         }
 
