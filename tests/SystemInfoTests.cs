@@ -147,6 +147,13 @@ namespace Tests
             Assert.Equal("到货通知(改)", SystemDao.GetAdviseInfos(10).Single(a => a.ObjectID == notice.ObjectID).Title);
             SystemDao.DelAdviseInfo(stored);
             Assert.DoesNotContain(SystemDao.GetAdviseInfos(10), a => a.ObjectID == notice.ObjectID);
+
+            // a typed picture path that names no file is refused at 确定, and nothing is saved
+            var form = new NewsEditForm();
+            Call(form, "SetSystemAdviseInfo", new SystemAdviseInfo { Title = "缺图", Content = "无", Adviser = "admin", AdviseTime = DateTime.Today });
+            ((Control)Get(form, "tbFilePath")).Text = "/tmp/没有的图片.jpg";
+            Assert.Contains("图片文件不存在", SaleManageTests.Answering(() => Call(form, "NewsEditForm_BtnCommitClick", null, EventArgs.Empty)));
+            Assert.DoesNotContain(SystemDao.GetAdviseInfos(10), a => a.Title == "缺图");
         }
 
         [Fact]

@@ -78,11 +78,10 @@ namespace SystemInfo
         public NewsEditForm(SystemAdviseInfo info)
             : this()
         {
-            SetSystemAdviseInfo(info);
-            // Compact height without the preview area. SetSystemAdviseInfo may already have
-            // enlarged the form to 613x560 and this resets it, so when an image exists the preview
-            // box stays hidden only if it was never shown.
+            // Compact height without the preview area. SetSystemAdviseInfo enlarges the form to
+            // 613x560 when the notice has an image to show.
             this.Size = new Size(613, 350);
+            SetSystemAdviseInfo(info);
         }
 
         #endregion
@@ -108,6 +107,11 @@ namespace SystemInfo
             offset = info.Offset;
             if (tbFilePath.Text != "")
             {
+                if (!System.IO.File.Exists(tbFilePath.Text))
+                {
+                    MessageService.ShowWarningOK("图片文件不存在,请重新选择!");
+                    return;
+                }
                 byte[] imageData = System.IO.File.ReadAllBytes(tbFilePath.Text);
                 ImageOperState state = SaveImage2BigFile(ref imgPath, "jpg", imageData, ref offset);
                 // Any state other than Successed aborts before the database save, so a notice is
