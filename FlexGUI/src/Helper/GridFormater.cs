@@ -216,7 +216,7 @@ namespace FlexGUI.Helper
             keymap1 = new Infragistics.Win.UltraWinGrid.GridKeyActionMapping((Keys)Keys.Down, (UltraGridAction)UltraGridAction.NextRow, (Infragistics.Win.UltraWinGrid.UltraGridState)Infragistics.Win.UltraWinGrid.UltraGridState.None, (Infragistics.Win.UltraWinGrid.UltraGridState)Infragistics.Win.UltraWinGrid.UltraGridState.InEdit, (Infragistics.Win.SpecialKeys)Infragistics.Win.SpecialKeys.None, (Infragistics.Win.SpecialKeys)Infragistics.Win.SpecialKeys.None);
             grid.KeyActionMappings.Add(keymap1);
 
-            keymap1 = new Infragistics.Win.UltraWinGrid.GridKeyActionMapping((Keys)Keys.Down, (UltraGridAction)UltraGridAction.AboveCell, (Infragistics.Win.UltraWinGrid.UltraGridState)Infragistics.Win.UltraWinGrid.UltraGridState.None, (Infragistics.Win.UltraWinGrid.UltraGridState)Infragistics.Win.UltraWinGrid.UltraGridState.InEdit, (Infragistics.Win.SpecialKeys)Infragistics.Win.SpecialKeys.None, (Infragistics.Win.SpecialKeys)Infragistics.Win.SpecialKeys.None);
+            keymap1 = new Infragistics.Win.UltraWinGrid.GridKeyActionMapping((Keys)Keys.Down, (UltraGridAction)UltraGridAction.BelowCell, (Infragistics.Win.UltraWinGrid.UltraGridState)Infragistics.Win.UltraWinGrid.UltraGridState.None, (Infragistics.Win.UltraWinGrid.UltraGridState)Infragistics.Win.UltraWinGrid.UltraGridState.InEdit, (Infragistics.Win.SpecialKeys)Infragistics.Win.SpecialKeys.None, (Infragistics.Win.SpecialKeys)Infragistics.Win.SpecialKeys.None);
             grid.KeyActionMappings.Add(keymap1);
         }
 
