@@ -17,8 +17,7 @@ namespace FlexGUI.Helper
         /// </summary>
         static Dictionary<string, string> ResourcesDic = new Dictionary<string, string>();
         /// <summary>
-        /// Not cleared on load: entries from a previous skin remain unless the new file defines the
-        /// same type.
+        /// Emptied on every LoadSkin, so a type the new skin leaves out keeps no style of the old.
         /// </summary>
         static Dictionary<string, XmlNode> ControlSetter = new Dictionary<string, XmlNode>();
 
@@ -55,6 +54,7 @@ namespace FlexGUI.Helper
                     ResourcesDic.Add(node.Attributes["Key"].Value, node.Attributes["Value"].Value);
             }
 
+            ControlSetter.Clear();
             foreach (XmlNode node in xml.SelectNodes("Skin/Controls/Control"))
             {
                 // Keyed by the short type name, so equally named types in different namespaces
