@@ -30,7 +30,7 @@ namespace ReportPrinter
         static int printtemp=0;
         /// <summary>
         /// Bill whose print count is raised when a report is printed. Empty means no count change.
-        /// DePreView and DePrint set it, and most other entry points reset it to empty so a later
+        /// DePreView and DePrint set it, and every other entry point resets it to empty so a later
         /// unrelated print does not count against an earlier bill.
         /// </summary>
         static string billcode = "";
@@ -63,6 +63,7 @@ namespace ReportPrinter
         /// <param name="fileName"></param>
         public static void Preview<T>(BindingList<T> dataList, string fileName)
 		{
+			billcode = "";
 
 			Report report = new Report();
 
@@ -88,6 +89,7 @@ namespace ReportPrinter
         /// <param name="fileName"></param>
         public static void Preview<V,W>(BindingList<V> parentList, BindingList<W> childList, string fileName)
 		{
+			billcode = "";
 
 			Report report = new Report();
 
@@ -114,6 +116,7 @@ namespace ReportPrinter
         /// <param name="fileName"></param>
         public static void Preview<V, W>(DataTable dt,BindingList<V> parentList, BindingList<W> childList, string fileName)
 		{
+			billcode = "";
 
 			Report report = new Report();
 
@@ -145,6 +148,7 @@ namespace ReportPrinter
         /// <param name="fileName"></param>
         public static void Preview<V, W,Y>(BindingList<V> parentList, BindingList<W> childList, BindingList<Y> childList1, string fileName)
         {
+            billcode = "";
 
             Report report = new Report();
 
@@ -180,6 +184,7 @@ namespace ReportPrinter
         /// <param name="fileName"></param>
         public static void Print<V, W, Y>(BindingList<V> parentList, BindingList<W> childList, BindingList<Y> childList1, string fileName)
         {
+            billcode = "";
 
             Report report = new Report();
 
@@ -208,6 +213,7 @@ namespace ReportPrinter
         /// <param name="fileName"></param>
         public static void Print<T>(BindingList<T> dataList, string fileName)
         {
+            billcode = "";
 
             Report report = new Report();
 
@@ -229,6 +235,7 @@ namespace ReportPrinter
         /// <param name="fileName"></param>
         public static void Print<V, W>(BindingList<V> parentList, BindingList<W> childList, string fileName)
         {
+            billcode = "";
 
             Report report = new Report();
 
@@ -271,6 +278,7 @@ namespace ReportPrinter
         /// <param name="fileName"></param>
         public static void Preview<V, W, X, Y, Z>(BindingList<V> parentList, BindingList<W> childList, BindingList<X> childList1, BindingList<Y> childList2, BindingList<Z> childList3, string fileName)
         {
+            billcode = "";
 
             Report report = new Report();
 
@@ -545,6 +553,7 @@ namespace ReportPrinter
         /// <param name="fileName"></param>
         public static string Previewnew<V, W, Y>(BindingList<V> parentList, BindingList<W> childList, BindingList<Y> childList1, string fileName)
         {
+            billcode = "";
 
             Report report = new Report();
             // These variants take a full template path directly and skip the catalogue lookup.
@@ -586,6 +595,7 @@ namespace ReportPrinter
         /// <param name="fileName"></param>
         public static string Printnew<V, W, Y>(BindingList<V> parentList, BindingList<W> childList, BindingList<Y> childList1, string fileName)
         {
+            billcode = "";
             Report report = new Report();
             string fileFullPath = fileName;
             if (!File.Exists(fileFullPath))
@@ -701,7 +711,7 @@ namespace ReportPrinter
             /// Runs for every report printed through FastReport in the process, not only slips from
             /// this class, because it hangs off the global ReportPrinted setting. It acts on
             /// whatever printas and billcode were last set to, so a print started after another
-            /// method has run sees those leftover values. When billcode is not empty, each print
+            /// method has run sees the leftover printas. When billcode is not empty, each print
             /// adds one to that bill's print count.
             /// </summary>
             static void ReportSettings_ReportPrinted(object sender, EventArgs e)
