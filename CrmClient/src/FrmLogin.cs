@@ -392,7 +392,7 @@ namespace CrmClient
         }
 
 
-        private void EnforceUpdate(CommonUI.Model.UserInfo user)
+        private void EnforceUpdate(CommonUI.Model.UserInfo user, bool repaired = false)
         {
 
             //扫描更目录下的dll,xml   exe
@@ -408,6 +408,13 @@ namespace CrmClient
             // A missing CRM.xml counts the same as broken files and triggers a repair.
             if (CorrectDic == null || UserInfoDAO.IsBroken(FileMd5ValuesDic, CorrectDic))
             {
+                if (repaired)
+                {
+                    this.labelErr.Text = "文件修复失败，请联系管理员!";
+                    this.Enabled = true;
+                    DatabaseHelper.initial(CrmClient.Classes.CApplication.userOption.DbServiceUrl);
+                    return;
+                }
                 FlexGUI.Service.MessageService.ShowWarningOK("检测到部分文件损坏，为确保后续正常运行，点击确定开始修复损坏文件，请耐心等待...");
                 string fileName = System.Windows.Forms.Application.StartupPath + "\\WebUpdateClient.exe";
 
@@ -425,10 +432,16 @@ namespace CrmClient
                     }
                     else
                     {
-                        // After a repair the check runs again, and it repeats until the files
-                        // match or the updater is missing.
-                        EnforceUpdate(user);
+                        // After a repair the check runs once more. Files still broken then stop
+                        // the login with a message.
+                        EnforceUpdate(user, true);
                     }
+                }
+                else
+                {
+                    this.labelErr.Text = "未找到升级程序，请联系管理员!";
+                    this.Enabled = true;
+                    DatabaseHelper.initial(CrmClient.Classes.CApplication.userOption.DbServiceUrl);
                 }
             }
             else
